@@ -1,0 +1,9 @@
+namespace ZalriLia.Chart.Infrastructure.Helpers
+{
+    /// <summary>
+    /// Declares no members.
+    /// </summary>
+    public class ChartToolTip
+    {
+    }
+}

@@ -1,0 +1,33 @@
+using GalaSoft.MvvmLight.Command;
+using System.Windows;
+
+using Zalrilia.ClientTerminal.Infrastructure;
+using Zalrilia.ClientTerminal.Infrastructure.Controls;
+using Zalrilia.ClientTerminal.Infrastructure.ViewModels;
+using Zalrilia.ClientTerminal.Infrastructure.Windows;
+
+using Zalrilia.ClientTerminal.IBLL.Bank;
+using Zalrilia.ClientTerminal.BLL.Bank;
+using Zalrilia.ClientTerminal.Infrastructure.Utils;
+
+namespace Zalrilia.ClientTerminal.Bank.ViewModels
+{
+    /// <summary>
+    /// 存管银行更改保证金账户状态
+    /// </summary>
+    public enum CurrentStatus
+    {
+        /// <summary>
+        /// 选择银行
+        /// </summary>
+        SelectBank,
+        /// <summary>
+        /// 读取银行账户信息
+        /// </summary>
+        ReadInfo,
+        /// <summary>
+        /// 填写读取信息文本框
+        /// </summary>
+        FillInfo,
+    }
+}

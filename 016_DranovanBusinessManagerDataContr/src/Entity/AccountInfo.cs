@@ -1,0 +1,635 @@
+namespace Dranovan.BusinessManager.DataContract.Entity {
+    #region Using Directives
+    using System;
+    #endregion
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AccountInfo", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Enti"+
+        "ty")]
+    public partial class AccountInfo : object, System.Runtime.Serialization.IExtensibleDataObject {
+        
+        private System.Runtime.Serialization.ExtensionDataObject extensionDataField;
+        
+        private string AccountCodeField;
+        
+        private Dranovan.BusinessManager.DataContract.Enum.AccountStatusType AccountStatusField;
+        
+        private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;
+        
+        private string ActiveTimeField;
+        
+        private string AreaCodeField;
+        
+        private string AreaNameField;
+        
+        private string BankAccountNameField;
+        
+        private string BankAccountNoField;
+        
+        private string BankIdField;
+        
+        private int BrokerIDField;
+        
+        private string CancelTimeField;
+        
+        private string CardNumField;
+        
+        private Dranovan.BusinessManager.DataContract.Enum.CardType CardTypeField;
+        
+        private string CityField;
+        
+        private string CommPWDField;
+        
+        private int ContRightCodeField;
+        
+        private string CountryField;
+        
+        private string CreateTimeField;
+        
+        private string CreatorCodeField;
+        
+        private string CreatorNameField;
+        
+        private string CurrencyField;
+        
+        private string CurrentAddressField;
+        
+        private int CustomerIdField;
+        
+        private string CustomerNameField;
+        
+        private int DeliveryrightIDField;
+        
+        private string EmailField;
+        
+        private int ExchIDField;
+        
+        private string ExchNameField;
+        
+        private string FaxField;
+        
+        private string IDAddressField;
+        
+        private string LastUpdateCodeField;
+        
+        private string LastUpdateNameField;
+        
+        private string LastUpdateTimeField;
+        
+        private string LoginCodeField;
+        
+        private string LoginPWDField;
+        
+        private double MaxAgreeAmountField;
+        
+        private string MemberCodeField;
+        
+        private string MemberNameField;
+        
+        private string MobilePhoneField;
+        
+        private string OfficePhoneField;
+        
+        private string PhonePWDField;
+        
+        private string PostalCodeField;
+        
+        private string ProvinceField;
+        
+        private string QQField;
+        
+        private int RiskRateIdField;
+        
+        private Dranovan.BusinessManager.DataContract.Enum.SexType SexField;
+        
+        private string TaAccountCodeField;
+        
+        private string TaPWDField;
+        
+        private string TelePhoneField;
+        
+        private string WeBlogField;
+        
+        private string WeChatField;
+        
+        public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
+            get {
+                return this.extensionDataField;
+            }
+            set {
+                this.extensionDataField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AccountCode {
+            get {
+                return this.AccountCodeField;
+            }
+            set {
+                this.AccountCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.AccountStatusType AccountStatus {
+            get {
+                return this.AccountStatusField;
+            }
+            set {
+                this.AccountStatusField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.AccountType AccountType {
+            get {
+                return this.AccountTypeField;
+            }
+            set {
+                this.AccountTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ActiveTime {
+            get {
+                return this.ActiveTimeField;
+            }
+            set {
+                this.ActiveTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AreaCode {
+            get {
+                return this.AreaCodeField;
+            }
+            set {
+                this.AreaCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AreaName {
+            get {
+                return this.AreaNameField;
+            }
+            set {
+                this.AreaNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BankAccountName {
+            get {
+                return this.BankAccountNameField;
+            }
+            set {
+                this.BankAccountNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BankAccountNo {
+            get {
+                return this.BankAccountNoField;
+            }
+            set {
+                this.BankAccountNoField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string BankId {
+            get {
+                return this.BankIdField;
+            }
+            set {
+                this.BankIdField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int BrokerID {
+            get {
+                return this.BrokerIDField;
+            }
+            set {
+                this.BrokerIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CancelTime {
+            get {
+                return this.CancelTimeField;
+            }
+            set {
+                this.CancelTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CardNum {
+            get {
+                return this.CardNumField;
+            }
+            set {
+                this.CardNumField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.CardType CardType {
+            get {
+                return this.CardTypeField;
+            }
+            set {
+                this.CardTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string City {
+            get {
+                return this.CityField;
+            }
+            set {
+                this.CityField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CommPWD {
+            get {
+                return this.CommPWDField;
+            }
+            set {
+                this.CommPWDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ContRightCode {
+            get {
+                return this.ContRightCodeField;
+            }
+            set {
+                this.ContRightCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Country {
+            get {
+                return this.CountryField;
+            }
+            set {
+                this.CountryField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CreateTime {
+            get {
+                return this.CreateTimeField;
+            }
+            set {
+                this.CreateTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CreatorCode {
+            get {
+                return this.CreatorCodeField;
+            }
+            set {
+                this.CreatorCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CreatorName {
+            get {
+                return this.CreatorNameField;
+            }
+            set {
+                this.CreatorNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Currency {
+            get {
+                return this.CurrencyField;
+            }
+            set {
+                this.CurrencyField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CurrentAddress {
+            get {
+                return this.CurrentAddressField;
+            }
+            set {
+                this.CurrentAddressField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int CustomerId {
+            get {
+                return this.CustomerIdField;
+            }
+            set {
+                this.CustomerIdField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CustomerName {
+            get {
+                return this.CustomerNameField;
+            }
+            set {
+                this.CustomerNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int DeliveryrightID {
+            get {
+                return this.DeliveryrightIDField;
+            }
+            set {
+                this.DeliveryrightIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Email {
+            get {
+                return this.EmailField;
+            }
+            set {
+                this.EmailField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ExchID {
+            get {
+                return this.ExchIDField;
+            }
+            set {
+                this.ExchIDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ExchName {
+            get {
+                return this.ExchNameField;
+            }
+            set {
+                this.ExchNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Fax {
+            get {
+                return this.FaxField;
+            }
+            set {
+                this.FaxField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string IDAddress {
+            get {
+                return this.IDAddressField;
+            }
+            set {
+                this.IDAddressField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LastUpdateCode {
+            get {
+                return this.LastUpdateCodeField;
+            }
+            set {
+                this.LastUpdateCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LastUpdateName {
+            get {
+                return this.LastUpdateNameField;
+            }
+            set {
+                this.LastUpdateNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LastUpdateTime {
+            get {
+                return this.LastUpdateTimeField;
+            }
+            set {
+                this.LastUpdateTimeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LoginCode {
+            get {
+                return this.LoginCodeField;
+            }
+            set {
+                this.LoginCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LoginPWD {
+            get {
+                return this.LoginPWDField;
+            }
+            set {
+                this.LoginPWDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public double MaxAgreeAmount {
+            get {
+                return this.MaxAgreeAmountField;
+            }
+            set {
+                this.MaxAgreeAmountField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MemberCode {
+            get {
+                return this.MemberCodeField;
+            }
+            set {
+                this.MemberCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MemberName {
+            get {
+                return this.MemberNameField;
+            }
+            set {
+                this.MemberNameField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MobilePhone {
+            get {
+                return this.MobilePhoneField;
+            }
+            set {
+                this.MobilePhoneField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string OfficePhone {
+            get {
+                return this.OfficePhoneField;
+            }
+            set {
+                this.OfficePhoneField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PhonePWD {
+            get {
+                return this.PhonePWDField;
+            }
+            set {
+                this.PhonePWDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PostalCode {
+            get {
+                return this.PostalCodeField;
+            }
+            set {
+                this.PostalCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Province {
+            get {
+                return this.ProvinceField;
+            }
+            set {
+                this.ProvinceField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string QQ {
+            get {
+                return this.QQField;
+            }
+            set {
+                this.QQField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int RiskRateId {
+            get {
+                return this.RiskRateIdField;
+            }
+            set {
+                this.RiskRateIdField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.SexType Sex {
+            get {
+                return this.SexField;
+            }
+            set {
+                this.SexField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TaAccountCode {
+            get {
+                return this.TaAccountCodeField;
+            }
+            set {
+                this.TaAccountCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TaPWD {
+            get {
+                return this.TaPWDField;
+            }
+            set {
+                this.TaPWDField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TelePhone {
+            get {
+                return this.TelePhoneField;
+            }
+            set {
+                this.TelePhoneField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string WeBlog {
+            get {
+                return this.WeBlogField;
+            }
+            set {
+                this.WeBlogField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string WeChat {
+            get {
+                return this.WeChatField;
+            }
+            set {
+                this.WeChatField = value;
+            }
+        }
+    }
+}

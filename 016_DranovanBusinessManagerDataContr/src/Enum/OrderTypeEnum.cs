@@ -1,0 +1,69 @@
+namespace Dranovan.BusinessManager.DataContract.Enum
+{
+    using System.Runtime.Serialization;
+
+    /// <summary>
+    /// All is 0. The order types start at 100 and continue by position, so inserting a member
+    /// shifts every later code.
+    /// </summary>
+    [DataContract(Name = "OrderTypeEnum", Namespace = "http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Enum")] public enum OrderTypeEnum
+    {
+        [EnumMember] All = 0,
+        [EnumMember] MarketMarketOpen = 100,
+        [EnumMember] MarketMarketClose,
+        [EnumMember] MarketLimitOpen,
+        [EnumMember] MarketLimitClose,
+        [EnumMember] BidOrderOpen,
+        [EnumMember] BidOrderClose,
+        [EnumMember] BidCancel,
+        [EnumMember] MarketLimitMixOpen,
+        [EnumMember] MarketLimitMixClose,
+        [EnumMember] MarketLimitMixCancel,
+        [EnumMember] MarketMarketCancel,
+        [EnumMember] MarketLimitCancel,
+        [EnumMember] MemberTransforOpen,
+        [EnumMember] MemberTransforClose,
+        /// <summary>
+        /// Counted from 100, DeliveryMM is 114, and Delivery2 below is 117.
+        /// </summary>
+        [EnumMember] DeliveryMM,
+        [EnumMember] BidMarketOpen,
+        [EnumMember] BidMarketClose,
+
+        [EnumMember] Delivery2,
+        [EnumMember] DeliveryClose,
+
+        /// <summary>
+        /// The Weipan group runs from 119 to 122.
+        /// </summary>
+        [EnumMember] WeipanMarketOpen,
+        [EnumMember] WeipanCouponOpen,
+        [EnumMember] WeipanMixClose,
+        [EnumMember] WeipanMarketClose,
+
+        [EnumMember] OrderUpdate,
+        /// <summary>
+        /// The Financing and Sale codes run from 124 to 129.
+        /// </summary>
+        [EnumMember] Financing_Transfer,
+        [EnumMember] Financing_Subscribe,
+        [EnumMember] Financing_Buy,
+        [EnumMember] OrderType_Sale_Apply,
+        [EnumMember] OrderType_Sale_RepealApply,
+        [EnumMember] OrderType_Financing_Transfer_Cancel,
+
+        /// <summary>
+        /// The Convert and Transfer codes run from 130 to 133, and OrderType_AddSale_Apply is 134.
+        /// </summary>
+        [EnumMember] OrderType_BidMarketOpen_Convert,
+        [EnumMember] OrderType_BidMarketClose_Convert,
+        [EnumMember] OrderType_BidLimitOpen_Transfer,
+        [EnumMember] OrderType_BidLimitClose_Transfer,
+        [EnumMember] OrderType_AddSale_Apply,
+
+        /// <summary>
+        /// MAX is 135. New types must go before it to keep MAX as the last code.
+        /// </summary>
+        [EnumMember] MAX
+    }
+}

@@ -1,0 +1,72 @@
+namespace Dranovan.BusinessManager.DataContract.Request {
+    using System.Runtime.Serialization;
+    using System;
+    
+    
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="AccountRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Requ" +
+        "est")]
+    public class AccountRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+        
+        private Dranovan.BusinessManager.DataContract.Enum.AccountStatusType AccountStatusField;
+        
+        private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;
+        
+        private string AreaCodeField;
+        
+        private string MemberCodeField;
+        
+        private string TradeCodeField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.AccountStatusType AccountStatus {
+            get {
+                return this.AccountStatusField;
+            }
+            set {
+                this.AccountStatusField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.AccountType AccountType {
+            get {
+                return this.AccountTypeField;
+            }
+            set {
+                this.AccountTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AreaCode {
+            get {
+                return this.AreaCodeField;
+            }
+            set {
+                this.AreaCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MemberCode {
+            get {
+                return this.MemberCodeField;
+            }
+            set {
+                this.MemberCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TradeCode {
+            get {
+                return this.TradeCodeField;
+            }
+            set {
+                this.TradeCodeField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,28 @@
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Runtime.Serialization;
+
+namespace Dranovan.BusinessManager.DataContract.Request
+{
+    [GeneratedCode("System.Runtime.Serialization", "3.0.0.0"), DebuggerStepThrough()]
+    [DataContract(Name = "QueryBankRateRequest", Namespace = "http://schemas.datacontract.org/2004/07/Dranovan.BusinessManager.DataContract.Request")]
+    public class QueryBankRateRequest : RequestBase
+    {
+        private RequestPageInfo PageInfoField;
+
+
+        [DataMember()]
+        public RequestPageInfo PageInfo
+        {
+            get
+            {
+                return this.PageInfoField;
+            }
+            set
+            {
+                this.PageInfoField = value;
+            }
+        }
+
+    }
+}

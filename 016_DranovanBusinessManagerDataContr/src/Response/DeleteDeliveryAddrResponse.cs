@@ -1,0 +1,12 @@
+namespace Dranovan.BusinessManager.DataContract.Response
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="DeleteDeliveryAddrResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
+        "nse")]
+    public class DeleteDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    }
+}

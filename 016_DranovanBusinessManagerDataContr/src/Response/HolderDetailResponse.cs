@@ -1,0 +1,36 @@
+namespace Dranovan.BusinessManager.DataContract.Response
+{
+    using System.Runtime.Serialization;
+    using Dranovan.BusinessManager.DataContract.Entity;
+    using Dranovan.BusinessManager.DataContract.Enum;
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="HolderDetailResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
+        "nse")]
+    public class HolderDetailResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+        private Dranovan.BusinessManager.DataContract.Entity.HolderDetail[] HolderDetailsField;
+        
+        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePageField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Entity.HolderDetail[] HolderDetails {
+            get {
+                return this.HolderDetailsField;
+            }
+            set {
+                this.HolderDetailsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePage {
+            get {
+                return this.ResponsePageField;
+            }
+            set {
+                this.ResponsePageField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,108 @@
+namespace Dranovan.BusinessManager.DataContract.Response {
+    using System.Runtime.Serialization;
+    using System;
+    
+
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Runtime.Serialization.DataContractAttribute(Name="LoginResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
+        "nse")]
+    public partial class LoginResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+        
+        private Dranovan.BusinessManager.DataContract.Enum.AccountStatusType AccountStatusField;
+        
+        private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;
+        
+        private string AreaCodeField;
+        
+        private string LastVersionField;
+        
+        private string MemberCodeField;
+        
+        private string TradeCodeField;
+        
+        private string UpSIPField;
+        
+        private string memoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.AccountStatusType AccountStatus {
+            get {
+                return this.AccountStatusField;
+            }
+            set {
+                this.AccountStatusField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Enum.AccountType AccountType {
+            get {
+                return this.AccountTypeField;
+            }
+            set {
+                this.AccountTypeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string AreaCode {
+            get {
+                return this.AreaCodeField;
+            }
+            set {
+                this.AreaCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LastVersion {
+            get {
+                return this.LastVersionField;
+            }
+            set {
+                this.LastVersionField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string MemberCode {
+            get {
+                return this.MemberCodeField;
+            }
+            set {
+                this.MemberCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string TradeCode {
+            get {
+                return this.TradeCodeField;
+            }
+            set {
+                this.TradeCodeField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string UpSIP {
+            get {
+                return this.UpSIPField;
+            }
+            set {
+                this.UpSIPField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string memo {
+            get {
+                return this.memoField;
+            }
+            set {
+                this.memoField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,44 @@
+namespace Dranovan.BusinessManager.DataContract.Response
+{
+    using System.CodeDom.Compiler;
+    using System.Runtime.Serialization;
+    using Dranovan.BusinessManager.DataContract.Entity;
+    using Dranovan.BusinessManager.DataContract.Enum;
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name = "MarketResponse", Namespace = "http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Response")]
+    public class MarketResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+
+        private Dranovan.BusinessManager.DataContract.Entity.Market[] MarketsField;
+
+        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePageField;
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Entity.Market[] Markets
+        {
+            get
+            {
+                return this.MarketsField;
+            }
+            set
+            {
+                this.MarketsField = value;
+            }
+        }
+
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePage
+        {
+            get
+            {
+                return this.ResponsePageField;
+            }
+            set
+            {
+                this.ResponsePageField = value;
+            }
+        }
+    }
+}

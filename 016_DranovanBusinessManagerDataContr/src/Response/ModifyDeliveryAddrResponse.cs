@@ -1,0 +1,12 @@
+namespace Dranovan.BusinessManager.DataContract.Response
+{
+    using System.Runtime.Serialization;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="ModifyDeliveryAddrResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
+        "nse")]
+    public class ModifyDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    }
+}

@@ -1,0 +1,36 @@
+namespace Dranovan.BusinessManager.DataContract.Response
+{
+    using System.Runtime.Serialization;
+    using Dranovan.BusinessManager.DataContract.Entity;
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.Runtime.Serialization.DataContractAttribute(Name="QueryDeliveryDetailResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
+        "nse")]
+    public class QueryDeliveryDetailResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+        private Dranovan.BusinessManager.DataContract.Entity.DeliveryDetail[] DeliveryDetailsField;
+        
+        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfoField;
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Entity.DeliveryDetail[] DeliveryDetails {
+            get {
+                return this.DeliveryDetailsField;
+            }
+            set {
+                this.DeliveryDetailsField = value;
+            }
+        }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfo {
+            get {
+                return this.PageInfoField;
+            }
+            set {
+                this.PageInfoField = value;
+            }
+        }
+    }
+}

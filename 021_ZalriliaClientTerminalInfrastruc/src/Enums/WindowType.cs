@@ -1,0 +1,48 @@
+namespace Zalrilia.ClientTerminal.Infrastructure.Enums
+{
+    /// <summary>
+    /// 窗体类型
+    /// </summary>
+    public enum WindowType
+    {
+        /// <summary>
+        /// 行情列表窗体
+        /// </summary>
+        QuoteListView = 0,
+
+        /// <summary>
+        /// 融资窗口
+        /// </summary>
+        QueryFinacing = 1,
+
+        /// <summary>
+        /// 行情蜡烛图
+        /// </summary>
+        QuoteChartView = 2,
+
+        /// <summary>
+        /// 新闻
+        /// </summary>
+        NewsView = 3,
+
+        /// <summary>
+        /// 账户管理
+        /// </summary>
+        AccountManagerView = 4,
+
+        /// <summary>
+        /// 分时明细
+        /// </summary>
+        TradeDetails = 5,
+
+        /// <summary>
+        /// 分笔明细
+        /// </summary>
+        TikDetails = 6,
+
+        /// <summary>
+        /// 行情报表
+        /// </summary>
+        QuerySale=7
+    }
+}

@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Generic;
+using System.Net;
+using System.Net.Sockets;
+
+namespace Zalrilia.Communication
+{
+    /// <summary>
+    /// Pool of pre-connected TCP sockets to one endpoint; each request borrows one socket for its
+    /// whole send and receive.
+    /// </summary>
+    public class SyncSocketClient
+    {
+        System.Collections.Generic.Stack<ClientInfo> _stack;
+        IPEndPoint _connIP;
+        private object _syncLock = new object();
+
+        public SyncSocketClient()
+        {
+        }
+
+        public void Init(string ip, int port, int stackCount)
+        {
+            // Any failed connect throws and leaves the pool only partly filled; already-opened
+            // sockets stay in it.
+            _stack = new Stack<ClientInfo>();
+            _connIP = new IPEndPoint(IPAddress.Parse(ip), port);
+            for (int i = 0; i < stackCount; i++)
+            {
+                Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                s.SendTimeout = 10000;
+                s.Connect(_connIP);
+
+                ClientInfo ci = new ClientInfo();
+                ci.Sock = s;
+                _stack.Push(ci);
+            }
+        }
+
+        public void Close()
+        {
+            // Sockets currently borrowed by SyncSend are not in the stack and are pushed back
+            // after this runs.
+            while (_stack.Count > 0)
+            {
+                ClientInfo ci = _stack.Pop();
+                try
+                {
+                    ci.Sock.Shutdown(SocketShutdown.Both);
+                    ci.Sock.Close();
+                }
+                catch { }
+            }
+        }
+
+        public byte[] SyncSend(byte[] sendData, int recordTimeOut)
+        {
+            ClientInfo ci;
+            lock (_syncLock)
+            {
+                // Returns null straight away when every socket is busy instead of waiting for one.
+                if (_stack.Count == 0)
+                    return null;
+                ci = _stack.Pop();
+            }
+            ci.Sock.ReceiveTimeout = recordTimeOut;
+            // Send runs outside the try, so a send error propagates and that socket never returns
+            // to the pool.
+            ci.Sock.Send(sendData);
+
+            try
+            {
+                byte[] receiveData = new byte[5120];
+                // A single Receive call; a reply larger than 5120 bytes or split across reads
+                // comes back truncated.
+                int receiveLenth = ci.Sock.Receive(receiveData);
+                byte[] returnData = new byte[receiveLenth];
+                Array.Copy(receiveData, 0, returnData, 0, receiveLenth);
+                return returnData;
+            }
+            catch (Exception)
+            {
+                // A receive timeout or socket error yields null, and the socket still goes back to
+                // the pool.
+                return null;
+            }
+            finally
+            {
+                lock (_syncLock)
+                {
+                    // The socket is returned even after a failed receive, so a late reply can be
+                    // read by the next request.
+                    _stack.Push(ci);
+                }
+            }
+        }
+
+    }
+}
