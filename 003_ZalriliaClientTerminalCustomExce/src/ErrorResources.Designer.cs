@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Zalrilia.ClientTerminal.CustomException {
+namespace Zalrilia.ClientTerminal.Resources {
     
     
     /// <summary>
