@@ -18,6 +18,11 @@ namespace Zalrilia.Communication
         public int Count { get { return _bufferQueue.Count; } }
 
         /// <summary>
+        /// 队列的同步对象，与入列、出列使用同一把锁
+        /// </summary>
+        public object SyncRoot { get { return _asyncObj; } }
+
+        /// <summary>
         /// 入列
         /// </summary>
         /// <param name="data"></param>

@@ -35,6 +35,11 @@ namespace Zalrilia.Log {
         /// <summary>
         /// 失败访问
         /// </summary>
-        FailureAudit = 0x0010
+        FailureAudit = 0x0010,
+
+        /// <summary>
+        /// 注意
+        /// </summary>
+        Note = 0x0020
     }
 }

@@ -887,7 +887,19 @@ namespace Zalrilia.Messages
         /// <summary>
         /// 统计交互
         /// </summary>
-        Statistical = 0x73
+        Statistical = 0x73,
+        /// <summary>
+        /// 行情分发(实时行情推送)
+        /// </summary>
+        Info_Distribute = 0x50,
+        /// <summary>
+        /// 商品排序方案
+        /// </summary>
+        Info_program,
+        /// <summary>
+        /// 订阅行情
+        /// </summary>
+        Subcribe_Quote
     }
 
     /// <summary>

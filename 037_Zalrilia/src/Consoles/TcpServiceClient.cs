@@ -52,7 +52,7 @@ namespace Zalrilia.Consoles
             if (point == null || point.State != CommunicationState.Opened)
                 FileLog.Default.Write(EntryType.Error, "使用当前配置的地址访问" + this.Name + "失败。请检查配置文件。");
             else
-                FileLog.Default.Write(EntryType.Success, "使用当前配置的地址访问" + this.Name + "成功。");
+                FileLog.Default.Write(EntryType.SuccessAudit, "使用当前配置的地址访问" + this.Name + "成功。");
         }
         public TcpServiceClient(string contract, string name, IDatagramResolver resolver)
         {
@@ -80,7 +80,7 @@ namespace Zalrilia.Consoles
             if (point == null || point.State != CommunicationState.Opened)
                 FileLog.Default.Write(EntryType.Error, "使用当前配置的地址访问" + this.Name + "失败。请检查配置文件。");
             else
-                FileLog.Default.Write(EntryType.Success, "使用当前配置的地址访问" + this.Name + "成功。");
+                FileLog.Default.Write(EntryType.SuccessAudit, "使用当前配置的地址访问" + this.Name + "成功。");
         }
         public void ValidSession()
         {
@@ -168,7 +168,7 @@ namespace Zalrilia.Consoles
                         // A connection is rebuilt only when there is none or it is Closed or
                         // Abort; any other state is returned as is.
                         if (this._Client == null || this._Client.State == CommunicationState.Closed ||
-                            this._Client.State == CommunicationState.Abort)
+                            this._Client.State == CommunicationState.Faulted)
                         {
                             // Passing the name of the previous config asks for the one after it,
                             // so each rebuild rotates to the next configured endpoint.
@@ -189,7 +189,7 @@ namespace Zalrilia.Consoles
                                 this._Client.HeartbeatInterval = this.HeartbeatInterval;
                                 this._Client.HeartbeatEnabled = true;
                                 this._Client.Open();
-                                FileLog.Default.Write(EntryType.Success, this.Name + "连接成功:" + this._Client.RemoteEndPoint);
+                                FileLog.Default.Write(EntryType.SuccessAudit, this.Name + "连接成功:" + this._Client.RemoteEndPoint);
                                 Enabled = true;
                                 this.clientConfigInUse = this.clientConfig;
                             }
@@ -221,7 +221,7 @@ namespace Zalrilia.Consoles
             // Reads _Client without the lock; the Client getter rechecks state under the lock
             // anyway.
             if (this._Client == null || this._Client.State == CommunicationState.Closed ||
-                this._Client.State == CommunicationState.Abort)
+                this._Client.State == CommunicationState.Faulted)
             {
                 // InMaintain keeps overlapping timer ticks from starting a second reconnect loop.
                 if (!InMaintain)
@@ -308,7 +308,7 @@ namespace Zalrilia.Consoles
                         this._Client.HeartbeatInterval = this.HeartbeatInterval;
                         this._Client.HeartbeatEnabled = true;
                         this._Client.Open();
-                        FileLog.Default.Write(EntryType.Success, this.Name + "切换成功:" + this._Client.RemoteEndPoint);
+                        FileLog.Default.Write(EntryType.SuccessAudit, this.Name + "切换成功:" + this._Client.RemoteEndPoint);
                         Enabled = true;
                         this.clientConfigInUse = config;
                     }

@@ -341,7 +341,7 @@ namespace Zalrilia.ServiceClients
                         throw new SocketException((Int32)errorCode);
                     }
 
-                    FileLog.Default.Write(EntryType.Trace, string.Format("使用当前配置的地址{0}访问{1}成功。", _hostEndPoint.ToString(), Name));
+                    FileLog.Default.Write(EntryType.Information, string.Format("使用当前配置的地址{0}访问{1}成功。", _hostEndPoint.ToString(), Name));
 
                     // 从连接池中取出空闲的主线程赋给现在的操作连接
                     var recEventArgs = _poolOfReceiveEventArgs.Pop();
@@ -381,11 +381,11 @@ namespace Zalrilia.ServiceClients
                         SendEventArgs = this._poolOfSendEventArgs.Pop()
                     };
                     //初始化完毕后通知状态改变
-                    ConnectStateChanged(CommunicationState.Connected);
+                    ConnectStateChanged(CommunicationState.Opened);
                     //如果是切换过来，记日志
                     if (_isTurnLink)
                     {
-                        FileLog.Default.Write(EntryType.Trace, Name + "切换成功:" + _hostEndPoint);
+                        FileLog.Default.Write(EntryType.Information, Name + "切换成功:" + _hostEndPoint);
                     }
                 }
                 catch (Exception ex)
@@ -789,7 +789,7 @@ namespace Zalrilia.ServiceClients
             {
                 case CommunicationState.Faulted:
                 case CommunicationState.Closed:
-                case CommunicationState.Connected:
+                case CommunicationState.Opened:
                     // The event is copied only by this null check. Handler exceptions are logged,
                     // so a faulty subscriber cannot break the send or receive path.
                     if (PointStateChanged != null)

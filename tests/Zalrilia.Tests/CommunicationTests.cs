@@ -1,0 +1,74 @@
+using System;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Xunit;
+using Zalrilia.Communication;
+
+namespace Zalrilia.Tests {
+    public class CommunicationTests {
+        internal static int FreePort() {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            return port;
+        }
+
+        /// <summary>The answer a server gives: the request's header with its body reversed.</summary>
+        internal static Datagram Answer(Datagram request) {
+            Datagram reply = request.Clone();
+            reply.SetData(request.GetData().Reverse().ToArray());
+            return reply;
+        }
+
+        /// <summary>
+        /// Asks with a TcpPoint. The server closes before the point: TcpServer.Close fails when a client
+        /// leaves while it copies its client list.
+        /// </summary>
+        static Datagram AskWithTcpPoint(int port, Action closeServer) {
+            var answered = new ManualResetEvent(false);
+            Datagram answer = null;
+            TcpPoint point = null;
+            try {
+                point = new TcpPoint("127.0.0.1", port);
+                point.DatagramReceived += (s, e) => { answer = e.Datagram; answered.Set(); };
+                point.Open();
+                var request = new Datagram { Tag = 0x22, Tag2 = 7, SessionId = 42 };
+                request.SetData(new byte[] { 1, 2, 3 });
+                point.Send(request);
+                Assert.True(answered.WaitOne(5000), "no answer within 5 s");
+                return answer;
+            }
+            finally {
+                closeServer();
+                if (point != null) point.Close();
+            }
+        }
+
+        static void AssertAnswered(Datagram answer) {
+            Assert.Equal(7, answer.Tag2);
+            Assert.Equal(42u, answer.SessionId);
+            Assert.Equal(new byte[] { 3, 2, 1 }, answer.GetData());
+        }
+
+        [Fact]
+        public void TcpServerAnswersADatagramFromTcpPoint() {
+            int port = FreePort();
+            var server = new TcpServer("127.0.0.1", port);
+            server.DatagramReceived += (s, e) => server.GetClient(e.SessionId).Send(Answer(e.Datagram));
+            server.Open();
+            AssertAnswered(AskWithTcpPoint(port, server.Close));
+        }
+
+        [Fact]
+        public void SocketServerAnswersADatagramFromTcpPoint() {
+            int port = FreePort();
+            var server = new SocketServer(new SocketServerConfig(11, 10, 20, 4096, new IPEndPoint(IPAddress.Loopback, port)));
+            server.DatagramReceived += (s, e) => server.AsyncSendMessage(e.SessionId, Answer(e.Datagram));
+            server.Open();
+            AssertAnswered(AskWithTcpPoint(port, server.Close));
+        }
+    }
+}
