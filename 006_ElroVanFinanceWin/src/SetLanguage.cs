@@ -18,13 +18,13 @@ namespace ElroVan.Finance.Win
             currentLanguage = language;
             switch (language)
             {
-                case ChartLanguageType.RMB:
+                case ChartLanguageType.SimplifiedChinese:
                     languageName = "zh-Hans";
                     break;
-                case ChartLanguageType.TWD:
+                case ChartLanguageType.TraditionalChinese:
                     languageName = "zh-Hant";
                     break;
-                case ChartLanguageType.US:
+                case ChartLanguageType.English:
                     languageName = "en-us";
                     break;
                 // Any unlisted language falls back to Simplified Chinese.

@@ -198,19 +198,19 @@ namespace ZalriLia.Chart.DataAdapter
             switch (formulaData.DashStyle)
             {
                 case System.Drawing.Drawing2D.DashStyle.Custom:
-                    indicatorModel.DashStyleType = DashStyleType.DashLarge;
+                    indicatorModel.DashStyleType = DashStyleType.LongDashes;
                     break;
                 case System.Drawing.Drawing2D.DashStyle.Dash:
-                    indicatorModel.DashStyleType = DashStyleType.DashLarge;
+                    indicatorModel.DashStyleType = DashStyleType.LongDashes;
                     break;
                 case System.Drawing.Drawing2D.DashStyle.DashDot:
-                    indicatorModel.DashStyleType = DashStyleType.DashLarge;
+                    indicatorModel.DashStyleType = DashStyleType.LongDashes;
                     break;
                 case System.Drawing.Drawing2D.DashStyle.DashDotDot:
-                    indicatorModel.DashStyleType = DashStyleType.DashSmall;
+                    indicatorModel.DashStyleType = DashStyleType.Dashed;
                     break;
                 case System.Drawing.Drawing2D.DashStyle.Dot:
-                    indicatorModel.DashStyleType = DashStyleType.DotSmall;
+                    indicatorModel.DashStyleType = DashStyleType.Dotted;
                     break;
                 case System.Drawing.Drawing2D.DashStyle.Solid:
                     indicatorModel.DashStyleType = DashStyleType.Solid;
@@ -248,7 +248,7 @@ namespace ZalriLia.Chart.DataAdapter
                     break;
 
                 case FormulaRenderType.FloatRGN:    //浮动区间
-                    indicatorModel.LinePlotType = LinePlotType.Band;
+                    indicatorModel.LinePlotType = LinePlotType.FillRGN;
                     // FloatRGN draws a band, and its second edge comes from the PRICE2 sub-series
                     // when it exists.
                     double[] sud = formulaData.SubData["PRICE2"] as double[];
@@ -264,7 +264,7 @@ namespace ZalriLia.Chart.DataAdapter
                     break;
 
                 case FormulaRenderType.CrossDot:  //交叉点
-                    indicatorModel.LinePlotType = LinePlotType.CrossDot;
+                    indicatorModel.LinePlotType = LinePlotType.CROSSDOT;
                     break;
 
                 case FormulaRenderType.Distribution:  //分布
@@ -290,22 +290,22 @@ namespace ZalriLia.Chart.DataAdapter
             switch (formulaData.Dot)
             {
                 case FormulaDot.Normal:
-                    indicatorModel.PointDotType = PointDotType.None;
+                    indicatorModel.PointDotType = PointDotType.NORMAL;
                     break;
                 case FormulaDot.Line:
                     indicatorModel.PointDotType = PointDotType.Line;
                     indicatorModel.LinePlotType = LinePlotType.DotLine;
                     break;
                 case FormulaDot.Circle:
-                    indicatorModel.PointDotType = PointDotType.Circle;
-                    indicatorModel.LinePlotType = LinePlotType.Circle;
+                    indicatorModel.PointDotType = PointDotType.CIRCLEDOT;
+                    indicatorModel.LinePlotType = LinePlotType.CIRCLEDOT;
                     break;
                 case FormulaDot.Combine:
                     indicatorModel.PointDotType = PointDotType.Combine;
                     indicatorModel.LinePlotType = LinePlotType.Combine;
                     break;
                 default:
-                    indicatorModel.PointDotType = PointDotType.None;
+                    indicatorModel.PointDotType = PointDotType.NORMAL;
                     break;
             }
             indicatorModel.LineWidth = formulaData.LineWidth;
@@ -357,10 +357,8 @@ namespace ZalriLia.Chart.DataAdapter
             }
             else
             {
-                // With an output as long as the dates or longer, NaN values are dropped and the
-                // remaining values take dates in order from the start. If warm-up values at the
-                // front are NaN, points therefore move to earlier dates, and more non-NaN values
-                // than dates throws.
+                // With an output as long as the dates or longer, NaN values are dropped and each
+                // remaining value keeps the date of its own bar; more values than dates throws.
                 if (dataArray != null && dataArray.Count() > 0)
                 {
                     foreach (var dt in dataArray)
@@ -369,8 +367,8 @@ namespace ZalriLia.Chart.DataAdapter
                         {
                             var lineData = new BarDataPoint(DateTime.FromOADate(dateArray[index]), (float)dt);
                             data.Add(lineData);
-                            ++index;
                         }
+                        ++index;
                     }
                 }
             }
@@ -389,7 +387,7 @@ namespace ZalriLia.Chart.DataAdapter
                 case CycleType.Day:
                     return ElroVan.Finance.DataCycle.Day;
 
-                case CycleType.Tick:
+                case CycleType.Tik:
                     return ElroVan.Finance.DataCycle.Tick;
 
                 case CycleType.Minute:
@@ -431,10 +429,10 @@ namespace ZalriLia.Chart.DataAdapter
                 case CycleType.Daily:
                     return ElroVan.Finance.DataCycle.Day;
 
-                case CycleType.Weekly:
+                case CycleType.Week:
                     return ElroVan.Finance.DataCycle.Week;
 
-                case CycleType.Instant:
+                case CycleType.TimeSharing:
                     return ElroVan.Finance.DataCycle.Minute;
 
                 case CycleType.Quarter:
@@ -443,7 +441,7 @@ namespace ZalriLia.Chart.DataAdapter
                 case CycleType.Year:
                     return ElroVan.Finance.DataCycle.Year;
 
-                case CycleType.Customize:
+                case CycleType.Custom:
                     // Only whole minutes of the custom span are used; for example, 90.5 minutes
                     // becomes 90.
                     return new DataCycle(DataCycleBase.Minute, (int)minutes.TotalMinutes);
@@ -488,13 +486,13 @@ namespace ZalriLia.Chart.DataAdapter
 
             switch (SetLanguage.currentLanguage)
             {
-                case ChartLanguageType.ChineseSimplified:
+                case ChartLanguageType.SimplifiedChinese:
                     MessageBoxManager.Yes = "是";
                     MessageBoxManager.No = "否";
                     MessageBoxManager.Cancel = "取消";
                     break;
 
-                case ChartLanguageType.ChineseTraditional:
+                case ChartLanguageType.TraditionalChinese:
                     MessageBoxManager.Yes = "是";
                     MessageBoxManager.No = "否";
                     MessageBoxManager.Cancel = "取消";
@@ -535,7 +533,7 @@ namespace ZalriLia.Chart.DataAdapter
         public DataService()
         {
             // A new service starts in Simplified Chinese until SetEditorLanguage is called.
-            SetLanguage.SetcurrentLanguage(ChartLanguageType.ChineseSimplified);
+            SetLanguage.SetcurrentLanguage(ChartLanguageType.SimplifiedChinese);
         }
 
         public void SetEditorLanguage(ChartLanguageType language)
@@ -689,13 +687,13 @@ namespace ZalriLia.Chart.DataAdapter
 
             switch (SetLanguage.currentLanguage)
             {
-                case ChartLanguageType.ChineseSimplified:
+                case ChartLanguageType.SimplifiedChinese:
                     MessageBoxManager.Yes = "是";
                     MessageBoxManager.No = "否";
                     MessageBoxManager.Cancel = "取消";
                     break;
 
-                case ChartLanguageType.ChineseTraditional:
+                case ChartLanguageType.TraditionalChinese:
                     MessageBoxManager.Yes = "是";
                     MessageBoxManager.No = "否";
                     MessageBoxManager.Cancel = "取消";

@@ -49,5 +49,6 @@ namespace ZalriLia.Chart.Data.EnumTypes
         Year,
         /// <summary>定制</summary>
         Custom,
+        Daily,
     }
 }

@@ -15,5 +15,8 @@ namespace ZalriLia.Chart.Data.EnumTypes
         CROSSDOT,
         Area,
         FillRGN,
+        HorzLine,
+        DotLine,
+        Combine,
     }
 }

@@ -9,5 +9,7 @@ namespace ZalriLia.Chart.Data.EnumTypes
         CROSSDOT,
         POINTDOT,
         CIRCLEDOT,
+        Line,
+        Combine,
     }
 }
