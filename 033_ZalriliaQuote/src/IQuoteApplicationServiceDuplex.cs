@@ -5,13 +5,16 @@ namespace Zalrilia.Quote
     /// required.
     /// </summary>
     [System.ServiceModel.ServiceContractAttribute(SessionMode = System.ServiceModel.SessionMode.Allowed, CallbackContract = typeof(ICallback))]
-    public interface IQuoteApplicationServiceDuplex
+    public interface IQuoteApplicationServiceDuplex : IQuoteApplicationService
     {
         /// <summary>
         /// One-way, so the client is never told whether the server saw this call.
         /// </summary>
         [System.ServiceModel.OperationContractAttribute(IsOneWay = true)]
         void IsOnline();
+
+        [System.ServiceModel.OperationContractAttribute]
+        Zalrilia.Quote.LoginResponse Login(string validString);
         
         /// <summary>
         /// Two-way, so the caller blocks until the server returns whether the subscription

@@ -111,20 +111,20 @@ namespace Zalrilia.Quote.HistoryClient
            }
            switch (cycle)
             {
-                case Zalrilia.Quote.HistoryClient.Cycle.WeekCycle:
+                case Cycle.Week:
                     // Periods start on Monday. Sunday has DayOfWeek 0, so a Sunday bar maps to the
                     // following Monday: a Sunday the 7th gives Monday the 8th. The time of day is
                     // kept.
                     return startTime.AddDays(-(int)startTime.DayOfWeek + 1);
-                case Zalrilia.Quote.HistoryClient.Cycle.MonthCycle:
+                case Cycle.Month:
                     // Maps to the 1st of the month and keeps the time of day; for example the 17th
                     // at 09:30 gives the 1st at 09:30.
                     return startTime.AddDays(-startTime.Day + 1);
-                case Zalrilia.Quote.HistoryClient.Cycle.SeasonCycle:
+                case Cycle.Quarter:
                     // Month 8 gives ((8-1)/3)*3+1 = 7, so the season starts on July 1st at
                     // midnight. The parse depends on the current culture reading year-month-day.
                     return DateTime.Parse(string.Format("{0}-{1}-{2}", startTime.Year, ((startTime.Month - 1) / 3) * 3 + 1, 1));
-                case Zalrilia.Quote.HistoryClient.Cycle.YearCycle:
+                case Cycle.Year:
                     return DateTime.Parse(string.Format("{0}-01-01", startTime.Year));
                 default:
                     return DateTime.MinValue;

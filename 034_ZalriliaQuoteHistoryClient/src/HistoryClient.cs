@@ -37,7 +37,7 @@ namespace Zalrilia.Quote.HistoryClient
             }
             if (process.AddEndPointAddr(serveraddrs))
             {
-                return RetMessageCode.OK;
+                return RetMessageCode.Success;
 
             }
             return RetMessageCode.ParamWrong;

@@ -7,23 +7,11 @@ namespace Zalrilia.Quote.HistoryClient
     /// A WCF duplex proxy in which each method forwards directly to the channel. Callbacks need the
     /// InstanceContext constructors.
     /// </summary>
-    public class QuoteApplicationClientDuplex : System.ServiceModel.ClientBase<IQuoteApplicationServiceDuplex>, IQuoteApplicationServiceDuplex
+    public class QuoteApplicationClientDuplex : System.ServiceModel.DuplexClientBase<IQuoteApplicationServiceDuplex>, IQuoteApplicationServiceDuplex
     {
-
-        /// <summary>
-        /// Without a callback instance, the duplex contract's callbacks cannot be delivered.
-        /// </summary>
-        public QuoteApplicationClientDuplex()
-        {
-        }
 
         public QuoteApplicationClientDuplex(InstanceContext callbackInstance)
             : base(callbackInstance)
-        {
-        }
-
-        public QuoteApplicationClientDuplex(string endpointConfigurationName)
-            : base(endpointConfigurationName)
         {
         }
 

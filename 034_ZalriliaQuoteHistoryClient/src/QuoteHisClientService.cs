@@ -1,5 +1,4 @@
 using System;
-using Zalrilia.Quote.Messages;
 using Zalrilia.Quote.SqliteDal;
 using System.ServiceModel.Description;
 using System.ServiceModel;

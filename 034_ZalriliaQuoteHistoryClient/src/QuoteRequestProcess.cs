@@ -6,8 +6,6 @@ using System.Linq;
 using System.Security.Permissions;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using Zalrilia.Quote.Contracts;
-using Zalrilia.Quote.Messages;
 using Zalrilia.Quote.SqliteDal;
 using System.Security.Policy;
 using System.Text.RegularExpressions;
@@ -421,9 +419,9 @@ namespace Zalrilia.Quote.HistoryClient
             // their stored range is looked up under DayCycle.
             if (!CycleInfoTable.ContainsKey(symbol))
             {
-                if (cycle > Cycle.DayCycle)
+                if (cycle > Cycle.Day)
                 {
-                    sinfo = dbAccess.GetSaveGoodsQuoteInfo(symbol, Cycle.DayCycle, out ret);
+                    sinfo = dbAccess.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret);
                 }
                 else
                 {
@@ -455,29 +453,29 @@ namespace Zalrilia.Quote.HistoryClient
             {
                 switch (cycle)
                 {
-                    case Cycle.MinuteCycle:
+                    case Cycle.Minute1:
                         startTime = endTime.AddMinutes(-topN);
                         break;
-                    case Cycle.MinuteCycle5:
+                    case Cycle.Minute5:
                         startTime = endTime.AddMinutes(-topN * 5);
                         break;
-                    case Cycle.MinuteCycle30:
+                    case Cycle.Minute30:
                         startTime = endTime.AddMinutes(-topN * 30);
                         break;
-                    case Cycle.HourCycle:
+                    case Cycle.Minute240:
                         startTime = endTime.AddMinutes(-topN * 240);
                         break;
-                    case Cycle.DayCycle:
+                    case Cycle.Day:
                         startTime = endTime.AddDays(-topN);
                         break;
-                    case Cycle.WeekCycle:
+                    case Cycle.Week:
                         startTime = endTime.AddDays(-topN * 7);
                         break;
-                    case Cycle.MonthCycle:
+                    case Cycle.Month:
                         startTime = endTime.AddMonths(-topN);
                         startTime = startTime.AddDays(1 - startTime.Day).Date;//回到每月1号零点
                         break;
-                    case Cycle.SeasonCycle:
+                    case Cycle.Quarter:
                         // Goes back to the first month of the quarter-like block: with topN 1 and
                         // end in May, 5 months back then day 1. This counts from the start of the
                         // year, not from calendar quarters.
@@ -485,7 +483,7 @@ namespace Zalrilia.Quote.HistoryClient
                         startTime = endTime.AddMonths(-monthMinus);
                         startTime = startTime.AddDays(1 - startTime.Day).Date;//回到每月1号零点
                         break;
-                    case Cycle.YearCycle:
+                    case Cycle.Year:
                         startTime = endTime.AddYears(-topN);
                         break;
                     default:
@@ -504,8 +502,8 @@ namespace Zalrilia.Quote.HistoryClient
                 ((DateTime.Compare(sinfo.EndTime, startTime) >= 0 && DateTime.Compare(sinfo.EndTime, endTime) <= 0 && DateTime.Compare(sinfo.StartTime, startTime) <= 0)))
             {
                 var currentCycle = cycle;
-                if (cycle > Cycle.DayCycle)
-                    currentCycle = Cycle.DayCycle;
+                if (cycle > Cycle.Day)
+                    currentCycle = Cycle.Day;
                 var hisCycles = dbAccess.GetHistoryCycle(symbol, currentCycle, startTime, endTime, out ret);
                 if (hisCycles != null)
                     hisList = hisCycles.ToList();
@@ -533,7 +531,7 @@ namespace Zalrilia.Quote.HistoryClient
         internal HistoryCycle[] GetRetCycleData(Cycle cycle, List<HistoryCycle> hisList)
         {
             if (hisList == null || !hisList.Any()) return null;
-            if (cycle > Cycle.DayCycle)
+            if (cycle > Cycle.Day)
             {
                 CalcGTDayQuote cg = new CalcGTDayQuote(cycle);
                 return cg.GetHistoryCycle(hisList);
@@ -554,15 +552,15 @@ namespace Zalrilia.Quote.HistoryClient
             if (minutes == 0) return Cycle.NoneCycle;
             // Days is checked before the minute tests, so 1 day 30 minutes still maps to DayCycle.
             if (tspan.Days > 0)
-                return Cycle.DayCycle;
+                return Cycle.Day;
             if (minutes % 240 == 0)
-                return Cycle.HourCycle;
+                return Cycle.Minute240;
             if (minutes % 30 == 0)
-                return Cycle.MinuteCycle30;
+                return Cycle.Minute30;
             if (minutes % 5 == 0)
-                return Cycle.MinuteCycle5;
+                return Cycle.Minute5;
 
-            return Cycle.MinuteCycle;
+            return Cycle.Minute1;
         }
         /// <summary>
         /// Query commodity cycle information
@@ -623,14 +621,14 @@ namespace Zalrilia.Quote.HistoryClient
             {
                 switch (ccycle)
                 {
-                    case Cycle.MinuteCycle:
-                    case Cycle.MinuteCycle5:
-                    case Cycle.MinuteCycle30:
-                    case Cycle.HourCycle:
+                    case Cycle.Minute1:
+                    case Cycle.Minute5:
+                    case Cycle.Minute30:
+                    case Cycle.Minute240:
                         startTime = endTime.AddMinutes(-topN * totalMinutes);
                         topN = (short)(topN * totalMinutes);
                         break;
-                    case Cycle.DayCycle:
+                    case Cycle.Day:
                         // For day-based spans only whole days count; hours and minutes in the span
                         // are dropped here.
                         totalMinutes = tspan.Days;
@@ -695,15 +693,15 @@ namespace Zalrilia.Quote.HistoryClient
                 try
                 {
                     Cycle cycle = param.cycle;
-                    if (param.cycle > Cycle.DayCycle)
-                        cycle = Cycle.DayCycle;
+                    if (param.cycle > Cycle.Day)
+                        cycle = Cycle.Day;
                     var scycles = client.GetHistoryCycle(param.Symbol, cycle, param.startTime, param.endTime, param.topN);
                     if (scycles != null && scycles.Any())
                     {
                         HistoryCycleResponseParam res = new HistoryCycleResponseParam();
                         res.Symbol = param.Symbol;
                         res.cycle = param.cycle;
-                        if (param.cycle > Cycle.DayCycle)
+                        if (param.cycle > Cycle.Day)
                         {
                             CalcGTDayQuote cg = new CalcGTDayQuote(param.cycle);
                             HistoryCycle[] cquotes = cg.GetHistoryCycle(scycles.ToList());
@@ -794,7 +792,7 @@ namespace Zalrilia.Quote.HistoryClient
                         {
                             HistoryCycleResponseParam res = new HistoryCycleResponseParam();
                             res.Symbol = param.Symbol;
-                            res.cycle = Cycle.CustomCycle;
+                            res.cycle = Cycle.Min;
                             res.hisList = hisList.ToList();
                             res.tSpan = param.tSpan;
                             if (Events[subHisCycle] != null)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 using Zalrilia.Communication;
 using Zalrilia.Log;
 using Zalrilia.Messages;
@@ -51,7 +52,7 @@ namespace Zalrilia.Quote
                     switch((PrimaryFunction)dg.Tag)
                     {
                         case PrimaryFunction.Quote: //查盘消息、历史数据消息
-                        case PrimaryFunction.Quote2:
+                        case PrimaryFunction.QuoteData:
                             // The layout after the tag is Tag2 (2 bytes), SessionId (4), Mode (1)
                             // and Version (1). The payload therefore starts at offset 14.
                             dg.Tag2 = BitConverter.ToUInt16(buffer, offset);
@@ -94,11 +95,13 @@ namespace Zalrilia.Quote
     /// 行情报文数据类
     /// </summary>
     /// <remarks>当需要使用方面的方法时，需添加功能Class和Extend</remarks>
+    [DataContract]
     public class QuoteTik
     {
         /// <summary>
         /// 行情报文的值表列表
         /// </summary>
+        [DataMember]
         private Dictionary<QuoteTikPart, Object> _Fields;
 
         /// <summary>
@@ -126,16 +129,19 @@ namespace Zalrilia.Quote
         /// <summary>
         /// 交易所代码
         /// </summary>
+        [DataMember]
         public String ExchangeCode { get; set; }
 
         /// <summary>
         /// 商品代码
         /// </summary>
+        [DataMember]
         public String GoodsCode { get; set; }
 
         /// <summary>
         /// 商品排序
         /// </summary>
+        [DataMember]
         public int Sort { get; set; }
 
         /// <summary>
@@ -173,11 +179,13 @@ namespace Zalrilia.Quote
         /// <summary>
         /// 数据日期
         /// </summary>
+        [DataMember]
         public DateTime AtTime { get; set; }
 
         /// <summary>
         /// 小数位
         /// </summary>
+        [DataMember]
         public byte DecimalPlace { get; set; }
 
         /// <summary>

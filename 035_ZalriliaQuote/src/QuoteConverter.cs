@@ -178,7 +178,7 @@ namespace Zalrilia.Quote
                     if (string.IsNullOrEmpty(quote.ExchangeCode) || exchangeCode == "0" || string.IsNullOrEmpty(quote.GoodsCode))
                     {
                         FileLog.Default.Write(
-                            EntryType.Note,
+                            EntryType.Information,
                             string.Format("服务处理一个行情报文时发现标识符不完整：交易所代码或商品代码丢失，此条数据被忽略，原数据为{0} {1}：{2}", exchangeCode, quote.AtTime, datum));
                         continue;
                     }
@@ -187,7 +187,7 @@ namespace Zalrilia.Quote
                 catch (Exception ex)
                 {
                     // Only this record is lost. Later records in the buffer still parse.
-                    FileLog.Default.Write(EntryType.Note, "服务处理一个行情报文时出现异常：" + ex.GetBaseException().Message + " 原数据为：" + datum);
+                    FileLog.Default.Write(EntryType.Information, "服务处理一个行情报文时出现异常：" + ex.GetBaseException().Message + " 原数据为：" + datum);
                 }
             }
 

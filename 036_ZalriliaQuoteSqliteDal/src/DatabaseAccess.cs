@@ -87,7 +87,7 @@ namespace Zalrilia.Quote.SqliteDal
 
             // Maps the Cycle enum to the table-name suffix. Any value not listed gives an empty
             // string and is reported as a parameter error.
-            string cycles = cycle == Cycle.Minute ? CycleExtension.Minute :
+            string cycles = cycle == Cycle.Minute1 ? CycleExtension.Minute :
                             cycle == Cycle.Minute5 ? CycleExtension.Minute5 :
                             cycle == Cycle.Minute30 ? CycleExtension.Minute30 :
                             cycle == Cycle.Minute240 ? CycleExtension.Minute240 :
@@ -314,7 +314,7 @@ CREATE TABLE IF NOT EXISTS `Z{0}{1}`(
             {
                 return RetMessageCode.ParamValueError;
             }
-            string cycles = cycle == Cycle.Minute ? CycleExtension.Minute :
+            string cycles = cycle == Cycle.Minute1 ? CycleExtension.Minute :
                             cycle == Cycle.Minute5 ? CycleExtension.Minute5 :
                             cycle == Cycle.Minute30 ? CycleExtension.Minute30 :
                             cycle == Cycle.Minute240 ? CycleExtension.Minute240 :
@@ -354,7 +354,7 @@ CREATE TABLE IF NOT EXISTS `Z{0}{1}`(
         /// <returns></returns>
         public HistoryCycle[] GetHistoryCycle(string symbol, Cycle cycle, DateTime startTime, DateTime endTime, short topN, out RetMessageCode ret)
         {
-            string cycles = cycle == Cycle.Minute ? CycleExtension.Minute :
+            string cycles = cycle == Cycle.Minute1 ? CycleExtension.Minute :
                             cycle == Cycle.Minute5 ? CycleExtension.Minute5 :
                             cycle == Cycle.Minute30 ? CycleExtension.Minute30 :
                             cycle == Cycle.Minute240 ? CycleExtension.Minute240 :
@@ -382,7 +382,7 @@ CREATE TABLE IF NOT EXISTS `Z{0}{1}`(
         /// </summary>
         public HistoryCycle[] GetHistoryCycle(string symbol, Cycle cycle, DateTime startTime, DateTime endTime, out RetMessageCode ret)
         {
-            string cycles = cycle == Cycle.Minute ? CycleExtension.Minute :
+            string cycles = cycle == Cycle.Minute1 ? CycleExtension.Minute :
                             cycle == Cycle.Minute5 ? CycleExtension.Minute5 :
                             cycle == Cycle.Minute30 ? CycleExtension.Minute30 :
                             cycle == Cycle.Minute240 ? CycleExtension.Minute240 :

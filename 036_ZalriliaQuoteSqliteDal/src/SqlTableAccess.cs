@@ -81,11 +81,11 @@ namespace Zalrilia.Quote.SqliteDal
         /// Rows that fail to parse are skipped. ret is reset to Success after the loop, so a
         /// partial result is still reported as Success. A null reader gives ExecuteError and null.
         /// </summary>
-        public T[] Select(string commandText, out RetMessageCode ret)
+        public T[] Select(string commandText, out RetMessageCode ret, params SQLiteParameter[] parameters)
         {
             List<T> resultList = new List<T>();
             // 定义一个返回值
-            using (SQLiteDataReader reader = SQLiteHelper.ExecuteReader(ConnectionString, commandText))
+            using (SQLiteDataReader reader = SQLiteHelper.ExecuteReader(ConnectionString, commandText, parameters))
             {
                 if (reader == null)
                 {

@@ -1,0 +1,36 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+using Zalrilia.Quote;
+using Zalrilia.Quote.SqliteDal;
+
+namespace Zalrilia.Tests {
+    public class QuoteSqliteDalTests {
+        [Fact]
+        public void StoresDayBarsAndReadsADateRangeBack() {
+            const string symbol = "001DALT01";
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB"); // the program ships this folder
+            var db = new DatabaseAccess();
+            RetMessageCode ret;
+            db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret); // creates the bar table when it is missing
+            var day = new DateTime(2024, 3, 1);
+            var bars = Enumerable.Range(0, 5).Select(i => new HistoryCycle {
+                StartTime = day.AddDays(i), Opened = 10 + i, Highest = 12.5m + i, Lowest = 9.25m, Closed = 11 + i,
+                TotalVolume = 100 * i, TotalTurnover = 1000.5m, HoldVolume = 7 }).ToArray();
+            Assert.Equal(RetMessageCode.Success, db.InsertOrUpdateCycle(symbol, Cycle.Day, bars));
+
+            var read = db.GetHistoryCycle(symbol, Cycle.Day, day.AddDays(1), day.AddDays(3), out ret);
+            Assert.Equal(RetMessageCode.Success, ret);
+            Assert.Equal(new[] { day.AddDays(3), day.AddDays(2), day.AddDays(1) }, read.Select(b => b.StartTime));
+            var b3 = read[0];
+            Assert.Equal(new[] { 13m, 15.5m, 9.25m, 14m, 1000.5m }, new[] { b3.Opened, b3.Highest, b3.Lowest, b3.Closed, b3.TotalTurnover });
+            Assert.Equal(300, b3.TotalVolume);
+            Assert.Equal(7, b3.HoldVolume);
+
+            var info = db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret);
+            Assert.Equal(5, info.RecordCount);
+            Assert.Equal(new[] { day, day.AddDays(4) }, new[] { info.StartTime, info.EndTime });
+        }
+    }
+}
