@@ -276,7 +276,7 @@ namespace Dranovan.BusinessManager.DataContract {
         
         private string MessageField;
         
-        private Dranovan.BusinessManager.DataContract.Enum.ValidStateType ValidStateField;
+        private Dranovan.BusinessManager.DataContract.Enum.IsValidType ValidStateField;
         
         public System.Runtime.Serialization.ExtensionDataObject ExtensionData {
             get {
@@ -308,7 +308,7 @@ namespace Dranovan.BusinessManager.DataContract {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Enum.ValidStateType ValidState {
+        public Dranovan.BusinessManager.DataContract.Enum.IsValidType ValidState {
             get {
                 return this.ValidStateField;
             }

@@ -31,6 +31,18 @@ namespace Dranovan.UserManager.DataContract
         /// 历史记录
         /// </summary>
         [EnumMember]
-        History = 0x04        
+        History = 0x04,
+        /// <summary>
+        /// Module types that the login reads links for: DisCenter and DisCenterEndType are quote and trade,
+        /// Revenue is the basic data service, UserManager the user service.
+        /// </summary>
+        [EnumMember]
+        DisCenter = 0x05,
+        [EnumMember]
+        DisCenterEndType = 0x06,
+        [EnumMember]
+        Revenue = 0x07,
+        [EnumMember]
+        UserManager = 0x08
     }
 }

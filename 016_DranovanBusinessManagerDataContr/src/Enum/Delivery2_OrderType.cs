@@ -10,6 +10,7 @@ namespace Dranovan.BusinessManager.DataContract.Enum
         [EnumMember] Delivery_ABHedge = 0,
         [EnumMember] Delivery_ABNormal = 1,
         [EnumMember] Delivery_ABMiddle = 2,
-        [EnumMember] Delivery_MkBuy = 3
+        [EnumMember] Delivery_MkBuy = 3,
+        [EnumMember] T1 = 4
     }
 }

@@ -12,5 +12,6 @@ namespace Dranovan.BusinessManager.DataContract.Enum
         [EnumMember] OK = 0,
         [EnumMember] Error = 1,
         [EnumMember] OnDeal = 2,
+        [EnumMember] Unknown = 3,
     }
 }

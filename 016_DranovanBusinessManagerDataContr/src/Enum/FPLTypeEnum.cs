@@ -18,5 +18,11 @@ namespace Dranovan.BusinessManager.DataContract.Enum
 
         [EnumMember]
         CustomerSelf = 3,
+        [EnumMember]
+        CustomerStockFloatPL = 4,
+        [EnumMember]
+        MemberAndSubMemberStockFloatPL = 5,
+        [EnumMember]
+        SelfStockFloatPL = 6,
     }
 }

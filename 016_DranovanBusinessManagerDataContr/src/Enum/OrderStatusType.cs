@@ -21,6 +21,10 @@ namespace Dranovan.BusinessManager.DataContract.Enum
         [EnumMember] Canceled = 23,
         [EnumMember] PartialDeal = 24,
         [EnumMember] Dealed = 25,
-        [EnumMember] PartialCanceled = 26
+        [EnumMember] PartialCanceled = 26,
+        [EnumMember] Cancelling = 27,
+        [EnumMember] WTCancelling = 28,
+        [EnumMember] WTAllCancel = 29,
+        [EnumMember] OverWeekendCanceled = 30
     }
 }

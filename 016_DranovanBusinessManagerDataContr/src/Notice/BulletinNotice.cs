@@ -98,6 +98,9 @@ namespace Dranovan.BusinessManager.DataContract.Notice {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
+        public int MsgSubType { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
         public string PubAccountCode {
             get {
                 return this.PubAccountCodeField;

@@ -7,7 +7,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="AccountRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Requ" +
         "est")]
-    public class AccountRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class AccountRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private Dranovan.BusinessManager.DataContract.Enum.AccountStatusType AccountStatusField;
         

@@ -4,7 +4,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ArrayStorageAttornPermitRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request" +
         "")]
-    public class ArrayStorageAttornPermitRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase
+    public class ArrayStorageAttornPermitRequest : Dranovan.BusinessManager.DataContract.RequestBase
     {
         private long BusinessNoField;
         

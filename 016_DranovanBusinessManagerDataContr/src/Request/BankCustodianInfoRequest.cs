@@ -32,7 +32,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
 
         private int CusBankShortNameFlagField;
 
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
 
         [DataMember()]
         public string Currency

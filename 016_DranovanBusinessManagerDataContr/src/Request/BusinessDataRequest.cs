@@ -5,7 +5,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryBidParameterRuleRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class QueryBidParameterRuleRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryBidParameterRuleRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string ExchNameField;
         
@@ -31,7 +31,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int MemberIdFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private int ParameterIDField;
         
@@ -162,7 +162,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }
@@ -215,7 +215,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryMarketParameterRuleRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class QueryMarketParameterRuleRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryMarketParameterRuleRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string ExchNameField;
         
@@ -241,7 +241,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int MemberIdFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private int ParameterIDField;
         
@@ -372,7 +372,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }
@@ -425,7 +425,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryMarketGoodsArguesRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class QueryMarketGoodsArguesRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryMarketGoodsArguesRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private int ExchIDField;
         
@@ -451,7 +451,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int MarketIdFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int ExchID {
@@ -574,7 +574,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }
@@ -587,13 +587,13 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryBidGoodsArguesRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class QueryBidGoodsArguesRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryBidGoodsArguesRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private int ExchIDField;
         
         private int MarketIdField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public int ExchID {
@@ -616,7 +616,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

@@ -2,7 +2,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.Runtime.Serialization.DataContractAttribute(Name="BankGetIdentifyCodeRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThrough()]
-    public class BankGetIdentifyCodeRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class BankGetIdentifyCodeRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string AccountCodeField;
         

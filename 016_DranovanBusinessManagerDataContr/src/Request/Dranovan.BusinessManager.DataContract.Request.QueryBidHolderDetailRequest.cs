@@ -2,7 +2,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryBidHolderDetailRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThrough()]
-    public class QueryBidHolderDetailRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryBidHolderDetailRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string AccountCodeField;
         
@@ -44,7 +44,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int OrderIDFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private string StartDateField;
         
@@ -251,7 +251,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

@@ -2,7 +2,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryBidOrderDetailLogRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
-    public class QueryBidOrderDetailLogRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryBidOrderDetailLogRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string AccountCodeField;
         
@@ -44,7 +44,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int OrderTypeFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private string StartDateField;
         
@@ -255,7 +255,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

@@ -2,9 +2,9 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryCommonRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
-    public class QueryCommonRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryCommonRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private Dranovan.BusinessManager.DataContract.Entity.ParamValue[] ParamValuesField;
         
@@ -15,7 +15,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         private int StatementFlagField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

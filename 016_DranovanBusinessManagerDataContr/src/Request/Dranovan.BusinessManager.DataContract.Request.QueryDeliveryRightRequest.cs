@@ -2,7 +2,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryDeliveryRightRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
-    public class QueryDeliveryRightRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryDeliveryRightRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string AreaCodeField;
         
@@ -20,7 +20,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int MarkIdFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public string AreaCode {
@@ -103,7 +103,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

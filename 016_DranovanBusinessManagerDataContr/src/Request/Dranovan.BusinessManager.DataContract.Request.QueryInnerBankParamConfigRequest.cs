@@ -2,7 +2,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryInnerBankParamConfigRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
     [System.Diagnostics.DebuggerStepThrough()]
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
-    public class QueryInnerBankParamConfigRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryInnerBankParamConfigRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string CurrencyField;
         
@@ -12,7 +12,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int CusBankIDFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private int ParamIdField;
         
@@ -59,7 +59,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

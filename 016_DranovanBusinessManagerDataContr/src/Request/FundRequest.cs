@@ -2,7 +2,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="BankOutInMoneyRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class BankOutInMoneyRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class BankOutInMoneyRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;
         
@@ -152,7 +152,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="BankInOutRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class BankInOutRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class BankInOutRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string ApplicationBeginDateField;
         
@@ -160,7 +160,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private string EndDateField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private string StartDateField;
         
@@ -197,7 +197,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }
@@ -230,7 +230,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="BankSignRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class BankSignRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class BankSignRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;
         
@@ -560,7 +560,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="BankCancelSignRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request")]
-    public class BankCancelSignRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class BankCancelSignRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private System.DateTime AppDateTimeField;
         

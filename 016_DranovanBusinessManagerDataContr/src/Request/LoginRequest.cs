@@ -7,7 +7,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="LoginRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Requ" +
         "est")]
-    public class LoginRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class LoginRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;
 

@@ -6,7 +6,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ModifyAccountInfoRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Reque" +
         "st")]
-    public class ModifyAccountInfoRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class ModifyAccountInfoRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string AccountCodeField;
         

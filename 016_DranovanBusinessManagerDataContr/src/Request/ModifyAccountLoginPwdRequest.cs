@@ -6,7 +6,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="ModifyAccountLoginPwdRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Reque" +
         "st")]
-    public class ModifyAccountLoginPwdRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class ModifyAccountLoginPwdRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;
         

@@ -7,7 +7,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryAccountInfoRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Requ" +
         "est")]
-    public class QueryAccountInfoRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryAccountInfoRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private string AccountCodeField;
         
@@ -113,7 +113,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int MobilePhoneFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private string ProvinceField;
         
@@ -644,7 +644,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

@@ -31,7 +31,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
 
         private int ExtOperatorIDFlagField;
 
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
 
         /// <summary>
         /// Member names are the wire names under the contract namespace above, so renaming a

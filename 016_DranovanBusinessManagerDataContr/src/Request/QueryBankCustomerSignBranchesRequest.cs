@@ -79,7 +79,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
         /// <summary>
         /// PageInfo has no Flag partner; a null reference is serialized as a null member.
         /// </summary>
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
 
         private int SignStatusField;
 

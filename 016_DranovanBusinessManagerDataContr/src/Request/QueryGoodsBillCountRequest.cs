@@ -4,7 +4,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryGoodsBillCountRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request" +
         "")]
-    public class QueryGoodsBillCountRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase
+    public class QueryGoodsBillCountRequest : Dranovan.BusinessManager.DataContract.RequestBase
     {
         
         private string AccountCodeField;
@@ -19,7 +19,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
         
         private int GoodsCodeFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private string WarehouseCodeField;
         
@@ -104,7 +104,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo
         {
             get
             {

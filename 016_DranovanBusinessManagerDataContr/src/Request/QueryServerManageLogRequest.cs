@@ -6,7 +6,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryServerManageLogRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Requ" +
         "est")]
-    public class QueryServerManageLogRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QueryServerManageLogRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
         private int FunCodeField;
         
@@ -28,7 +28,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         
         private int OperatorcodeFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private int SessionIDField;
         
@@ -147,7 +147,7 @@ namespace Dranovan.BusinessManager.DataContract.Request {
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

@@ -4,7 +4,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryStorageAttornRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request" +
         "")]
-    public class QueryStorageAttornRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase
+    public class QueryStorageAttornRequest : Dranovan.BusinessManager.DataContract.RequestBase
     {
         
         private string AccountCodeField;
@@ -27,7 +27,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
         
         private int GoodsCodeFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private Dranovan.BusinessManager.DataContract.Enum.Delivery2_Result ResultField;
         
@@ -168,7 +168,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo
         {
             get
             {

@@ -4,7 +4,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryStorageLogRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Request" +
         "")]
-    public class QueryStorageLogRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase
+    public class QueryStorageLogRequest : Dranovan.BusinessManager.DataContract.RequestBase
     {
         
         private string AccountCodeField;
@@ -15,7 +15,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
         
         private int EndDateFlagField;
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private int RemarkField;
         
@@ -78,7 +78,7 @@ namespace Dranovan.BusinessManager.DataContract.Request
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo
         {
             get
             {

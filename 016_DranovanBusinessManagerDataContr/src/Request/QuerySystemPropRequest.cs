@@ -6,16 +6,16 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="QuerySystemPropRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Requ" +
         "est")]
-    public class QuerySystemPropRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class QuerySystemPropRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfoField;
         
         private int PropIDField;
         
         private int PropIDFlagField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

@@ -6,14 +6,14 @@ namespace Dranovan.BusinessManager.DataContract.Request {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="UserAmountRequest", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Requ" +
         "est")]
-    public class UserAmountRequest : Dranovan.BusinessManager.DataContract.Request.RequestBase {
+    public class UserAmountRequest : Dranovan.BusinessManager.DataContract.RequestBase {
         
-        private Dranovan.BusinessManager.DataContract.Request.RequestPageInfo RequestPageField;
+        private Dranovan.BusinessManager.DataContract.RequestPageInfo RequestPageField;
         
         private string TradeCodeField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Request.RequestPageInfo RequestPage {
+        public Dranovan.BusinessManager.DataContract.RequestPageInfo RequestPage {
             get {
                 return this.RequestPageField;
             }

@@ -6,6 +6,6 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="AddDeliveryAddrResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class AddDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class AddDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
     }
 }

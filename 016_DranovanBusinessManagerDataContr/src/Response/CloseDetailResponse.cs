@@ -8,11 +8,11 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="CloseDetailResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class CloseDetailResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class CloseDetailResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         
         private Dranovan.BusinessManager.DataContract.Entity.CloseDetail[] CloseDetailsField;
         
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePageField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePageField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Dranovan.BusinessManager.DataContract.Entity.CloseDetail[] CloseDetails {
@@ -25,7 +25,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePage {
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePage {
             get {
                 return this.ResponsePageField;
             }

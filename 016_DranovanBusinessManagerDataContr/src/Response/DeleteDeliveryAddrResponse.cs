@@ -7,6 +7,6 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="DeleteDeliveryAddrResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class DeleteDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class DeleteDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
     }
 }

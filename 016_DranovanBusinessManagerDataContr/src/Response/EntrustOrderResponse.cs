@@ -7,7 +7,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="EntrustOrderResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class EntrustOrderResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class EntrustOrderResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         private System.DateTime EntrustDateField;
         
         private System.DateTime EntrustTimeField;

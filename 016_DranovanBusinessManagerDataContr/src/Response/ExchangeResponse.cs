@@ -9,7 +9,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name = "ExchangeResponse", Namespace = "http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Response")]
-    public class ExchangeResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class ExchangeResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
 
         private Dranovan.BusinessManager.DataContract.Entity.Exchange[] ExchchangesField;
 

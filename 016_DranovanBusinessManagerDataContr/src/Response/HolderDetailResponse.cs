@@ -8,10 +8,10 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="HolderDetailResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class HolderDetailResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class HolderDetailResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         private Dranovan.BusinessManager.DataContract.Entity.HolderDetail[] HolderDetailsField;
         
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePageField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePageField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Dranovan.BusinessManager.DataContract.Entity.HolderDetail[] HolderDetails {
@@ -24,7 +24,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePage {
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePage {
             get {
                 return this.ResponsePageField;
             }

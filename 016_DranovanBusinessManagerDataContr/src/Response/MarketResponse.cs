@@ -9,11 +9,11 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name = "MarketResponse", Namespace = "http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Response")]
-    public class MarketResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class MarketResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
 
         private Dranovan.BusinessManager.DataContract.Entity.Market[] MarketsField;
 
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePageField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePageField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Dranovan.BusinessManager.DataContract.Entity.Market[] Markets
@@ -29,7 +29,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePage
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePage
         {
             get
             {

@@ -7,7 +7,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="ModifyAccountInfoResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class ModifyAccountInfoResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class ModifyAccountInfoResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         private string AccountCodeField;
         
         private Dranovan.BusinessManager.DataContract.Enum.AccountType AccountTypeField;

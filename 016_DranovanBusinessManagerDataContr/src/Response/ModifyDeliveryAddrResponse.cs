@@ -7,6 +7,6 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="ModifyDeliveryAddrResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class ModifyDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class ModifyDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
     }
 }

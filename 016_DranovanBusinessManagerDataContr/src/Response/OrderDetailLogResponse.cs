@@ -8,11 +8,11 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="OrderDetailLogResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class OrderDetailLogResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class OrderDetailLogResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         
         private Dranovan.BusinessManager.DataContract.Entity.OrderDetailLog[] OrderDetailLogsField;
         
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Dranovan.BusinessManager.DataContract.Entity.OrderDetailLog[] OrderDetailLogs {
@@ -25,7 +25,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

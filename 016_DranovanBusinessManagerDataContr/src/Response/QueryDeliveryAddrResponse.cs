@@ -9,10 +9,10 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryDeliveryAddrResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class QueryDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class QueryDeliveryAddrResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         private Dranovan.BusinessManager.DataContract.Entity.DeliveryAddr[] DeliveryAddrsField;
         
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Dranovan.BusinessManager.DataContract.Entity.DeliveryAddr[] DeliveryAddrs {
@@ -25,7 +25,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

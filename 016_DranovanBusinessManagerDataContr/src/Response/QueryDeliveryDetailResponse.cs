@@ -8,10 +8,10 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryDeliveryDetailResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class QueryDeliveryDetailResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class QueryDeliveryDetailResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         private Dranovan.BusinessManager.DataContract.Entity.DeliveryDetail[] DeliveryDetailsField;
         
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfoField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
         public Dranovan.BusinessManager.DataContract.Entity.DeliveryDetail[] DeliveryDetails {
@@ -24,7 +24,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
         }
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

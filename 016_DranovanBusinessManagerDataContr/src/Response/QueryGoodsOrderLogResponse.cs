@@ -8,14 +8,14 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="QueryGoodsOrderLogResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class QueryGoodsOrderLogResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class QueryGoodsOrderLogResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfoField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfoField;
         
         private Dranovan.BusinessManager.DataContract.Entity.GoodsOrderLog[] RspsField;
         
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo PageInfo {
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo PageInfo {
             get {
                 return this.PageInfoField;
             }

@@ -6,7 +6,7 @@ namespace Dranovan.BusinessManager.DataContract.Response {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Runtime.Serialization.DataContractAttribute(Name="QuerySystemPropResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public partial class QuerySystemPropResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public partial class QuerySystemPropResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         
         private ResponsePageInfo PageInfoField;
         

@@ -7,7 +7,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name="RevokeOrderResponse", Namespace="http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Respo" +
         "nse")]
-    public class RevokeOrderResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class RevokeOrderResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         private long OrderIdField;
         
         private long SecEntrustIdField;

@@ -9,7 +9,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.Runtime.Serialization.DataContractAttribute(Name = "TaOrderFloatPLResponse", Namespace = "http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Response")]
-    public class TaOrderFloatPLResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class TaOrderFloatPLResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
 
         private decimal AvailMarginField;
 
@@ -19,7 +19,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
 
         private decimal RateField;
 
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePageField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePageField;
 
         private Dranovan.BusinessManager.DataContract.Entity.TaOrderFloatPL[] TaOraderFloatPLsField;
 
@@ -82,7 +82,7 @@ namespace Dranovan.BusinessManager.DataContract.Response
         }
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePage
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePage
         {
             get
             {

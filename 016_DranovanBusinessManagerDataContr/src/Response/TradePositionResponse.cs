@@ -8,14 +8,14 @@ namespace Dranovan.BusinessManager.DataContract.Response
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Runtime.Serialization", "3.0.0.0")]
     [System.Diagnostics.DebuggerStepThroughAttribute]
     [System.Runtime.Serialization.DataContractAttribute(Name = "TradePositionResponse", Namespace = "http://schemas.datacontract.org/2004/07/Tas.BusinessManager.DataContract.Response")]
-    public class TradePositionResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class TradePositionResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
 
-        private Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePageField;
+        private Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePageField;
 
         private Dranovan.BusinessManager.DataContract.Entity.TradePosition[] TradePositionsField;
 
         [System.Runtime.Serialization.DataMemberAttribute()]
-        public Dranovan.BusinessManager.DataContract.Response.ResponsePageInfo ResponsePage
+        public Dranovan.BusinessManager.DataContract.ResponsePageInfo ResponsePage
         {
             get
             {

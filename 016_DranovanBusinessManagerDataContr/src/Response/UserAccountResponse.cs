@@ -4,7 +4,7 @@ namespace Dranovan.BusinessManager.DataContract.Response {
     
     
     [System.Runtime.Serialization.DataContractAttribute()]
-    public class UserAccountResponse : Dranovan.BusinessManager.DataContract.Response.ResponseBase {
+    public class UserAccountResponse : Dranovan.BusinessManager.DataContract.ResponseBase {
         
         /// <summary>
         /// DataContractSerializer skips field initializers when deserializing, so this empty list
