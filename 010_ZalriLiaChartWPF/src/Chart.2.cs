@@ -77,7 +77,7 @@ namespace ZalriLia.Chart.WPF
             {
                 if (value != _pointerType)
                 {
-                    if (value != PointerType.Locked && value != PointerType.Mouse)
+                    if (value != PointerType.Locked && value != PointerType.Drawing)
                     {
                         _oldPointerType = value;
                     }
@@ -282,7 +282,7 @@ namespace ZalriLia.Chart.WPF
                 // Time-sharing points are ignored when there is no time-sharing formula.
                 if (timeSharingFormulaModel != null)
                 {
-                    timeSharingFormulaModel.LineDataSet.DataPoints = points;
+                    timeSharingFormulaModel.LineSource.DataPoints = points.ToList();
                     timeSharingFormulaModel.IsLoaded = false;
                     Refresh();
                 }
@@ -296,7 +296,7 @@ namespace ZalriLia.Chart.WPF
                 var comparisonFormula = GetComparisonFormulaBySymbol(comparisonSymbol);
                 if (comparisonFormula != null)
                 {
-                    ((ChartDataSet)comparisonFormula.LineDataSet).DataPoints = points.ToList();
+                    ((ChartDataSet)comparisonFormula.LineSource).DataPoints = points.ToList();
                     // The formula is marked not loaded after its points are replaced.
                     comparisonFormula.IsLoaded = false;
                     // Refresh only queues DrawingChart at Background priority, so the last index

@@ -22,18 +22,13 @@ using ZalriLia.Chart.WPF.Controls.QuickTimeSpan;
 using ZalriLia.Chart.WPF.Controls.Drawing;
 using Xceed.Wpf.Toolkit;
 using ZalriLia.Chart.FormulaEdit;
-using ZalriLia.Chart.WPF.Controls.Display;
 using ZalriLia.Chart.WPF.Controls.ValueScaling;
-using ZalriLia.Chart.WPF.Primitives.Plots;
 using ZalriLia.Chart.DataAdapter;
 using ZalriLia.Chart.Data.EnumTypes;
 using System.Xml.Linq;
-using ZalriLia.Chart.WPF.Primitives.Extensions;
 using Microsoft.VisualBasic;
-using ZalriLia.Chart.WPF.Controls.ImageExport;
 using System.Windows.Ink;
 using ZalriLia.Chart.WPF.Controls.Drawing.SideToolbarButtons;
-using ZalriLia.Chart.Infrastructure.Base;
 
 namespace ZalriLia.Chart.WPF
 {
@@ -113,12 +108,12 @@ namespace ZalriLia.Chart.WPF
             {
                 switch (PointerType)
                 {
-                    case PointerType.Arrow:
+                    case PointerType.Cursor:
                         _crossHairGrid.Cursor = Cursors.Arrow;
                         _chartPanesGrid.Cursor = Cursors.Arrow;
                         _toolImage.Source = null;
                         break;
-                    case PointerType.CrossHair:
+                    case PointerType.CursorWithData:
                         _crossHairGrid.Cursor = Cursors.Arrow;
                         _chartPanesGrid.Cursor = Cursors.Arrow;
                         _toolImage.Source = null;
@@ -128,7 +123,7 @@ namespace ZalriLia.Chart.WPF
                         _chartPanesGrid.Cursor = Cursors.Hand;
                         _toolImage.Source = null;
                         break;
-                    case PointerType.Eraser:
+                    case PointerType.Erase:
                         _crossHairGrid.Cursor = Cursors.Arrow;
                         _toolImage.Source = ImageHelper.GetImage("Eraser.png");
                         break;
@@ -306,7 +301,7 @@ namespace ZalriLia.Chart.WPF
             }
             // FillComparisonCandle only refreshes when candles are drawn with comparison goods
             // present. Every other property refreshes always.
-            if ((e.Property == FillComparisonCandleProperty && chart.LinePlotType == LinePlotType.Candle && chart.ComparisionDictionary.Any())
+            if ((e.Property == FillComparisonCandleProperty && chart.LinePlotType == LinePlotType.Candlestick && chart.ComparisionDictionary.Any())
                 || e.Property != FillComparisonCandleProperty)
             {
                 chart.Refresh(false);

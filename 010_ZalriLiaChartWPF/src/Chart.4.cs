@@ -225,7 +225,7 @@ namespace ZalriLia.Chart.WPF
             {
                 // In LineDotLine mode no cross lines were added, so there is nothing to clear or
                 // rebuild.
-                if (PointerType != PointerType.LineDotLine)
+                if (PointerType != PointerType.Pan)
                 {
                     _crossHairGrid.Children.Clear();
                     var allPanes = AllPanes();
@@ -299,7 +299,7 @@ namespace ZalriLia.Chart.WPF
                                       _crossHairGrid.CaptureMouse();
                                       _crossFlag = true;
 
-                                      if (PointerType == PointerType.LineDotLine)
+                                      if (PointerType == PointerType.Pan)
                                       {
                                           // LineDotLine does not draw a cross. It records the
                                           // press X and its date as the anchor that MoveChartPane
@@ -309,7 +309,7 @@ namespace ZalriLia.Chart.WPF
                                       }
                                       else
                                       {
-                                          if (PointerType == PointerType.Pointer)
+                                          if (PointerType == PointerType.CursorWithData)
                                           {
                                               _pointerPopup.IsOpen = true;
                                           }
@@ -367,14 +367,14 @@ namespace ZalriLia.Chart.WPF
                 _crossHairGrid.CaptureMouse();
                 _crossFlag = true;
 
-                if (PointerType == PointerType.LineDotLine)
+                if (PointerType == PointerType.Pan)
                 {
                     _crossX = (float) e.GetPosition(_crossHairGrid).X;
                     _crossDateTime = DateScaler.DateFromX(_crossX);
                     return;
                 }
 
-                if (PointerType == PointerType.Pointer)
+                if (PointerType == PointerType.CursorWithData)
                 {
                     _pointerPopup.IsOpen = true;
                 }
@@ -402,7 +402,7 @@ namespace ZalriLia.Chart.WPF
                 // In LineDotLine mode releasing the button does one last pane move. In other modes
                 // the cross lines are cleared and the value scales rebuild their Y lists, putting
                 // back the labels the crosshair replaced.
-                if (PointerType == PointerType.LineDotLine)
+                if (PointerType == PointerType.Pan)
                 {
                     MoveChartPane(e);
                 }
@@ -454,7 +454,7 @@ namespace ZalriLia.Chart.WPF
 
             if (_crossFlag)
             {
-                if (PointerType == PointerType.LineDotLine)
+                if (PointerType == PointerType.Pan)
                 {
                     MoveChartPane(e);
                 }
@@ -485,7 +485,7 @@ namespace ZalriLia.Chart.WPF
                 return;
             }
 
-            if (CycleType == CycleType.TimeShare)
+            if (CycleType == CycleType.TimeSharing)
             {
                 DrawingTimeShareChart();
                 return;

@@ -307,7 +307,7 @@ namespace ZalriLia.Chart.WPF
                 {
                     List<FormulaModel> formulaModels = allFormulas.Select(displayFormula => displayFormula.FormulaModel)
                                                                   .ToList();
-                    List<ProgramModel> programModels = formulaModels.Select(z => z.Program).ToList();
+                    List<ProgramModel> programModels = formulaModels.Select(z => z.EditProgram).ToList();
                     // Programs whose properties are not viewable are left out of the dialog but
                     // their formulas are still recalculated below.
                     programModels = programModels.Where(z => z.FormulaCanViewProperty).ToList();
@@ -355,7 +355,7 @@ namespace ZalriLia.Chart.WPF
                 {
                     List<FormulaModel> formulaModels = allFormulas.Select(displayFormula => displayFormula.FormulaModel)
                                                                   .ToList();
-                    List<ProgramModel> programModels = formulaModels.Select(z => z.Program).ToList();
+                    List<ProgramModel> programModels = formulaModels.Select(z => z.EditProgram).ToList();
                     programModels = programModels.Where(z => z.FormulaCanViewProperty).ToList();
                     EditFormulaViewModel editFormulaViewModel = new EditFormulaViewModel(programModels);
                     editFormulaViewModel.OpenEditer();

@@ -14,7 +14,6 @@ using System.Windows.Threading;
 using System.Windows.Controls.Primitives;
 using ZalriLia.Chart.Infrastructure.Data;
 using ZalriLia.Chart.Data;
-using ZalriLia.Chart.Infrastructure.ExcelAccessor;
 
 
 namespace ZalriLia.Chart.WPF
@@ -44,6 +43,24 @@ namespace ZalriLia.Chart.WPF
         private static bool bt(ProgramModel model)
         {
              return (model != (ProgramModel) null); 
+        }
+
+        private static Func<RowDefinition, double> aj;
+        private static Func<RowDefinition, double> ak;
+
+        private static double be(RowDefinition row)
+        {
+             return row.Height.Value;
+        }
+
+        private static double bf(RowDefinition row)
+        {
+             return row.Height.Value;
+        }
+
+        private void bd(object sender, RoutedEventArgs e)
+        {
+             OpenFormulEditer();
         }
 
         private sealed class a
@@ -394,7 +411,7 @@ namespace ZalriLia.Chart.WPF
                         this.fu.SetDatesAndRefresh(this.refreshNow, true);
                         break;
 
-                    case CycleType.Minute1:
+                    case CycleType.Tik:
                         this.fu.ChangePanesClear();
                         this.fu.DateChartSlider.Visibility = System.Windows.Visibility.Visible;
                         this.fu._downloadMoreButton.Visibility = System.Windows.Visibility.Collapsed;

@@ -5,16 +5,10 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using ZalriLia.Chart.Data;
-using ZalriLia.Chart.Data.Enums;
 using ZalriLia.Chart.Data.Interfaces;
 using ZalriLia.Chart.Infrastructure;
-using ZalriLia.Chart.Infrastructure.FormulaEdit;
-using ZalriLia.Chart.Infrastructure.FormulaEdit.EventArgsClass;
-using ZalriLia.Chart.WPF.Formula;
-using ZalriLia.Chart.WPF.Formula.Chart;
 using ZalriLia.Chart.WPF.Helper;
 using ZalriLia.Chart.WPF.Primitives;
-using ZalriLia.Chart.WPF.WatermarkFunctions;
 
 namespace ZalriLia.Chart.WPF
 {

@@ -3,20 +3,12 @@ namespace ZalriLia.Chart.WPF
     #region Using Statements
 
     using ZalriLia.Chart.Data.EnumTypes;
-    using ZalriLia.Chart.Data.Lorsaria;
     using ZalriLia.Chart.Data.Interfaces;
     using ZalriLia.Chart.Data.Models;
-    using ZalriLia.Chart.Data.Models.HistoryInfo;
-    using ZalriLia.Chart.DataAdapter.Database;
-    using ZalriLia.Chart.Formula;
     using ZalriLia.Chart.Infrastructure.Data;
-    using ZalriLia.Chart.Infrastructure.Data.Proxy;
     using ZalriLia.Chart.Infrastructure.Helpers;
-    using ZalriLia.Chart.WPF.Controls.CodeEdit;
-    using ZalriLia.Chart.WPF.Controls.CodeEdit.Analytics;
     using ZalriLia.Chart.WPF.Controls.Drawing;
     using ZalriLia.Chart.WPF.Controls.QuickTimeSpan;
-    using ZalriLia.Chart.WPF.Controls.Shared.Pin;
     using ZalriLia.Chart.WPF.Helpers;
     using ZalriLia.Chart.WPF.Primitives;
     using ZalriLia.Chart.WPF.Primitives.Drawing;
@@ -108,7 +100,7 @@ namespace ZalriLia.Chart.WPF
                 "ChartLanguage",
                 typeof(ChartLanguageType),
                 typeof(Chart),
-                new PropertyMetadata(ChartLanguageType.CN, ChartLanguageProperty_Changed));
+                new PropertyMetadata(ChartLanguageType.SimplifiedChinese, ChartLanguageProperty_Changed));
 
         /// <summary>
         /// The chart time span property
@@ -136,7 +128,7 @@ namespace ZalriLia.Chart.WPF
             "CycleType",
             typeof(CycleType),
             typeof(Chart),
-            new PropertyMetadata(CycleType.Min1, ChartCycleTypeProperty_Changed));
+            new PropertyMetadata(CycleType.Minute, ChartCycleTypeProperty_Changed));
 
         /// <summary>
         /// Data pivot types for display
@@ -176,7 +168,7 @@ namespace ZalriLia.Chart.WPF
             "DrawingToolType",
             typeof(DrawingToolType),
             typeof(Chart),
-            new PropertyMetadata(DrawingToolType.MouseSelect, DrawingToolType_Changed));
+            new PropertyMetadata(DrawingToolType.Plain, DrawingToolType_Changed));
 
         /// <summary>
         /// Change the comparison graph display method
@@ -203,7 +195,7 @@ namespace ZalriLia.Chart.WPF
             "LinePlotType",
             typeof(LinePlotType),
             typeof(Chart),
-            new PropertyMetadata(LinePlotType.Candle, ChartLineTypePlotProperty_Changed));
+            new PropertyMetadata(LinePlotType.Candlestick, ChartLineTypePlotProperty_Changed));
 
         /// <summary>
         ///  Maximum records to load for the graph pane
@@ -818,7 +810,7 @@ namespace ZalriLia.Chart.WPF
                 // pointer type as it was.
                 if (value != null)
                 {
-                    this.PointerType = PointerType.DrawingTool;
+                    this.PointerType = PointerType.Drawing;
                 }
             }
         }
@@ -864,41 +856,41 @@ namespace ZalriLia.Chart.WPF
             {
                 switch (this.CycleType)
                 {
-                    case CycleType.Min1:
+                    case CycleType.Minute:
                         return new TimeSpan(0, 1, 0);
-                    case CycleType.Min3:
+                    case CycleType.Minute3:
                         return new TimeSpan(0, 3, 0);
-                    case CycleType.Min5:
+                    case CycleType.Minute5:
                         return new TimeSpan(0, 5, 0);
-                    case CycleType.Min10:
+                    case CycleType.Minute10:
                         return new TimeSpan(0, 10, 0);
-                    case CycleType.Min15:
+                    case CycleType.Minute15:
                         return new TimeSpan(0, 15, 0);
-                    case CycleType.Min30:
+                    case CycleType.Minute30:
                         return new TimeSpan(0, 30, 0);
-                    case CycleType.Hour1:
+                    case CycleType.Hour:
                         return new TimeSpan(1, 0, 0);
-                    case CycleType.Hour2:
+                    case CycleType.Minute90:
                         return new TimeSpan(1, 30, 0);
-                    case CycleType.Hour3:
+                    case CycleType.Minute120:
                         return new TimeSpan(2, 0, 0);
-                    case CycleType.Hour4:
+                    case CycleType.Minute180:
                         return new TimeSpan(3, 0, 0);
-                    case CycleType.Hour5:
+                    case CycleType.Minute240:
                         return new TimeSpan(4, 0, 0);
-                    case CycleType.Hour6:
+                    case CycleType.Minute60:
                         return new TimeSpan(1, 0, 0);
-                    case CycleType.Day1:
+                    case CycleType.Day:
                         return new TimeSpan(1, 0, 0, 0);
-                    case CycleType.Week1:
+                    case CycleType.Week:
                         return new TimeSpan(7, 0, 0, 0);
-                    case CycleType.Month1:
+                    case CycleType.Month:
                         return new TimeSpan(30, 0, 0, 0);
-                    case CycleType.Month4:
+                    case CycleType.Quarter:
                         return new TimeSpan(30 * 3, 0, 0, 0);
-                    case CycleType.Month12:
+                    case CycleType.Year:
                         return new TimeSpan(255, 0, 0, 0);
-                    case CycleType.Special:
+                    case CycleType.Custom:
                         // Special has no fixed length and uses whatever ChartTimeSpan holds.
                         return this.ChartTimeSpan;
                     default:
@@ -932,19 +924,19 @@ namespace ZalriLia.Chart.WPF
                 DateTime plusTradeDate;
                 switch (this.CycleType)
                 {
-                    case CycleType.Min1:
-                    case CycleType.Min3:
-                    case CycleType.Min5:
-                    case CycleType.Min10:
-                    case CycleType.Min15:
-                    case CycleType.Min30:
-                    case CycleType.Hour1:
-                    case CycleType.Hour2:
-                    case CycleType.Hour3:
-                    case CycleType.Hour4:
-                    case CycleType.Hour5:
-                    case CycleType.Hour6:
-                    case CycleType.Special:
+                    case CycleType.Minute:
+                    case CycleType.Minute3:
+                    case CycleType.Minute5:
+                    case CycleType.Minute10:
+                    case CycleType.Minute15:
+                    case CycleType.Minute30:
+                    case CycleType.Hour:
+                    case CycleType.Minute90:
+                    case CycleType.Minute120:
+                    case CycleType.Minute180:
+                    case CycleType.Minute240:
+                    case CycleType.Minute60:
+                    case CycleType.Custom:
                         // Seconds are dropped before the frame is added. Example with Min5: last
                         // point 10:07:30 becomes 10:07, so the next cycle starts at 10:12, and any
                         // tick at or after 10:12:00 counts as a new cycle.
@@ -958,7 +950,7 @@ namespace ZalriLia.Chart.WPF
                             CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day, _lastTikTime.Hour, _lastTikTime.Minute, 0).AddMinutes(Math.Floor(_diffTik.TotalMinutes / CurrentTimeFrame.TotalMinutes) * CurrentTimeFrame.TotalMinutes);
                         }
                         break;
-                    case CycleType.Day1:
+                    case CycleType.Day:
                         // A new day cycle starts at midnight after the last point's day, whatever
                         // time of day that point had.
                         result = tikTime >= new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(1);
@@ -970,7 +962,7 @@ namespace ZalriLia.Chart.WPF
                             CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(Math.Floor(_diffTik.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
                         }
                         break;
-                    case CycleType.Week1:
+                    case CycleType.Week:
                         // DayOfWeek counts Sunday as 0, so the boundary is the next Sunday at
                         // midnight. Example: last point on a Wednesday (3) adds 7 - 3 = 4 days. A
                         // last point on a Sunday adds a full 7 days.
@@ -983,7 +975,7 @@ namespace ZalriLia.Chart.WPF
                             CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(Math.Floor(_diffTik.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
                         }
                         break;
-                    case CycleType.Month1:
+                    case CycleType.Month:
                         // The month boundary is the first day of the month after the last point.
                         result = tikTime >= new DateTime(_lastTikTime.Year, _lastTikTime.Month, 1).AddMonths(1);
                         if (result)
@@ -993,7 +985,7 @@ namespace ZalriLia.Chart.WPF
                             CycleDate = new DateTime(tikTime.Year, tikTime.Month, 1);
                         }
                         break;
-                    case CycleType.Month4:
+                    case CycleType.Quarter:
                         // Boundary is three calendar months after the first day of the last
                         // point's month.
                         result = tikTime >= new DateTime(_lastTikTime.Year, _lastTikTime.Month, 1).AddMonths(3);
@@ -1005,7 +997,7 @@ namespace ZalriLia.Chart.WPF
                             CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, 1).AddDays(_addDays);
                         }
                         break;
-                    case CycleType.Month12:
+                    case CycleType.Year:
                         // A new year cycle starts on the first of January after the last point's
                         // year.
                         result = tikTime >= new DateTime(_lastTikTime.Year + 1, 1, 1);
@@ -1040,7 +1032,7 @@ namespace ZalriLia.Chart.WPF
                 // Only Special reads ChartTimeSpan for its time frame, so every other cycle resets
                 // it to zero. This happens before SetValue, so the time span change callback fires
                 // before the cycle type change callback.
-                if (value != CycleType.Special)
+                if (value != CycleType.Custom)
                 {
                     this.ChartTimeSpan = new TimeSpan();
                 }

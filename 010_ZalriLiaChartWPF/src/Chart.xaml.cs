@@ -14,7 +14,6 @@ using ZalriLia.Chart.Infrastructure.Utilities;
 using ZalriLia.Chart.Infrastructure.Helpers;
 using System.Windows.Threading;
 using ZalriLia.Chart.Data.Interfaces;
-using ZalriLia.Chart.Infrastructure.Localization.Manager;
 using ZalriLia.Chart.Infrastructure.Data;
 
 namespace ZalriLia.Chart.WPF
@@ -362,6 +361,20 @@ namespace ZalriLia.Chart.WPF
             }), DispatcherPriority.Background);
         }
 
+        /// <summary>
+        /// Gives the date scaler the current data; with isupdateBar the visible bar count is reset
+        /// to the record count.
+        /// </summary>
+        private void SetDates(bool isupdateBar)
+        {
+            AllDateScaler scaler = (AllDateScaler)DateScaler;
+            scaler.SetDates(DataSet.DataPoints, CurrentTimeFrame, false);
+            if (isupdateBar)
+            {
+                scaler.NumBars = RecordCountInternal - 1;
+            }
+        }
+
         private void CycleTypePropertyChanged(bool isFromTimesharing)
         {
             // Both steps are queued again, so the pane rebuild is queued before the date reset and
@@ -401,7 +414,7 @@ namespace ZalriLia.Chart.WPF
             LoadHistoryCycleDataByCycleTypeEventHandler handler = this.LoadHistoryCycleDataByCycleType;
             if (handler != null)
             {
-                lineDataPoints = handler(goods.ExchangeCode, goods.GoodsCode, CycleType.IntraDay, this.CurrentTimeFrame, startTime, endTime, totalCount);
+                lineDataPoints = handler(goods.ExchangeCode, goods.GoodsCode, CycleType.TimeSharing, this.CurrentTimeFrame, startTime, endTime, totalCount);
             }
 
             if (lineDataPoints != null)

@@ -238,7 +238,7 @@ namespace ZalriLia.Chart.WPF
                         scaleLayer.UpdatePlotsDataSource(_chart.DataSet, RefreshChartFlag);
                     }
                     // Layers are drawn only when data points exist, or when the cycle type is One.
-                    if (_chart.DataSet != null && _chart.DataSet.DataPoints != null && _chart.DataSet.DataPoints.Any() || _chart.CycleType == CycleType.One)
+                    if (_chart.DataSet != null && _chart.DataSet.DataPoints != null && _chart.DataSet.DataPoints.Any() || _chart.CycleType == CycleType.TimeSharing)
                     {
                         elementCollection.AddRange(scaleLayer.BuildScaleLayer(_chart, this, dateScale, rect));
                         plots.AddRange(scaleLayer.GetAllPlotElements());
@@ -526,7 +526,7 @@ namespace ZalriLia.Chart.WPF
             {
                 return;
             }
-            if (this._chart.PointerType == PointerType.RawCursor)
+            if (this._chart.PointerType == PointerType.Drawing)
             {
                 this.OnDrawing();
                 this.SetCursorImagePos(e, true);
@@ -614,7 +614,7 @@ namespace ZalriLia.Chart.WPF
             {
                 return;
             }
-            if (this._chart.PointerType == PointerType.RawCursor)
+            if (this._chart.PointerType == PointerType.Drawing)
             {
                 this.MoveDrawingTool(e);
                 this.SetCursorImagePos(e, true);
@@ -871,7 +871,7 @@ namespace ZalriLia.Chart.WPF
                 // This cast requires the chart's DateScaler to be an AllDateScaler.
                 AllDateScaler dateScaler = (AllDateScaler)_chart.DateScaler;
 
-                _dataMarginSplitter.DateMarginSplitter_2672(dateScaler);
+                _dataMarginSplitter.BuildDateMarginSplitter(dateScaler);
                 int index = dateScaler.IndexOfLastDataDate;
                 // The splitter is visible only when the last data date falls inside the displayed
                 // index range. When that date lies past EndIndex, the splitter is collapsed.
@@ -931,7 +931,7 @@ namespace ZalriLia.Chart.WPF
                     width = 0;
                 }
                 Rect plotsRect = new Rect(0, 0, width, height);
-                this._drawingPlots = this._drawingTool.GetPlots(this._chart, this._scaleLayer, plotsRect);
+                this._drawingPlots = this._drawingTool.GetPlots(this._chart, this._scaleLayer, plotsRect, true);
                 if (this._drawingPlots != null)
                 {
                     foreach (FrameworkElement element in this._drawingPlots)

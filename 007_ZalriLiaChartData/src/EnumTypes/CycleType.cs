@@ -50,5 +50,7 @@ namespace ZalriLia.Chart.Data.EnumTypes
         /// <summary>定制</summary>
         Custom,
         Daily,
+        MultiDay,
+        Percentage,
     }
 }

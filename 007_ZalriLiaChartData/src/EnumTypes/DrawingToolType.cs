@@ -44,6 +44,10 @@ namespace ZalriLia.Chart.Data.EnumTypes
         /// <summary>矩形</summary>
         Rectangle,
         /// <summary>箭头符号</summary>
-        Arrow
+        Arrow,
+        Arc,
+        Polygon,
+        Polyline,
+        TimeCycles
     }
 }

@@ -10,5 +10,6 @@ namespace ZalriLia.Chart.Data.EnumTypes
         Pan,
         Erase,
         Drawing,
+        Locked,
     }
 }

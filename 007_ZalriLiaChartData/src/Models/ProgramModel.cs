@@ -22,6 +22,14 @@ namespace ZalriLia.Chart.Data.Models
         public string Name { get; set; }
 
         /// <summary>
+        /// True when the program has parameters to show in the parameter dialog.
+        /// </summary>
+        public bool FormulaCanViewProperty
+        {
+            get { return CustomParams.Count > 0; }
+        }
+
+        /// <summary>
         /// Builds "Name(v1,v2,...)" in DefaultParams key order, e.g. defaults 12, 26 and 9 give
         /// "MACD(12,26,9)"; with no defaults the name stays bare.
         /// </summary>

@@ -190,7 +190,7 @@ namespace ZalriLia.Chart.Infrastructure.Controls
             EventHandler handler = this.ValueChanged;
             if (handler != null)
             {
-                handler(this, EventArgs.Empty);
+                handler(this, System.EventArgs.Empty);
             }
         }
 

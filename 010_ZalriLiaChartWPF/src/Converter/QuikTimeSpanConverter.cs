@@ -18,7 +18,7 @@ namespace ZalriLia.Chart.WPF.Converter
             CycleType type = (CycleType)value;
             switch (type)
             {
-                case CycleType.Line:
+                case CycleType.TimeSharing:
                     result = LanguageManager.FindResource("TimeSpanControl_TimeSharingLine");
                     break;
                 // None, and any period not listed below, shows as an empty label rather than a

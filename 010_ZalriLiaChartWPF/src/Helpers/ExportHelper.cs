@@ -146,7 +146,7 @@ namespace ZalriLia.Chart.WPF.Helpers
         {
             switch (cycleType)
             {
-                case CycleType.Line:
+                case CycleType.TimeSharing:
                     return LanguageManager.FindResource("TimeSpanControl_TimeSharingLine");
                 // None is given its own resource label; other periods fall back to the enum member
                 // name.

@@ -6,7 +6,6 @@ using ZalriLia.Chart.Data.Interfaces;
 using ZalriLia.Chart.WPF.Primitives.Interfaces;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
-using ZalriLia.Chart.Data.Implementation;
 
 namespace ZalriLia.Chart.WPF.Primitives
 {

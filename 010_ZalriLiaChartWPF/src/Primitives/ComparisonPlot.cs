@@ -10,7 +10,6 @@ using ZalriLia.Chart.Data.Models;
 using ZalriLia.Chart.Infrastructure.Utilities;
 using ZalriLia.Chart.WPF.Helpers;
 using ZalriLia.Chart.WPF.Primitives.Interfaces;
-using ZalriLia.Chart.WPF.SupportDialogs;
 using Xceed.Wpf.Toolkit;
 namespace ZalriLia.Chart.WPF.Primitives
 {
@@ -270,9 +269,9 @@ namespace ZalriLia.Chart.WPF.Primitives
 			// For example, with a baseline of 100 and a first visible value of 50 the multiplier
 			// is 2, so 55 is drawn at 110.
 			float baseValue = 1f;
-			if (this.mChart != null && this.mChart.CycleType == CycleType.分时)
+			if (this.mChart != null && this.mChart.CycleType == CycleType.TimeSharing)
 			{
-				// For CycleType.分时 the scale is based on PreClose instead of the first point. A
+				// For CycleType.TimeSharing the scale is based on PreClose instead of the first point. A
 				// PreClose of zero leaves the multiplier at 1 and avoids dividing by zero.
 				if (Math.Abs(this.CurrentGoods.PreClose) > 0f)
 				{
@@ -320,7 +319,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 				return;
 			}
 			int index = 0;
-			// Candles always scale from the first visible point, even for CycleType.分时.
+			// Candles always scale from the first visible point, even for CycleType.TimeSharing.
 			float baseValue = (float)((ValueScalerArithmetic)valScale).GetPercentBaseline() / (float)comparisonList[index].Value;
 			// Half the body width is 30% of the date spacing, rounded. A spacing of 10 px gives dx
 			// 3 and a body 6 px wide.
@@ -427,7 +426,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 				return null;
 			}
 			// Only the visible index range is copied. A point outside DateContains is kept only in
-			// the CycleType.分时 cycle.
+			// the CycleType.TimeSharing cycle.
 			int firstIndex = dateScale.FirstVisibleIndexFromData(values);
 			int lastIndex = dateScale.LastVisibleIndexFromData(values);
 			List<ILineDataPoint> list = new List<ILineDataPoint>();
@@ -438,7 +437,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 				{
 					list.Add(values[i]);
 				}
-				else if (this.mChart.CycleType == CycleType.分时)
+				else if (this.mChart.CycleType == CycleType.TimeSharing)
 				{
 					list.Add(values[i]);
 				}
@@ -482,9 +481,9 @@ namespace ZalriLia.Chart.WPF.Primitives
 				if (this.mChart.ComparisionTimeShareDic.ContainsKey(this.CurrentGoods.GoodsCode) && this.mChart.ComparisionDictionary.ContainsKey(this.CurrentGoods.Symbol))
 				{
 					List<ILineDataPoint> values;
-					// The CycleType.分时 cycle takes its series from the time-share dictionary keyed
+					// The CycleType.TimeSharing cycle takes its series from the time-share dictionary keyed
 					// by GoodsCode. Every other cycle uses the dictionary keyed by Symbol.
-					if (this.mChart.CycleType != CycleType.分时)
+					if (this.mChart.CycleType != CycleType.TimeSharing)
 					{
 						values = this.mChart.ComparisionDictionary[this.CurrentGoods.Symbol];
 					}

@@ -495,27 +495,26 @@ namespace ZalriLia.Chart.WPF.Primitives
 
             switch (_chart.CycleType)
             {
-                case CycleType.Minutely:
-                case CycleType.Hourly:
+                case CycleType.Minute:
+                case CycleType.Hour:
                 case CycleType.Daily:                
-                case CycleType.IntraDay:
-                case CycleType.OneMinute:
-                case CycleType.FiveMinutes:
-                case CycleType.FifteenMinutes:
+                case CycleType.TimeSharing:
+                case CycleType.Minute5:
+                case CycleType.Minute15:
                 case CycleType.Custom:
                
                     items = BuildList(width, dateScale);
                     break;
-                case CycleType.Weekly:
+                case CycleType.Week:
                     items = BuildWeeklyList(width, dateScale, true);
                     break;
-                case CycleType.Monthly:
+                case CycleType.Month:
                     items = BuildMonthlyList(width, dateScale, false, 1);
                     break;
-                case CycleType.Quarterly:
+                case CycleType.Quarter:
                     items = BuildQuarterlyList(width, dateScale, false);
                     break;
-                case CycleType.Yearly:
+                case CycleType.Year:
                     items = BuildYearlyList(width, dateScale, false, 1);
                     break;
                 case CycleType.Percentage:

@@ -15,10 +15,8 @@ using ZalriLia.Chart.Data;
 
 using ZalriLia.Chart.WPF.Helpers;
 using ZalriLia.Chart.WPF.Controls.Utilities;
-using ZalriLia.Chart.Infrastructure.Enums;
 using ZalriLia.Chart.Infrastructure.Data;
 using ZalriLia.Chart.Infrastructure.Helpers;
-using ZalriLia.Chart.Infrastructure.Language;
 using ZalriLia.Chart.Utilities;
 
 namespace ZalriLia.Chart.WPF.Primitives
@@ -127,6 +125,10 @@ namespace ZalriLia.Chart.WPF.Primitives
         /// 是否为综合工具
         /// </summary>
         public bool IsTimeShare { get; set; }
+        /// <summary>
+        /// Set to false when the formula's source points have been replaced.
+        /// </summary>
+        public bool IsLoaded { get; set; }
         /// <summary>
         /// 保存对比信息合约
         /// </summary>
@@ -303,7 +305,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 
             var VolModel = new IndicatorModel(formulaModel);
             VolModel.LineName = c_TimeSharing_Volume;
-            VolModel.LinePlotType = LinePlotType.LadderBar;
+            VolModel.LinePlotType = LinePlotType.Bar;
             VolModel.UpBrush = Colors.Yellow;
             VolModel.VolBar = true;
             VolModel.LineWidth = 1.2;
@@ -796,7 +798,7 @@ namespace ZalriLia.Chart.WPF.Primitives
             List<FrameworkElement> controlList = new List<FrameworkElement>();
             //计算指标缩略图内容
             //指标缩略图
-            mLegendBtn.IndicatorLegend_2547(this, Chart);
+            mLegendBtn.SetIndicator(this, Chart);
             controlList.Add(mLegendBtn);
             return controlList;
         }
@@ -966,7 +968,7 @@ namespace ZalriLia.Chart.WPF.Primitives
                     foreach (var indicator in FormulaModel.IndicatorList)
                     {
                         indicator.CalculateDataPoints = CalculatetionVolumeBarSet(indicator).DataPoints;
-                        indicator.LinePlotType = LinePlotType.LadderBar;
+                        indicator.LinePlotType = LinePlotType.Bar;
                     }
                 }
                 // Without a scale layer the data is calculated but no plots are created.
@@ -997,7 +999,7 @@ namespace ZalriLia.Chart.WPF.Primitives
                 foreach (var indicator in formulaModel.IndicatorList)
                 {
                     indicator.CalculateDataPoints = CalculatetionVolumeBarSet(indicator).DataPoints;
-                    indicator.LinePlotType = LinePlotType.LadderBar;
+                    indicator.LinePlotType = LinePlotType.Bar;
                 }
             }
         }

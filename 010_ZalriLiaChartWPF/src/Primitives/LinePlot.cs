@@ -9,10 +9,8 @@ using ZalriLia.Chart.Data;
 using ZalriLia.Chart.Data.EnumTypes;
 using ZalriLia.Chart.Data.Interfaces;
 using ZalriLia.Chart.Data.Models;
-using ZalriLia.Chart.Data.TALib;
 using ZalriLia.Chart.Infrastructure.Data;
 using ZalriLia.Chart.Infrastructure.Helpers;
-using ZalriLia.Chart.Infrastructure.Provider;
 using ZalriLia.Chart.Infrastructure.Utilities;
 using ZalriLia.Chart.Utilities.Enums;
 using ZalriLia.Chart.WPF.Helpers;
@@ -44,7 +42,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 
         protected OutputDataWrapper mOutputData;
 
-        private DashStyleType _dashStyleType = DashStyleType.NONE;
+        private DashStyleType _dashStyleType = DashStyleType.Solid;
 
         private DoubleCollection _doubleCollection;
 
@@ -91,20 +89,20 @@ namespace ZalriLia.Chart.WPF.Primitives
                 _dashStyleType = value;
                 switch (_dashStyleType)
                 {
-                    case DashStyleType.NONE:
+                    case DashStyleType.Solid:
                         _doubleCollection = null;
                         break;
 
-                    case DashStyleType.DASHED:
+                    case DashStyleType.Dashed:
                         // The dash arrays are in units of line thickness: dash length then gap.
                         _doubleCollection = new DoubleCollection { 10, 5 };
                         break;
 
-                    case DashStyleType.DOTTED:
+                    case DashStyleType.Dotted:
                         _doubleCollection = new DoubleCollection { 3, 3 };
                         break;
 
-                    case DashStyleType.LONG_DASH:
+                    case DashStyleType.LongDashes:
                         _doubleCollection = new DoubleCollection { 25, 10 };
                         break;
                 }
@@ -203,11 +201,11 @@ namespace ZalriLia.Chart.WPF.Primitives
                     this.BuildBarPoints(Painter, dateScale, ValScale, aRect, Indicator);
                     break;
 
-                case LinePlotType.DotEmpty:
+                case LinePlotType.CIRCLEDOT:
                     this.BuildDotPoints(Painter, dateScale, ValScale, aRect, Indicator, true);
                     break;
 
-                case LinePlotType.DotFill:
+                case LinePlotType.Dot:
                     this.BuildDotPoints(Painter, dateScale, ValScale, aRect, Indicator, false);
                     break;
 
@@ -215,12 +213,12 @@ namespace ZalriLia.Chart.WPF.Primitives
                     this.BuildCROSSDOTPoints(Painter, dateScale, ValScale, aRect, Indicator);
                     break;
 
-                case LinePlotType.AreaLine:
+                case LinePlotType.Area:
                     this.BuildAreaLine(Painter, dateScale, ValScale, aRect, Indicator);
                     this.BuildAreaPolyLine(Painter, dateScale, ValScale, aRect, Indicator);
                     break;
 
-                case LinePlotType.Area:
+                case LinePlotType.FillRGN:
 
                     result.AddRange(this.BuildArea(dateScale, ValScale, aRect, Indicator));
                     break;
@@ -322,7 +320,7 @@ namespace ZalriLia.Chart.WPF.Primitives
                 }
 
             }
-            else if ((this.Indicator.LinePlotType != LinePlotType.Area) && (this.Indicator.LinePlotType != LinePlotType.AreaLine))
+            else if ((this.Indicator.LinePlotType != LinePlotType.FillRGN) && (this.Indicator.LinePlotType != LinePlotType.Area))
             {
                 // The bool true lands on the int digits overload as allowAbbreviate. The int
                 // digits is passed straight through.
@@ -496,7 +494,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 
             var linePrice = new TextBlock
             {
-                Text = point.Value.FormatNumber(digits,allowAbbreviate),
+                Text = TextFormatting.FormatNumber(point.Value, digits,allowAbbreviate),
                 Foreground = desc.Foreground,
                 HorizontalAlignment = HorizontalAlignment.Right,
                 Padding = new Thickness(5, 0, 0, 0)
@@ -530,7 +528,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 
             var linePrice = new TextBlock
             {
-                Text = aVal.FormatNumber(digits,allowAbbreviate),
+                Text = TextFormatting.FormatNumber(aVal, digits,allowAbbreviate),
                 Foreground = brush,
                 HorizontalAlignment = HorizontalAlignment.Right,
                 Margin = new Thickness(5, 3, 0, 0)
@@ -804,7 +802,7 @@ namespace ZalriLia.Chart.WPF.Primitives
             var bIsHollow = true;
             var bIsFilled = true;
             // priceColorType is fixed to CLOSE here, so the PREVCLOSE branch below does not run.
-            var priceColorType = PriceColorType.CLOSE;
+            var priceColorType = PriceColorType.BarUpDown;
 
             var firstIndex = dateScale.FirstVisibleIndexFromData(dataPoints);
 
@@ -840,7 +838,7 @@ namespace ZalriLia.Chart.WPF.Primitives
                         isFilled = bIsFilled;
                     }
 
-                    if (index > 0 && priceColorType == PriceColorType.PREVCLOSE)
+                    if (index > 0 && priceColorType == PriceColorType.CloseUpDown)
                     {
                         if (value.Close > value.Value)
                         {
@@ -1159,7 +1157,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 
             var linePrice = new TextBlock
             {
-                Text = aVal.FormatNumber(digits, allowAbbreviate),
+                Text = TextFormatting.FormatNumber(aVal, digits, allowAbbreviate),
                 Foreground = brush,
                 HorizontalAlignment = HorizontalAlignment.Right,
                 Padding = new Thickness(5, 0, 0, 0)

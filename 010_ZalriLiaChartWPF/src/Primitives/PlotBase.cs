@@ -12,10 +12,8 @@ using ZalriLia.Chart.WPF.Helpers;
 using ZalriLia.Chart.WPF.Primitives.Interfaces;
 using ZalriLia.Chart.WPF.Controls;
 using System.Windows.Controls;
-using ZalriLia.Chart.WPF.Primitives.Definitions;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Xml.Linq;
-using ZalriLia.Chart.Data.Tools.XMLTools;
 
 namespace ZalriLia.Chart.WPF.Primitives
 {
@@ -104,6 +102,14 @@ namespace ZalriLia.Chart.WPF.Primitives
             {
                 return this.Indicator;
             }
+        }
+
+        /// <summary>
+        /// True for a plot that draws a compared instrument.
+        /// </summary>
+        internal bool IsComparison
+        {
+            get { return this is ComparisonPlot; }
         }
 
         public abstract void InitAsNew();

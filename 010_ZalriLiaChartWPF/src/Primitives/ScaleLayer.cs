@@ -27,8 +27,8 @@ namespace ZalriLia.Chart.WPF.Primitives
             this._allFormula = new List<DisplayFormula>();
             
 
-            this.RightScaler = new ValueScalerArithmetic();
-            this.LeftScaler = new ValueScalerArithmetic();
+            this.RightScaler = new ValueScalerArithmetic(false);
+            this.LeftScaler = new ValueScalerArithmetic(false);
             this._rightValueScaleDisplay = new ValueScaleDisplay(RightScaler);
             this._leftValueScaleDisplay = new ValueScaleDisplay(LeftScaler);
             _guid = Guid.NewGuid();

@@ -610,7 +610,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 
       item.UseLayoutRounding = true;
       GeometryGroup geometryGroup = new GeometryGroup();
-      if (theChart.CycleType == CycleType.csTime)
+      if (theChart.CycleType == CycleType.TimeSharing)
       {
         item.Stroke = theChart.TimeSharingGridBrush.Clone();
         item.Stroke.Opacity = theChart.GridOpacity;

@@ -721,6 +721,11 @@ namespace ZalriLia.Chart.WPF.Primitives
             return ScaledYRet;
         }
 
+        public float ScaledY(double aVal, Rect aRect)
+        {
+            return ScaledY((float)aVal, aRect);
+        }
+
         public float Spread()
         {
             return (_high - _low);

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data; using System.Windows.Input;
 using ZalriLia.Chart.Data.EnumTypes;
-using ZalriLia.Chart.Infrastructure.Extension;
 using ZalriLia.Chart.Infrastructure.Helpers;
 using ZalriLia.Chart.WPF.Primitives;
 
@@ -77,7 +76,7 @@ namespace ZalriLia.Chart.WPF.Controls.DateScaling
         private void theBorder_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             // No drag starts while the chart is in measure mode.
-            if (_chart.PointerType != PointerType.Measure)
+            if (_chart.PointerType != PointerType.Locked)
             {
                 theBorder.CaptureMouse();
                 _isMouseDown = true;

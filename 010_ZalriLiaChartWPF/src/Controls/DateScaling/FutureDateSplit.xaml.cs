@@ -1,5 +1,4 @@
 using ZalriLia.Chart.Data.EnumTypes;
-using ZalriLia.Chart.Infrastructure.Extension;
 using ZalriLia.Chart.Infrastructure.Helpers;
 using ZalriLia.Chart.WPF.Primitives;
 using System;

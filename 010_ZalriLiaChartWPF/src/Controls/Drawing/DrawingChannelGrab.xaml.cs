@@ -167,7 +167,7 @@ public partial class DrawingChannelGrab : UserControl
         {
             // In eraser mode a click deletes the whole drawing and starts no drag.
             if (_chart != null &&
-                _chart.PointerType == ZalriLia.Chart.Data.EnumTypes.PointerType.Eraser)
+                _chart.PointerType == ZalriLia.Chart.Data.EnumTypes.PointerType.Erase)
             {
                 _channelDrawing.Delete();
                 return;
@@ -204,7 +204,7 @@ public partial class DrawingChannelGrab : UserControl
         void theBorder_MouseMove(object sender, MouseEventArgs e)
         {
             if (_chart != null &&
-                _chart.PointerType == ZalriLia.Chart.Data.EnumTypes.PointerType.Eraser)
+                _chart.PointerType == ZalriLia.Chart.Data.EnumTypes.PointerType.Erase)
                 _chart.SetCursorImagePos(true, e);
 
             if (_isMouseDown == true)

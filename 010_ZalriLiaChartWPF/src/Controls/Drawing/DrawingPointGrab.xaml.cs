@@ -168,7 +168,7 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
         {
             // In drag-chart mode the handle does not highlight and, as the button-down handler
             // also shows, cannot be dragged.
-            if (_chart.PointerType == EnumTypes.PointerType.DragChart)
+            if (_chart.PointerType == Data.EnumTypes.PointerType.Pan)
                 return;
 
             _isMouseEnter = true;
@@ -183,9 +183,9 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
 
         void theBorder_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
-            if (_chart.PointerType != EnumTypes.PointerType.DragChart)
+            if (_chart.PointerType != Data.EnumTypes.PointerType.Pan)
             {
-                if (_chart.PointerType == EnumTypes.PointerType.Eraser)
+                if (_chart.PointerType == Data.EnumTypes.PointerType.Erase)
                 {
                     // In eraser mode a click deletes the drawing and no drag begins.
                     _drawingTool.Delete();
@@ -219,7 +219,7 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
 
         void theBorder_MouseMove(object sender, MouseEventArgs e)
         {
-            if(_chart != null && _chart.PointerType == EnumTypes.PointerType.Eraser)
+            if(_chart != null && _chart.PointerType == Data.EnumTypes.PointerType.Erase)
                 _chart.SetCursorImagePos(true, e);
 
             if (_flag == true)

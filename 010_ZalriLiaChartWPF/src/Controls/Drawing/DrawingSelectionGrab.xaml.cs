@@ -198,7 +198,7 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
         private void mSelectionLine_MouseEnter(object sender, MouseEventArgs e)
         {
             // In lock mode hover gives no highlight and the cursor is hidden.
-            if (_chart.PointerType != PointerType.Lock)
+            if (_chart.PointerType != PointerType.Locked)
             {
                 _isMouseEnter = true;
                 UpdateSelectionLine();
@@ -219,7 +219,7 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
         {
             // In lock mode the press is ignored entirely: no capture, no painting lock, no drag
             // state.
-            var isAlreadyLocked = _chart.PointerType == PointerType.Lock;
+            var isAlreadyLocked = _chart.PointerType == PointerType.Locked;
             if (!isAlreadyLocked)
             {
                 // Painting stays locked from press until release or lost capture, so the chart
@@ -247,7 +247,7 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
             var isActiveTool = _drawingTool != null && !_flag2;
             if (isActiveTool)
             {
-                var isSoftDeleteOption = _chart.PointerType == PointerType.Eraser;
+                var isSoftDeleteOption = _chart.PointerType == PointerType.Erase;
                 if (isSoftDeleteOption)
                 {
                     _drawingTool.Delete();
@@ -274,7 +274,7 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
 
         private void mSelectionLine_MouseMove(object sender, MouseEventArgs e)
         {
-            if (_chart != null && _chart.PointerType == PointerType.Eraser)
+            if (_chart != null && _chart.PointerType == PointerType.Erase)
             {
                 _chart.SetCursorImagePos(true, e);
             }
@@ -337,10 +337,10 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
                 mSelectionLine.Stroke = new SolidColorBrush(Color.FromArgb(125, 125, 125, 125));
                 switch (_chart.PointerType)
                 {
-                    case (PointerType.Eraser):
+                    case (PointerType.Erase):
                         mSelectionLine.Cursor = Cursors.Arrow;
                         break;
-                    case (PointerType.Lock):
+                    case (PointerType.Locked):
                         mSelectionLine.Cursor = Cursors.None;
                         break;
                     default:

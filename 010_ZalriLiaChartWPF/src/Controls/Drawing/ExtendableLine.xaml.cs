@@ -295,8 +295,8 @@ namespace ZalriLia.Chart.WPF.Controls.Drawing
             // false.
             if (grabTop.Visibility == Visibility.Visible)
             {
-                grabTop.DrawingChannelGrab_2829(true);
-                grabBot.DrawingChannelGrab_2829(false);
+                grabTop.ShowChannelGrab(true);
+                grabBot.ShowChannelGrab(false);
             }
         }
 

@@ -9,7 +9,6 @@ namespace ZalriLia.Chart.WPF.Controls.Editors
     using System.Windows.Media;
     using System.Windows.Media.Animation;
     using System.Reflection;
-    using ZalriLia.Chart.WPF.Charts;
     using ZalriLia.Chart.Data;
 
     public partial class ColorOpacityEditor : UserControl
@@ -43,6 +42,14 @@ namespace ZalriLia.Chart.WPF.Controls.Editors
                        aColorProp, 
                        aOpactityProp, 
                        aVisibleProp);
+        }
+
+        /// <summary>
+        /// Edits the colour only; the opacity up-down and the visible check box stay hidden.
+        /// </summary>
+        public ColorOpacityEditor(object target, string aColorProp)
+            : this(target, aColorProp, null, null)
+        {
         }
 
         /// <summary>

@@ -130,7 +130,7 @@ namespace ZalriLia.Chart.WPF.Controls.Utilities
             }
             this.Popup = PopupManager.CreateOverlay(_popupRoot);
             PopupManager.MovePopup(this.Popup, relativeTo,
-                PopupManager.RelativePositionHoriz.Left, PopupManager.RelativePositionVert.Bottom, _popupRoot);
+                PopupManager.RelativePositionHoriz.Left, PopupManager.RelativePositionVert.Below, _popupRoot);
             this.Popup.Child = this;
             this.Popup.IsOpen = true;
             this.InvalidateArrange();

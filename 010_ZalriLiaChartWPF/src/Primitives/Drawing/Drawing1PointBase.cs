@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using System.Windows;
 using ZalriLia.Chart.WPF.Primitives.Interfaces;
-using ZalriLia.Chart.Infrastructure.Interfaces;
 using ZalriLia.Chart.Infrastructure.Utilities;
 using ZalriLia.Chart.Data;
 using System.Windows.Media;

@@ -8,7 +8,6 @@ using ZalriLia.Chart.WPF.Primitives.Interfaces;
 using ZalriLia.Chart.Infrastructure.Helpers;
 using ZalriLia.Chart.Data;
 using ZalriLia.Chart.Data.EnumTypes;
-using ZalriLia.Chart.Infrastructure.Interfaces;
 using ZalriLia.Chart.Infrastructure.Utilities;
 using System.Windows.Controls;
 using ZalriLia.Chart.Infrastructure;
@@ -592,7 +591,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
         /// <param name="owner"></param>
         /// <param name="aScale"></param>
         /// <returns></returns>
-        public bool IsTooSmallToShow(ZalriLia.Chart.WPF.Primitives.Chart owner, ScaleLayer aScale,
+        public bool IsTooSmallToShow(ZalriLia.Chart.WPF.Chart owner, ScaleLayer aScale,
             DrawingToolInfo Info)
         {
             if (Info == null)
@@ -649,7 +648,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
         /// <summary>
         /// Only shared drawings are ever hidden for size. Any other spec, or none, always shows.
         /// </summary>
-        public bool IsTooSmallToShow(ZalriLia.Chart.WPF.Primitives.Chart owner, ScaleLayer aScale)
+        public bool IsTooSmallToShow(ZalriLia.Chart.WPF.Chart owner, ScaleLayer aScale)
         {
             if (!(_drawingToolSpec is SharedDrawingToolSpec))
             {

@@ -15,7 +15,6 @@ using ZalriLia.Chart.Infrastructure.Helpers;
 using ZalriLia.Chart.Infrastructure.Utilities;
 using ZalriLia.Chart.WPF.Controls.Utilities;
 using ZalriLia.Chart.WPF.Helpers;
-using ZalriLia.Chart.WPF.Primitives.CanvasElements;
 using ZalriLia.Chart.WPF.Primitives.Interfaces;
 
 #endregion
@@ -293,7 +292,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 		/// <returns></returns>
 		public override DrawingToolType ToolType()
 		{
-			return DrawingToolType.hpDrawArrow;
+			return DrawingToolType.Arrow;
 		}
 
 		/// <summary>
@@ -500,10 +499,10 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 		{
             // While the chart is in add-arrow mode, hovering an existing arrow swaps to the plain
             // pointer and remembers the tool. The matching MouseLeave restores it.
-            if (Chart != null && Chart.PointerType == PointerType.itAddArrow)
+            if (Chart != null && Chart.PointerType == PointerType.Drawing)
             {
                 mPreDrawingTool = Chart.CurrentDrawingTool;
-                Chart.PointerType = PointerType.itArrow;
+                Chart.PointerType = PointerType.Cursor;
                 Chart.SetCursorImagePos(true, e);
                 return;
             }
@@ -607,10 +606,10 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 		/// <param name="e">The <see cref="System.Windows.Input.MouseEventArgs"/> instance containing the event data.</param>
 		private void Arrow_MouseEnter(object sender, MouseEventArgs e)
 		{
-            if (Chart != null && Chart.PointerType == PointerType.itAddArrow)
+            if (Chart != null && Chart.PointerType == PointerType.Drawing)
             {
                 mPreDrawingTool = Chart.CurrentDrawingTool;
-                Chart.PointerType = PointerType.itArrow;
+                Chart.PointerType = PointerType.Cursor;
                 Chart.SetCursorImagePos(true, e);
                 return;
             }
@@ -673,7 +672,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 			if (!mArrowMove)
 			{
 				// remove myself
-				if (Chart.PointerType == PointerType.itDelete)
+				if (Chart.PointerType == PointerType.Erase)
 					Delete();
 			}
 			else
@@ -710,7 +709,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 		/// <param name="e">The <see cref="System.Windows.Input.MouseEventArgs"/> instance containing the event data.</param>
 		private void Arrow_MouseMove(object sender, MouseEventArgs e)
 		{
-            if (Chart != null && Chart.PointerType == PointerType.itDelete)
+            if (Chart != null && Chart.PointerType == PointerType.Erase)
             {
                 Chart.SetCursorImagePos(true, e);
             }

@@ -58,7 +58,7 @@ public class DrawingFibRetracement : DrawingFibBase
 
     public override DrawingToolType ToolType()
     {
-        return DrawingToolType.FibRet;
+        return DrawingToolType.FibRetr;
     }
 
     public override IDrawingTool Clone()

@@ -57,7 +57,7 @@ public class DrawingFibTimeZones : Drawing2PointBase
 
     public override Data.EnumTypes.DrawingToolType ToolType()
     {
-        return Data.EnumTypes.DrawingToolType.FibTimeZones;
+        return Data.EnumTypes.DrawingToolType.FibTime;
     }
 
     protected override bool CanExtendLeft()

@@ -67,7 +67,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
         /// <summary> returns the type of this drawing tool</summary>
         public override DrawingToolType ToolType()
         {
-            return DrawingToolType.DrawGannBox;
+            return DrawingToolType.GannBox;
         }
 
         /// <summary> clone this object </summary>

@@ -63,7 +63,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
         /// <summary> returns the type of this drawing tool </summary>
         public override DrawingToolType ToolType()
         {
-            return DrawingToolType.DrawGannFann;
+            return DrawingToolType.GannFann;
         }
 
         /// <summary> clone this object </summary>

@@ -125,7 +125,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
         public override DrawingToolType ToolType()
         {
-            return DrawingToolType.DrawHorizontalLine;
+            return DrawingToolType.HLine;
         }
 
         internal bool CanAddAlert()

@@ -66,7 +66,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
             public override DrawingToolType ToolType()
                                 {
-                                                return DrawingToolType.DrawingTool_QuadrantLines;
+                                                return DrawingToolType.QuadLines;
                                 }
 
 

@@ -178,7 +178,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
                                 public override DrawingToolType ToolType()
                                 {
-                                                return DrawingToolType.DrawingTool_Rectangle;
+                                                return DrawingToolType.Rectangle;
                                 }
 
                                 #endregion

@@ -208,11 +208,11 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                                 {
                                                 // Zoom mode shows no hover highlight; eraser mode
                                                 // shows an arrow in place of the hand.
-                                                if (this._chart.PointerType != PointerType.PointerType_Zoom)
+                                                if (this._chart.PointerType != PointerType.Drawing)
                                                 {
                                                                 // Half-transparent gray marks the hovered drawing.
                                                                 SelectionLine.Stroke = new SolidColorBrush(Color.FromArgb(125, 125, 125, 125));
-                                                                SelectionLine.Cursor = (this._chart.PointerType != PointerType.PointerType_Eraser) ? Cursors.Hand : Cursors.Arrow;
+                                                                SelectionLine.Cursor = (this._chart.PointerType != PointerType.Erase) ? Cursors.Hand : Cursors.Arrow;
                                                 }
                                 }
 
@@ -264,7 +264,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
                                                 if (_drawingTool != null && !_isMove)
                                                 {
-                                                                if (_chart.PointerType == PointerType.PointerType_Eraser)
+                                                                if (_chart.PointerType == PointerType.Erase)
                                                                 {
                                                                                 _drawingTool.Delete();
                                                                 }
@@ -297,18 +297,18 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
                                 private void SelectionLine_MouseOver(object sender, MouseEventArgs e)
                                 {
-                                                if (_chart != null && _chart.PointerType == PointerType.PointerType_Eraser)
+                                                if (_chart != null && _chart.PointerType == PointerType.Erase)
                                                 {
                                                                 _chart.SetCursorImagePos(true, e);
                                                 }
 
-                                                if (_chart != null && _chart.PointerType == PointerType.PointerType_Zoom)
+                                                if (_chart != null && _chart.PointerType == PointerType.Drawing)
                                                 {
                                                                 // Hovering in zoom mode saves the current tool and
                                                                 // switches to the cursor pointer, so the drawing can
                                                                 // be grabbed.
                                                                 _preDrawingTool = _chart.CurrentDrawingTool;
-                                                                _chart.PointerType = PointerType.PointerType_Cursor;
+                                                                _chart.PointerType = PointerType.Cursor;
                                                                 _chart.SetCursorImagePos(true, e);
                                                 }
 

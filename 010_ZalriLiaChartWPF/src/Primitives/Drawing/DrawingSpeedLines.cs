@@ -31,7 +31,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
         public override DrawingToolType ToolType()
         {
 
-            return DrawingToolType.DrawingSpeedLines;
+            return DrawingToolType.SpeedLines;
         }
 
         /// <summary>

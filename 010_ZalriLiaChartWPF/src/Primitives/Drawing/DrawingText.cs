@@ -5,7 +5,6 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
     using Data.EnumTypes;
     using Helpers;
     using Infrastructure.Helpers;
-    using Infrastructure.Interfaces;
     using Infrastructure.Utilities;
     using Interfaces;
     using System;
@@ -246,7 +245,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
         public override DrawingToolType ToolType()
             {
-            return DrawingToolType.DrawingTextPlot;
+            return DrawingToolType.Text;
             }
 
         //--PROTECTED METHODS-------------------------------------------
@@ -373,18 +372,18 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                 }
             // In event-pointer mode the chart is switched to the crosshair and the previous tool
             // is remembered, so MouseLeave can restore it.
-            if (this.Chart.PointerType == PointerType.PointerEvent)
+            if (this.Chart.PointerType == PointerType.Drawing)
                 {
                 Label.Cursor = Cursors.None;
                 _preDrawingTool = this.Chart.CurrentDrawingTool;
-                this.Chart.PointerType = PointerType.PointerCrosshairVH;
+                this.Chart.PointerType = PointerType.CursorWithData;
                 this.Chart.SetCursorImagePos(true, e);
                 }
             else
                 {
                 // In delete mode the arrow cursor is shown; in any other mode a grey highlight
                 // shows the label can be grabbed.
-                Label.Cursor = (this.Chart.PointerType == PointerType.PointerDelete) ? Cursors.Arrow : Cursors.Hand;
+                Label.Cursor = (this.Chart.PointerType == PointerType.Erase) ? Cursors.Arrow : Cursors.Hand;
                 LabelBorder.Background = new SolidColorBrush(Color.FromArgb(100, 120, 120, 120));
                 }
             }
@@ -442,7 +441,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
             // delete mode.
             if (!_flag)
                 {
-                if (Chart.PointerType == PointerType.PointerDelete)
+                if (Chart.PointerType == PointerType.Erase)
                     {
                     this.Delete();
                     }
@@ -470,7 +469,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
         private void LabelBoder_MouseMove(object sender, MouseEventArgs e)
             {
-            if ((this.Chart != null) && (this.Chart.PointerType == PointerType.PointerDelete))
+            if ((this.Chart != null) && (this.Chart.PointerType == PointerType.Erase))
                 {
                 this.Chart.SetCursorImagePos(true, e);
                 }

@@ -34,7 +34,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
         public override DrawingToolType ToolType()
         {
 
-            return DrawingToolType.DrawingToneLevels;
+            return DrawingToolType.Tirone;
         }
 
         /// <summary>

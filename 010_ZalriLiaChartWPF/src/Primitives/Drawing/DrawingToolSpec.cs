@@ -111,6 +111,15 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
             }
 
 
+        /// <summary>
+        /// A spec kept in the chart's own XML has no shared drawing record, so it has no GUID.
+        /// </summary>
+        public System.Guid DrawingGuid()
+            {
+            return System.Guid.Empty;
+            }
+
+
         public void ToolChanged(IDrawingTool aTool)
             {
             _drawingXElementString = aTool.ToXml(null).ToString();

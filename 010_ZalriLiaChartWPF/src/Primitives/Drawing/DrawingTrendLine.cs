@@ -76,7 +76,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
         public override DrawingToolType ToolType()
         {
-            return DrawingToolType.DrawingTrendLine;
+            return DrawingToolType.TrendLine;
         }
 
         #endregion

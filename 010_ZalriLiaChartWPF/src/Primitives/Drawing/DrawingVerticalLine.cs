@@ -2,7 +2,8 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
     {
     using ZalriLia.Chart.Infrastructure.Utilities;
     using ZalriLia.Chart.WPF.Helpers;
-    using ZalriLia.Chart.WPF.Interfaces;
+    using ZalriLia.Chart.WPF.Primitives.Interfaces;
+    using ZalriLia.Chart.Data.EnumTypes;
     using System;
     using System.Collections.Generic;
     using System.Windows;
@@ -97,7 +98,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
 
         public override DrawingToolType ToolType()
             {
-            return DrawingToolType.DrawingVerticalLinePlot;
+            return DrawingToolType.VLine;
             }
         //--PROTECTED METHODS-------------------------------------------
 

@@ -167,6 +167,27 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
         }
 
         /// <summary>
+        /// Stores a newly drawn tool as a shared drawing of the symbol. A drawing on a price scale
+        /// keeps no scale GUID, so every price scale of the symbol shows it; any other drawing
+        /// remembers its scale in ChartID.
+        /// </summary>
+        public SharedDrawingToolSpec(SharedDrawingToolContainer aOwner, string symbol, IDrawingTool aDrawing, TimeSpan timeFrame, System.Guid scaleGUID, bool isPriceScale)
+        {
+            _sharedDrawingToolContainer = aOwner;
+            _drawingToolInfo = new DrawingToolInfo
+            {
+                DrawingGUID = System.Guid.NewGuid(),
+                Symbol = symbol,
+                TimeFrame = timeFrame.Ticks,
+                DrawType = (short)aDrawing.ToolType(),
+                ChartID = isPriceScale ? null : "ORIGSCALEGUID|" + scaleGUID
+            };
+            aDrawing.GetDrawingInfo(_drawingToolInfo);
+            aDrawing.OwnerSpec = this;
+            SharedDrawingManager.AddDrawing(_drawingToolInfo);
+        }
+
+        /// <summary>
         /// Creates the drawing to tools
         /// </summary>
         /// <param name="aInfo"></param>
@@ -187,22 +208,22 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                     case DrawingToolType.FibFan:
                         aToolTmp = new DrawingFibFan();
                         break;
-                    case DrawingToolType.FibRetracement:
+                    case DrawingToolType.FibRetr:
                         aToolTmp = new DrawingFibRetracement();
                         break;
                     case DrawingToolType.GannFann:
                         aToolTmp = new DrawingGannFann();
                         break;
-                    case DrawingToolType.GannSquare:
+                    case DrawingToolType.GannBox:
                         aToolTmp = new DrawingGannBox();
                         break;
-                    case DrawingToolType.QuadrantLines:
+                    case DrawingToolType.QuadLines:
                         aToolTmp = new DrawingQuadrantLines();
                         break;
                     case DrawingToolType.SpeedLines:
                         aToolTmp = new DrawingSpeedLines();
                         break;
-                    case DrawingToolType.TironeLevels:
+                    case DrawingToolType.Tirone:
                         aToolTmp = new DrawingTironeLevels();
                         break;
                     case DrawingToolType.Ellipse:
@@ -212,7 +233,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                     // restored and comes back as null.
                     case DrawingToolType.Arc:
                         break;
-                    case DrawingToolType.None:
+                    case DrawingToolType.Plain:
                         break;
                     case DrawingToolType.Polygon:
                         break;
@@ -226,15 +247,15 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                     case DrawingToolType.Text:
                         aToolTmp = new DrawingText();
                         break;
-                    case DrawingToolType.ZigZag:
+                    case DrawingToolType.FibTime:
                         // The ZigZag type is restored as a Fib time zones drawing.
                         aToolTmp = new DrawingFibTimeZones();
                         break;
-                    case DrawingToolType.HorizontalText:
+                    case DrawingToolType.HLine:
                         // The HorizontalText type is restored as a horizontal line drawing.
                         aToolTmp = new DrawingHorizontalLine();
                         break;
-                    case DrawingToolType.VerticalLine:
+                    case DrawingToolType.VLine:
                         aToolTmp = new DrawingVerticalLine();
                         break;
                     case DrawingToolType.Rectangle:
