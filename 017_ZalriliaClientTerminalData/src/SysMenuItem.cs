@@ -15,7 +15,8 @@ namespace Zalrilia.ClientTerminal.Data
     public enum SysMenuType
     {
         Enum,
-        News
+        News,
+        Quote
     }
 
     /// <summary>

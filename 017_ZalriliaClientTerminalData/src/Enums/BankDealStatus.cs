@@ -28,6 +28,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 银行处理中
         /// </summary>
-        BankDealStatus__BankProcessing = 3
+        BankDealStatus__BankProcessing = 3,
+        Exception = 10
     }
 }

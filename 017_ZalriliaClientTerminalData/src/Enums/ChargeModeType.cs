@@ -13,6 +13,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 固定金额，按每笔处理的计
         /// </summary>
-        FixedNumber = 1
+        FixedNumber = 1,
+        Scale = 1,
+        Volume = 0
     }
 }

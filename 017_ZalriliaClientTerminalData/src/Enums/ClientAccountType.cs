@@ -128,6 +128,24 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 法务专员运营中心
         /// </summary>
-        LegalSpecOperatingCenter = 36
+        LegalSpecOperatingCenter = 36,
+        AuxiliaryAccount,
+        CTP,
+        Contest,
+        CreditAccount,
+        Demo,
+        FundAccount,
+        Funds,
+        InvestmentAccount,
+        MainAccount,
+        Organization,
+        Person,
+        Personal,
+        PersonalAccount,
+        PureTestTwoSideAccount,
+        SimulateAccount,
+        TradeAccount,
+        TradeCode,
+        Trader
     }
 }

@@ -12,6 +12,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 会员
         /// </summary>
-        MemberRiskNtfType = 1
+        MemberRiskNtfType = 1,
+        Risk,
+        Trade
     }
 }

@@ -11,6 +11,9 @@ namespace Zalrilia.ClientTerminal.Data.Enums
 
         SkyBlue,
 
-        DarkRed
+        DarkRed,
+        Green,
+        TwoRow,
+        White
     }
 }

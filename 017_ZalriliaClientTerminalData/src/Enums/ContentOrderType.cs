@@ -16,6 +16,9 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// </summary>
         FinancingTransfer = 124,
 
-        FinancingBuy = 126
+        FinancingBuy = 126,
+        Financing_QueryAllTransferContracts = 136,
+        OrderModul_FinancingRight_Buy = 137,
+        TradePortfolio = 138
     }
 }

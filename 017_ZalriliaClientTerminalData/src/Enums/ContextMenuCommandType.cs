@@ -178,6 +178,16 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 清除主图指标
         /// </summary>
-        ClearMainIndicator
+        ClearMainIndicator,
+        ChangeCycle120Minute,
+        ChangeCycle20Minute,
+        ChangeCycle45Minute,
+        CloseDrawingTool,
+        GoldenRatio,
+        HorizatalLine,
+        Refrush,
+        TrackLine,
+        TradeCurrentCancelClose,
+        VerticalLine
     }
 }

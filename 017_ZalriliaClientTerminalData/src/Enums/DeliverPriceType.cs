@@ -13,6 +13,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 结算价
         /// </summary>
-        Reckon = 1
+        Reckon = 1,
+        StandardBalancePrice = 2
     }
 }

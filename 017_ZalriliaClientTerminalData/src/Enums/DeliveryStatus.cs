@@ -41,6 +41,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 提货已取消
         /// </summary>        
-        Cancle = 7 
+        Cancle = 7, 
+        WaitingDeliver = 8,
+        WaitingReceive = 9
     }
 }

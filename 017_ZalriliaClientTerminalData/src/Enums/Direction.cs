@@ -11,12 +11,12 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 买入 
         /// </summary>
         [ItemDisc("Domain_BuyIn")]
-        Bid = 0,
+        Buy = 0,
 
         /// <summary>
         /// 卖出
         /// </summary>
         [ItemDisc("Content_SellOut")]
-        Ask = 1
+        Sell = 1
     }
 }

@@ -195,6 +195,32 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// Sentinel after the last real type. It is implicitly numbered, so adding a member before
         /// it shifts its value. Its value is one past OrderType_BidLimitClose_Transfer.
         /// </summary>
-        MAX
+        MAX,
+        AUTO_MARKET_CLOSE,
+        AUTO_MARKET_CLOSE_AML,
+        AUTO_MARKET_CLOSE_MARGIN,
+        AUTO_MARKET_CLOSE_MARGIN_TERM,
+        BreakEven,
+        COMBINE_MARKET,
+        COMBINE_MARKET_CLOSE,
+        CoveringClose,
+        CoveringPriceClose,
+        DELIVERY_MARKET_BUY,
+        DELIVERY_MARKET_SELL,
+        FloatingStopLoss,
+        IfTouchedStopLoss,
+        IntimePricedClose,
+        MoveStopLoss,
+        MoveStopProfit,
+        OTC_AGENT_MARKET,
+        OTC_AGENT_MARKET_CLOSE,
+        OTC_LIMIT,
+        OTC_LIMIT_CLOSE,
+        STORAGE_MARKET,
+        STORAGE_MARKET_CLOSE,
+        StopLoss,
+        StopProfit,
+        UNHOLD_OPEN,
+        UNHOLD_OPEN_STORAGE
     }
 }

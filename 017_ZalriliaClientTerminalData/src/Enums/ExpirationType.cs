@@ -35,6 +35,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 指定时间前有效
         /// </summary>
         [ItemDisc("Warning_FixTimeValid")]
-        SpecifyTimeValid = 4
+        SpecifyTimeValid = 4,
+        NOTKnow,
+        NotAttend
     }
 }

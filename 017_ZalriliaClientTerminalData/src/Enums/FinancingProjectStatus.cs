@@ -60,5 +60,13 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         ///</summary>  
         [ItemDisc("FinanceGoodsSellStatusEndBroken")]
         FinanceGoodsSellStatusEndBroken=11,
+        Cancle,
+        EarningCalculated,
+        Finished,
+        Issued,
+        Profit,
+        Sell,
+        Sell2,
+        产品存续期
     }
 }

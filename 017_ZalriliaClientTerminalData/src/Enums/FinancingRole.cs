@@ -22,6 +22,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 管理员
         /// </summary>
         [ItemDisc("SystemRoleFinanceAdministrator")]
-        SystemRoleFinanceAdministrator = 3000 + 3
+        SystemRoleFinanceAdministrator = 3000 + 3,
+        Fund
     }
 }

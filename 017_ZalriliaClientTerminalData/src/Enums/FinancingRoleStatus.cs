@@ -28,6 +28,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 冻结
         /// </summary>
         [ItemDisc("AccountRoleStatusFrozen")]
-        AccountRoleStatusFrozen =4
+        AccountRoleStatusFrozen =4,
+        EndInvestNow,
+        NotOpen = 0
     }
 }

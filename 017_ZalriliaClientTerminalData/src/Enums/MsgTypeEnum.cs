@@ -12,6 +12,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         Bulletin,
         MSG,
         NTF,
-        ALL
+        ALL,
+        RiskControlMessage
     }
 }

@@ -26,5 +26,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// Explicit numbers keep members stable if the list is reordered.
         /// </summary>
         Sale = 6,
+        Bond,
+        CoreOption
     }
 }

@@ -14,5 +14,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         Open,
         [ItemDisc("Domain_Close")]
         Close,
+        Alternation,
+        Cash,
+        Futures
     }
 }

@@ -25,6 +25,10 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 最大类型
         /// </summary>
         MAX = 3,
+        AskEntrust,
+        None,
+        NotAttend,
+        WaitExec
     }
 
     /// <summary>
@@ -33,6 +37,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
     public enum OrderOperateType
     {
         SystemOrder,
-        UserOrder
+        UserOrder,
+        Buy,
+        SaleOut
     }
 }

@@ -73,6 +73,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// </summary>
         [ItemDisc("FinanceTransferAmount")]
         FinanceTransferAmount = 49,
+        ProductBuy = 100,
+        ProductWd = 101
     }
 
     /// <summary>

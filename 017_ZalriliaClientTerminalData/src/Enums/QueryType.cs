@@ -36,6 +36,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 客户端选项初始化,一次查询的枚举值， 因为zalrilia 网站下载得系统恒为参数值 0 混用， 枚举值得定义无用
         /// </summary>
-        OptionInit = 9
+        OptionInit = 9,
+        Account,
+        Chat
     }
 }

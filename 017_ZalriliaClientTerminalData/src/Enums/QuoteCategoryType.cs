@@ -23,6 +23,17 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// </summary>
         OutSize =4,   //2012-08-31 境外项
 
-        Index = 5  //指数项
+        Index = 5,  //指数项
+        AskBid,
+        CurrentPrice,
+        Generalmarket,
+        HSCurrentPrice,
+        HSMakeMatch,
+        MakeMatch,
+        Undefined,
+        WPMakeMatch,
+        价格询盘,
+        匹配报价,
+        团体报价
     }
 }

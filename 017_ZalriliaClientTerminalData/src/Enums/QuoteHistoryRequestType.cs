@@ -36,5 +36,9 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         LastTik = 0x76, // 'v'  最近Tik
         ChangeDetail = 0x77, // 'w' 涨跌变换明细
         HisOpenClose = 0x7c, // '|' 历史开市收市
+        CycleDays3Qty = 0x6c,
+        CycleMinute10Qty = 0x39,
+        CycleMinute240Qty = 0x35,
+        TradingCalendar = 0x63
     }
 }

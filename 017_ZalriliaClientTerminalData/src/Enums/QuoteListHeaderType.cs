@@ -20,6 +20,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 999 and 1000 are client-side headers, set well above the server IDs.
         /// </summary>
         MySelected = 999,
-        BidMarket = 1000
+        BidMarket = 1000,
+        Index
     }
 }

@@ -59,6 +59,16 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 新开的品种类型，需要在web.config 里不一定配置可需要在建立一项在原程里面 ， 写上切换， 其他的直接SstartSeervice
         /// </summary>
-        OtherService=5
+        OtherService=5,
+        BaseInfoProxy = 29,
+        CTPServiceProxy,
+        ClientPushProxy,
+        FinanceClient,
+        QuoteAndTradeProxy,
+        QuoteClient,
+        QuoteQueryProxy,
+        RealQuoteServiceProxy,
+        TradeServices,
+        UserServiceProxy
     }
 }

@@ -13,6 +13,8 @@ namespace Zalrilia.ClientTerminal.Data.Enums {
         [Helper.ItemDisc("Trade_CurrentPrice_Stop_Profit")]
         EntrustStopPL,
         [Helper.ItemDisc("Trade_MarkettPrice_Stop_Profit")]
-        MarketStopPL
+        MarketStopPL,
+        ArbitrageOrder,
+        CurrentPriceSL
     }
 }

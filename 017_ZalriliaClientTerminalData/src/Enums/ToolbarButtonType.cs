@@ -12,6 +12,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         Default=1,
         Quotation=2,
         AnalysisChart = 4,
-        Trading=8
+        Trading=8,
+        None = 0
     }
 }

@@ -10,6 +10,7 @@ namespace Zalrilia.ClientTerminal.Data.Enums {
         [Helper.ItemDisc("Trade_CloseHistory")]
         CloseHistory = 1,
         CloseAll = 2,
-        MAX = 3
+        MAX = 3,
+        Close
     }
 }

@@ -9,6 +9,18 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// MarketGoods takes 1, and this number is the one stored in BS_FLAG.
         /// </summary>
         BidGoods=0,
-        MarketGoods
+        MarketGoods,
+        AggregatorOrExchange,
+        COLD,
+        Continue,
+        ContractTotals,
+        CounterOfferMarket,
+        MarketTotals,
+        MatchingMode,
+        MemberPricing,
+        NoMemberPricing,
+        Normal,
+        OTC,
+        UpDown
     }
 }

@@ -143,7 +143,28 @@ namespace Zalrilia.ClientTerminal.Data.Enums {
         [Helper.KindDisc("配售查询", 64)]
         QueryPlacing,
         [Helper.KindDisc("配售单", 64)]
-        PlacingOrder //3.4.0 手动配售
+        PlacingOrder, //3.4.0 手动配售
+        BondTrade,
+        ChangeOpenOrderTable,
+        ErrOrder,
+        GoTrade,
+        GoodsTreasureMarket,
+        InvestmentMarket,
+        MaintainMarginQuey,
+        Order,
+        QueryView,
+        QuoteList,
+        QuoteQuery,
+        ReportInAndOutCash,
+        RiskControlIndex,
+        RiskNotice,
+        SumDataQuery,
+        SunGoldIn,
+        SunGoldOut,
+        SunQuery,
+        TradePwdModify,
+        TransferMarket,
+        WarnInfoQuery
         #endregion
 
     }

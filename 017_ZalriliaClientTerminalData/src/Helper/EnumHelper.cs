@@ -261,7 +261,7 @@ namespace Zalrilia.ClientTerminal.Data.Helper
         /// </summary>
         /// <param name="myEnum"></param>
         /// <returns></returns>
-        public static int GetKind(Enum myEnum)
+        public static int GetKind(this Enum myEnum)
         {
             //获取枚举类中字段对应描述信息 到已选择字段的纪论
             FieldInfo enumInfo = myEnum.GetType().GetField(myEnum.ToString());

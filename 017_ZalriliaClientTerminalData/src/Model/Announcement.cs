@@ -247,5 +247,19 @@ namespace Zalrilia.ClientTerminal.Data.Model
         }
 
         #endregion
+
+        /// <summary>
+        /// 消息子类型
+        /// </summary>
+        public int MsgSubType { get; set; }
+
+        /// <summary>
+        /// ReadStatus 的取值：0 未读，1 已读
+        /// </summary>
+        public enum AnnouncementState
+        {
+            UnRead = 0,
+            Read = 1
+        }
     }
 }

@@ -8,6 +8,7 @@ namespace Zalrilia.ClientTerminal.Data.Model {
         /// </summary>
         None=1,
         Buy = 2,
-        Sell = 4
+        Sell = 4,
+        TransferDelivery = 8
     }
 }

@@ -108,5 +108,15 @@ namespace Zalrilia.ClientTerminal.Data.Model
         /// 用户设置的界面颜色
         /// </summary>
         public ColorStyle ColorStyle { get; set; }
+
+        /// <summary>
+        /// 是否收取单据费，保存为 "true" 或 "false"
+        /// </summary>
+        public string DocumentFee { get; set; }
+
+        /// <summary>
+        /// 是否已同意会员协议
+        /// </summary>
+        public bool IsAgreement { get; set; }
     }
 }

@@ -12,6 +12,9 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         Delivery2_AuditStatus_NoAudit = 0,
         Delivery2_AuditStatus_OK,
         Delivery2_AuditStatus_Reject,
-        Delivery2_AuditStatus_Finish
+        Delivery2_AuditStatus_Finish,
+        仓库端未审批,
+        仓库端通过,
+        银行端通过
     }
 }

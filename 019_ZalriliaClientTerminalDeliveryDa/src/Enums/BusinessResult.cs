@@ -16,6 +16,11 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         // 处理中
         OnDeal = 2,
         // 已撤销
-        Canceled = 3
+        Canceled = 3,
+        Unknown,
+        初审通过,
+        提交申请,
+        未知,
+        银行审核通过
     }
 }

@@ -17,6 +17,10 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         Delivery2Step_Cancel = 4,
         Delivery2Step_Confirm = 5,
         Delivery2Step_Settle = 6,
-        Delivery2Step_Finish = 7
+        Delivery2Step_Finish = 7,
+        Unknown,
+        仓库审核,
+        审核通知方,
+        通知客户端
     }
 }

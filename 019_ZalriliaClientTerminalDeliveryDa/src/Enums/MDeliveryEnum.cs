@@ -133,7 +133,8 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         /// 删除
         /// </summary>
         [ItemDisc("删除")]
-        Delete = 3
+        Delete = 3,
+        Transferee
     }
 
     /// <summary>
@@ -148,7 +149,8 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         /// <summary>
         /// 代理服务方式
         /// </summary>
-        MakeMarket = 1
+        MakeMarket = 1,
+        Standard
     }
 
     /// <summary>
@@ -361,7 +363,10 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         /// 发售提货
         /// </summary>
         [ItemDisc("发售提货")]
-        SaleReceive = 1
+        SaleReceive = 1,
+        AgreeUnit,
+        HaveBeenReceived,
+        NotReceived
     }
 
     /// <summary>
@@ -398,7 +403,11 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         [ItemDisc("Delivery_Market", "0,1")]
         MarketMake = 0,
         [ItemDisc("Delivery_Bid", "0,1")]
-        Biding = 1
+        Biding = 1,
+        External,
+        Internal,
+        Quotation,
+        TwoLine
     }
 
     /// <summary>
@@ -487,7 +496,9 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         /// 交割卖
         /// </summary>
         [ItemDisc("Delivery_Ask", "1,2")]
-        Delivery2_Delivery_Ask = -5
+        Delivery2_Delivery_Ask = -5,
+        CentralInto = 6,
+        CentralOut = 7
     }
 
     /// <summary>
@@ -720,7 +731,13 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         /// 委托失败
         /// </summary>
         [ItemDisc("委托失败")]
-        Enstruct_Error
+        Enstruct_Error,
+        待初审,
+        待终审,
+        成功,
+        获批成功,
+        银行端审批通过,
+        银行端待审批
     }
 
 

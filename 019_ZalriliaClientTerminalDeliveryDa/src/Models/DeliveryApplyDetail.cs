@@ -83,7 +83,7 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Models
             // sell-out text.
             get
             {
-                return Direction == Direction.Buy
+                return Direction == Direction.Bid
                     ? Zalrilia_Resource.Models_Buyin
                     : Zalrilia_Resource.Models_Sellout;
             }

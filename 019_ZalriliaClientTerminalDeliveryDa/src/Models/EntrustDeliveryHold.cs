@@ -68,7 +68,7 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Models
             get
             {
                 // Any TradeDirection other than Buy is displayed as sell.
-                if (TradeDirection == Direction.Buy)
+                if (TradeDirection == Direction.Bid)
                 {
                     return Zalrilia_Resource.EntrustDeliveryHold_Cs_Buy;
                 }

@@ -232,9 +232,9 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
                 {
                     switch (CompleteDirection)
                     {
-                        case Direction.Ask:
+                        case Direction.Sell:
                             return Zalrilia_Resource.Content_SellOut;
-                        case Direction.Bid:
+                        case Direction.Buy:
                             return Zalrilia_Resource.Domain_BuyIn;
                         default:
                             // Any direction other than Ask or Bid falls back to the buy label.
@@ -243,9 +243,9 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
                 }
                 switch (CompleteDirection)
                 {
-                    case Direction.Ask:
+                    case Direction.Sell:
                         return Zalrilia_Resource.Domain_SellOut;
-                    case Direction.Bid:
+                    case Direction.Buy:
                         return Zalrilia_Resource.Domain_BuyIn;
                     default:
                         // An unknown direction is shown as buy here as well.

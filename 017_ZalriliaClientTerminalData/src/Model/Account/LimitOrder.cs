@@ -1,7 +1,6 @@
 using GalaSoft.MvvmLight;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Helper;
-using Zalrilia.Quote.Data;
 using System;
 using Zalrilia.ClientTerminal.Resources;
 using System.Text;
@@ -88,9 +87,9 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
                 {
                     switch (this.OpenDirection)
                     {
-                        case Direction.Ask:
+                        case Direction.Sell:
                             return Zalrilia_Resource.Domain_SellOut;
-                        case Direction.Bid:
+                        case Direction.Buy:
                             return Zalrilia_Resource.Domain_BuyIn;
                         default:
                             return Zalrilia_Resource.Domain_BuyIn;
@@ -100,9 +99,9 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
                 {
                     switch (this.OpenDirection)
                     {
-                        case Enums.Direction.Ask:
+                        case Enums.Direction.Sell:
                             return Zalrilia_Resource.Domain_SellOut;
-                        case Enums.Direction.Bid:
+                        case Enums.Direction.Buy:
                             return Zalrilia_Resource.Domain_BuyIn;
                         default:
                             return Zalrilia_Resource.Domain_BuyIn;

@@ -3,7 +3,6 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
     using GalaSoft.MvvmLight;
     using Zalrilia.ClientTerminal.Data.Enums;
     using Zalrilia.ClientTerminal.Data.Helper;
-    using Zalrilia.Quote.Data;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;

@@ -392,6 +392,16 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
         public bool IsMakeMarket { get; set; }
 
         /// <summary>
+        /// 是否收取单据费
+        /// </summary>
+        public bool DocumentFee { get; set; }
+
+        /// <summary>
+        /// 各签约银行的签约级别，键为客户银行编号
+        /// </summary>
+        public Dictionary<string, string> SignLevel { get; set; }
+
+        /// <summary>
         /// 客户Id
         /// </summary>
         public int CustomerId { get; set; }

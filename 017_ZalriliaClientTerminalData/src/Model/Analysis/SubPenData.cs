@@ -1,5 +1,4 @@
 using System;
-using Zalrilia.ClientTerminal.Data.StaticData;
 
 namespace Zalrilia.ClientTerminal.Data.Model.Analysis
 {

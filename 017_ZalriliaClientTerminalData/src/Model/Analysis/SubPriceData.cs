@@ -1,5 +1,5 @@
+using System;
 using Zalrilia.ClientTerminal.Data.Enums;
-using Zalrilia.ClientTerminal.Data.StaticData;
 
 namespace Zalrilia.ClientTerminal.Data.Model.Analysis
 {

@@ -1,6 +1,5 @@
 using Zalrilia.ClientTerminal.Data.Enums;
 using GalaSoft.MvvmLight;
-using Zalrilia.ClientTerminal.Data.StaticData;
 
 namespace Zalrilia.ClientTerminal.Data.Model.Bank
 {

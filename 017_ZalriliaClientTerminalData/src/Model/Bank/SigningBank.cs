@@ -238,6 +238,54 @@ namespace Zalrilia.ClientTerminal.Data.Model.Bank
 
         #endregion
 
+        //银行余额
+        #region 银行余额   属性
+
+        private double _bankBalance;
+
+        public double BankBalance
+        {
+            get { return _bankBalance; }
+            set { Set(() => BankBalance, ref _bankBalance, value); }
+        }
+
+        private double _inAmount;
+
+        /// <summary>
+        /// 已入金金额
+        /// </summary>
+        public double InAmount
+        {
+            get { return _inAmount; }
+            set { Set(() => InAmount, ref _inAmount, value); }
+        }
+
+        private double _bankBalanceNotContainInMoney;
+
+        /// <summary>
+        /// 不含已入金金额的银行余额
+        /// </summary>
+        public double BankBalanceNotContainInMoney
+        {
+            get { return _bankBalanceNotContainInMoney; }
+            set { Set(() => BankBalanceNotContainInMoney, ref _bankBalanceNotContainInMoney, value); }
+        }
+
+        #endregion
+
+        //签约级别
+        #region 签约级别   属性
+
+        private string _bankSignNum;
+
+        public string BankSignNum
+        {
+            get { return _bankSignNum; }
+            set { Set(() => BankSignNum, ref _bankSignNum, value); }
+        }
+
+        #endregion
+
         //账户名称
         #region 账户名称   属性
 

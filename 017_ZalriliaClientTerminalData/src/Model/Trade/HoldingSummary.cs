@@ -3,7 +3,7 @@ using Zalrilia.ClientTerminal.Data.Helper;
 using Zalrilia.ClientTerminal.Resources;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 
-namespace Zalrilia.ClientTerminal.Data.Model.Trade
+namespace Zalrilia.ClientTerminal.Data.Model.Account
 {
     /// <summary>
     /// 单笔未平仓
