@@ -1,3 +1,4 @@
+namespace Zalrilia.ClientTerminal.Communication;
 [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "3.0.0.0")]
 [System.Diagnostics.DebuggerStepThroughAttribute()]
 public class MemberBusinessClient : System.ServiceModel.DuplexClientBase<IMemberBusiness>, IMemberBusiness {

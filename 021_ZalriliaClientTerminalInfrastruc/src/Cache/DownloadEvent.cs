@@ -1,4 +1,3 @@
-using Zalrilia.ClientTerminal.Data.Constants;
 using Zalrilia.ClientTerminal.Infrastructure.Enums;
 using GalaSoft.MvvmLight.Messaging;
 namespace Zalrilia.ClientTerminal.Infrastructure.Cache

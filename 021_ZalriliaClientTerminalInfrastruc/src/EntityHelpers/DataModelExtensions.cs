@@ -2,7 +2,6 @@ using Zalrilia.ClientTerminal.Data;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Resources;
-using Zalrilia.ClientTerminal.Resources.Utility;
 using System.Collections.Generic;
 using System.Linq;
 

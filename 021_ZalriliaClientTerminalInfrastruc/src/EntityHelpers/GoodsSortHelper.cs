@@ -186,7 +186,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.EntityHelpers
                 case GoodsSort.StockIndexFutures:
                 case GoodsSort.FutureIndex:
                 case GoodsSort.GoldFutures:
-                    return QuoteCategoryType.Future;
+                    return QuoteCategoryType.Futures;
                 case GoodsSort.ForexFutures:
                 case GoodsSort.DirectCurrency:
                 case GoodsSort.IndirectCurrency:

@@ -139,63 +139,63 @@ namespace Zalrilia.ClientTerminal.Infrastructure.EntityHelpers
                                 {
                                     switch (item.Key)
                                     {
-                                        case QuoteTikPart.AveragePrice: // 均价
+                                        case QuoteTikPart.Average: // 均价
                                             goods.AveragePrice = System.Math.Round((decimal)item.Value, digits,
                                                                                    System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.HighestPrice: // 最高价
+                                        case QuoteTikPart.Highest: // 最高价
                                             goods.High = System.Math.Round((decimal)item.Value, digits,
                                                                            System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.PositionIncreaseDay: // 今增仓
+                                        case QuoteTikPart.HoldIncrement: // 今增仓
                                             goods.DayAddPositions = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.TotalPosition: // 持仓总未平仓合约数
+                                        case QuoteTikPart.HoldVolume: // 持仓总未平仓合约数
                                             goods.Positions = (long)item.Value;
                                             break;
-                                        case QuoteTikPart.NewPrice: // 最新价
+                                        case QuoteTikPart.Last: // 最新价
                                             goods.CurrentPrice = System.Math.Round((decimal)item.Value, digits,
                                                                                    System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.CurrentVolume: // 成交量
+                                        case QuoteTikPart.LastVolume: // 成交量
                                             goods.CurrentVolume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.LowestPrice: // 最低价
+                                        case QuoteTikPart.Lowest: // 最低价
                                             goods.Low = System.Math.Round((decimal)item.Value, digits,
                                                                           System.MidpointRounding.AwayFromZero);
                                             break;
                                         case QuoteTikPart.Name: // 商品名称
                                             goods.Name = item.Value.ToString();
                                             break;
-                                        case QuoteTikPart.OpeningPrice:  // 开盘价
+                                        case QuoteTikPart.Opened:  // 开盘价
                                             goods.Open = System.Math.Round((decimal)item.Value, digits,
                                                                            System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.PriceEarningRatio: // 净值（市盈率）
+                                        case QuoteTikPart.PE1: // 净值（市盈率）
                                             goods.PriceEarningRatio = (decimal)item.Value;
                                             break;
-                                        case QuoteTikPart.ClosingPriceYesterday: // 昨收盘
+                                        case QuoteTikPart.PreClose: // 昨收盘
                                             goods.LastClose = System.Math.Round((decimal)item.Value, digits,
                                                                                 System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.TotalPositionYesterday: //  昨持仓总未平仓合约数
+                                        case QuoteTikPart.PreHoldVolume: //  昨持仓总未平仓合约数
                                             goods.LastPositions = (long)item.Value;
                                             break;
-                                        case QuoteTikPart.LastClosingPrice: // 昨结算
+                                        case QuoteTikPart.PreSettle: // 昨结算
                                             goods.LastSettlement = System.Math.Round((decimal)item.Value, digits,
                                                                                      System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.CurrentClosingPrice: // 今结算
+                                        case QuoteTikPart.Settle: // 今结算
                                             goods.Settlement = System.Math.Round((decimal)item.Value, digits,
                                                                                System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.TotalBusiness: // 成交额
+                                        case QuoteTikPart.TotalTurnover: // 成交额
                                             goods.TotalTurnover = (decimal)item.Value;
                                             break;
-                                        case QuoteTikPart.TotalTradeCount:  // 总手
+                                        case QuoteTikPart.TotalVolume:  // 总手
                                             goods.TotalVolume = (long)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell1Price:  // 卖一价
+                                        case QuoteTikPart.Ask:  // 卖一价
                                             goods.AskList[0].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             // The trader's ask pips are scaled by the quote
@@ -210,24 +210,24 @@ namespace Zalrilia.ClientTerminal.Infrastructure.EntityHelpers
                                                                  ? System.Math.Round(askValue, digits, System.MidpointRounding.AwayFromZero)
                                                                  : goods.AskList[0].Price;
                                             break;
-                                        case QuoteTikPart.Sell2Price:  // 卖二价
+                                        case QuoteTikPart.Ask2:  // 卖二价
                                             goods.AskList[1].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.Sell3Price:  // 卖三价
+                                        case QuoteTikPart.Ask3:  // 卖三价
                                             goods.AskList[2].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.Sell4Price:  // 卖四价
+                                        case QuoteTikPart.Ask4:  // 卖四价
                                             goods.AskList[3].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.Sell5Price:  // 卖五价
+                                        case QuoteTikPart.Ask5:  // 卖五价
                                             goods.AskList[4].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
 
-                                        case QuoteTikPart.Buy1Price:  // 买一价
+                                        case QuoteTikPart.Bid:  // 买一价
                                             goods.BidList[0].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             // Bid pips are added the same way; a negative pip
@@ -238,91 +238,91 @@ namespace Zalrilia.ClientTerminal.Infrastructure.EntityHelpers
                                                                  ? System.Math.Round(bidValue, digits, System.MidpointRounding.AwayFromZero)
                                                                  : goods.BidList[0].Price;
                                             break;
-                                        case QuoteTikPart.Buy2Price:  //  买二价
+                                        case QuoteTikPart.Bid2:  //  买二价
                                             goods.BidList[1].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.Buy3Price:  //  买三价
+                                        case QuoteTikPart.Bid3:  //  买三价
                                             goods.BidList[2].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.Buy4Price:  //  买四价
+                                        case QuoteTikPart.Bid4:  //  买四价
                                             goods.BidList[3].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
-                                        case QuoteTikPart.Buy5Price:  //  买五价
+                                        case QuoteTikPart.Bid5:  //  买五价
                                             goods.BidList[4].Price = System.Math.Round((decimal)item.Value, digits,
                                                                                        System.MidpointRounding.AwayFromZero);
                                             break;
 
-                                        case QuoteTikPart.Sell1EntrustCount:  // 卖一叫卖量
+                                        case QuoteTikPart.AskVolume:  // 卖一叫卖量
                                             // The level-one volume also fills the top-level
                                             // AskVolume used by the quote list.
                                             goods.AskVolume = (int)item.Value;
                                             goods.AskList[0].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell2EntrustCount: // 卖二叫卖量
+                                        case QuoteTikPart.AskVolume2: // 卖二叫卖量
                                             goods.AskList[1].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell3EntrustCount: // 卖三叫卖量
+                                        case QuoteTikPart.AskVolume3: // 卖三叫卖量
                                             goods.AskList[2].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell4EntrustCount: // 卖四叫卖量
+                                        case QuoteTikPart.AskVolume4: // 卖四叫卖量
                                             goods.AskList[3].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell5EntrustCount: // 卖五叫卖量
+                                        case QuoteTikPart.AskVolume5: // 卖五叫卖量
                                             goods.AskList[4].Volume = (int)item.Value;
                                             break;
 
-                                        case QuoteTikPart.Buy1EntrustCount:  // 买一叫买量
+                                        case QuoteTikPart.BidVolume:  // 买一叫买量
                                             // The level-one volume also fills the top-level
                                             // BidVolume used by the quote list.
                                             goods.BidVolume = (int)item.Value;
                                             goods.BidList[0].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy2EntrustCount:  // 买二叫买量
+                                        case QuoteTikPart.BidVolume2:  // 买二叫买量
                                             goods.BidList[1].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy3EntrustCount:  // 买三叫买量
+                                        case QuoteTikPart.BidVolume3:  // 买三叫买量
                                             goods.BidList[2].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy4EntrustCount:  // 买四叫买量
+                                        case QuoteTikPart.BidVolume4:  // 买四叫买量
                                             goods.BidList[3].Volume = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy5EntrustCount:  // 买五叫买量
+                                        case QuoteTikPart.BidVolume5:  // 买五叫买量
                                             goods.BidList[4].Volume = (int)item.Value;
                                             break;
 
-                                        case QuoteTikPart.Sell1EntrustOrderCount:// 卖1叫卖委托笔数
+                                        case QuoteTikPart.AskOrder:// 卖1叫卖委托笔数
                                             goods.AskList[0].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell2EntrustOrderCount:// 卖2叫卖委托笔数
+                                        case QuoteTikPart.AskOrder2:// 卖2叫卖委托笔数
                                             goods.AskList[1].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell3EntrustOrderCount:// 卖3叫卖委托笔数
+                                        case QuoteTikPart.AskOrder3:// 卖3叫卖委托笔数
                                             goods.AskList[2].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell4EntrustOrderCount:// 卖4叫卖委托笔数
+                                        case QuoteTikPart.AskOrder4:// 卖4叫卖委托笔数
                                             goods.AskList[3].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Sell5EntrustOrderCount:// 卖5叫卖委托笔数
+                                        case QuoteTikPart.AskOrder5:// 卖5叫卖委托笔数
                                             goods.AskList[4].Order = (int)item.Value;
                                             break;
 
 
-                                        case QuoteTikPart.Buy1EntrustOrderCount:// 买1叫买委托笔数
+                                        case QuoteTikPart.BidOrder:// 买1叫买委托笔数
                                             goods.BidList[0].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy2EntrustOrderCount:// 买2叫买委托笔数
+                                        case QuoteTikPart.BidOrder2:// 买2叫买委托笔数
                                             goods.BidList[1].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy3EntrustOrderCount:// 买3叫买委托笔数
+                                        case QuoteTikPart.BidOrder3:// 买3叫买委托笔数
                                             goods.BidList[2].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy4EntrustOrderCount:// 买4叫买委托笔数
+                                        case QuoteTikPart.BidOrder4:// 买4叫买委托笔数
                                             goods.BidList[3].Order = (int)item.Value;
                                             break;
-                                        case QuoteTikPart.Buy5EntrustOrderCount:// 买5叫买委托笔数
+                                        case QuoteTikPart.BidOrder5:// 买5叫买委托笔数
                                             goods.BidList[4].Order = (int)item.Value;
                                             break;
                                     }

@@ -43,6 +43,26 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Enums
         /// <summary>
         /// 行情报表
         /// </summary>
-        QuerySale=7
+        QuerySale=7,
+
+        /// <summary>
+        /// 市场
+        /// </summary>
+        Market = 8,
+
+        /// <summary>
+        /// 右侧收放栏中的消息
+        /// </summary>
+        Message = 9,
+
+        /// <summary>
+        /// 图片与消息
+        /// </summary>
+        ImageAndMessage = 10,
+
+        /// <summary>
+        /// 分价明细
+        /// </summary>
+        SubPriceDetial = 11
     }
 }

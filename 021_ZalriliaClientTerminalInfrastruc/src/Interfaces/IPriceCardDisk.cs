@@ -1,4 +1,3 @@
-using Zalrilia.ClientTerminal.Data.Models;
 using ZalriLia.Chart.Data;
 namespace Zalrilia.ClientTerminal.Infrastructure.Interfaces
 {

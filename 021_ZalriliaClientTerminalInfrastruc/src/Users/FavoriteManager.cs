@@ -86,7 +86,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Users
 
             var filePath = GetFilePath(false);
             _myFavorites = orgfavoriteList;
-            BsonHelper.SaveData(filePath, orgfavoriteList);
+            BsonHelper.SaveData<MyFavorite>(filePath, orgfavoriteList, null, true);
         }
 
         public static void DeleteMyFavorites(int myFavoriteId)
@@ -112,7 +112,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Users
              _myFavorites.Remove(orgFavorite);
 
             var filePath = GetFilePath(false);
-            BsonHelper.SaveData(filePath, _myFavorites);
+            BsonHelper.SaveData<MyFavorite>(filePath, _myFavorites, null, true);
         }
 
         private static string GetFilePath(bool needValidate)

@@ -122,7 +122,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
         /// </summary>
         /// <param name="dateTime">时间</param>
         /// <returns></returns>
-        public static List<Log> GetLog(DateTime dateTime)
+        public static List<Data.Model.Account.Log> GetLog(DateTime dateTime)
         {
             // Shares _lockObject with the private WriteLog, so a read never overlaps a write to
             // the same day file.
@@ -141,7 +141,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                 #endregion
 
                 #region 读取当前日志，并按日志的时间倒序排序
-                var logList = BsonHelper.LoadData<Log>(path);
+                var logList = BsonHelper.LoadData<Data.Model.Account.Log>(path);
                 if (logList == null)
                 {
                     return null;
@@ -167,7 +167,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
         public static void WriteLogoutLog(TradeAccount tradeAccount)
         {
             var content = Zalrilia_Resource.Infrastructure_UerLogout + tradeAccount.LoginCode + "(" + tradeAccount.TradeCode + ")";
-            WriteLog(LogType.LogOut, content);
+            WriteLog(LogType.Logout, content);
         }
         /// <summary>
         /// 委托日志
@@ -180,16 +180,16 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             logContentStrBuilder.Append(Zalrilia_Resource.Infrastructure_Entrust);
             // Order types other than the three below keep OpenPosition and get no open or close
             // label in the text.
-            LogType type = LogType.OpenPosition;
+            LogType type = LogType.OpenOrder;
             switch (entrustOrder.OrderType)
             {
                 case OrderType.OpenGoods:
                 case OrderType.OpenGoodsStop:
-                    type = LogType.OpenPosition;
+                    type = LogType.OpenOrder;
                     logContentStrBuilder.Append(Zalrilia_Resource.Infrastructure_OpenPosition);
                     break;
                 case OrderType.CloseGoods:
-                    type = LogType.ClosePosition;
+                    type = LogType.CloseOrder;
                     logContentStrBuilder.Append(Zalrilia_Resource.Infrastructure_ClosePosition);
                     break;
             }            
@@ -238,7 +238,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             var qty = deliveryApply.HoldDetail.Sum(z => z.HoldQty);
             logContentStrBuilder.Append(qty + " "); 
             logContentStrBuilder.Append(deliveryApply.DeliveryAmount + " "); 
-            LogManager.WriteLog(LogType.Delivery,logContentStrBuilder.ToString());
+            LogManager.WriteLog(LogType.DeliveryApply,logContentStrBuilder.ToString());
         }
         /// <summary>
         /// 报单成交日志
@@ -252,7 +252,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                          : Zalrilia_Resource.Infrastructure_ClosePosition) +
                     orderCompleteArg.TradeQuantity + " " + orderCompleteArg.Amount + " " +
                     orderCompleteArg.OrderId;
-            WriteLog(LogType.Complete, content);
+            WriteLog(LogType.OrderComplete, content);
             
         }
         /// <summary>
@@ -261,7 +261,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
         public static void WriteFundApplyLog(FundsApplyType applyType, TradeAccount tradeAccount, decimal amount, Data.Model.Bank.SigningBank bankAccountInfo)
         {
             // Only Enchash counts as a withdrawal. Every other apply type is logged as a deposit.
-            string content = (applyType == FundsApplyType.Enchash
+            string content = (applyType == FundsApplyType.Withdraw
                                   ? Zalrilia_Resource.Infrastructure_WithdrawRequest
                                   : Zalrilia_Resource.Infrastructure_DepositRequest);
             content += tradeAccount.LoginCode + " " + amount;
@@ -270,7 +270,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             {
                 content += bankAccountInfo.Name + " " + bankAccountInfo.AccountName;
             }
-            WriteLog(applyType == FundsApplyType.Enchash ? LogType.Withdraw : LogType.Deposit, content);
+            WriteLog(applyType == FundsApplyType.Withdraw ? LogType.Withdraw : LogType.Deposit, content);
         }
         /// <summary>
         /// 签约解约日志
@@ -284,7 +284,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             var content = tradeAccount.LoginCode + " " +
                           (type == 0 ? Zalrilia_Resource.Infrastructure_BankSignRequest : Zalrilia_Resource.Infrastructure_BankCancellationRequest) + 
                           signingBank.BranchBankName + " " + signingBank.AccountName + " " + signingBank.BankAccount;
-            WriteLog(type == 0 ? LogType.SignedBank : LogType.TerminationBank, content);            
+            WriteLog(type == 0 ? LogType.BankContractApply : LogType.BankCaneclSignApply, content);            
         }
         /// <summary>
         /// 修改密码日志
@@ -310,7 +310,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     break;
             }
             var content = tradeAccount.LoginCode + " " + str;
-            WriteLog(LogType.ChangePassword, content);
+            WriteLog(LogType.PassWordModify, content);
         }
 
         #region 日志文件夹
@@ -334,7 +334,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     Directory.CreateDirectory(dirPath);
                 }
 
-                var log = new Log() { LogType = logType, Time = DateTime.Now, Content = content };
+                var log = new Data.Model.Account.Log() { LogType = logType, Time = DateTime.Now, Content = content };
                 // One file per day named yyyyMMdd.log, the same name GetLog reads back.
                 BsonHelper.SaveData(Path.Combine(dirPath, DateTime.Now.ToString("yyyyMMdd") + ".log"),
                                     log, new LogComparer(), false);

@@ -4,7 +4,6 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
     using Zalrilia.ClientTerminal.Data.Model;
     using Zalrilia.ClientTerminal.Infrastructure.Cache;
     using Zalrilia.ClientTerminal.Infrastructure.Comparers;
-    using Zalrilia.ClientTerminal.Data.Model.RiskPrecontrol;
 
     using Zalrilia.ClientTerminal.Data.Model.Account;
     using Zalrilia.ClientTerminal.Data.Enums;
@@ -285,11 +284,11 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             // Matching is by user name or by phone user name depending on the login type. For any
             // other login type, current stays a new object that is not in the list, so the account
             // is appended without replacing an older entry.
-            if (tradeAccount.LoginType == LoginType.UserName)
+            if (tradeAccount.LoginType == (int)LoginType.LogingCode)
             {
                 current = list.FirstOrDefault(z => z.UserName == tradeAccount.UserName);
             }
-            else if (tradeAccount.LoginType == LoginType.PhoneNumber)
+            else if (tradeAccount.LoginType == (int)LoginType.PhoneNumber)
             {
                 current = list.FirstOrDefault(z => z.PhoneUserName == tradeAccount.PhoneUserName);
             }
@@ -379,7 +378,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             TradeAccounts.Add(tradeAccount);
             // Subscribers are notified only for non-null accounts. Setting CurrentTradeAccount to
             // null returns early above and sends nothing.
-            Messenger.Default.Send<TradeAccount>(tradeAccount, MessengerTokens.CurrentTradeAccountChanged);
+            Messenger.Default.Send<TradeAccount>(tradeAccount, MessengerTokens.ChangeTradeAccount);
         }
 
         #region 持仓信息查询,当前单子
@@ -441,7 +440,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                         {
                             // HoldGoodses is replaced only when at least one NORMAL-status holding
                             // exists. Otherwise it keeps its previous value.
-                            var openOrders = cacheData.OpenOrders.Where(order => order.HoldStatus == HoldStatus.NORMAL);
+                            var openOrders = cacheData.OpenOrders.Where(order => order.HoldStatus == HoldStatus.NODELIVERY);
                             if (openOrders != null && openOrders.Any())
                             {
                                 var quoteGoodses = openOrders.Select(order => order.QuoteGoods);
@@ -615,7 +614,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
 
             switch (orderComplete.OrderType)
             {
-                case EntrustOrderType.MARKET:
+                case EntrustOrderType.MarketMarketOpen:
                     //市价开仓
                     //1.成交
                     //2.持仓汇总表增加
@@ -627,7 +626,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     UpdateHoldDetailPosition(orderComplete);
                     break;
 
-                case EntrustOrderType.MARKET_CLOSE:
+                case EntrustOrderType.MarketMarketClose:
                     //市价平仓
                     //1.平仓表增加记录
                     //2.成交表增加记录
@@ -638,7 +637,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     UpdateCompleteOrder(orderComplete);
                     break;
 
-                case EntrustOrderType.LIMIT:
+                case EntrustOrderType.MarketLimitOpen:
                     //限价开仓
                     //1.成交
                     //2.持仓汇总表增加
@@ -652,7 +651,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     UpdateEnturstOrder(orderComplete);
                     break;
 
-                case EntrustOrderType.LIMIT_CLOSE:
+                case EntrustOrderType.MarketLimitClose:
                     //限价平仓
                     //1.平仓
                     //2.成交
@@ -784,17 +783,17 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             OrderEnum orderEnum = OrderEnum.Cash;
             switch (orderType)
             {
-                case EntrustOrderType.MARKET:
+                case EntrustOrderType.MarketMarketOpen:
                     break;
                 //市价开仓
-                case EntrustOrderType.LIMIT:
+                case EntrustOrderType.MarketLimitOpen:
                     break;
                 //限价开仓
-                case EntrustOrderType.MARKET_CLOSE:
+                case EntrustOrderType.MarketMarketClose:
                     orderEnum = OrderEnum.Futures;
                     break;
                 //市价平仓
-                case EntrustOrderType.LIMIT_CLOSE:
+                case EntrustOrderType.MarketLimitClose:
                     orderEnum = OrderEnum.Futures;
                     break;
                 //限价平仓
@@ -899,8 +898,8 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     ClosePrice = orderComplete.TradePrice,
                     TradeCode = orderComplete.AccountCode,
                     OrderOperate = orderComplete.AccountCode.Equals(orderComplete.OperatorCode)
-                        ? OrderOperateType.Client
-                        : OrderOperateType.Admin,
+                        ? OrderOperateType.UserOrder
+                        : OrderOperateType.SystemOrder,
                     OpenOrder = orderComplete.TradeID,
                     RelationID = orderComplete.TradeID,
                     OrderNumber = tradeCloseInfo.ClosedOrderID,
@@ -1036,8 +1035,8 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                 SettlementMember = orderComplete.SpecialAccount,
                 AvailQty = orderComplete.TradeQuantity,
                 OrderOperate = orderComplete.AccountCode.Equals(orderComplete.OperatorCode)
-                    ? OrderOperateType.Client
-                    : OrderOperateType.Admin,
+                    ? OrderOperateType.UserOrder
+                    : OrderOperateType.SystemOrder,
                 RelateOrderID = orderComplete.SecEntrustId
             };
             DateTime datetime;
@@ -1118,7 +1117,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
             // A LIMIT fill whose order has a related ticket keeps the entry but converts it. It
             // takes the related ticket's number and the opposite direction, becomes Futures, and
             // its entry price is set to 0.
-            if (orderComplete.OrderType == EntrustOrderType.LIMIT && target.RelationTicket > 0)
+            if (orderComplete.OrderType == EntrustOrderType.MarketLimitOpen && target.RelationTicket > 0)
             {
                 // The original number is kept in RelationTicket so the open order created from it
                 // can still be found.
@@ -1251,7 +1250,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     DateTime endTime = serverTime.Date.AddYears(-7);
                     DateTime startTime = new DateTime(serverTime.Year, serverTime.Month, serverTime.Day);
                     // REMAIN selects notices; the announcement method below uses MESSAGE.
-                    cacheData.MessageNoticeOrders = deliveryService.QueryClientBM(endTime, startTime, "", MsgTypeEnum.REMAIN, tradeAccount);
+                    cacheData.MessageNoticeOrders = deliveryService.QueryClientBM(endTime, startTime, "", MsgTypeEnum.MSG, tradeAccount);
                 }
                 catch (Exception ex)
                 {
@@ -1287,7 +1286,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     DateTime serverTime = ApplicationParameter.ServerTimeNow;
                     DateTime endTime = serverTime.Date.AddYears(-7);
                     DateTime startTime = new DateTime(serverTime.Year, serverTime.Month, serverTime.Day);
-                    cacheData.MessageAnnouncementOrders = deliveryService.QueryClientBM(endTime, startTime, "", MsgTypeEnum.MESSAGE, tradeAccount);
+                    cacheData.MessageAnnouncementOrders = deliveryService.QueryClientBM(endTime, startTime, "", MsgTypeEnum.Bulletin, tradeAccount);
                 }
                 catch (Exception ex)
                 {
@@ -1319,7 +1318,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                 return isSucc;
             }
 
-            if (announcement.MsgType == MsgTypeEnum.MESSAGE)
+            if (announcement.MsgType == MsgTypeEnum.Bulletin)
             {
                 // New items are inserted at index 0, so the newest is shown first. Items with
                 // another message type are ignored and the method returns false.
@@ -1327,7 +1326,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                 isSucc = true;
             }
 
-            if (announcement.MsgType == MsgTypeEnum.REMAIN)
+            if (announcement.MsgType == MsgTypeEnum.MSG)
             {
                 cacheData.MessageNoticeOrders.Insert(0, announcement);
                 isSucc = true;
@@ -1349,7 +1348,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     // Read IDs come from the saved account whose UserName equals the current
                     // account's LoginCode.
                     UserInfo userinfo = userInfos.FirstOrDefault(z => z.UserName == CurrentTradeAccount.LoginCode);
-                    if (msgTypeEnum == MsgTypeEnum.MESSAGE)
+                    if (msgTypeEnum == MsgTypeEnum.Bulletin)
                     {
                         if (userinfo != null && userinfo.ReadAnnouncementIds.Count > 0)
                         {
@@ -1364,7 +1363,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                             }
                         }
                     }
-                    if (msgTypeEnum == MsgTypeEnum.REMAIN)
+                    if (msgTypeEnum == MsgTypeEnum.MSG)
                     {
                         if (userinfo != null && userinfo.ReadNoticeIds.Count > 0)
                         {

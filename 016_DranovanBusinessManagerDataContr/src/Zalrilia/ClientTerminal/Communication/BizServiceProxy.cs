@@ -1575,6 +1575,78 @@ namespace Zalrilia.ClientTerminal.Communication
             QueryCommonResponse response = CallMethod<QueryCommonRequest, QueryCommonResponse>(ServiceMethod.QueryCommon, r => _client.QueryCommon(r), request);
             return response;
         }
+
+        /// <summary>
+        /// 查询竞价委托明细
+        /// </summary>
+        public QueryBidOrderDetailResponse QueryBidOrderDetail(QueryBidOrderDetailRequest request)
+        {
+            QueryBidOrderDetailResponse response = CallMethod<QueryBidOrderDetailRequest, QueryBidOrderDetailResponse>(ServiceMethod.QueryBidOrderDetail, r => _client.QueryBidOrderDetail(r), request);
+            return response;
+        }
+
+        /// <summary>
+        /// 查询竞价持仓明细
+        /// </summary>
+        public QueryBidHolderDetailResponse QueryBidHolderDetail(QueryBidHolderDetailRequest request)
+        {
+            QueryBidHolderDetailResponse response = CallMethod<QueryBidHolderDetailRequest, QueryBidHolderDetailResponse>(ServiceMethod.QueryBidHolderDetail, r => _client.QueryBidHolderDetail(r), request);
+            return response;
+        }
+
+        /// <summary>
+        /// 查询竞价平仓明细
+        /// </summary>
+        public QueryBidCloseDetailResponse QueryBidCloseDetail(QueryBidCloseDetailRequest request)
+        {
+            QueryBidCloseDetailResponse response = CallMethod<QueryBidCloseDetailRequest, QueryBidCloseDetailResponse>(ServiceMethod.QueryBidCloseDetail, r => _client.QueryBidCloseDetail(r), request);
+            return response;
+        }
+
+        /// <summary>
+        /// 查询竞价委托流水
+        /// </summary>
+        public QueryBidOrderDetailLogResponse QueryBidOrderDetailLog(QueryBidOrderDetailLogRequest request)
+        {
+            QueryBidOrderDetailLogResponse response = CallMethod<QueryBidOrderDetailLogRequest, QueryBidOrderDetailLogResponse>(ServiceMethod.QueryBidOrderDetailLog, r => _client.QueryBidOrderDetailLog(r), request);
+            return response;
+        }
+
+        /// <summary>
+        /// 查询竞价持仓汇总
+        /// </summary>
+        public QueryBidHolderDetailSumResponse QueryBidHolderDetailSum(QueryBidHolderDetailSumRequest request)
+        {
+            QueryBidHolderDetailSumResponse response = CallMethod<QueryBidHolderDetailSumRequest, QueryBidHolderDetailSumResponse>(ServiceMethod.QueryBidHolderDetailSum, r => _client.QueryBidHolderDetailSum(r), request);
+            return response;
+        }
+
+        /// <summary>
+        /// 查询仓单数量
+        /// </summary>
+        public QueryGoodsBillCountResponse QueryGoodsBillCount(QueryGoodsBillCountRequest request)
+        {
+            QueryGoodsBillCountResponse response = CallMethod<QueryGoodsBillCountRequest, QueryGoodsBillCountResponse>(ServiceMethod.QueryGoodsBillCount, r => _client.QueryGoodsBillCount(r), request);
+            return response;
+        }
+
+        /// <summary>
+        /// 查询银行内部参数配置
+        /// </summary>
+        public QueryInnerBankParamConfigResponse QueryInnerBankParamConfig(QueryInnerBankParamConfigRequest request)
+        {
+            QueryInnerBankParamConfigResponse response = CallMethod<QueryInnerBankParamConfigRequest, QueryInnerBankParamConfigResponse>(ServiceMethod.QueryInnerBankParamConfig, r => _client.QueryInnerBankParamConfig(r), request);
+            return response;
+        }
+
+        /// <summary>
+        /// 查询市场商品参数
+        /// </summary>
+        public GoodsResponse QueryMarketGoodsArgues(QueryMarketGoodsArguesRequest request)
+        {
+            GoodsResponse response = CallMethod<QueryMarketGoodsArguesRequest, GoodsResponse>(ServiceMethod.QueryMarketGoodsArgues, r => _client.QueryMarketGoodsArgues(r), request);
+            return response;
+        }
         #endregion
 
         #endregion

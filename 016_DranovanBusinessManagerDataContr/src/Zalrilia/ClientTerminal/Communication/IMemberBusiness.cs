@@ -2,6 +2,7 @@ using System.ServiceModel;
 using Dranovan.BusinessManager.DataContract.Entity;
 using Dranovan.BusinessManager.DataContract.Request;
 using Dranovan.BusinessManager.DataContract.Response;
+using Zalrilia.ClientTerminal.Communication.MemberBusinessService;
 
 namespace Zalrilia.ClientTerminal.Communication
 {
@@ -675,7 +676,7 @@ CallbackContract = typeof(IMemberBusinessCallback))]
         /// 获取银行列表
         /// </summary>
         [OperationContract(IsOneWay = false)]
-        Bank[] GetBanks();
+        Dranovan.BusinessManager.DataContract.Entity.Bank[] GetBanks();
 
         /// <summary>
         /// 通过省份查询银行

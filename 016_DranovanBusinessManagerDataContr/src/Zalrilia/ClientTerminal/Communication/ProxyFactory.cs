@@ -16,11 +16,11 @@ namespace Zalrilia.ClientTerminal.Communication
             var uri = uriString.StartsWith("net.tcp://") ? uriString : ("net.tcp://" + uriString);
             switch (type)
             {
-                case ServiceProxyType.MemberTradeService:
+                case ServiceProxyType.BizService:
                     return CreateBizServiceProxy(loginCode, uri, serverTimeOut);
-                case ServiceProxyType.QuoteIdea:
+                case ServiceProxyType.QuoteHisRealTime:
                     return new QuoteComponentProxy(false, uri);
-                case ServiceProxyType.QuoteRealTimePush:
+                case ServiceProxyType.QuoteRealTime:
                     // Push proxies use the fixed heartbeat interval and ignore serverTimeOut.
                     return new QuoteRealTimeProxy(uri, c_heartbeatInterval);
             }

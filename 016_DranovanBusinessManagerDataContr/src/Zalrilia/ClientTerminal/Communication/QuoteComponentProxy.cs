@@ -11,6 +11,7 @@ using System.ServiceModel.Description;
 using RetMessageCode = Zalrilia.Quote.SqliteDal.RetMessageCode;
 using Zalrilia.Quote.SqliteDal;
 using System.Configuration;
+using CommunicationState = System.ServiceModel.CommunicationState;
 
 namespace Zalrilia.ClientTerminal.Communication
 {

@@ -347,7 +347,7 @@ namespace Zalrilia.ClientTerminal.Communication
             {
                 StateChanged(this, e);
                 // _isOnLine changes only when StateChanged has a subscriber.
-                _isOnLine = e.State == CommunicationState.Connected;
+                _isOnLine = e.State == CommunicationState.Opened;
             }
         }
 
@@ -472,7 +472,7 @@ namespace Zalrilia.ClientTerminal.Communication
                     return System.ServiceModel.CommunicationState.Closed;
                 }
 
-                return _client.State;
+                return (System.ServiceModel.CommunicationState)_client.State;
             }
         }
 
@@ -491,7 +491,7 @@ namespace Zalrilia.ClientTerminal.Communication
 
         public bool IsOnline()
         {
-            return _client != null &&  _client.State == CommunicationState.Connected;
+            return _client != null &&  _client.State == CommunicationState.Opened;
         }
 
         public string IPAddress

@@ -138,7 +138,14 @@ namespace Zalrilia.ClientTerminal.Communication
         /// <summary>
         /// Last member. New operations appended after it leave every existing number unchanged.
         /// </summary>
-        QueryBankCustomerSignBranches //116
+        QueryBankCustomerSignBranches, //116
+        QueryBidOrderDetail,
+        QueryBidHolderDetail,
+        QueryBidCloseDetail,
+        QueryBidOrderDetailLog,
+        QueryBidHolderDetailSum,
+        QueryGoodsBillCount,
+        QueryInnerBankParamConfig
     }
 
 }

@@ -4,12 +4,13 @@ using Dranovan.BusinessManager.DataContract;
 using Dranovan.BusinessManager.DataContract.Response;
 using Dranovan.BusinessManager.DataContract.Notice;
 using Dranovan.BusinessManager.DataContract.Enum;
+using MarketStatusType = Dranovan.BusinessManager.DataContract.Enum.MarketStatusType;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Data.Enums;
-using Zalrilia.ClientTerminal.CustomException.ExceptionInfo;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
+using Zalrilia.ClientTerminal.Communication.MemberBusinessService;
 
 
 namespace Zalrilia.ClientTerminal.Communication.Callbacks
@@ -163,18 +164,18 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             {
                 // The commodity refresh request goes out before the completion message, and it is
                 // sent even when the notice is null.
-                Messenger.Default.Send(_loginCode, MessengerTokens.Login_MemberCommodityService);
+                Messenger.Default.Send(_loginCode, MessengerTokens.OrderNoticeEvent);
                 if (orderDealedNotice != null)
                 {
                     OrderCompleteType ordertype = OrderCompleteType.Order;
                     // Only 1 switches the type to Holds. Both 0 and -1 leave it as Order; for
                     // example, an unlisted order type is reported as Order.
-                    if (OrderTypeEnumToInt(orderDealedNotice.OrderType) == 0)
+                    if (OrderTypeEnumToInt((OrderTypeEnum)orderDealedNotice.OrderType) == 0)
                     {
                         ordertype = OrderCompleteType.Order;
                     }
                     else
-                        if (OrderTypeEnumToInt(orderDealedNotice.OrderType) == 1)
+                        if (OrderTypeEnumToInt((OrderTypeEnum)orderDealedNotice.OrderType) == 1)
                         {
                             ordertype = OrderCompleteType.Holds;
                         }
@@ -186,7 +187,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
                         OrderId = orderDealedNotice.OrderId,
                         TradeQuantity = orderDealedNotice.TradeQuantity,
                         Amount = orderDealedNotice.Amount
-                    }, MessengerTokens.CommodityOnOrderComplete);
+                    }, MessengerTokens.OrderComplete);
                 }
             });
         }
@@ -202,7 +203,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             // the notice content is not read.
             Task.Factory.StartNew(() =>
             {
-                Messenger.Default.Send(_loginCode, MessengerTokens.Login_MemberCommodityService);
+                Messenger.Default.Send(_loginCode, MessengerTokens.OrderNoticeEvent);
             });
         }
 
@@ -215,7 +216,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             Task.Factory.StartNew(() =>
             {
                 // The refresh request is sent first, even when the notice is null.
-                Messenger.Default.Send(_loginCode, MessengerTokens.Login_MemberCommodityService);
+                Messenger.Default.Send(_loginCode, MessengerTokens.OrderNoticeEvent);
                 if (orderClosedNotice != null)
                 {
                     // A closed order is always reported as Holds, whatever its order type.
@@ -225,7 +226,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
                         OrderId = orderClosedNotice.OrderId,
                         TradeQuantity = orderClosedNotice.TradeQuantity,
                         Amount = orderClosedNotice.Amount
-                    }, MessengerTokens.CommodityOnOrderComplete);
+                    }, MessengerTokens.OrderComplete);
                 }
             });
 
@@ -241,7 +242,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             {
                 // Fund changes refresh through the account-service token, not the commodity token
                 // used by the order and position notices.
-                Messenger.Default.Send(_loginCode, MessengerTokens.Login_AccountService);
+                Messenger.Default.Send(_loginCode, MessengerTokens.OrderNoticeEvent);
             });
         }
 
@@ -253,7 +254,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
         {
             Task.Factory.StartNew(() =>
             {
-                Messenger.Default.Send(_loginCode, MessengerTokens.Login_MemberCommodityService);
+                Messenger.Default.Send(_loginCode, MessengerTokens.OrderNoticeEvent);
             });
         }
 
@@ -267,7 +268,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             {
                 // This is handled the same way as NotifyHoldsChanged: a commodity refresh, with
                 // the notice content ignored.
-                Messenger.Default.Send(_loginCode, MessengerTokens.Login_MemberCommodityService);
+                Messenger.Default.Send(_loginCode, MessengerTokens.OrderNoticeEvent);
             });
         }
 
@@ -285,7 +286,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             dicUserError[_loginCode] = custOfflineNotice == null ? 12 : custOfflineNotice.ReturnCode;
             Task.Factory.StartNew(() =>
             {
-                Messenger.Default.Send(dicUserError, MessengerTokens.Quote_UserError);
+                Messenger.Default.Send(dicUserError, MessengerTokens.UserOfflineNoticeToken);
             });
         }
         /// <summary>
@@ -309,7 +310,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
                     PublishDate = System.DateTime.Now, //发布时间为空
                     Title = response.Title,
                     ValidDate = System.DateTime.Now,//新的TPA接口没有该字段，使用当前时间
-                    MsgType = -1,              //新的TPA接口没有该字段，置为无效的类型
+                    MsgType = (Data.Enums.MsgTypeEnum)(-1),              //新的TPA接口没有该字段，置为无效的类型
                     RiskLevel = 1,
                     PubExchName = response.PubExchName,
                     MsgSubType=response.MsgSubType
@@ -318,7 +319,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
                 // filled object.
                 Task.Factory.StartNew(() =>
                 {
-                    Messenger.Default.Send(notice, MessengerTokens.MemberBusinessCallback_NotifyBulletin);
+                    Messenger.Default.Send(notice, MessengerTokens.PublishSystemMessage);
                 });
             }
         }
@@ -333,7 +334,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             {
                 // A delivery result only triggers a commodity refresh. The notice content is not
                 // read.
-                Messenger.Default.Send(_loginCode, MessengerTokens.Login_MemberCommodityService);
+                Messenger.Default.Send(_loginCode, MessengerTokens.OrderNoticeEvent);
             });
         }
 
@@ -354,14 +355,14 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             {
                 Date = notice.Date,
                 LoginCode = notice.LoginCode,
-                AccountStatus = notice.AccountStatus,
+                AccountStatus = (AccountStatus)notice.AccountStatus,
                 MsgRate = msgrate.ToString(),
                 RealRate = realrate.ToString("F2"),
                 RiskLevel = notice.RiskLevel
             };
             Task.Factory.StartNew(() =>
             {
-                Messenger.Default.Send(riskControl, MessengerTokens.NotifyRiskControl);
+                Messenger.Default.Send(riskControl, MessengerTokens.RiskControl);
             });
         }
 
@@ -380,7 +381,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
                 dicUserError[_loginCode] = -994;
                 Task.Factory.StartNew(() =>
                 {
-                    Messenger.Default.Send(dicUserError, MessengerTokens.Quote_UserError);
+                    Messenger.Default.Send(dicUserError, MessengerTokens.UserOfflineNoticeToken);
                 });
             }
             else if (notice.Status == MarketStatusType.MARKET_OPEN)
@@ -389,7 +390,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
                 {
                     // On market open, the notice's goods code is sent so that the goods for that
                     // code are requested again.
-                    Messenger.Default.Send(notice.GoodsCode, MessengerTokens.ReqeustGoodsIdServiceGoodsCodes);
+                    Messenger.Default.Send(notice.GoodsCode, MessengerTokens.Market_OpenToken);
                 });
             }
         }
@@ -407,12 +408,12 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             {
                 AccountMessage accountMessage = new AccountMessage
                 {
-                    AccountStatus = notice.AccountStatus,
-                    AccountType = notice.AccountType,
+                    AccountStatus = (AccountStatus)notice.AccountStatus,
+                    AccountType = (ClientAccountType)notice.AccountType,
                     TradeCode = notice.TradeCode,
                     RiskRateID = notice.RiskRateID
                 };
-                Messenger.Default.Send(accountMessage, MessengerTokens.BusinessCallback_NotifyIvStatusChanged);
+                Messenger.Default.Send(accountMessage, MessengerTokens.RaiseChange);
             });
         }
 
@@ -1342,22 +1343,22 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
 
         public void ResponseQueryBidOrderDetailLog(QueryBidOrderDetailLogResponse response)
         {
-
+            SetResponse(ServiceMethod.QueryBidOrderDetailLog, response);
         }
 
         public void ResponseQueryBidHolderDetail(QueryBidHolderDetailResponse response)
         {
-
+            SetResponse(ServiceMethod.QueryBidHolderDetail, response);
         }
 
         public void ResponseQueryBidCloseDetail(Dranovan.BusinessManager.DataContract.Request.QueryBidCloseDetailResponse response)
         {
-
+            SetResponse(ServiceMethod.QueryBidCloseDetail, response);
         }
 
         public void ResponseQueryBidOrderDetail(QueryBidOrderDetailResponse response)
         {
-
+            SetResponse(ServiceMethod.QueryBidOrderDetail, response);
         }
 
         public void ResponseQueryReckonPrice(QueryReckonPriceResponse response)
@@ -1367,6 +1368,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
 
         public void ResponseQueryInnerBankParamConfig(QueryInnerBankParamConfigResponse response)
         {
+            SetResponse(ServiceMethod.QueryInnerBankParamConfig, response);
         }
 
         /// <summary>
@@ -1396,6 +1398,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
 
         public void ResponseQueryGoodsBillCount(QueryGoodsBillCountResponse response)
         {
+            SetResponse(ServiceMethod.QueryGoodsBillCount, response);
         }
 
 
@@ -1413,6 +1416,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
 
         public void ResponseQueryBidHolderDetailSum(QueryBidHolderDetailSumResponse response)
         {
+            SetResponse(ServiceMethod.QueryBidHolderDetailSum, response);
         }
 
         #endregion
