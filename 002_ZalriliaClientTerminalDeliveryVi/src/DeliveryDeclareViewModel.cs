@@ -270,7 +270,7 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
                     {
                         // A commodity is offered only if its delivery-type flags include
                         // TransferDelivery.
-                        if (item != null && item.GoodsParameters != null && item.GoodsParameters.DeliveryType != DeliveryType.NotDelivery && (item.GoodsParameters.DeliveryType & DeliveryType.TransferDelivery) == DeliveryType.TransferDelivery)
+                        if (item != null && item.GoodsParameters != null && item.GoodsParameters.DeliveryType != DeliveryType.None && (item.GoodsParameters.DeliveryType & DeliveryType.TransferDelivery) == DeliveryType.TransferDelivery)
                         {
                             QuoteGoodsList.Add(item);
                         }
@@ -300,7 +300,7 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
         {
             foreach (QuoteGoods item in UserManager.HoldGoodses)
             {
-                if (item != null && item.GoodsParameters != null && item.GoodsParameters.DeliveryType != DeliveryType.NotDelivery && (item.GoodsParameters.DeliveryType & DeliveryType.TransferDelivery) == DeliveryType.TransferDelivery)
+                if (item != null && item.GoodsParameters != null && item.GoodsParameters.DeliveryType != DeliveryType.None && (item.GoodsParameters.DeliveryType & DeliveryType.TransferDelivery) == DeliveryType.TransferDelivery)
                 {
                     QuoteGoodsList.Add(item);
                 }
@@ -519,7 +519,7 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
 
                         if (IsUseStanD)
                         {                           
-                            if(QuoteGoods.GoodsParameters.DeliverPriceType == DeliverPriceType.SettlePrice)//固定结算价交收
+                            if(QuoteGoods.GoodsParameters.DeliverPriceType == DeliverPriceType.Reckon)//固定结算价交收
                             {
                                 // Fixed settle-price delivery: previous settlement × total lots ×
                                 // agree unit × pre-delivery ratio. For example, 50 × 4 × 10 × 0.2
@@ -820,13 +820,13 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
                     ObservableCollection<OpenOrder> orders = UserManager.GetOpenOrders(UserManager.CurrentTradeAccount,getFromService);
                     foreach (var item in orders)
                     {
-                        if (item.GoodsCode == QuoteGoods.GoodsCode && item.HoldStatus == HoldStatus.Normal && item.OpenDirection == Direction.Buy)
+                        if (item.GoodsCode == QuoteGoods.GoodsCode && item.HoldStatus == HoldStatus.NODELIVERY && item.OpenDirection == Direction.Buy)
                         {
                             item.IsCheckBox = false;
                             DeliveryOrderList.Add(item);
                         }
                     }
-                    if (QuoteGoods.GoodsParameters.DeliverPriceType == DeliverPriceType.SettlePrice)
+                    if (QuoteGoods.GoodsParameters.DeliverPriceType == DeliverPriceType.Reckon)
                     {
                         DeliveryPrice = QuoteGoods.LastSettlement;//设置固定价格=昨结算
                     }
@@ -873,7 +873,7 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
                             ObservableCollection<OpenOrder> osCollection = new ObservableCollection<OpenOrder>();
                             foreach (var item in orders)
                             {
-                                if (item.GoodsCode == QuoteGoods.GoodsCode && item.HoldStatus == HoldStatus.Normal && item.OpenDirection == Direction.Buy)
+                                if (item.GoodsCode == QuoteGoods.GoodsCode && item.HoldStatus == HoldStatus.NODELIVERY && item.OpenDirection == Direction.Buy)
                                 {
                                     item.IsCheckBox = false;
                                     osCollection.Add(item);

@@ -510,5 +510,29 @@ namespace Zalrilia.ClientTerminal.Resources {
                 return ResourceManager.GetString("PleaseWriteBizLinked", resourceCulture);
             }
         }
+        
+        public static string OrderType_Enum_MarketOpen {
+            get {
+                return ResourceManager.GetString("OrderType_Enum_MarketOpen", resourceCulture);
+            }
+        }
+        
+        public static string OrderType_Enum_LimitOpen {
+            get {
+                return ResourceManager.GetString("OrderType_Enum_LimitOpen", resourceCulture);
+            }
+        }
+        
+        public static string Open_Busy_QuetyMember {
+            get {
+                return ResourceManager.GetString("Open_Busy_QuetyMember", resourceCulture);
+            }
+        }
+        
+        public static string Order_MemberSelect {
+            get {
+                return ResourceManager.GetString("Order_MemberSelect", resourceCulture);
+            }
+        }
     }
 }

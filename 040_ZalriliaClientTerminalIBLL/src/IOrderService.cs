@@ -15,6 +15,8 @@ namespace Zalrilia.ClientTerminal.IBLL
 
         int EntrustOrder(EntrustOrder order, string loginCode);
 
+        ObservableCollection<AccountAmountLog> QueryTaAmountLog(bool curHistory, TradeAccount tradeAccount, DateTime startDateTime, DateTime endDateTime);
+
         decimal GetBidPLFloateSum(TradeAccount tradeAccount, string goodCode, int buyOrSell);
 
         ObservableCollection<CloseOrder> GetCloseOrdersByTradeAccount(TradeAccount tradeAccount);

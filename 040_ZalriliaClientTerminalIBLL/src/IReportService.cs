@@ -1,9 +1,14 @@
+using System;
+using Zalrilia.ClientTerminal.Data.Model.Account;
+using Zalrilia.ClientTerminal.Data.Model.Report.AccountInfo;
+
 namespace Zalrilia.ClientTerminal.IBLL
 {
     /// <summary>
-    /// 报表（调用方只经容器注册使用，不经接口调用成员）
+    /// 报表
     /// </summary>
     public interface IReportService
     {
+        AccountInfoResponse QueryAccountInfo(DateTime startDate, DateTime endDate, string reportType, TradeAccount tradeAccount, out int returnCode);
     }
 }

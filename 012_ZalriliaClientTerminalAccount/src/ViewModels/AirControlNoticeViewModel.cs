@@ -6,7 +6,7 @@ using System.Collections.ObjectModel;
 using Zalrilia.ClientTerminal.Data.Model;
 namespace Zalrilia.ClientTerminal.Account.ViewModels
 {
-    public class AirControlNoticeViewModel : ViewModelBase
+    public class RiskControlNoticeViewModel : ViewModelBase
     {
 
         #region 属性
@@ -38,20 +38,29 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
         public string RiskTitle { get { return CurrentRiskMessage.Title; } }
         public string RiskContent { get { return CurrentRiskMessage.Content; } }
 
+        /// <summary>
+        /// 新到的风控消息放在最前并显示
+        /// </summary>
+        public void InsertNewRisk(Announcement riskMessage)
+        {
+            RiskMessages.Insert(0, riskMessage);
+            CurrentRiskMessage = riskMessage;
+        }
+
         #endregion
         #region Command
         /// <summary>
         /// 关闭
         /// </summary>
-        public RelayCommand<AirControlNotice> ClosedCommand
+        public RelayCommand<RiskControlNoticeView> ClosedCommand
         {
             get
             {
                 // A new command is created on each get, so the binding must pass the window itself
                 // as the parameter.
-                return new RelayCommand<AirControlNotice>
+                return new RelayCommand<RiskControlNoticeView>
                      (
-                    (AirControlNotice v) =>
+                    (RiskControlNoticeView v) =>
                     {
                         v.Close();
                     });

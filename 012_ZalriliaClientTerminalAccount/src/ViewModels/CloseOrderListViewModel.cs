@@ -177,7 +177,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
 
             // Null accounts are ignored; otherwise the member column and list follow the newly
             // selected account rather than CurrentTradeAccount.
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.AccountChanged, (e) =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, (e) =>
             {
                 if (e == null)
                     return;

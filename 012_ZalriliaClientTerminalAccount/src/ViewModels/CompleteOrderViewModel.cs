@@ -191,7 +191,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             // The first query runs before the message handlers are registered.
             QueryOrders();
 
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TOKEN_TRADE_ACCOUNT_CHANGED, (e) =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, (e) =>
             {
                 QueryOrders();
             });

@@ -95,7 +95,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                                      });
 
 
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TOKEN_TRADE_ACCOUNT_CHANGED, (e) =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, (e) =>
             {
                 Task.Factory.TryStartNew(() =>
                 {

@@ -79,21 +79,21 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 {
                     return new Dictionary<DeliveryStatus, string>
                         {
-                            { DeliveryStatus.Unlimited, Zalrilia_Resource.Models_Unlimited },
-                            { DeliveryStatus.NoAudit, Zalrilia_Resource.Models_NoAudit },
+                            { DeliveryStatus.All, Zalrilia_Resource.Models_Unlimited },
+                            { DeliveryStatus.Noaudit, Zalrilia_Resource.Models_NoAudit },
                             { DeliveryStatus.WaitingDeliver, Zalrilia_Resource.Models_WaitingDeliver },
                             { DeliveryStatus.WaitingReceive, Zalrilia_Resource.Models_WaitingReceive },
-                            { DeliveryStatus.RefuseAudit, Zalrilia_Resource.Models_RefuseAudit },
-                            { DeliveryStatus.AlreadyReceive, Zalrilia_Resource.Models_AlreadyReceive },
-                             { DeliveryStatus.Cancel, Zalrilia_Resource.Models_Cancel }
+                            { DeliveryStatus.Audit_refuse, Zalrilia_Resource.Models_RefuseAudit },
+                            { DeliveryStatus.Take, Zalrilia_Resource.Models_AlreadyReceive },
+                             { DeliveryStatus.Cancle, Zalrilia_Resource.Models_Cancel }
                         };
                 }
                 return new Dictionary<DeliveryStatus, string>
                     {
-                            { DeliveryStatus.Unlimited, Zalrilia_Resource.Models_Unlimited },
-                            { DeliveryStatus.RefuseAudit, Zalrilia_Resource.Models_RefuseAudit },
-                            { DeliveryStatus.AlreadyReceive, Zalrilia_Resource.Models_AlreadyReceive },
-                             { DeliveryStatus.Cancel, Zalrilia_Resource.Models_Cancel }
+                            { DeliveryStatus.All, Zalrilia_Resource.Models_Unlimited },
+                            { DeliveryStatus.Audit_refuse, Zalrilia_Resource.Models_RefuseAudit },
+                            { DeliveryStatus.Take, Zalrilia_Resource.Models_AlreadyReceive },
+                             { DeliveryStatus.Cancle, Zalrilia_Resource.Models_Cancel }
                     };
             }
         }
@@ -116,7 +116,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
         {
             // The service must be resolved before Select runs at the end of the constructor.
             _deliveryService = SimpleIoc.Default.GetInstance<IDeliveryService>();
-            SelectDeliverAudit = DeliveryStatus.Unlimited;
+            SelectDeliverAudit = DeliveryStatus.All;
             RadioNow = true;
             DateTime now = ApplicationParameter.ServerTimeNow;
 

@@ -165,7 +165,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     {
                         return;
                     }
-                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.LimitCloseOrder);
+                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.CloseLimitCmdMessage);
                 });
             }
         }
@@ -181,7 +181,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     {
                         return;
                     }
-                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.MarketCloseOrder);
+                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.ShowCloseOrderView);
                 }, CheckClose);
             }
         }
@@ -280,7 +280,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                             var market = markets.FirstOrDefault();
                             if (market.MarketType != MarketType.StockIndexType && _currentHoldingDetailItem.GoodsTradeMode != TradeModeType.ContractTotals)
                             {
-                                Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.MarketCloseOrder);
+                                Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.ShowCloseOrderView);
                                 return;
                             }
                         }
@@ -295,7 +295,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                                 var market = markets.FirstOrDefault();
                                 if (market.MarketType != MarketType.StockIndexType && _currentHoldingDetailItem.GoodsTradeMode != TradeModeType.ContractTotals)
                                 {
-                                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.MarketCloseOrder);
+                                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.ShowCloseOrderView);
                                 }
                             }
                         }
@@ -336,7 +336,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     {
                         return;
                     }
-                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.LimitCloseOrder);
+                    Messenger.Default.Send(CurrentHoldingDetailItem, MessengerTokens.CloseLimitCmdMessage);
                 });
             }
         }

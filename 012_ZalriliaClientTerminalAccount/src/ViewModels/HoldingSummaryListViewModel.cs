@@ -122,7 +122,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     return Visibility.Collapsed;
                 }
                 // Limit closing is offered only for goods traded in the 竞价 mode.
-                if (CurrentHoldingSummaryItem.GoodsTradeMode == TradeModeType.竞价)
+                if (CurrentHoldingSummaryItem.GoodsTradeMode == TradeModeType.BidGoods)
                 {
                     return Visibility.Visible;
                 }
@@ -151,7 +151,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     {
                         return;
                     }
-                    Messenger.Default.Send<HoldingSummary>(CurrentHoldingSummaryItem, MessengerTokens.OpentOrderMarketCloseDialog);
+                    Messenger.Default.Send<HoldingSummary>(CurrentHoldingSummaryItem, MessengerTokens.ShowCloseOrderView);
                 });
             }
         }
@@ -168,7 +168,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     {
                         return;
                     }
-                    Messenger.Default.Send<HoldingSummary>(CurrentHoldingSummaryItem, MessengerTokens.OpentOrderLimitCloseDialog);
+                    Messenger.Default.Send<HoldingSummary>(CurrentHoldingSummaryItem, MessengerTokens.CloseLimitCmdMessage);
                 });
             }
         }
@@ -185,7 +185,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     {
                         return;
                     }
-                    Messenger.Default.Send<HoldingSummary>(CurrentHoldingSummaryItem, MessengerTokens.OpentOrderMarketCloseDialog);
+                    Messenger.Default.Send<HoldingSummary>(CurrentHoldingSummaryItem, MessengerTokens.ShowCloseOrderView);
                 }, () => CanMarketClose());
             }
         }
@@ -251,8 +251,8 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
         {
             // Loads once immediately, then reloads whenever another trade account is selected.
             UpdatePositions(UserManager.CurrentTradeAccount);
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.SwitchTradingAccount, UpdatePositions);
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.QuoteGoods, quoteList =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, UpdatePositions);
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, quoteList =>
             {
                 // Empty or null quote batches are ignored; null entries inside a batch are skipped
                 // one by one.
@@ -350,11 +350,11 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 // Summaries whose trade mode is 竞价 take their floating profit from the order
                 // service instead of summing cached open orders. Their total profit and close
                 // price are not updated here.
-                if (holdingSummary.GoodsTradeMode == TradeModeType.竞价)
+                if (holdingSummary.GoodsTradeMode == TradeModeType.BidGoods)
                 {
                     // The service expects the direction as a number: 0 for 买, 1 for any other
                     // direction.
-                    int direction = holdingDirection == Direction.买 ? 0 : 1;
+                    int direction = holdingDirection == Direction.Buy ? 0 : 1;
                     holdingSummary.PLFloat = _orderService.GetBidPLFloateSum(UserManager.CurrentTradeAccount, holdingSummary.GoodsCode, direction);
                     continue;
                 }

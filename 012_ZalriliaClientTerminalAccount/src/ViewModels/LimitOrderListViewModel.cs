@@ -305,6 +305,24 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 return new RelayCommand(() =>
                 {
                     MessageBoxResult dr = MessageBoxHelper.ShowQuestion(Zalrilia_Resource.Models_MakesureOnekeyAllCancel, Zalrilia_Resource.Models_Tips);
+                    if (dr != MessageBoxResult.Yes || LimitOrders == null)
+                        return;
+                    // Each cancellable order is cancelled in turn; the first failure is shown and stops the rest.
+                    List<LimitOrder> orders = LimitOrders.Where(z => z.IsCanCancle).ToList();
+                    Task.Factory.TryStartNew(() =>
+                    {
+                        foreach (LimitOrder order in orders)
+                        {
+                            int errorCode = PostCancelOrder(order.OrderNumber, order.EntrustId, order.Lot, order.GoodsCode);
+                            if (errorCode != 0)
+                            {
+                                Application.Current.Dispatcher.BeginInvoke(new Action(() => ErrorManager.ShowReturnError(errorCode, Zalrilia_Resource.Models_CancelBillTips)));
+                                break;
+                            }
+                        }
+                        Messenger.Default.Send<string>(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderUpdated);
+                        UpdateOrders(UserManager.CurrentTradeAccount, true);
+                    });
                 });
             }
 

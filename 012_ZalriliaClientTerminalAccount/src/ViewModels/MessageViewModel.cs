@@ -227,11 +227,11 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
 
                 // Only announcements and messages are loaded here; any other type leaves
                 // MessageSource unchanged.
-                if (MsgTypeEnum == MsgTypeEnum.Announcement)
+                if (MsgTypeEnum == MsgTypeEnum.Bulletin)
                 {
                     MessageSource = UserManager.GetMessageAnnouncementOrders(UserManager.CurrentTradeAccount, false);
                 }
-                if (MsgTypeEnum == MsgTypeEnum.Message)
+                if (MsgTypeEnum == MsgTypeEnum.MSG)
                 {
                     MessageSource = UserManager.GetMessageNoticeOrders(UserManager.CurrentTradeAccount, false);
                 }
@@ -251,13 +251,13 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                   {
                       Task.Factory.TryStartNew(() =>
                       {
-                          if (MsgTypeEnum == MsgTypeEnum.Announcement)
+                          if (MsgTypeEnum == MsgTypeEnum.Bulletin)
                           {
                               // Uses the account carried by the message rather than
                               // UserManager.CurrentTradeAccount.
                               MessageSource = UserManager.GetMessageAnnouncementOrders(e, true);
                           }
-                          if (MsgTypeEnum == MsgTypeEnum.Message)
+                          if (MsgTypeEnum == MsgTypeEnum.MSG)
                           {
                               MessageSource = UserManager.GetMessageNoticeOrders(e, true);
                           }
@@ -269,18 +269,18 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
               });
 
             Messenger.Default.Register<TradeAccount>(this,
-              MessengerTokens.MessageTradeAccountChanged,
+              MessengerTokens.ChangeTradeAccount,
               (e) =>      //监听切换交易账户消息
               {
                   Task.Factory.TryStartNew(() =>
                   {
                       Task.Factory.TryStartNew(() =>
                       {
-                          if (MsgTypeEnum == MsgTypeEnum.Announcement)
+                          if (MsgTypeEnum == MsgTypeEnum.Bulletin)
                           {
                               MessageSource = UserManager.GetMessageAnnouncementOrders(e, true);
                           }
-                          if (MsgTypeEnum == MsgTypeEnum.Message)
+                          if (MsgTypeEnum == MsgTypeEnum.MSG)
                           {
                               MessageSource = UserManager.GetMessageNoticeOrders(e, true);
                           }

@@ -124,7 +124,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 // A new command instance is created on every read of the property.
                 return new RelayCommand(() =>
                 {
-                    Messenger.Default.Send(OrderType.Normal, MessengerTokens.NotifyOpenOrder);
+                    Messenger.Default.Send(OrderType.Normal, MessengerTokens.ShowOpenOrderView);
                 });
             }
         }
@@ -145,7 +145,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                         OrderBase order = AccountManager.SendCloseParamer();
                         if (order != null)
                         {
-                            Messenger.Default.Send(order, MessengerTokens.NotifyCloseOrder);
+                            Messenger.Default.Send(order, MessengerTokens.ShowCloseOrderView);
                         }
                     }
                 });
@@ -241,13 +241,13 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                         // they were.
                         switch (UserManager.CurrentTradeAccount.AccountType)
                         {
-                            case ClientAccountType.Investor:
+                            case ClientAccountType.InvestorTradeAccount:
                                 {
                                     InvestorVisibility = Visibility.Visible;
                                     MemberVisibility = Visibility.Collapsed;
                                     break;
                                 }
-                            case ClientAccountType.Member:
+                            case ClientAccountType.MemberTradeAccount:
                                 {
                                     InvestorVisibility = Visibility.Collapsed;
                                     MemberVisibility = Visibility.Visible;
@@ -323,13 +323,13 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             {
                 switch (UserManager.CurrentTradeAccount.AccountType)
                 {
-                    case ClientAccountType.Investor:
+                    case ClientAccountType.InvestorTradeAccount:
                         {
                             InvestorVisibility = Visibility.Visible;
                             MemberVisibility = Visibility.Collapsed;
                             break;
                         }
-                    case ClientAccountType.Member:
+                    case ClientAccountType.MemberTradeAccount:
                         {
                             InvestorVisibility = Visibility.Collapsed;
                             MemberVisibility = Visibility.Visible;
@@ -339,7 +339,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 }
             }
 
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TradeAccount_Share, (args) =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, (args) =>
             {
                 // The list is refreshed before the current account is set, so the bound selection
                 // can find the account among the freshly copied items.
@@ -378,13 +378,13 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 {
                     switch (UserManager.CurrentTradeAccount.AccountType)
                     {
-                        case ClientAccountType.Investor:
+                        case ClientAccountType.InvestorTradeAccount:
                             {
                                 InvestorVisibility = Visibility.Visible;
                                 MemberVisibility = Visibility.Collapsed;
                                 break;
                             }
-                        case ClientAccountType.Member:
+                        case ClientAccountType.MemberTradeAccount:
                             {
                                 InvestorVisibility = Visibility.Collapsed;
                                 MemberVisibility = Visibility.Visible;

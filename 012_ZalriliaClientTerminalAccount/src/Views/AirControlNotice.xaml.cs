@@ -1,5 +1,8 @@
 using Zalrilia.ClientTerminal.Account.ViewModels;
+using System.Collections.ObjectModel;
+using System.Linq;
 using System.Windows;
+using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Infrastructure.Windows;
 
 namespace Zalrilia.ClientTerminal.Account.Views
@@ -7,14 +10,20 @@ namespace Zalrilia.ClientTerminal.Account.Views
     /// <summary>
     /// Interaction logic for AirControlNotice.xaml
     /// </summary>
-    public partial class AirControlNotice : TradeAccountWindow
+    public partial class RiskControlNoticeView : NoticeWindow
     {
-        public AirControlNotice()
+        public RiskControlNoticeView()
         {
             InitializeComponent();
             // Each window creates its own view model, so the notice starts with no risk message
             // selected.
-            DataContext = new AirControlNoticeViewModel();
+            DataContext = new RiskControlNoticeViewModel();
+        }
+
+        public RiskControlNoticeView(ObservableCollection<Announcement> riskMessages)
+        {
+            InitializeComponent();
+            DataContext = new RiskControlNoticeViewModel { RiskMessages = riskMessages, CurrentRiskMessage = riskMessages.FirstOrDefault() };
         }
     }
 }

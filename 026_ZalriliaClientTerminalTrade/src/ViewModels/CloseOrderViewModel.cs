@@ -18,7 +18,6 @@ using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Cache;
-using Zalrilia.ClientTerminal.Infrastructure.Extensions;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.PC.Common.Extensions;
 using Zalrilia.PC.Common.Helpers;
@@ -155,9 +154,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             }
             TradeCloseModes = new Dictionary<TradeCloseMode, string>()
                 {
-                    {TradeCloseMode.Unlimit,Zalrilia_Resource.Trade_Unlimit}
+                    {TradeCloseMode.CloseAll,Zalrilia_Resource.Trade_Unlimit}
                 };
-            TradeCloseMode = TradeCloseMode.Unlimit;
+            TradeCloseMode = TradeCloseMode.CloseAll;
         }
         /// <summary>
         /// 获取单个品种的挂单数量
@@ -184,7 +183,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             // untraded quantity is summed, and the result is 0 when nothing matches.
             var limitOrderList = LimitOrders.Where(x =>
             {
-                if (x.Status == OrderStatus.NoOpening || x.Status == OrderStatus.PartialOpening)
+                if (x.Status == OrderStatus.Pending || x.Status == OrderStatus.PartialDeal)
                 {
                     return x.GoodsCode == GoodsCode
                         && x.OpenDirection == BidOrAsk
@@ -273,9 +272,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             }
             TradeCloseModes = new Dictionary<TradeCloseMode, string>()
                 {
-                    {TradeCloseMode.Unlimit,Zalrilia_Resource.Trade_Unlimit}
+                    {TradeCloseMode.CloseAll,Zalrilia_Resource.Trade_Unlimit}
                 };
-            TradeCloseMode = TradeCloseMode.Unlimit;
+            TradeCloseMode = TradeCloseMode.CloseAll;
         }
         /// <summary>
         /// 构造函数
@@ -1279,7 +1278,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         /// </summary>
         public void UnRegisterMessge()
         {
-            Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.QuotesReceived);
+            Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote);
         }
         #endregion
         #endregion
@@ -1802,7 +1801,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         /// </summary>
         void RegisterReceiveRealTimeQuote()
         {
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.QuotesReceived,
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote,
                 quoteList =>
                 {
                     UpdateData(quoteList);
@@ -2106,9 +2105,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
             TradeCloseModes = new Dictionary<TradeCloseMode, string>()
                 {
-                    {TradeCloseMode.Unlimit,Zalrilia_Resource.Trade_Unlimit}
+                    {TradeCloseMode.CloseAll,Zalrilia_Resource.Trade_Unlimit}
                 };
-            TradeCloseMode = TradeCloseMode.Unlimit;
+            TradeCloseMode = TradeCloseMode.CloseAll;
         }
         /// <summary>
         /// 交易手段类型改变
@@ -2128,13 +2127,13 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 // rest. Close leaves MaxLot unchanged.
                 switch (_tradeCloseMode)
                 {
-                    case TradeCloseMode.Now:
+                    case TradeCloseMode.CloseToday:
                         MaxLot = openOrdersList.Where(todayOrder => exchange.TradeDate.Date.Equals(todayOrder.OpenDate.Date)).Sum(order => order.AvailQty);
                         break;
-                    case TradeCloseMode.Today:
+                    case TradeCloseMode.CloseHistory:
                         MaxLot = openOrdersList.Where(todayOrder => !exchange.TradeDate.Date.Equals(todayOrder.OpenDate.Date)).Sum(order => order.AvailQty);
                         break;
-                    case TradeCloseMode.Unlimit:
+                    case TradeCloseMode.CloseAll:
                         MaxLot = openOrdersList.Sum(order => order.AvailQty);
                         break;
                     case TradeCloseMode.Close:
@@ -2195,9 +2194,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     return;
                 TradeCloseModes = new Dictionary<TradeCloseMode, string>()
                 {
-                    {TradeCloseMode.Unlimit,Zalrilia_Resource.Trade_Unlimit}
+                    {TradeCloseMode.CloseAll,Zalrilia_Resource.Trade_Unlimit}
                 };
-                TradeCloseMode = TradeCloseMode.Unlimit;
+                TradeCloseMode = TradeCloseMode.CloseAll;
                 MaxLot = OpenOrder.AvailQty;
                 Lot = MaxLot;
             }
@@ -2366,7 +2365,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 // The pips are truncated to an int for market closes. The bid block below
                 // overwrites them again with the raw Pips value.
                 entrustOrder.AllowTradeSub = IsAllowPips ? (int)Pips : 0;//允许挪价
-                entrustOrder.ReverseOpenFlag = ReverseOpenChecked ? ReverseOpenFlag.On : ReverseOpenFlag.Off;
+                entrustOrder.ReverseOpenFlag = ReverseOpenChecked ? ReverseOpenFlag.ReverseOpenFlag_True : ReverseOpenFlag.ReverseOpenFlag_False;
             }
             var tradeGoodsPips = UserManager.GetTraderGoodsPips(UserManager.CurrentTradeAccount.TradeCode, CurrentGoods.GoodsCode);
             if (OpenOrder != null)
@@ -2403,7 +2402,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 entrustOrder.TradeCloseMode = TradeCloseMode;
                 entrustOrder.OrderMode = OrderMode;
                 // -1 marks the strategy, mode and close mode as not used.
-                entrustOrder.StrategyType = ReverseOpenChecked ? StrategyType.AutoSendNextOrder : (StrategyType)(-1); //自动发送下一张委托单
+                entrustOrder.StrategyType = ReverseOpenChecked ? StrategyType.ReverseOpen : (StrategyType)(-1); //自动发送下一张委托单
                 entrustOrder.ReverseOpenPrice = entrustOrder.EntrustPrice;//反向开仓价格，跟委托价相同
 
                 entrustOrder.AllowTradeSub = Pips;//差价 -市价同报价类型一致 -允许挪价使用

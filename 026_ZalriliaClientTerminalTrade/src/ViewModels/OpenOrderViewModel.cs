@@ -103,7 +103,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         private bool _spEnable;
         private bool _slEnable;
         private decimal _sPTriggerPrice;
-        private StrategyType _strategyType = StrategyType.NotAttend;
+        private StrategyType _strategyType = StrategyType.None;
 
         #endregion
 
@@ -148,7 +148,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             RegisterReceiveRealTimeQuote();
             // Market-maker goods load their default and minimum pips and the pips step from the
             // service.
-            if (quoteGoods != null && quoteGoods.GoodsParameters.TradeMode == TradeModeType.MarketMaker)
+            if (quoteGoods != null && quoteGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods)
             {
                 GetGoodsPips(quoteGoods);
             }
@@ -193,7 +193,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                         if (ExecutePrice > MinLimit && ExecutePrice < MaxLimit)
                             _priceVailedString = Resource.Trade_EntrustPriceIsNotRangTip;
                     }
-                    else if (CurrentOrderType == OrderType.LimitOpen)
+                    else if (CurrentOrderType == OrderType.LimitOpenOrder)
                     {
                         if (ExecutePrice <= 0)
                             _priceVailedString = Resource.ExecutePrice_Vailed_UpZero;
@@ -271,7 +271,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     }
                     // Member accounts skip the min/max range check. The range is also skipped when
                     // MinLot exceeds MaxNum, because then no lot could satisfy both.
-                    if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.Member)
+                    if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.MemberTradeAccount)
                     {
                         if (MinLot <= MaxNum)
                         {
@@ -298,7 +298,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     #region 提示参考保证金数
                     if (strResult == null || strResult == "")
                     {
-                        if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.Member || IsBidMarket)
+                        if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.MemberTradeAccount || IsBidMarket)
                         {
                             decimal referMargin = CalculationMarginLot(CurrentGoods);
                             TipReferMargin = String.Format(Resource.Trade_ReferenceMargin, referMargin);
@@ -385,7 +385,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             get
             {
                 //代客的点差和止盈止损
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Member && !IsBidMarket)
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberTradeAccount && !IsBidMarket)
                 {
                     if (CurrentSpecCode == null)
                         return Resource.Order_MemberSelect;
@@ -506,7 +506,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 // For a market open, the price used is the limit price for the direction: the
                 // raise limit when buying, the fall limit when selling. Other order types use the
                 // typed price.
-                execprice = CurrentOrderType == OrderType.MarketOpen ? OrderDirection == Direction.Buy ? UpPrice : LowPrice : _executePrice;
+                execprice = CurrentOrderType == OrderType.MarketOpenOrder ? OrderDirection == Direction.Buy ? UpPrice : LowPrice : _executePrice;
                 if (ExecutePrice.ToString().Length <= 26)
                 {
                     parameterRule = CacheManager.CacheParameterRule.Find((ParameterRule k) => k.GoodsCode == goods.GoodsCode);
@@ -558,7 +558,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             if (ExecutePrice.ToString().Length <= 26)
             {
                 parameterRule = CacheManager.CacheParameterRule.Find((ParameterRule k) => k.GoodsCode == goods.GoodsCode);
-                bool temp = CurrentOrderType == OrderType.Market || CurrentOrderType == OrderType.MarketOpen;
+                bool temp = CurrentOrderType == OrderType.Market || CurrentOrderType == OrderType.MarketOpenOrder;
                 // Market orders take the opposite side of the book. A sell is valued at AskPrice
                 // and a buy at BidPrice. Limit orders use the typed price.
                 decimal execprice = temp ? OrderDirection == Direction.Sell ? goods.AskPrice : goods.BidPrice : _executePrice;
@@ -971,7 +971,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                                     {
                                         // Only limit orders leave a pending entrust, so only they
                                         // ask the entrust list to refresh.
-                                        if (CurrentOrderType == OrderType.LimitOpen || CurrentOrderType == OrderType.CommonLimit)
+                                        if (CurrentOrderType == OrderType.LimitOpenOrder || CurrentOrderType == OrderType.CommonLimit)
                                         {
                                             ThreadExtensions.TryStartNew(Task.Factory, () =>
                                             {
@@ -1305,7 +1305,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     }
                     // A bid-market market open carries no quote price. The ask or bid above still
                     // seeds ExecutePrice for margin calculations.
-                    if (CurrentOrderType == OrderType.MarketOpen)
+                    if (CurrentOrderType == OrderType.MarketOpenOrder)
                     {
                         QuotePrice = 0;
                     }
@@ -1324,12 +1324,12 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             set
             {
                 Set(() => CurrentOrderType, ref _currentOrderType, value);
-                if (value == OrderType.Market || value == OrderType.MarketOpen)
+                if (value == OrderType.Market || value == OrderType.MarketOpenOrder)
                 {
                     MarketOrderGridVisibility = Visibility.Visible;
                     LimitOrderGridVisibility = Visibility.Collapsed;
                 }
-                else if (value == OrderType.CommonLimit || value == OrderType.LimitOpen)
+                else if (value == OrderType.CommonLimit || value == OrderType.LimitOpenOrder)
                 {
                     MarketOrderGridVisibility = Visibility.Collapsed;
                     LimitOrderGridVisibility = Visibility.Visible;
@@ -1535,7 +1535,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 {
                     // Member accounts outside the bid market can place only market orders, so the
                     // selector is disabled.
-                    if (UserManager.CurrentTradeAccount != null && UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Member)
+                    if (UserManager.CurrentTradeAccount != null && UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberTradeAccount)
                     {
                         Dictionary<OrderType, string> dic = new Dictionary<OrderType, string>
                         {
@@ -1562,8 +1562,8 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     Dictionary<OrderType, string> dic = new Dictionary<OrderType, string>
                     {
 
-                        {OrderType.MarketOpen, Resource.OrderType_Enum_MarketOpen},
-                        {OrderType.LimitOpen, Resource.OrderType_Enum_LimitOpen}
+                        {OrderType.MarketOpenOrder, Resource.OrderType_Enum_MarketOpen},
+                        {OrderType.LimitOpenOrder, Resource.OrderType_Enum_LimitOpen}
                     };
                     // BidPattern 1 locks the order type, and SellRadioButtonVisibility hides
                     // selling for the same pattern.
@@ -1822,7 +1822,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 // CurrentPriceSL disables both even though StrategyTypes does not list it.
                 switch (value)
                 {
-                    case StrategyType.NotAttend:
+                    case StrategyType.None:
                     case StrategyType.CurrentPriceSL:
                         SpStrategyEnable = false;
                         SlStrategyEnable = false;
@@ -1831,8 +1831,8 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                         SpStrategyEnable = false;
                         SlStrategyEnable = true;
                         break;
-                    case StrategyType.CurrentPriceShift:
-                    case StrategyType.MarkettPriceShift:
+                    case StrategyType.EntrustStopPL:
+                    case StrategyType.MarketStopPL:
                         SpStrategyEnable = true;
                         SlStrategyEnable = true;
                         break;
@@ -1848,10 +1848,10 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             {
                 Dictionary<StrategyType, string> dic = new Dictionary<StrategyType, string>
                 {
-                    {StrategyType.NotAttend, Resource.Trade_No},
+                    {StrategyType.None, Resource.Trade_No},
                     {StrategyType.MovingStopLoss, Resource.Trade_MobileStop},
-                    {StrategyType.CurrentPriceShift, Resource.Trade_CurrentPrice_Stop_Profit},
-                    {StrategyType.MarkettPriceShift, Resource.Trade_MarkettPrice_Stop_Profit},
+                    {StrategyType.EntrustStopPL, Resource.Trade_CurrentPrice_Stop_Profit},
+                    {StrategyType.MarketStopPL, Resource.Trade_MarkettPrice_Stop_Profit},
                 };
                 return dic;
             }
@@ -1865,7 +1865,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         {
             // 报价分两种情况，主账户和代客账户
             if (UserManager.CurrentTradeAccount != null &&
-                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Member)
+                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberTradeAccount)
             {
                 BusyTips = Resource.Open_Busy_QuetyMember;
                 IsBusy = true;
@@ -1964,7 +1964,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
         private void RegisterReceiveRealTimeQuote()
         {
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.RealtimePrice,
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote,
                                                          quoteList =>
                                                          {
                                                              UpdateData(quoteList);
@@ -2006,7 +2006,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                                 QuotePrice = _currentGoods.BidList[0].Price;
                             }
                         }
-                        if (CurrentOrderType == OrderType.MarketOpen)
+                        if (CurrentOrderType == OrderType.MarketOpenOrder)
                         {
                             QuotePrice = 0;
                         }
@@ -2049,7 +2049,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
         private void GetMaxNum(QuoteGoods currentGoods)
         {
-            if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.Member || IsBidMarket)
+            if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.MemberTradeAccount || IsBidMarket)
             {
                 if (currentGoods != null)
                 {
@@ -2062,7 +2062,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                             {
                                 MaxLot1 = 0;
                             }
-                            else if (CurrentOrderType == OrderType.LimitOpen && _executePrice == 0)
+                            else if (CurrentOrderType == OrderType.LimitOpenOrder && _executePrice == 0)
                             {
                                 MaxLot1 = MaxLot;
                             }
@@ -2112,7 +2112,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             #region 级别判断
             // Allowed slippage applies only to market-style orders. The (int) cast drops any
             // fraction, for example 5.7 becomes 5.
-            if (CurrentOrderType == OrderType.Market || CurrentOrderType == OrderType.MarketOpen)
+            if (CurrentOrderType == OrderType.Market || CurrentOrderType == OrderType.MarketOpenOrder)
             {
                 if (IsAllowPips)
                 {
@@ -2122,10 +2122,10 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
             // Market orders send QuotePrice, which is 0 for a bid-market MarketOpen. Limit orders
             // send the typed price.
-            entrustOrder.EntrustPrice = CurrentOrderType == OrderType.Market || CurrentOrderType == OrderType.MarketOpen
+            entrustOrder.EntrustPrice = CurrentOrderType == OrderType.Market || CurrentOrderType == OrderType.MarketOpenOrder
                                             ? QuotePrice
                                             : ExecutePrice;
-            if (CurrentOrderType == OrderType.CommonLimit || CurrentOrderType == OrderType.LimitOpen)
+            if (CurrentOrderType == OrderType.CommonLimit || CurrentOrderType == OrderType.LimitOpenOrder)
             {
                 entrustOrder.SLPrice = StopLossChecked ? StopLoss : 0;
                 entrustOrder.SPPrice = StopProfitChecked ? StopProfit : 0;
@@ -2158,16 +2158,16 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             if (IsBidMarket)
             {
                 entrustOrder.OrderMode = OrderMode;
-                entrustOrder.TradeCloseMode = TradeCloseMode.NotAttend; //为"-1"是成交后存止盈止损单
+                entrustOrder.TradeCloseMode = TradeCloseMode.IsVailed; //为"-1"是成交后存止盈止损单
             }
             else
             {
                 entrustOrder.OrderMode = OrderMode.None;
-                entrustOrder.TradeCloseMode = TradeCloseMode.NotAttend;
+                entrustOrder.TradeCloseMode = TradeCloseMode.IsVailed;
             }
             #endregion
             entrustOrder.ValidType = CurrentExpirationType;
-            if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Member && !IsBidMarket)
+            if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberTradeAccount && !IsBidMarket)
             {
                 // Member accounts outside the bid market trade on behalf of the selected special
                 // member. Validation makes sure CurrentSpecCode was chosen.
@@ -2271,7 +2271,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                         RaisePropertyChanged(() => OrderTypes);
                         // Continuous trading uses the bid-market order types, MarketOpen and
                         // LimitOpen, and loads both sides of the book.
-                        CurrentOrderType = _isInitMarket ? OrderType.MarketOpen : OrderType.LimitOpen;
+                        CurrentOrderType = _isInitMarket ? OrderType.MarketOpenOrder : OrderType.LimitOpenOrder;
                         if (CurrentGoods.BidList != null)
                             BidCommissions = SortCommissions(true, CurrentGoods.BidList);
                         if (CurrentGoods.AskList != null)
@@ -2280,7 +2280,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
                     // Market-maker goods use Market and CommonLimit. Member accounts also load
                     // their special members.
-                    case TradeModeType.MarketMaker:
+                    case TradeModeType.MarketGoods:
                         IsBidMarket = false;
                         MakeMarketMemberTrade();
                         BidVisibility = Visibility.Collapsed;
@@ -2312,12 +2312,12 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     LimitOrderGridVisibility = Visibility.Visible;
                     break;
 
-                case OrderType.MarketOpen:
+                case OrderType.MarketOpenOrder:
                     MarketOrderGridVisibility = Visibility.Visible;
                     LimitOrderGridVisibility = Visibility.Collapsed;
                     break;
 
-                case OrderType.LimitOpen:
+                case OrderType.LimitOpenOrder:
                     MarketOrderGridVisibility = Visibility.Collapsed;
                     LimitOrderGridVisibility = Visibility.Visible;
                     break;
@@ -2356,7 +2356,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                         QuotePrice = _currentGoods.BidList[0].Price;
                     }
                 }
-                if (CurrentOrderType == OrderType.MarketOpen)
+                if (CurrentOrderType == OrderType.MarketOpenOrder)
                 {
                     QuotePrice = 0;
                 }

@@ -50,7 +50,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             get
             {
                 // Every direction other than 买入 shows the sell text.
-                return _direction == Direction.买入 ? Zalrilia_Resource.Trade_Buyin : Zalrilia_Resource.Trade_Sellout;
+                return _direction == Direction.Buy ? Zalrilia_Resource.Trade_Buyin : Zalrilia_Resource.Trade_Sellout;
             }
         }
 

@@ -27,7 +27,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels.MemberViewModel
         {
             // Otherwise MemberPositions stays null until a member login message arrives.
             if (UserManager.CurrentTradeAccount != null && 
-                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.会员账号&&
+                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberAccount&&
                 UserManager.CurrentTradeAccount.MemberPositions!=null)
             {
                 // Copies the list, so later changes to the account's list don't show here.
@@ -38,7 +38,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels.MemberViewModel
                 {
                     // Only the message's account type is checked; the positions always come from
                     // UserManager.CurrentTradeAccount.
-                    if (e.AccountType != ClientAccountType.会员账号 || UserManager.CurrentTradeAccount.MemberPositions == null) return;
+                    if (e.AccountType != ClientAccountType.MemberAccount || UserManager.CurrentTradeAccount.MemberPositions == null) return;
                     // RunAsync posts the replacement to the UI dispatcher, since the message may
                     // arrive on another thread.
                     DispatcherHelper.RunAsync(() =>
