@@ -140,5 +140,17 @@ namespace Zalrilia.ClientTerminal.Common.Data
                 Set(() => TakeDeliveryType, ref _TakeDeliveryType, value);
             }
         }
+        /// <summary>
+        /// 是否可删除
+        /// </summary>
+        private bool _isCanDelete;
+        public bool IsCanDelete
+        {
+            get { return _isCanDelete; }
+            set
+            {
+                Set(() => IsCanDelete, ref _isCanDelete, value);
+            }
+        }
     }
 }

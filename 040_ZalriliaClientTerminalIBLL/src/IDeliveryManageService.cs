@@ -64,5 +64,19 @@ namespace Zalrilia.ClientTerminal.IBLL
         ObservableCollection<WarehouseReceiptTransfereeModel> getWarehouseTransQuery();
 
         ObservableCollection<WarehouseReceiptTransfereeModel> getWarehouseTransferee();
+
+        int DeliveryApplyOrder(EntrustDeliveryHold deliveryOrder);
+
+        List<DeliveryHoldDetials> GetDeliveryDetails();
+
+        ObservableCollection<StorageManagementModel> GetStorageManagement(DateTime startTime, DateTime endTime, string warehouse, int state, bool IsQueryHistory, OperationType op = OperationType.Query);
+
+        ObservableCollection<IntermediateBinQueryModel> getIntermediateBinQuery(DateTime startTime, DateTime endTime, TradeDirection tradeDirection, bool IsQueryHistory);
+
+        int OperationStorageManagement(Storage item, OperationType op);
+
+        int OperationWarehouseTransfer(WarehouseReceiptTransfereeModel item, OperationType op);
+
+        List<DeliveryConfig> QueryDeliveryConfigForRuKu(int marketType);
     }
 }

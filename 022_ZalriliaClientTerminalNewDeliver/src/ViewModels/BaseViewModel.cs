@@ -20,7 +20,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
 			if (QueryCommand != null)
 			{
 				QueryCommand.Execute(null);
-				Messenger.Default.Register<string>(this, ToolBarCommand.Query, s =>
+				Messenger.Default.Register<string>(this, ToolBarCommand.Refresh, s =>
 				{
 					QueryCommand.Execute(null);
 				});

@@ -7,7 +7,6 @@ using Zalrilia.ClientTerminal.Common.Data.Helper;
 using Zalrilia.ClientTerminal.Common.Data.Models;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Delivery;
-using Zalrilia.ClientTerminal.DeliveryData;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.IBLL;
@@ -174,7 +173,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                 base.Set(() => this.ReceiveMode, ref this._receiveMode, value);
                 // IsPostVisible also drives IsSelfVisible, and ValidatePicking reads it to decide
                 // which address and which date rules apply.
-                this.IsPostVisible = value == ReceiveMode.Delivery;
+                this.IsPostVisible = value == ReceiveMode.Post;
                 // The address list is reloaded on a background task because the available
                 // addresses depend on the receive mode. The query takes the mode from the field
                 // rather than the value, so it sees whatever mode is current when the task runs.
@@ -228,8 +227,8 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             {
                 var dictionary = new Dictionary<ReceiveMode, string>
                 {
-                    {ReceiveMode.Delivery,EnumHelper.Discription(ReceiveMode.Delivery)},
-                    {ReceiveMode.SelfTaking,EnumHelper.Discription(ReceiveMode.SelfTaking)}
+                    {ReceiveMode.Post,EnumHelper.Discription(ReceiveMode.Post)},
+                    {ReceiveMode.Take_Self,EnumHelper.Discription(ReceiveMode.Take_Self)}
 
                 };
                 return dictionary;
@@ -242,7 +241,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             {
                 var dictionary = new Dictionary<ReceiveType, string>
                 {
-                    {ReceiveType.General,EnumHelper.Discription(ReceiveType.General)},
+                    {ReceiveType.CommonReceive,EnumHelper.Discription(ReceiveType.CommonReceive)},
                     {ReceiveType.AgreeUnit,EnumHelper.Discription(ReceiveType.AgreeUnit)}
 
                 };
@@ -328,7 +327,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             {
                 var dictionary = new Dictionary<CardType, string>
                 {
-                    {CardType.IDCard,EnumHelper.Discription(CardType.IDCard)},
+                    {CardType.Id,EnumHelper.Discription(CardType.Id)},
 
                 };
                 return dictionary;
@@ -776,8 +775,8 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             // The fields are set directly rather than through the properties. This avoids the
             // ReceiveMode setter's extra address query and reset, because the task below already
             // loads the addresses.
-            this._receiveMode = ReceiveMode.SelfTaking;
-            this._receiveType = ReceiveType.General;
+            this._receiveMode = ReceiveMode.Take_Self;
+            this._receiveType = ReceiveType.CommonReceive;
             IsBusy = true;
             ThreadExtensions.TryStartNew(Task.Factory, () =>
             {

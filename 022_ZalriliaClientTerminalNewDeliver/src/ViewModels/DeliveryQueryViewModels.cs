@@ -187,8 +187,8 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                 return new Dictionary<Direction, string> 
                 {
                     {Direction.All, EnumHelper.Discription(Direction.All)}, 
-                    {Direction.BUY, EnumHelper.Discription(Direction.BUY)}, 
-                    {Direction.SELL, EnumHelper.Discription(Direction.SELL)}
+                    {Direction.Bid, EnumHelper.Discription(Direction.Bid)}, 
+                    {Direction.Ask, EnumHelper.Discription(Direction.Ask)}
                 };
             }
         }

@@ -7,12 +7,8 @@ using GalaSoft.MvvmLight.Command;
 using Zalrilia.ClientTerminal.Infrastructure.Enums;
 using Zalrilia.PC.Common.Extensions;
 using System.Threading.Tasks;
-using Zalrilia.ClientTerminal.Infrastructure.Events;
-using Zalrilia.ClientTerminal.Infrastructure.Helper;
-using Zalrilia.ClientTerminal.Infrastructure.SystemParam;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.NewDelivery.ViewModels;
-using Zalrilia.ClientTerminal.NewDelivery.Views.Dialogs;
 
 namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
 {

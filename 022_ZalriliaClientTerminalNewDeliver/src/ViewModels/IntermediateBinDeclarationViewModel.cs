@@ -212,7 +212,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                                                                                                             DeclarationDirection = CurrentDeclareDirection.Value,
                                                                                                             DeclarationNumber = DeclareNumber
                                                                                                         }, 
-                                                                                                        OperationType.INSERT);
+                                                                                                        OperationType.Insert);
 
                         // The service call runs off the UI thread, so the message box and the
                         // window's DialogResult are marshalled to the dispatcher.

@@ -51,8 +51,8 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             {
                 var dic = new Dictionary<ReceiveMode, string>();
                 dic[ReceiveMode.All] = EnumHelper.Discription(ReceiveMode.All);
-                dic[ReceiveMode.SendDelivery] = EnumHelper.Discription(ReceiveMode.SendDelivery);
-                dic[ReceiveMode.DeliveryTicket] = EnumHelper.Discription(ReceiveMode.DeliveryTicket);
+                dic[ReceiveMode.Post] = EnumHelper.Discription(ReceiveMode.Post);
+                dic[ReceiveMode.Take_Self] = EnumHelper.Discription(ReceiveMode.Take_Self);
                 return dic;
             }
         }

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
-using Zalrilia.ClientTerminal.BLL;
+using CommonServiceLocator;
 using Zalrilia.ClientTerminal.Common.Data.Helper;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Models;

@@ -1,6 +1,5 @@
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
-using Zalrilia.ClientTerminal.BLL;
+using CommonServiceLocator;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
 using Zalrilia.PC.Common.Extensions;
 using System;

@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight.Command;
-using Zalrilia.ClientTerminal.BLL;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
@@ -89,7 +88,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                             this.IsBusy = true;
                             // Code 2 refuses the transfer and 1 confirms it; a result of 0 means
                             // success, anything else is an error code.
-                            int result = this.DeliveryManageService.OperationStorageAttornPermit(p, 2, OperationType.Transferee);
+                            int result = this.DeliveryManageService.OperationStorageAttornPermit(p, 2, OperationType.Update);
                             this.IsBusy = false;
                             // The list is bound to the view, so edits to it are marshalled back to
                             // the UI thread.
@@ -104,7 +103,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                                     if (k != null && k.Count() > 0)
                                     {
                                         WarehouseReceiptTransfereeModel model = k.FirstOrDefault();
-                                        model.AuditStatus = AuditStatus.refusal;
+                                        model.AuditStatus = AuditStatus.Delivery2_AuditStatus_Reject;
                                         WarehouseList.Remove(k.First());
                                     }
 
@@ -149,7 +148,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                         this.IsBusy = true;
                         Task.Factory.TryStartNew(() =>
                         {
-                            int result = this.DeliveryManageService.OperationStorageAttornPermit(p, 1, OperationType.Transferee);
+                            int result = this.DeliveryManageService.OperationStorageAttornPermit(p, 1, OperationType.Update);
                             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                             {
                                 if (result == 0)
@@ -158,7 +157,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                                     if (k != null && k.Count() > 0)
                                     {
                                         WarehouseReceiptTransfereeModel model = k.FirstOrDefault();
-                                        model.AuditStatus = AuditStatus.adopt;
+                                        model.AuditStatus = AuditStatus.Delivery2_AuditStatus_OK;
                                         // A confirmed row leaves the pending list in the same way
                                         // as a refused one.
                                         WarehouseList.Remove(k.First());

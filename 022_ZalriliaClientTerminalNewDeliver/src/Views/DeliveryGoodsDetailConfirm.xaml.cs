@@ -1,4 +1,3 @@
-using Zalrilia.ClientTerminal.Data.Models;
 using Zalrilia.WPF.Controls.Windows;
 using System.Windows;
 

@@ -1,0 +1,70 @@
+using GalaSoft.MvvmLight.Command;
+using Zalrilia.ClientTerminal.DeliveryData.Enums;
+using Zalrilia.ClientTerminal.DeliveryData.Models;
+using Zalrilia.PC.Common.Extensions;
+using System;
+using System.Collections.ObjectModel;
+using System.Threading.Tasks;
+
+namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
+{
+    /// <summary>
+    /// 中转仓申报查询
+    /// </summary>
+    public class IntermediateBinQueryViewModel : BaseViewModel
+    {
+        #region 字段
+        private bool _IsBusy;
+        private bool _QueryHistory;
+        private DateTime _StartTime;
+        private DateTime _EndTime;
+        private ObservableCollection<IntermediateBinQueryModel> _IntermediateBinList;
+        #endregion
+
+        #region 属性
+        public bool IsBusy { get { return _IsBusy; } set { Set(() => IsBusy, ref _IsBusy, value); } }
+        public DateTime StartTime { get { return _StartTime; } set { Set(() => StartTime, ref _StartTime, value); } }
+        public DateTime EndTime { get { return _EndTime; } set { Set(() => EndTime, ref _EndTime, value); } }
+        public bool QueryHistory { get { return _QueryHistory; } set { Set(() => QueryHistory, ref _QueryHistory, value); } }
+
+        /// <summary>
+        /// 中转仓申报列表
+        /// </summary>
+        public ObservableCollection<IntermediateBinQueryModel> IntermediateBinList { get { return _IntermediateBinList; } set { Set(() => IntermediateBinList, ref _IntermediateBinList, value); } }
+        #endregion
+
+        #region 方法
+        public override void InitQueryParamter()
+        {
+            this.StartTime = DateTime.Now.AddDays(-7);
+            this.EndTime = DateTime.Now;
+            base.InitQueryParamter();
+        }
+
+        public void Query()
+        {
+            this.IsBusy = true;
+            Task.Factory.TryStartNew(() =>
+            {
+                this.IntermediateBinList = this.DeliveryManageService.getIntermediateBinQuery(this.StartTime, this.EndTime, TradeDirection.All, this.QueryHistory);
+            }, () =>
+            {
+                this.IsBusy = false;
+            });
+        }
+        #endregion
+
+        #region 命令
+        public override RelayCommand QueryCommand
+        {
+            get
+            {
+                return new RelayCommand(() =>
+                {
+                    this.Query();
+                });
+            }
+        }
+        #endregion
+    }
+}
