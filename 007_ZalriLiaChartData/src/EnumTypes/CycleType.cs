@@ -52,5 +52,9 @@ namespace ZalriLia.Chart.Data.EnumTypes
         Daily,
         MultiDay,
         Percentage,
+        Second,
+        Minute20,
+        Minute45,
+        CustomCycleDay,
     }
 }

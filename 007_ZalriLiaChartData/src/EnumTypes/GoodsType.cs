@@ -12,7 +12,11 @@ namespace ZalriLia.Chart.Data.EnumTypes
         /// <summary>期货</summary>
         Futures,
         /// <summary>股票</summary>
-        Stock
+        Stock,
+        Price,
+        MakeMatch,
+        AskBid,
+        Time
     }
 
 }
