@@ -16,6 +16,7 @@ using Zalrilia.ClientTerminal.Resources;
 using Zalrilia.ClientTerminal.CustomException;
 using Zalrilia.ClientTerminal.Common;
 using Zalrilia.ClientTerminal.BLL.Utilities;
+using MsgTypeEnum = Zalrilia.ClientTerminal.Data.Enums.MsgTypeEnum;
 
 namespace Zalrilia.ClientTerminal.BLL
 {
@@ -63,14 +64,14 @@ namespace Zalrilia.ClientTerminal.BLL
             {
                 StartDate = new DateTime(startDate.Year, startDate.Month, startDate.Day, 0, 0, 0),
                 EndDate = new DateTime(endDate.Year, endDate.Month, endDate.Day, 23, 59, 59),
-                MsgType = msgTypeEnum,
+                MsgType = (Dranovan.BusinessManager.DataContract.Enum.MsgTypeEnum)msgTypeEnum,
                 AccountType = (int)tradeAccount.AccountType,
                 RiskNtfType = (int)riskNtfType,
                 TradeCode = tradeAccount.TradeCode,
                 AreaCode = tradeAccount.AreaCode,
                 MemberCode = tradeAccount.MemberCode,
                 Title = title,
-                IsValid = IsValidType.Yes,
+                IsValid = IsValidType.Valid,
                 RequestPage = new RequestPageInfo(){ NeedTotalCount = 20, Number = 0}
             };
 

@@ -68,12 +68,12 @@ namespace Zalrilia.ClientTerminal.BLL
                                   OpenBankNo = signingBank.BranchId,
                                   OpenBankName = signingBank.BranchBankName,
                                   CustomerName = tradeAccount.LoginCode,
-                                  CertType=signingBank.CredentialType,
+                                  CertType=(Dranovan.BusinessManager.DataContract.Enum.CardType)signingBank.CredentialType,
                                   CertId=signingBank.CredentialNumber,
                                   AgentCertID=signingBank.AgentCID,
-                                  AgentCertType=signingBank.AgentCredentialType,
+                                  AgentCertType=(Dranovan.BusinessManager.DataContract.Enum.CardType)signingBank.AgentCredentialType,
                                   AgentName=signingBank.AgentName,
-                                  AccountType = tradeAccount.AccountType,
+                                  AccountType = (Dranovan.BusinessManager.DataContract.Enum.AccountType)tradeAccount.AccountType,
                                   Currency = (tradeAccount.FundsAccounts == null) ? "RMB" : tradeAccount.FundsAccounts[0].Currency,
                                   BankCity=signingBank.CityCode,
                                   BankProvince=signingBank.ProvinceCode,
@@ -148,13 +148,13 @@ namespace Zalrilia.ClientTerminal.BLL
                 BankAccountName = signingBank.AccountName,
                 ExBankNo = signingBank.Id.ToString(),
                 ExBankName = signingBank.Name,
-                PaymentNo = signingBank.PaymentNumberVisibility == Visibility.No ? signingBank.PaymentNumber : string.Empty,
-                ProtocolNo = signingBank.ProtocolNumberVisibility == Visibility.No ? signingBank.ProtocolNumber : string.Empty,
+                PaymentNo = signingBank.PaymentNumberVisibility == System.Windows.Visibility.Visible ? signingBank.PaymentNumber : string.Empty,
+                ProtocolNo = signingBank.ProtocolNumberVisibility == System.Windows.Visibility.Visible ? signingBank.ProtocolNumber : string.Empty,
                 CusBankID = signingBank.CusBankID,
-                OpenBankNo = signingBank.BranchVisibility == Visibility.No ? signingBank.BranchId : string.Empty,
+                OpenBankNo = signingBank.BranchVisibility == System.Windows.Visibility.Visible ? signingBank.BranchId : string.Empty,
 
                 CustomerName = tradeAccount.LoginCode,
-                CertType = signingBank.CredentialType,
+                CertType = (Dranovan.BusinessManager.DataContract.Enum.CardType)signingBank.CredentialType,
                 CertId = signingBank.CredentialNumber,
                 CustomerSignId = signingBank.CustomerSignId,
                 Currency = signingBank.Currency
@@ -218,7 +218,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 BankAccountNo = signingBank.BankAccount,
                 BankAccountName = signingBank.AccountName,
                 CusBankID = signingBank.CusBankID,//签约时的银行ID
-                AccountType = tradeAccount.AccountType,
+                AccountType = (Dranovan.BusinessManager.DataContract.Enum.AccountType)tradeAccount.AccountType,
                 Currency = (tradeAccount.FundsAccounts == null) ? "RMB" : tradeAccount.FundsAccounts[0].Currency,
                 CustomerSignId = signingBank.CustomerSignId,//客户签约号
                 BankId = signingBank.Id
@@ -624,7 +624,7 @@ namespace Zalrilia.ClientTerminal.BLL
                  OldTaPWD =EncryptHelper.MD5(amount.Password),
                  Desc=amount.Remark,
                  BankAccountNo=bankAccountInfo.BankAccount,
-                 OutInMoneyType=amount.FundsApplyType,
+                 OutInMoneyType=(Dranovan.BusinessManager.DataContract.Enum.OutInMoneyTypeEnum)amount.FundsApplyType,
                  CustomerSignId=bankAccountInfo.CustomerSignId,
                  Currency=string.IsNullOrEmpty(bankAccountInfo.Currency)?"RMB":bankAccountInfo.Currency,//传进来
                  CusBankID=bankAccountInfo.CusBankID==null?"0":bankAccountInfo.CusBankID           
@@ -970,6 +970,143 @@ namespace Zalrilia.ClientTerminal.BLL
             List<AmountQuery> amountQueryList = tradeData.ToLocalObservableCollection(response.BankInOuts.ToList());
             return amountQueryList.OrderByDescending(amountQuery => amountQuery.ApplicationDate).ToList();
 
+        }
+            /// <summary>
+        /// 查询银行账户余额
+        /// </summary>
+        /// <param name="tradeAccount"></param>
+        /// <param name="currency"></param>
+        /// <returns></returns>
+        public List<BankAccountBalance> QueryBankAccountBalance(TradeAccount tradeAccount, string currency)
+        {
+            if (null == tradeAccount)
+            {
+                return null;
+            }
+
+            var client = LinkerHelper.GetBizServiceProxy(tradeAccount.LoginCode);
+            if (null == client)
+            {
+                return null;
+            }
+
+            var request = new Dranovan.BusinessManager.DataContract.Request.QueryBankAccountBalanceRequest
+            {
+                AccountCode = tradeAccount.TradeCode,
+                Currency = currency
+            };
+
+            var response = client.QueryBankAccountBalance(request);
+
+            // 处理响应
+            if (null == response)
+            {
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
+            }
+            if (response.ReturnCode != 0)
+            {
+                throw new ZalriliaException(response.ReturnCode, response.ReturnDesc, typeof(BankService));
+            }
+            if (response.Rsps == null)
+            {
+                return new List<BankAccountBalance>();
+            }
+            return response.Rsps.Select(z => new BankAccountBalance
+            {
+                AccountCode = z.AccountCode,
+                BankBalance = z.BankBalance,
+                Currency = z.Currency,
+                CusBankId = z.CusBankId,
+                Exchticket = z.Exchticket,
+                InAmount = z.InAmount,
+                OutAmount = z.OutAmount
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 查询银行签约层级
+        /// </summary>
+        /// <param name="tradeAccount"></param>
+        /// <param name="currency"></param>
+        /// <returns></returns>
+        public List<BankSignLevel> QueryBankSignLevel(TradeAccount tradeAccount, string currency)
+        {
+            if (null == tradeAccount)
+            {
+                return null;
+            }
+
+            var client = LinkerHelper.GetBizServiceProxy(tradeAccount.LoginCode);
+            if (null == client)
+            {
+                return null;
+            }
+
+            var request = new Dranovan.BusinessManager.DataContract.Request.QueryBankSignLevelRequest
+            {
+                AccountCode = tradeAccount.TradeCode,
+                Currency = currency
+            };
+
+            var response = client.QueryBankSignLevel(request);
+
+            // 处理响应
+            if (null == response)
+            {
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
+            }
+            if (response.ReturnCode != 0)
+            {
+                throw new ZalriliaException(response.ReturnCode, response.ReturnDesc, typeof(BankService));
+            }
+            if (response.Rsps == null)
+            {
+                return new List<BankSignLevel>();
+            }
+            return response.Rsps.Select(z => new BankSignLevel
+            {
+                AccountCode = z.AccountCode,
+                Exchticket = z.Exchticket,
+                SignLevel = z.SignLevel,
+                Status = z.Status
+            }).ToList();
+        }
+
+        /// <summary>
+        /// 修改银行签约层级，返回服务器返回码
+        /// </summary>
+        /// <param name="tradeAccount"></param>
+        /// <param name="currency"></param>
+        /// <param name="signLevel">例如 "B01/1;B02/2;"</param>
+        /// <returns></returns>
+        public int ModifiyBankSignLevel(TradeAccount tradeAccount, string currency, string signLevel)
+        {
+            if (null == tradeAccount)
+            {
+                return ExceptionManager.UnknownClientErrorCode;
+            }
+
+            var client = LinkerHelper.GetBizServiceProxy(tradeAccount.LoginCode);
+            if (null == client)
+            {
+                return ExceptionManager.UnknownClientErrorCode;
+            }
+
+            var request = new Dranovan.BusinessManager.DataContract.Request.ModifiyBankSignLevelRequest
+            {
+                AccountCode = tradeAccount.TradeCode,
+                Currency = currency,
+                SignLevel = signLevel
+            };
+
+            var response = client.ModifiyBankSignLevel(request);
+
+            // 处理响应
+            if (null == response)
+            {
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
+            }
+            return response.ReturnCode;
         }
     }
 }

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
-using Zalrilia.Communication.Services.MESSAGE;
 using Zalrilia.ClientTerminal.CustomException;
 using Zalrilia.ClientTerminal.BLL.Utilities;
 using Zalrilia.ClientTerminal.Communication;
-using Zalrilia.ClientTerminal.Communication.Messages;
-using Zalrilia.ClientTerminal.Data.Model.AccountRisk;
-using Zalrilia.ClientTerminal.Data.Model.Setting;
 using Zalrilia.ClientTerminal.Resources;
 using System;
 using Zalrilia.ClientTerminal.Data.Interfaces;
@@ -20,6 +16,7 @@ using Dranovan.BusinessManager.DataContract.Response;
 using Dranovan.BusinessManager.DataContract.Entity;
 using EncryptHelper = Zalrilia.ClientTerminal.Infrastructure.Helpers.EncryptHelper;
 using Zalrilia.PC.Common.Helpers;
+using ExchangeMarket = Zalrilia.ClientTerminal.Data.Model.ExchangeMarket;
 
 namespace Zalrilia.ClientTerminal.BLL
 {

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Zalrilia.ClientTerminal.BLL.Utilities;
 using Zalrilia.ClientTerminal.Communication;
-using Zalrilia.ClientTerminal.Communication.Messages;
 using Zalrilia.ClientTerminal.CustomException;
-using Zalrilia.ClientTerminal.Data.Model.AccountAsset;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using System;
 using Zalrilia.ClientTerminal.Data.Model;
@@ -12,7 +10,6 @@ using Zalrilia.ClientTerminal.IBLL;
 using Dranovan.BusinessManager.DataContract.Request;
 using Zalrilia.ClientTerminal.Resources;
 using Dranovan.BusinessManager.DataContract.Entity;
-using Zalrilia.ClientTerminal.Data.Model.AccountRisk;
 using System.Reflection;
 
 namespace Zalrilia.ClientTerminal.BLL

@@ -28,6 +28,9 @@ using ZalriLia.Chart.Data;
 using Zalrilia.ClientTerminal.Infrastructure;
 using DeliveryPrice = Zalrilia.ClientTerminal.Data.Model.Delivery.DeliveryPrice;
 using DeliveryRight = Zalrilia.ClientTerminal.DeliveryData.Models.DeliveryRight;
+using GoodsBillCount = Zalrilia.ClientTerminal.DeliveryData.Models.GoodsBillCount;
+using DeliveryConfig = Zalrilia.ClientTerminal.Data.Model.Delivery.DeliveryConfig;
+using Direction = Zalrilia.ClientTerminal.Common.Data.Enums.Direction;
 
 
 
@@ -55,7 +58,7 @@ namespace Zalrilia.ClientTerminal.BLL
                            AccountCode = tradeAccount.TradeCode,
                            AccountName = tradeAccount.LoginCode,
                            AreaCode = tradeAccount.AreaCode,
-                           AccountType = tradeAccount.AccountType
+                           AccountType = (Common.Data.Enums.AccountType)tradeAccount.AccountType
                        };
         }
 
@@ -91,7 +94,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 if (p.GoodsParameters != null)
                 {
                     DeliveryGoods.AgreeUnit = p.GoodsParameters.AgreeUnit;
-                    DeliveryGoods.DelveryTradeMode = p.GoodsParameters.TradeMode;
+                    DeliveryGoods.DelveryTradeMode = (DeliveryData.Enums.DelveryTradeMode)p.GoodsParameters.TradeMode;
                 }
 
                 DeliveryGoodss.Add(DeliveryGoods);
@@ -519,7 +522,7 @@ namespace Zalrilia.ClientTerminal.BLL
             request.OperatorCode = accountEntry.AccountCode;
             // Standard trade mode delivers on the member account. Otherwise only a sell order
             // names the trade account, and a buy order sends an empty code.
-            request.DeliveryOrderEntrust.DeliveryAccountCode = deliveryOrder.DelveryTradeMode == DelveryTradeMode.Standard ? tradeAccount.MemberCode : deliveryOrder.TradeDirection == Direction.Sell ? tradeAccount.TradeCode : "";
+            request.DeliveryOrderEntrust.DeliveryAccountCode = deliveryOrder.DelveryTradeMode == DelveryTradeMode.Standard ? tradeAccount.MemberCode : deliveryOrder.TradeDirection == Direction.Ask ? tradeAccount.TradeCode : "";
             request.EntrustQuantity = deliveryOrder.DeliveryQty;
             EntrustOrderResponse response = bizServiceProxy.EntrustOrder(request);
             if (response == null)
@@ -540,11 +543,11 @@ namespace Zalrilia.ClientTerminal.BLL
                 return ExceptionManager.UnknownServiceErrorCode;
             EntrustOrderRequest request = new EntrustOrderRequest();
             request.GoodsCode = deliveryOrder.GoodsCode;
-            request.BuyOrSell = deliveryOrder.Direction;
+            request.BuyOrSell = (Dranovan.BusinessManager.DataContract.Enum.BuyOrSellType)deliveryOrder.Direction;
             request.DeliveryOrderEntrust = new DeliveryOrderEntrust
             {
-                DeliveryType = deliveryOrder.DeliveryModeType,
-                DeliveryOrderType = Dranovan.BusinessManager.DataContract.Enum.DeliveryOrderType.Withdraw,
+                DeliveryType = (Dranovan.BusinessManager.DataContract.Enum.Delivery2_OrderType)deliveryOrder.DeliveryModeType,
+                DeliveryOrderType = Dranovan.BusinessManager.DataContract.Enum.DeliveryOrderType.DeliveryOrderType_Cancel,
                 AccountCode = tradeAccount.TradeCode,
                 DeliveryID = deliveryOrder.DeliveryID
             };
@@ -798,7 +801,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 case OperationType.Query:
 
                     break;
-                case OperationType.Added:
+                case OperationType.Insert:
                     var request = new StorageEntryOrderRequest
                     {
                         AccountCode = userInfo.AccountCode,
@@ -822,7 +825,7 @@ namespace Zalrilia.ClientTerminal.BLL
                     }
                     result = response.ReturnCode;
                     break;
-                case OperationType.Change:
+                case OperationType.Update:
                     break;
                 case OperationType.Delete:
                     break;
@@ -913,7 +916,7 @@ namespace Zalrilia.ClientTerminal.BLL
             {
                 case OperationType.Query:
                     break;
-                case OperationType.Added:
+                case OperationType.Insert:
                     var responseRegister = bizServiceProxy.BeginStorageAttorn(new StorageAttornRequest
                     {
                         AccountCode = userInfo.AccountCode,
@@ -934,7 +937,7 @@ namespace Zalrilia.ClientTerminal.BLL
                     // The server's return code is passed back, and only Added talks to the server.
                     result = responseRegister.ReturnCode;
                     break;
-                case OperationType.Change:
+                case OperationType.Update:
                     break;
                 case OperationType.Delete:
                     break;
@@ -1052,7 +1055,7 @@ namespace Zalrilia.ClientTerminal.BLL
 
             #region  仓单转让申请
 
-            if (td == DeliveryData.Enums.TradeDirection.All || td == DeliveryData.Enums.TradeDirection.Out)
+            if (td == DeliveryData.Enums.TradeDirection.All || td == DeliveryData.Enums.TradeDirection.Assignment)
             {
                 var request = new QueryStorageAttornRequest
                 {
@@ -1099,7 +1102,7 @@ namespace Zalrilia.ClientTerminal.BLL
 
             #region 仓单转让转入
 
-            if (td == DeliveryData.Enums.TradeDirection.All || td == DeliveryData.Enums.TradeDirection.In)
+            if (td == DeliveryData.Enums.TradeDirection.All || td == DeliveryData.Enums.TradeDirection.Transferee)
             {
                 var request = new QueryStorageAttornRequest
                 {
@@ -1145,7 +1148,7 @@ namespace Zalrilia.ClientTerminal.BLL
             #endregion
 
             #region 提出申请
-            if (td == DeliveryData.Enums.TradeDirection.All || td == DeliveryData.Enums.TradeDirection.Withdraw)
+            if (td == DeliveryData.Enums.TradeDirection.All || td == DeliveryData.Enums.TradeDirection.Cancellation)
             {
                 var request = new QueryStorageWithdrawRequest
                 {
@@ -1219,14 +1222,14 @@ namespace Zalrilia.ClientTerminal.BLL
             {
                 case OperationType.Query:
                     break;
-                case OperationType.Added:
+                case OperationType.Insert:
                     // Intermediate bin declarations go out as a delivery order with type T1 and
                     // Normal order type. The declaration direction is cast directly to
                     // BuyOrSellType, so the two enums must share numeric values.
                     var response = bizServiceProxy.EntrustOrder(new EntrustOrderRequest
                     {
                         TradeCode = userInfo.AccountCode,
-                        AccountType = userInfo.AccountType,
+                        AccountType = (Dranovan.BusinessManager.DataContract.Enum.AccountType)userInfo.AccountType,
                         GoodsCode = item.GoodsCode,
                         OperatorCode = userInfo.AccountCode,
                         OrderType = Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.DeliveryOrder,
@@ -1236,7 +1239,7 @@ namespace Zalrilia.ClientTerminal.BLL
                         {
                             AccountCode = userInfo.AccountCode,
                             DeliveryType = Dranovan.BusinessManager.DataContract.Enum.Delivery2_OrderType.T1,
-                            DeliveryOrderType = Dranovan.BusinessManager.DataContract.Enum.DeliveryOrderType.Normal
+                            DeliveryOrderType = Dranovan.BusinessManager.DataContract.Enum.DeliveryOrderType.DeliveryOrderType_Order
                         }
                     });
                     if (response == null)
@@ -1244,7 +1247,7 @@ namespace Zalrilia.ClientTerminal.BLL
                     result = response.ReturnCode;
 
                     break;
-                case OperationType.Change:
+                case OperationType.Update:
                     break;
                 case OperationType.Delete:
                     break;
@@ -1264,7 +1267,7 @@ namespace Zalrilia.ClientTerminal.BLL
         /// <param name="Result"></param>
         /// <param name="op"></param>
         /// <returns></returns>
-        public int OperationStorageAttornPermit(long BusinessNo, int Result, OperationType op = OperationType.Change)
+        public int OperationStorageAttornPermit(long BusinessNo, int Result, OperationType op = OperationType.Update)
         {
             var result = 0;
             var userInfo = GetAccountEntry();
@@ -1276,7 +1279,7 @@ namespace Zalrilia.ClientTerminal.BLL
 
             switch (op)
             {
-                case OperationType.Change:
+                case OperationType.Update:
                     // Each call audits exactly one business number, wrapped in a one-element
                     // array.
                     var request = new StorageAttornPermitRequest
@@ -1301,7 +1304,7 @@ namespace Zalrilia.ClientTerminal.BLL
                     break;
                 case OperationType.Query:
                     break;
-                case OperationType.Added:
+                case OperationType.Insert:
                     break;
                 case OperationType.Delete:
                     break;

@@ -10,7 +10,6 @@ using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.BLL.Utilities;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.FinancingAndInvestment;
-using Zalrilia.ClientTerminal.Data.Model.Message;
 using Zalrilia.PC.Common.Extensions;
 using Dranovan.BusinessManager.DataContract;
 using Dranovan.BusinessManager.DataContract.Request;
@@ -132,7 +131,7 @@ namespace Zalrilia.ClientTerminal.BLL
                     // buy their own product.
                     if (isHaveAccountOrderType)
                     {
-                        if (fsg.GoodsStatus == FinancingProjectStatus.出售中)
+                        if (fsg.GoodsStatus == FinancingProjectStatus.FinanceGoodsSellStatusSubscribing)
                         {
                             // This compares against UserManager.CurrentTradeAccount, not the
                             // tradeAccount argument. If the two differ, the check uses the
@@ -317,9 +316,9 @@ namespace Zalrilia.ClientTerminal.BLL
                     {
                         if (fcl.IsCanTransfer == 1)
                         {
-                            if (fcl.GoodStatus == FinancingProjectStatus.产品存续期 || fcl.GoodStatus == FinancingProjectStatus.已到期)
+                            if (fcl.GoodStatus == FinancingProjectStatus.产品存续期 || fcl.GoodStatus == FinancingProjectStatus.FinanceGoodsSellStatusEnd)
                             {
-                                if (fcl.ContractStatusField == FinanctingContractStatus.有效 && myFinacing.AbleTransferQty > 0)
+                                if (fcl.ContractStatusField == FinanctingContractStatus.FinanceContractStatusNormal && myFinacing.AbleTransferQty > 0)
                                 {
                                     fcl.TransferContractStatusIsEnable = true;
                                 }
@@ -504,7 +503,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 request.GoodsInterestStartDateMax = InterestEndDateTime;
                 request.IsQueryTransferOut = 0;
                 // The open search always asks only for transfers still waiting to be filled.
-                request.TransferStatus = (int)TransferContractStatus.待成交;
+                request.TransferStatus = (int)TransferContractStatus.FinanceContract_TransferStatus_Transfering;
                 request.MarketID = marketId;
             }
 
@@ -550,7 +549,7 @@ namespace Zalrilia.ClientTerminal.BLL
                     {
                         // Buy is enabled for any 待成交 row when isHave is true. The seller check is
                         // done below by dropping the row instead.
-                        if (fsg.TransferStatus == TransferContractStatus.待成交)
+                        if (fsg.TransferStatus == TransferContractStatus.FinanceContract_TransferStatus_Transfering)
                         {
                             fsg.BuyButtonIsEnable = true;
                         }

@@ -8,7 +8,6 @@ using Zalrilia.ClientTerminal.Communication;
 using Zalrilia.ClientTerminal.CustomException;
 using Zalrilia.ClientTerminal.Data;
 using Zalrilia.ClientTerminal.Data.Enums;
-using Zalrilia.ClientTerminal.Data.IQueryParameters;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.DataAdapter;
@@ -616,7 +615,7 @@ namespace Zalrilia.ClientTerminal.BLL
             // id; goodsCode is not sent. Any other market type gives null.
             switch (marketType)
             { 
-                case MarketType.Bid:
+                case MarketType.Bidding:
                     {
                         var response = bizServiceProxy.QueryBidParameterRule(new QueryBidParameterRuleRequest
                         {
@@ -624,7 +623,7 @@ namespace Zalrilia.ClientTerminal.BLL
                         });
                         return response != null ? dataAdapter.ToParameterRuleList(response.Rsps) : null;
                     }
-                case MarketType.Market:
+                case MarketType.MakeMarket:
                     {
                         var response = bizServiceProxy.QueryMarketParameterRule(new QueryMarketParameterRuleRequest
                         {
@@ -632,7 +631,7 @@ namespace Zalrilia.ClientTerminal.BLL
                         });
                         return response != null ? dataAdapter.ToParameterRuleList(response.Rsps) : null;
                     }
-                case MarketType.Sale:
+                case MarketType.MarketType_Sale:
                     {
                         var response = bizServiceProxy.QuerySaleParameterRule(new QuerySaleParameterRuleRequest
                         {

@@ -8,7 +8,6 @@ using Zalrilia.ClientTerminal.CustomException;
 using Zalrilia.ClientTerminal.Data.Model.News;
 using Zalrilia.ClientTerminal.DataAdapter;
 using Zalrilia.ClientTerminal.IBLL;
-using Zalrilia.ClientTerminal.Infrastructure.Data;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.PC.Common.Extensions;
 

@@ -19,6 +19,7 @@ using Dranovan.BusinessManager.DataContract.Request;
 using Zalrilia.ClientTerminal.Communication;
 using Zalrilia.ClientTerminal.BLL.Utilities;
 using Dranovan.BusinessManager.DataContract.Response;
+using Member = Zalrilia.ClientTerminal.Data.Model.Account.Member;
 
 namespace Zalrilia.ClientTerminal.BLL
 {
@@ -66,7 +67,7 @@ namespace Zalrilia.ClientTerminal.BLL
             // The 做市 and 竞价 queries are independent. When both modules are enabled, the results
             // are appended in that order, 做市 first. When neither is enabled, the result is an
             // empty collection, not null.
-            if (MakeMarketBid(OptionsInitMoudle.做市))
+            if (MakeMarketBid(OptionsInitMoudle.MarketGoods))
             {
                 // Only the first page of up to 1000 records is requested, and later pages are
                 // never fetched.
@@ -90,7 +91,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 }
                 res.AddRange(orderResponseAdapter.ToLocalObservableCollection(floatResponse.OrderDetail.ToList()));
             }
-            if (MakeMarketBid(OptionsInitMoudle.竞价))
+            if (MakeMarketBid(OptionsInitMoudle.BidGoods))
             {
                 var bidLimitResponse = serviceProxy.QueryBidOrderDetail(new QueryBidOrderDetailRequest()
                     {
@@ -136,7 +137,7 @@ namespace Zalrilia.ClientTerminal.BLL
             if (null == serviceProxy) return null;
             OrderResponseAdapter orderResponseAdapter = new OrderResponseAdapter();
             List<OpenOrder> res = new List<OpenOrder>();
-            if (MakeMarketBid(OptionsInitMoudle.做市))
+            if (MakeMarketBid(OptionsInitMoudle.MarketGoods))
             {
                 var detailRequest = new HolderDetailRequest { TradeCode = tradeAccount.TradeCode, RequestPage = new RequestPageInfo() { Number = 1, RecordPerPage = 1000 } };
                 var detailResponse = serviceProxy.GetHolderDetails(detailRequest);
@@ -151,7 +152,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 }
                 res.AddRange(orderResponseAdapter.ToLocalObservableCollection(detailResponse.HolderDetails.ToList()));
             }
-            if (MakeMarketBid(OptionsInitMoudle.竞价))
+            if (MakeMarketBid(OptionsInitMoudle.BidGoods))
             {
                 var bidLimitResponse = serviceProxy.QueryBidHolderDetail(new QueryBidHolderDetailRequest()
                     {
@@ -201,7 +202,7 @@ namespace Zalrilia.ClientTerminal.BLL
             if (null == serviceProxy) return null;
             OrderResponseAdapter orderResponseAdapter = new OrderResponseAdapter();
             var res = new List<CompleteOrder>();
-            if (MakeMarketBid(OptionsInitMoudle.做市))
+            if (MakeMarketBid(OptionsInitMoudle.MarketGoods))
             {
                 var logResponse = serviceProxy.GetOrderDetailLog(new OrderDetailLogRequest() { AccountCode = tradeAccount.TradeCode, PageInfo = new RequestPageInfo() { Number = 1, RecordPerPage = 1000 } });
                 if (null == logResponse)
@@ -215,7 +216,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 res.AddRange(orderResponseAdapter.ToLocalObservableCollection(logResponse.OrderDetailLogs.ToList()));
 
             }
-            if (MakeMarketBid(OptionsInitMoudle.竞价))
+            if (MakeMarketBid(OptionsInitMoudle.BidGoods))
             {
                 var bidLimitResponse = serviceProxy.QueryBidOrderDetailLog(new QueryBidOrderDetailLogRequest()
                 {
@@ -331,7 +332,7 @@ namespace Zalrilia.ClientTerminal.BLL
             if (null == serviceProxy) return null;
             OrderResponseAdapter orderResponseAdapter = new OrderResponseAdapter();
             List<CloseOrder> res = new List<CloseOrder>();
-            if (MakeMarketBid(OptionsInitMoudle.做市))
+            if (MakeMarketBid(OptionsInitMoudle.MarketGoods))
             {
                 var detailResponse = serviceProxy.GetCloseDetails(new CloseDetailRequest() { TradeCode = tradeAccount.TradeCode, RequestPage = new RequestPageInfo() { Number = 1, RecordPerPage = 1000 } });
                 if (null == detailResponse)
@@ -344,7 +345,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 }
                 res.AddRange(orderResponseAdapter.ToLocalObservableCollection(detailResponse.CloseDetails.ToList()));
             }
-            if (MakeMarketBid(OptionsInitMoudle.竞价))
+            if (MakeMarketBid(OptionsInitMoudle.BidGoods))
             {
                 var bidRes = serviceProxy.QueryBidCloseDetail(new QueryBidCloseDetailRequest()
                 {
@@ -540,6 +541,24 @@ namespace Zalrilia.ClientTerminal.BLL
             {
                 orderRequest.OrderType = OrderTypeEnum.市价订单;
             }
+            // Financing orders name their project by GoodId / RelationTicket and carry no goods
+            // code, so they map directly and skip the goods cache.
+            else if (order.OrderType == Data.Enums.OrderType.OrderTypeFinancingSubscribe)
+            {
+                orderRequest.OrderType = OrderTypeEnum.Financing_Subscribe;
+            }
+            else if (order.OrderType == Data.Enums.OrderType.FinancingBuy)
+            {
+                orderRequest.OrderType = OrderTypeEnum.Financing_Buy;
+            }
+            else if (order.OrderType == Data.Enums.OrderType.FinancingTransfer)
+            {
+                orderRequest.OrderType = OrderTypeEnum.Financing_Transfer;
+            }
+            else if (order.OrderType == Data.Enums.OrderType.FinancingTransferCancel)
+            {
+                orderRequest.OrderType = OrderTypeEnum.OrderType_Financing_Transfer_Cancel;
+            }
             else
             {
                 //市价,限价，止损，行情报价
@@ -567,16 +586,16 @@ namespace Zalrilia.ClientTerminal.BLL
             orderRequest.ReOpenFlag = (int)order.ReverseOpenFlag;
             orderRequest.TradeCode = order.TradeCode;
             orderRequest.GoodsCode = order.GoodsCode;
-            orderRequest.BuyOrSell = order.BuyOrSell;
+            orderRequest.BuyOrSell = (Dranovan.BusinessManager.DataContract.Enum.BuyOrSellType)order.BuyOrSell;
             orderRequest.BuyOrSellPtSub = order.PtSub;
-            orderRequest.AccountType = order.AccountType;
+            orderRequest.AccountType = (Dranovan.BusinessManager.DataContract.Enum.AccountType)order.AccountType;
             orderRequest.EntrustPrice = order.EntrustPrice;
             orderRequest.CurtQuotePrice = order.CurtQuotePrice;
             orderRequest.EntrustQuantity = order.EntrustQuantity;
             orderRequest.AllowTradeSub = order.AllowTradeSub;
             orderRequest.SlPrice = order.SLPrice;
             orderRequest.SpPrice = order.SPPrice;
-            orderRequest.ValidType = order.ValidType;
+            orderRequest.ValidType = (Dranovan.BusinessManager.DataContract.Enum.ValidTypeEnum)order.ValidType;
             orderRequest.ValidTime = order.ValidTime;
             orderRequest.RelationTicket = order.RelationTicket;
             orderRequest.OperatorCode = order.TradeCode;
@@ -585,8 +604,8 @@ namespace Zalrilia.ClientTerminal.BLL
             orderRequest.SpecialAccount = order.SpecialAccount;
             orderRequest.MarketID = order.MarkId;
             orderRequest.GoodsID = order.GoodId;
-            orderRequest.OrderMode = order.OrderMode;
-            orderRequest.CloseMode = order.TradeCloseMode;
+            orderRequest.OrderMode = (Dranovan.BusinessManager.DataContract.Enum.OrderMode)order.OrderMode;
+            orderRequest.CloseMode = (Dranovan.BusinessManager.DataContract.Enum.TradeCloseMode)order.TradeCloseMode;
             orderRequest.StartTime = order.TransferStartTime;
             orderRequest.EndTime = order.TransferEndTime;
             orderRequest.Strategy = basicEntityAdapter.ToStrategy(order);
@@ -679,7 +698,7 @@ namespace Zalrilia.ClientTerminal.BLL
 
             // A buy position closes at the bid and a sell position closes at the ask.
             // ContrayClosePrice holds the other side of the quote.
-            if (openOrder.OpenDirection == Direction.BUY)
+            if (openOrder.OpenDirection == Direction.Buy)
             {
                 openOrder.ClosePrice = quoteParamgoods.BidPrice;
                 openOrder.ContrayClosePrice = quoteParamgoods.AskPrice;
@@ -699,7 +718,7 @@ namespace Zalrilia.ClientTerminal.BLL
             // the calculation reads the order's close price.
             openOrder.PLFloat = FloatPLExpressions.OrderDetailFloatPL(openOrder);
             // The sign is -1 for BUY and +1 for any other direction.
-            int direction = openOrder.OpenDirection == Direction.BUY ? -1 : 1;
+            int direction = openOrder.OpenDirection == Direction.Buy ? -1 : 1;
 
             // A zero ClosePrice falls back to LastSettlement, so the held amount is not computed
             // as zero when there is no quote.
@@ -863,7 +882,7 @@ namespace Zalrilia.ClientTerminal.BLL
             if (null == serviceProxy) return null;
             List<LimitOrder> res = new List<LimitOrder>();
             OrderResponseAdapter orderResponseAdapter = new OrderResponseAdapter();
-            if (MakeMarketBid(OptionsInitMoudle.做市))
+            if (MakeMarketBid(OptionsInitMoudle.MarketGoods))
             {
                 // The 做市 query sends DateTime values directly, while the 竞价 query below sends
                 // culture-formatted strings with StartDateFlag 5 and EndDateFlag 7.
@@ -878,7 +897,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 }
                 res.AddRange(orderResponseAdapter.ToLocalObservableCollection(logResponse.OrderDetail.ToList()));
             }
-            if (MakeMarketBid(OptionsInitMoudle.竞价))
+            if (MakeMarketBid(OptionsInitMoudle.BidGoods))
             {
                 var bidLimitResponse = serviceProxy.QueryBidOrderDetail(new QueryBidOrderDetailRequest()
                 {
@@ -924,7 +943,7 @@ namespace Zalrilia.ClientTerminal.BLL
             var res = new List<CompleteOrder>();
             // The logs returned here are not passed through UpdateGoodsInfo, so goods names and
             // other cached fields are left as the service sent them.
-            if (MakeMarketBid(OptionsInitMoudle.做市))
+            if (MakeMarketBid(OptionsInitMoudle.MarketGoods))
             {
                 var logResponse = serviceProxy.GetOrderDetailLog(new OrderDetailLogRequest()
                 {
@@ -944,7 +963,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 res.AddRange(orderResponseAdapter.ToLocalObservableCollection(logResponse.OrderDetailLogs.ToList()));
 
             }
-            if (MakeMarketBid(OptionsInitMoudle.竞价))
+            if (MakeMarketBid(OptionsInitMoudle.BidGoods))
             {
                 var bidLimitResponse = serviceProxy.QueryBidOrderDetailLog(new QueryBidOrderDetailLogRequest()
                 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Zalrilia.ClientTerminal.CustomException;
-using Zalrilia.ClientTerminal.Data.Entity;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.Report;
@@ -55,7 +54,7 @@ namespace Zalrilia.ClientTerminal.BLL
             var operCode = tradeAccount.TradeCode;
             var rsp = serviceClient.QueryInvestorRpt(new InvestorRptRequest
             {
-                TimeType = timeType,
+                TimeType = (Dranovan.BusinessManager.DataContract.Enum.ReportTimeType)timeType,
                 StartDate = startDate,
                 EndDate = endDate,
                 ReportType = reportType,

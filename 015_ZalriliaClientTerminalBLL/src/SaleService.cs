@@ -5,19 +5,14 @@ using Zalrilia.ClientTerminal.BLL.Utilities;
 using Zalrilia.ClientTerminal.CustomException;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.Bank;
-using Zalrilia.ClientTerminal.Data.Model.Position;
 using Zalrilia.ClientTerminal.Data.Model.Sale;
-using Zalrilia.ClientTerminal.Data.Model.Validation;
 using Zalrilia.ClientTerminal.DataAdapter;
 using Zalrilia.ClientTerminal.IBLL;
-using Zalrilia.ClientTerminal.IBLL.Utilities;
 using Dranovan.BusinessManager.DataContract;
 using System.Linq;
 using Dranovan.BusinessManager.DataContract.Request;
-using Zalrilia.ClientTerminal.Data.Entity;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Enums;
-using Zalrilia.PC.Common.Enums;
 
 namespace Zalrilia.ClientTerminal.BLL
 {

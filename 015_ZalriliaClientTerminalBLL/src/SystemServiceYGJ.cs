@@ -47,7 +47,7 @@ namespace Zalrilia.ClientTerminal.BLL
             // Financing markets are appended after the regular markets, and only while the
             // financing role is not cancelled. A cancelled role keeps the cached list but hides it
             // here.
-            if (sysMenuItems != null && sysMenuItems.Count > 0 && UserManager.CurrentTradeAccount.FinancingRoleStatusValue != FinancingRoleStatus.FinanacingCancle)
+            if (sysMenuItems != null && sysMenuItems.Count > 0 && UserManager.CurrentTradeAccount.FinancingRoleStatusValue != FinancingRoleStatus.AccountRoleStatusCancle)
             {
                 categoryMenus.AddRange(sysMenuItems);
             }
@@ -119,10 +119,10 @@ namespace Zalrilia.ClientTerminal.BLL
             return new List<SysContextMenuItem>
                        {
                            new SysContextMenuItem(ContextMenuNames.ChangeGoods,ContextMenuCommandType.ChangeGoods),
-                           new SysContextMenuItem(ContextMenuNames.DataExport,ContextMenuCommandType.ExportData),
+                           new SysContextMenuItem(ContextMenuNames.DataExport,ContextMenuCommandType.DataExport),
                            new SysContextMenuItem(ContextMenuNames.ShowHandicap,ContextMenuCommandType.ShowHandicap),
-                           new SysContextMenuItem(ContextMenuNames.SelectIndicator,ContextMenuCommandType.SelectAnalysisIndicator),
-                           new SysContextMenuItem(ContextMenuNames.EditIndicator,ContextMenuCommandType.EditAnalysisIndicator),
+                           new SysContextMenuItem(ContextMenuNames.SelectIndicator,ContextMenuCommandType.SelectIndicator),
+                           new SysContextMenuItem(ContextMenuNames.EditIndicator,ContextMenuCommandType.EditIndicatorParam),
                            new SysContextMenuItem(ContextMenuNames.ClearMainIndicator,ContextMenuCommandType.ClearMainIndicator), 
                        };
         }
@@ -136,35 +136,35 @@ namespace Zalrilia.ClientTerminal.BLL
             var loadMoreDataItem = new SysMenuItem(ContextMenuNames.LoadMoreData, MenuCommandType.LoadMoreData) { Command = command };
             chartMenus.Add(loadMoreDataItem);
 
-            var analysisCycle = new SysMenuItem(ContextMenuNames.SwitchCycle, MenuCommandType.ShowAnalysisCycles);
+            var analysisCycle = new SysMenuItem(ContextMenuNames.SwitchCycle, MenuCommandType.Cycles);
             analysisCycle.Children = GetAnalysisCycle(command);
             chartMenus.Add(analysisCycle);
 
             #region 技术指标菜单
 
-            var indicatorItem = new SysMenuItem(ContextMenuNames.SelectIndicator, MenuCommandType.ShowAnalysisIndicators);
+            var indicatorItem = new SysMenuItem(ContextMenuNames.SelectIndicator, MenuCommandType.Indecator);
             indicatorItem.Children = new List<SysMenuItem>()
                                          {
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_MA,MenuCommandType.AnalysisIndicator_MA){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_MA4,MenuCommandType.AnalysisIndicator_MA4){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_BOLL,MenuCommandType.AnalysisIndicator_BOLL){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_MACD,MenuCommandType.AnalysisIndicator_MACD){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_DMI,MenuCommandType.AnalysisIndicator_DMI){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_OBV,MenuCommandType.AnalysisIndicator_OBV){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_VOL,MenuCommandType.AnalysisIndicator_VOL){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_RSI,MenuCommandType.AnalysisIndicator_RSI){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_KDJ,MenuCommandType.AnalysisIndicator_KDJ){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_CCI,MenuCommandType.AnalysisIndicator_CCI){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_BIAS,MenuCommandType.AnalysisIndicator_BIAS){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_PSY,MenuCommandType.AnalysisIndicator_PSY){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_MTM,MenuCommandType.AnalysisIndicator_MTM){Command = command},
-                                             new SysMenuItem(MenuNames.AnalysisIndicator_WR,MenuCommandType.AnalysisIndicator_WR){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_MA,MenuCommandType.MA){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_MA4,MenuCommandType.MA4){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_BOLL,MenuCommandType.BOLL){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_MACD,MenuCommandType.MACD){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_DMI,MenuCommandType.DMI){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_OBV,MenuCommandType.OBV){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_VOL,MenuCommandType.VOL){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_RSI,MenuCommandType.RSI){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_KDJ,MenuCommandType.KDJ){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_CCI,MenuCommandType.CCI){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_BIAS,MenuCommandType.BIAS){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_PSY,MenuCommandType.PSY){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_MTM,MenuCommandType.MTM){Command = command},
+                                             new SysMenuItem(MenuNames.AnalysisIndicator_WR,MenuCommandType.WR){Command = command},
                                          };
             chartMenus.Add(indicatorItem);
 
             #endregion
 
-            var deleteIndicatorItem = new SysMenuItem(ContextMenuNames.DeleteIndicator, MenuCommandType.DeleteIndicator) { Command = command };
+            var deleteIndicatorItem = new SysMenuItem(ContextMenuNames.DeleteIndicator, MenuCommandType.RemoveIndecator) { Command = command };
             chartMenus.Add(deleteIndicatorItem);
 
             return chartMenus;
@@ -189,17 +189,17 @@ namespace Zalrilia.ClientTerminal.BLL
         {
             return new List<SysMenuItem>
                        {
-                           new SysMenuItem(MenuNames.AnalysisCycle_1M,MenuCommandType.AnalysisCycle_1M),
-                           new SysMenuItem(MenuNames.AnalysisCycle_5M,MenuCommandType.AnalysisCycle_5M),
-                           new SysMenuItem(MenuNames.AnalysisCycle_15M,MenuCommandType.AnalysisCycle_15M),
-                           new SysMenuItem(MenuNames.AnalysisCycle_30M,MenuCommandType.AnalysisCycle_30M),
-                           new SysMenuItem(MenuNames.AnalysisCycle_60M,MenuCommandType.AnalysisCycle_60M),
-                           new SysMenuItem(MenuNames.AnalysisCycle_120M,MenuCommandType.AnalysisCycle_120M),
-                           new SysMenuItem(MenuNames.AnalysisCycle_240M,MenuCommandType.AnalysisCycle_240M),
-                           new SysMenuItem(MenuNames.AnalysisCycle_Day,MenuCommandType.AnalysisCycle_Day),
-                           new SysMenuItem(MenuNames.AnalysisCycle_Week,MenuCommandType.AnalysisCycle_Week),
-                           new SysMenuItem(MenuNames.AnalysisCycle_Month,MenuCommandType.AnalysisCycle_Month),
-                           new SysMenuItem(MenuNames.AnalysisCycle_Year,MenuCommandType.AnalysisCycle_Year)
+                           new SysMenuItem(MenuNames.AnalysisCycle_1M,MenuCommandType.Minute1),
+                           new SysMenuItem(MenuNames.AnalysisCycle_5M,MenuCommandType.Minute5),
+                           new SysMenuItem(MenuNames.AnalysisCycle_15M,MenuCommandType.Minute15),
+                           new SysMenuItem(MenuNames.AnalysisCycle_30M,MenuCommandType.Minute30),
+                           new SysMenuItem(MenuNames.AnalysisCycle_60M,MenuCommandType.Minute60),
+                           new SysMenuItem(MenuNames.AnalysisCycle_120M,MenuCommandType.Minute120),
+                           new SysMenuItem(MenuNames.AnalysisCycle_240M,MenuCommandType.Minute240),
+                           new SysMenuItem(MenuNames.AnalysisCycle_Day,MenuCommandType.Day),
+                           new SysMenuItem(MenuNames.AnalysisCycle_Week,MenuCommandType.Week),
+                           new SysMenuItem(MenuNames.AnalysisCycle_Month,MenuCommandType.Month),
+                           new SysMenuItem(MenuNames.AnalysisCycle_Year,MenuCommandType.Year)
                        };
         }
 
@@ -209,18 +209,18 @@ namespace Zalrilia.ClientTerminal.BLL
             // every item to the given command.
             return new List<SysMenuItem>
                        {
-                           new SysMenuItem(MenuNames.AnalysisCycle_TimeSharing,MenuCommandType.AnalysisCycle_TimeSharing){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_1M,MenuCommandType.AnalysisCycle_1M){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_5M,MenuCommandType.AnalysisCycle_5M){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_15M,MenuCommandType.AnalysisCycle_15M){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_30M,MenuCommandType.AnalysisCycle_30M){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_60M,MenuCommandType.AnalysisCycle_60M){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_120M,MenuCommandType.AnalysisCycle_120M){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_240M,MenuCommandType.AnalysisCycle_240M){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_Day,MenuCommandType.AnalysisCycle_Day){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_Week,MenuCommandType.AnalysisCycle_Week){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_Month,MenuCommandType.AnalysisCycle_Month){Command = command},
-                           new SysMenuItem(MenuNames.AnalysisCycle_Year,MenuCommandType.AnalysisCycle_Year){Command = command}
+                           new SysMenuItem(MenuNames.AnalysisCycle_TimeSharing,MenuCommandType.TimeSharingChart){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_1M,MenuCommandType.Minute1){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_5M,MenuCommandType.Minute5){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_15M,MenuCommandType.Minute15){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_30M,MenuCommandType.Minute30){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_60M,MenuCommandType.Minute60){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_120M,MenuCommandType.Minute120){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_240M,MenuCommandType.Minute240){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_Day,MenuCommandType.Day){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_Week,MenuCommandType.Week){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_Month,MenuCommandType.Month){Command = command},
+                           new SysMenuItem(MenuNames.AnalysisCycle_Year,MenuCommandType.Year){Command = command}
                        };
         }
 
@@ -278,8 +278,8 @@ namespace Zalrilia.ClientTerminal.BLL
                                {
                                    Children = new List<SysMenuItem>
                                                   {
-                                                      new SysMenuItem(MenuNames.HelpAboutUs,MenuCommandType.HelpAboutUs),
-                                                      new SysMenuItem(MenuNames.HelpOfficalWeb,MenuCommandType.HelpOfficalWeb)
+                                                      new SysMenuItem(MenuNames.HelpAboutUs,MenuCommandType.AboutUs),
+                                                      new SysMenuItem(MenuNames.HelpOfficalWeb,MenuCommandType.OfficalWeb)
                                                   }
                                }
                        };
@@ -339,7 +339,7 @@ namespace Zalrilia.ClientTerminal.BLL
                         {
                             if (MakeMarketBid(OptionsInitMoudle.CoreOption))
                             {
-                                var zalriliaItem = new SysMenuItem(market.DisplayName, MenuCommandType.QuoteMarketSale)
+                                var zalriliaItem = new SysMenuItem(market.DisplayName, MenuCommandType.SaleMarket)
                                 {
                                     QuoteParameters = market.MarketId.ToString()
                                 };
@@ -384,10 +384,10 @@ namespace Zalrilia.ClientTerminal.BLL
 
             systemMenu.Children = new List<SysMenuItem>();
 
-            systemMenu.Children.Add(new SysMenuItem(MenuNames.SystemReconnect, MenuCommandType.SystemReconnect));
+            systemMenu.Children.Add(new SysMenuItem(MenuNames.SystemReconnect, MenuCommandType.Reconnect));
 
             //系统设置中的在线交易中的修改密码（系统菜单中）
-            systemMenu.Children.Add(new SysMenuItem(MenuNames.TradingChangePassword, MenuCommandType.TradeChangePWD));
+            systemMenu.Children.Add(new SysMenuItem(MenuNames.TradingChangePassword, MenuCommandType.ChangeTradePassword));
 
             #region 系统菜单中的字体和配色方式
 
@@ -397,7 +397,7 @@ namespace Zalrilia.ClientTerminal.BLL
                              };
             themes.Children = new List<SysMenuItem>
                                   {
-                                      new SysMenuItem(MenuNames.SystemSkyBlue,MenuCommandType.SystemSkyBlue)
+                                      new SysMenuItem(MenuNames.SystemSkyBlue,MenuCommandType.SkyBlue)
                                           {
                                               // Each theme item points back to its parent so that
                                               // the checked state can be kept exclusive within the
@@ -405,11 +405,11 @@ namespace Zalrilia.ClientTerminal.BLL
                                               // ColorStyle starts checked.
                                               ParentItem = themes,IsCheckable=true,IsChecked = UserManager.CurrentTradeAccount.ColorStyle == ColorStyle.SkyBlue
                                           },
-                                      new SysMenuItem(MenuNames.SystemDarkRed,MenuCommandType.SystemDarkRed)
+                                      new SysMenuItem(MenuNames.SystemDarkRed,MenuCommandType.DarkRed)
                                           {
                                               ParentItem = themes,IsCheckable=true,IsChecked = UserManager.CurrentTradeAccount.ColorStyle == ColorStyle.DarkRed
                                           },
-                                      new SysMenuItem(MenuNames.SystemCoolBlack,MenuCommandType.SystemCoolBlack)
+                                      new SysMenuItem(MenuNames.SystemCoolBlack,MenuCommandType.CoolBlack)
                                           {
                                               ParentItem = themes,IsCheckable=true,IsChecked = UserManager.CurrentTradeAccount.ColorStyle == ColorStyle.CoolBlack
                                           }
@@ -444,7 +444,7 @@ namespace Zalrilia.ClientTerminal.BLL
 
             #endregion  系统菜单中的排版方式
 
-            systemMenu.Children.Add(new SysMenuItem(MenuNames.SystemLogout, MenuCommandType.SystemLogout));
+            systemMenu.Children.Add(new SysMenuItem(MenuNames.SystemLogout, MenuCommandType.Logout));
             return menuItems;
         }
 
@@ -578,10 +578,10 @@ namespace Zalrilia.ClientTerminal.BLL
         public IEnumerable<SysContextMenuItem> BuildQuoteTradeContextMenuItems(bool isMySelected)
         {
             var menuItems = new List<SysContextMenuItem>();
-            menuItems.Add(new SysContextMenuItem(ContextMenuNames.MarketOpen, ContextMenuCommandType.OrderMarketOpen));
-            menuItems.Add(new SysContextMenuItem(ContextMenuNames.LimitOpen, ContextMenuCommandType.OrderLimitOpen));
-            menuItems.Add(new SysContextMenuItem(ContextMenuNames.MarketClose, ContextMenuCommandType.OrderMarketClose));
-            menuItems.Add(new SysContextMenuItem(ContextMenuNames.LimitClose, ContextMenuCommandType.OrderLimitClose));
+            menuItems.Add(new SysContextMenuItem(ContextMenuNames.MarketOpen, ContextMenuCommandType.MarketOpen));
+            menuItems.Add(new SysContextMenuItem(ContextMenuNames.LimitOpen, ContextMenuCommandType.LimitOpen));
+            menuItems.Add(new SysContextMenuItem(ContextMenuNames.MarketClose, ContextMenuCommandType.MarketClose));
+            menuItems.Add(new SysContextMenuItem(ContextMenuNames.LimitClose, ContextMenuCommandType.LimitClose));
             if (isMySelected)
             {
                 menuItems.Add(new SysContextMenuItem(ContextMenuNames.RemoveFromMySelected, ContextMenuCommandType.RemoveFromMySelected));
@@ -611,11 +611,11 @@ namespace Zalrilia.ClientTerminal.BLL
             string memberAndMemberAgentIsExploer = "";
             if (tradeAccount != null)
             {
-                if (tradeAccount.AccountType == ClientAccountType.Member)
+                if (tradeAccount.AccountType == ClientAccountType.MemberTradeAccount)
                 {
                     switch (tradeAccount.AccountStatus)
                     {
-                        case AccountStatus.NoActive:
+                        case AccountStatus.InActive:
                             memberAndMemberAgentIsExploer = ApplicationParameter.MemberNoActive;
                             break;
                         case AccountStatus.Normal:
@@ -624,10 +624,10 @@ namespace Zalrilia.ClientTerminal.BLL
                         case AccountStatus.Freeze:
                             memberAndMemberAgentIsExploer = ApplicationParameter.MemberFreeze;
                             break;
-                        case AccountStatus.Logout:
+                        case AccountStatus.Off:
                             memberAndMemberAgentIsExploer = ApplicationParameter.MemberOff;
                             break;
-                        case AccountStatus.Limit:
+                        case AccountStatus.Restricted:
                             memberAndMemberAgentIsExploer = ApplicationParameter.MemberLimit;
                             break;
                         case AccountStatus.Hedging:
@@ -642,7 +642,7 @@ namespace Zalrilia.ClientTerminal.BLL
                 {
                     switch (tradeAccount.AccountStatus)
                     {
-                        case AccountStatus.NoActive:
+                        case AccountStatus.InActive:
                             memberAndMemberAgentIsExploer = ApplicationParameter.InvestorNoActive;
                             break;
                         case AccountStatus.Normal:
@@ -651,10 +651,10 @@ namespace Zalrilia.ClientTerminal.BLL
                         case AccountStatus.Freeze:
                             memberAndMemberAgentIsExploer = ApplicationParameter.InvestorFreeze;
                             break;
-                        case AccountStatus.Logout:
+                        case AccountStatus.Off:
                             memberAndMemberAgentIsExploer = ApplicationParameter.InvestorOff;
                             break;
-                        case AccountStatus.Limit:
+                        case AccountStatus.Restricted:
                             memberAndMemberAgentIsExploer = ApplicationParameter.InvestorLimit;
                             break;
                         default:
@@ -706,7 +706,7 @@ namespace Zalrilia.ClientTerminal.BLL
             string marketNoVisibilityValue = "55,56,57,58,59,60";
             if (UserManager.CurrentTradeAccount.IsHaveFinacing)
             {
-                if (UserManager.CurrentTradeAccount.FinancingRoleValue == FinancingRole.Finacing && powerInts.Contains(57))
+                if (UserManager.CurrentTradeAccount.FinancingRoleValue == FinancingRole.SystemRoleFinanceSeller && powerInts.Contains(57))
                 {
                     powerInts.Remove(57);
                 }
@@ -899,7 +899,7 @@ namespace Zalrilia.ClientTerminal.BLL
                             // accounts take the per-member name. Entries that do not split into
                             // exactly two parts on ':' are logged and skipped.
                             if (TmpItemThree[0] == UserManager.CurrentTradeAccount.MemberCode &&
-                                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Member)
+                                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberTradeAccount)
                             {
                                 ApplicationParameter.TradeSystemName = TmpItemThree[1];
                             }
@@ -927,7 +927,7 @@ namespace Zalrilia.ClientTerminal.BLL
                         if (TmpItemThree.Length == 2)
                         {
                             if (TmpItemThree[0] == UserManager.CurrentTradeAccount.MemberCode &&
-                                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Member)
+                                UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberTradeAccount)
                             {
                                 ApplicationParameter.WebSite = TmpItemThree[1];
                             }

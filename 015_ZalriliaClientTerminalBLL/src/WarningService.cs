@@ -6,7 +6,6 @@ using GalaSoft.MvvmLight.Threading;
 using Zalrilia.ClientTerminal.BLL.Utilities;
 using Zalrilia.ClientTerminal.Common.Data;
 using Zalrilia.ClientTerminal.Data.Model.Account;
-using Zalrilia.ClientTerminal.Infrastructure.Log;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Communication;
 using Zalrilia.ClientTerminal.Data;
@@ -92,7 +91,7 @@ namespace Zalrilia.ClientTerminal.BLL
             Dranovan.BusinessManager.DataContract.Entity.Warning warningModel = new Dranovan.BusinessManager.DataContract.Entity.Warning()
                                                                             {
                                                                                 TradeCode = tradeAccount.TradeCode,
-                                                                                BuyOrSell = warning.Direction,
+                                                                                BuyOrSell = (Dranovan.BusinessManager.DataContract.Enum.BuyOrSellType)warning.Direction,
                                                                                 EndTime = warning.EndTime,
                                                                                 GoodsCode = warning.GoodsCode,
                                                                                 Id = warning.Id,
@@ -106,9 +105,9 @@ namespace Zalrilia.ClientTerminal.BLL
                                                                                 RepeatNumber = warning.RepeatNumber,
                                                                                 WarningItem = warning.WarningItem,
                                                                                 VoicePath = warning.Sound,
-                                                                                WarningMode = warning.WarningMode,
-                                                                                WarningSign = warning.WarningSign,
-                                                                                WarningType = warning.WarningType,
+                                                                                WarningMode = (int)warning.WarningMode,
+                                                                                WarningSign = (int)warning.WarningSign,
+                                                                                WarningType = (int)warning.WarningType,
                                                                                 WarningValue = warning.WarningValue
                                                                             };
             // A null response is treated as a timeout and thrown, unlike the null checks above,
@@ -144,7 +143,7 @@ namespace Zalrilia.ClientTerminal.BLL
             Dranovan.BusinessManager.DataContract.Entity.Warning warningModel = new Dranovan.BusinessManager.DataContract.Entity.Warning()
             {
                 TradeCode = tradeAccount.TradeCode,
-                BuyOrSell = warning.Direction,
+                BuyOrSell = (Dranovan.BusinessManager.DataContract.Enum.BuyOrSellType)warning.Direction,
                 EndTime = warning.EndTime,
                 GoodsCode = warning.GoodsCode,
                 Id = warning.Id,
@@ -158,9 +157,9 @@ namespace Zalrilia.ClientTerminal.BLL
                 RepeatNumber = warning.RepeatNumber,
                 WarningItem = warning.WarningItem,
                 VoicePath = warning.Sound,
-                WarningMode = warning.WarningMode,
-                WarningSign = warning.WarningSign,
-                WarningType = warning.WarningType,
+                WarningMode = (int)warning.WarningMode,
+                WarningSign = (int)warning.WarningSign,
+                WarningType = (int)warning.WarningType,
                 WarningValue = warning.WarningValue
             };
             // A null reply throws the timeout exception, as in AddWarning.

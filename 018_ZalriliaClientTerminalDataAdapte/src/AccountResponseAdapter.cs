@@ -44,7 +44,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     {
                         // Modules of any other type are ignored. The default branch of
                         // ToServiceProxyType would otherwise turn them into UserServiceProxy.
-                        if (moduleTypeInfo.ModuleType==ModuleTypeEnum.DisCenter || moduleTypeInfo.ModuleType==ModuleTypeEnum.DisCenterEndType || moduleTypeInfo.ModuleType==ModuleTypeEnum.Revenue || moduleTypeInfo.ModuleType==ModuleTypeEnum.UserManager)
+                        if (moduleTypeInfo.ModuleType==ModuleTypeEnum.DisCenter || moduleTypeInfo.ModuleType==ModuleTypeEnum.DisCenterEndType || moduleTypeInfo.ModuleType==ModuleTypeEnum.Revenue || moduleTypeInfo.ModuleType==ModuleTypeEnum.UserManager
+                            || moduleTypeInfo.ModuleType==ModuleTypeEnum.Trade || moduleTypeInfo.ModuleType==ModuleTypeEnum.History || moduleTypeInfo.ModuleType==ModuleTypeEnum.Quote || moduleTypeInfo.ModuleType==ModuleTypeEnum.News)
                         {
                             // DisCenter and DisCenterEndType both map to QuoteAndTradeProxy, so
                             // their links share one set of exchange configs. UserManager falls
@@ -182,8 +183,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
             var tradeAccount = new TradeAccount
             {
-                AccountStatus = response.Account.AccountStatus,
-                AccountType = response.Account.AccountType,
+                AccountStatus = (Data.Enums.AccountStatus)response.Account.AccountStatus,
+                AccountType = (Data.Enums.ClientAccountType)response.Account.AccountType,
                 AreaCode = response.Account.AreaCode,
                 CommPasswordModType = (int)response.Account.CommPasswordModType,
                 ContRightCode = response.Account.ContRightCode,
@@ -216,8 +217,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
             if (response.Account != null)
             {
-                tradeAccount.AccountStatus = response.Account.AccountStatus;
-                tradeAccount.AccountType = response.Account.AccountType;
+                tradeAccount.AccountStatus = (Data.Enums.AccountStatus)response.Account.AccountStatus;
+                tradeAccount.AccountType = (Data.Enums.ClientAccountType)response.Account.AccountType;
                 tradeAccount.AreaCode = response.Account.AreaCode;
                 tradeAccount.CommPasswordModType = (int)response.Account.CommPasswordModType;
                 tradeAccount.ContRightCode = response.Account.ContRightCode;
@@ -248,8 +249,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             if (response.Rsps[0] !=null)
             {
                 tradeAccount.CustomerName = response.Rsps[0].CustomerName;
-                tradeAccount.AccountStatus = response.Rsps[0].AccountStatus;
-                tradeAccount.AccountType = response.Rsps[0].AccountType;
+                tradeAccount.AccountStatus = (Data.Enums.AccountStatus)response.Rsps[0].AccountStatus;
+                tradeAccount.AccountType = (Data.Enums.ClientAccountType)response.Rsps[0].AccountType;
                 tradeAccount.AreaCode = response.Rsps[0].AreaCode;
 
                 tradeAccount.ContRightCode = response.Rsps[0].ContRightCode;
@@ -262,8 +263,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 tradeAccount.ExchangeId = response.Rsps[0].ExchID;
                 tradeAccount.DeliveryrightID = response.Rsps[0].DeliveryrightID;
                 tradeAccount.TaAccountCode = response.Rsps[0].TaAccountCode;
-                tradeAccount.Sex = response.Rsps[0].Sex;
-                tradeAccount.CardType = response.Rsps[0].CardType;
+                tradeAccount.Sex = (Data.Enums.SexType)response.Rsps[0].Sex;
+                tradeAccount.CardType = (Data.Enums.ClientCardType)response.Rsps[0].CardType;
             }
 
            
@@ -421,7 +422,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                         NoteRiskRate = accountRiskRate.NoteRiskRate,
                         RecoverTradeRisk = accountRiskRate.RecoverTradeRisk,
                         RiskRateID = accountRiskRate.RiskRateID,
-                        RiskRateMode = accountRiskRate.RiskRateMode
+                        RiskRateMode = (Data.Enums.RiskRateType)accountRiskRate.RiskRateMode
                     });
             }
             return rrParam;
@@ -503,6 +504,15 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     return ServiceProxyType.QuoteAndTradeProxy;
                 case ModuleTypeEnum.Revenue:
                     return ServiceProxyType.BaseInfoProxy;
+                // The links the terminal connects through: LinkerManager (business, quotes) and LinkerHelper (news).
+                case ModuleTypeEnum.Trade:
+                    return ServiceProxyType.BizService;
+                case ModuleTypeEnum.History:
+                    return ServiceProxyType.QuoteHisRealTime;
+                case ModuleTypeEnum.Quote:
+                    return ServiceProxyType.QuoteRealTime;
+                case ModuleTypeEnum.News:
+                    return ServiceProxyType.NewsService;
                 default:
                     return ServiceProxyType.UserServiceProxy;
             }

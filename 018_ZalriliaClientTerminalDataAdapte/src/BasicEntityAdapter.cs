@@ -1,7 +1,6 @@
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
-using Zalrilia.ClientTerminal.Data.Model.BasicEntity;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -33,8 +32,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     ExchangeName = item.ExchangeName,
                     ExchangeOtherCode = item.ExchangeOtherCode,
                     NextDate = item.NextDate,
-                    ReckonMode = item.ReckonMode,
-                    SysReckonMode = item.SysReckonMode,
+                    ReckonMode = (Data.Enums.ReckonModeType)item.ReckonMode,
+                    SysReckonMode = (Data.Enums.ExchangeModeType)item.SysReckonMode,
                     TradeDate = item.TradeDate
                 };
 
@@ -73,8 +72,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             exchange.IsAllowFloatPL = ConverIntToBool(param.IsAllowFloatPL);
             exchange.IsAllowInMoney = ConverIntToBool(param.IsAllowInMoney);
             exchange.IsAllowNoSignOutMoney = ConverIntToBool(param.IsAllowNoSignOutMoney);
-            exchange.MarketReckonType = param.MarketReckonType;
-            exchange.BidReckonType = param.BidReckonType;
+            exchange.MarketReckonType = (Data.Enums.ReckonMode)param.MarketReckonType;
+            exchange.BidReckonType = (Data.Enums.ReckonMode)param.BidReckonType;
             exchange.BidReferenceTime = param.BidReferenceTime;
             exchange.MarketReferenceTime = param.MarketReferenceTime;
         }
@@ -99,8 +98,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     MarketCode = item.MarketCode,
                     MarketId = item.MarketId,
                     MarketName = item.MarketName,
-                    MarketStatus = item.MarketStatus,
-                    MarketType = item.MarketType,
+                    MarketStatus = (Data.Enums.MarketStatusType)item.MarketStatus,
+                    MarketType = (Data.Enums.MarketType)item.MarketType,
                     OrderRight = item.OrderRight,
                     TimeStamp = item.TimeStamp
                 };
@@ -133,13 +132,13 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
                 //conver value type
                 goods.BuyDeliver = item.BuyDeliver;
-                goods.BuyDeliverType = item.BuyDeliverType;
+                goods.BuyDeliverType = (Data.Enums.ChargeModeType)item.BuyDeliverType;
                 goods.BuyInterest = item.BuyInterest;
-                goods.BuyInterestType = item.BuyInterestType;
+                goods.BuyInterestType = (Data.Enums.ChargeModeType)item.BuyInterestType;
                 goods.BuyPrice = item.BuyPrice;
                 goods.BuyptSub = item.BuyptSub;
                 goods.CloseCharge = item.CloseCharge;
-                goods.CloseChargeType = item.CloseChargeType;
+                goods.CloseChargeType = (Data.Enums.ChargeModeType)item.CloseChargeType;
                 goods.Currency = item.Currency;
                 goods.ExchangeCode = item.ExchangeCode;
                 // ExchangeId is parsed from the exchange code text, not copied from an id field.
@@ -151,7 +150,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 goods.ExchangeUnit = item.ExchangeUnit;
                 goods.GoodsCode = item.GoodsCode;
                 goods.GoodsName = item.GoodsName;
-                goods.GoodsStatus = item.GoodsStatus;
+                goods.GoodsStatus = (Data.Enums.GoodsStatusType)item.GoodsStatus;
                 goods.HqCode = item.HqCode;
                 goods.HqProtectTime = item.HqProtectTime;
                 goods.HqBasicPrice = item.HqBasicPrice;
@@ -169,7 +168,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 goods.AgreeUnit = (decimal)item.AgreeUnit;
                 goods.MarketId = item.MarketId;
                 goods.MarketMargin = item.MarketMargin;
-                goods.MarketMarginType = item.MarketMarginType;
+                goods.MarketMarginType = (Data.Enums.ChargeModeType)item.MarketMarginType;
                 goods.MaxBuyHoldNumer = item.MaxBuyHoldNum;
                 goods.MaxOpenNumber = item.MaxopenNum;
                 goods.MaxSellHoldNumber = item.MaxsellHoldNum;
@@ -177,23 +176,23 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 goods.MinOpenNumber = item.MinopenNum;
                 goods.NakePrice = item.NakePrice;
                 goods.OpenCharge = item.OpenCharge;
-                goods.OpenChargeType = item.OpenChargeType;
+                goods.OpenChargeType = (Data.Enums.ChargeModeType)item.OpenChargeType;
                 goods.OrderTypeRight = item.OrderTypeRight;
                 goods.PriceMove = item.PriceMove;
                 goods.PriceUnit = item.PriceUnit;
                 goods.QuoteCurrency = item.QuoteCurrency;
                 goods.ReckonMargin = item.ReckonMargin;
-                goods.ReckonMarginType = item.ReckonMarginType;
+                goods.ReckonMarginType = (Data.Enums.ChargeModeType)item.ReckonMarginType;
                 goods.SellDeliver = item.SellDeliver;
-                goods.SellDeliverType = item.SellDeliverType;
+                goods.SellDeliverType = (Data.Enums.ChargeModeType)item.SellDeliverType;
                 goods.SellInterest = item.SellInterest;
-                goods.SellInterestType = item.SellInterestType;
+                goods.SellInterestType = (Data.Enums.ChargeModeType)item.SellInterestType;
                 goods.SellPrice = item.SellPrice;
                 goods.SellptSub = item.SellptSub;
                 goods.TimeStamp = item.TimeStamp;
-                goods.TradeMode = item.TradeMode;
-                goods.DeliverPriceType = item.DeliverPriceType;
-                goods.DeliveryType = item.DeliverType;
+                goods.TradeMode = (Data.Enums.TradeModeType)item.TradeMode;
+                goods.DeliverPriceType = (Data.Enums.DeliverPriceType)item.DeliverPriceType;
+                goods.DeliveryType = (Data.Model.DeliveryType)item.DeliverType;
                 goods.DeliverPreRatio = item.DeliverPreRatio;
                 // RunStatus is cast straight into MarketGoodsStatus. The cast does not check, so
                 // an unknown number becomes an undefined enum value rather than an error.
@@ -264,6 +263,28 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             // different service codes. For example, None gives PendMarketOrderHold for a trader
             // but PendMarketOrder otherwise. Only the non-trader branch accepts MarketOrder, Hold
             // and LCloseOrder; a trader reaching those gets the default.
+            // The order types the trade windows send have service codes of their own.
+            switch (orderType)
+            {
+                case OrderType.MarketOpenOrder:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketOpen;
+                case OrderType.LimitOpenOrder:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitOpen;
+                case OrderType.MarketCloseOrder:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketClose;
+                case OrderType.LimitCloseOrder:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitClose;
+                case OrderType.MarketLimitMixClose:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitMixClose;
+                case OrderType.BidMarketOpen:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidMarketOpen;
+                case OrderType.BidLimitOpen:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidOrderOpen;
+                case OrderType.BidMarketClose:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidMarketClose;
+                case OrderType.BidLimitClose:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidOrderClose;
+            }
             if (accountType == ClientAccountType.Trader)
             {
                 switch (orderType)
@@ -321,7 +342,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                             // Unmapped order types fall back by market type. A Market market
                             // becomes MarketOrderHold, and every other market type becomes
                             // BiddingOrderForward.
-                            if (marketType == MarketType.Market)
+                            if (marketType == MarketType.MakeMarket)
                                 return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketOrderHold;
                             else
                                 return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BiddingOrderForward;
@@ -334,7 +355,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
         {
             // Returns null when no strategy is chosen, so callers can send the order without a
             // strategy. entrustOrder must not be null.
-            if (entrustOrder.StrategyType == StrategyType.Nothing)
+            if (entrustOrder.StrategyType == StrategyType.None)
                 return null;
 
             Dranovan.BusinessManager.DataContract.Entity.Strategy strategy = new Dranovan.BusinessManager.DataContract.Entity.Strategy();
@@ -346,7 +367,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             {
                 // The trailing stop reuses AllowTradeSub as its Tick. It ties to an existing
                 // position through RelationTicket as HoldId and carries no take-profit prices.
-                case StrategyType.MovingStopOrder:
+                case StrategyType.MovingStopLoss:
                     strategy.Mso = new Dranovan.BusinessManager.DataContract.Entity.MovingStopOrder()
                     {
                         HoldId = entrustOrder.RelationTicket,
@@ -364,7 +385,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     break;
                 // Arbitrage orders are sent as an ordinary stop order, with both stop-loss and
                 // take-profit prices filled in.
-                case StrategyType.StopOrder:
+                case StrategyType.EntrustStopPL:
                 case StrategyType.ArbitrageOrder:
                     strategy.So = new Dranovan.BusinessManager.DataContract.Entity.StopOrder()
                     {
@@ -392,9 +413,9 @@ namespace Zalrilia.ClientTerminal.DataAdapter
         {
             switch (marketType)
             {
-                case MarketType.Market:
+                case MarketType.MakeMarket:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.DeleteExitEntrust;
-                case MarketType.Bid:
+                case MarketType.Bidding:
                 case MarketType.Spot:
                 case MarketType.Forward:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.CancelOrder;

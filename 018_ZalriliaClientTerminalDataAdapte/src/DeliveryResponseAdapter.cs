@@ -9,7 +9,6 @@ using Dranovan.BusinessManager.DataContract.Entity;
 using Dranovan.BusinessManager.DataContract.Request;
 using Dranovan.BusinessManager.DataContract.Response;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
-using Zalrilia.ClientTerminal.DeliveryData.Models.StorageManagement;
 using DeliveryConfig = Zalrilia.ClientTerminal.Data.Model.Delivery.DeliveryConfig;
 using GoodsBillCount = Zalrilia.ClientTerminal.DeliveryData.Models.GoodsBillCount;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
@@ -38,7 +37,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 ReceiptorPostCode = traderAddress.ZipCode,
                 ReceiptorTelePhone = traderAddress.FixedPhone,
                 TakeDeliveryType = (Dranovan.BusinessManager.DataContract.Enum.TakeDeliveryType)traderAddress.TakeDeliveryType,
-                ReceiptorCardType = traderAddress.CardType
+                ReceiptorCardType = (Dranovan.BusinessManager.DataContract.Enum.CardType)traderAddress.CardType
             };
         }
 
@@ -52,13 +51,13 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             var request = new EntrustOrderRequest()
             {
                 GoodsCode = order.GoodsClassCode,
-                BuyOrSell = order.TradeDirection,
+                BuyOrSell = (Dranovan.BusinessManager.DataContract.Enum.BuyOrSellType)order.TradeDirection,
                 DeliveryOrderEntrust = new Dranovan.BusinessManager.DataContract.Entity.DeliveryOrderEntrust
                     {
                         DeliveryAmount = order.DeliveryMargain,
                         DeliveryPrice = order.DeliveryPrice,
-                        DeliveryType = order.DeliveryModeType, ///交割类型
-                        DeliveryOrderType = order.DeliveryEntrustType, ///委托类型
+                        DeliveryType = (Dranovan.BusinessManager.DataContract.Enum.Delivery2_OrderType)order.DeliveryModeType, ///交割类型
+                        DeliveryOrderType = (Dranovan.BusinessManager.DataContract.Enum.DeliveryOrderType)order.DeliveryEntrustType, ///委托类型
                         holderid = order.HolderID,
                         AccountCode = order.AccountCode,
                         WarehouseCode=order.DeliveryWareHouseCode,
@@ -87,7 +86,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                            ReceiptorPostCode = traderAddress.ZipCode,
                            ReceiptorTelePhone = traderAddress.FixedPhone,
                            TakeDeliveryType = (Dranovan.BusinessManager.DataContract.Enum.TakeDeliveryType)traderAddress.TakeDeliveryType,
-                           ReceiptorCardType = traderAddress.CardType
+                           ReceiptorCardType = (Dranovan.BusinessManager.DataContract.Enum.CardType)traderAddress.CardType
                        };
         }
 
@@ -115,7 +114,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     Number = info.ReceiptorSeq,
                     FixedPhone = info.ReceiptorTelePhone,
                     ZipCode = info.ReceiptorPostCode,
-                    CardType = info.ReceiptorCardType,
+                    CardType = (Common.Data.Enums.CardType)info.ReceiptorCardType,
                     
                 };
                 // An address starts as deletable when there are no pick-up orders, or when the
@@ -263,7 +262,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
         /// <param name="orderList"></param>
         /// <param name="allGoodses"></param>
         /// <returns></returns>
-        public List<DeliveryApplyDetail> ConverterApplyDetails(List<DeliveryOrder> orderList, List<DeliveryGoods> allGoodses)
+        public List<DeliveryApplyDetail> ConverterApplyDetails(List<Dranovan.BusinessManager.DataContract.Entity.DeliveryOrder> orderList, List<DeliveryGoods> allGoodses)
         {
             var list = new List<DeliveryApplyDetail>();
             if (orderList == null || !orderList.Any()) return list;
@@ -508,7 +507,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 deliveryHoldDetials.EntrustId = holderDetail.OrderNumber;
                 deliveryHoldDetials.Interest = holderDetail.Interest;
                 deliveryHoldDetials.Lot = holderDetail.Lot;
-                deliveryHoldDetials.Direction = holderDetail.OpenDirection;
+                deliveryHoldDetials.Direction = (Common.Data.Enums.Direction)holderDetail.OpenDirection;
                 deliveryHoldDetials.PLFloat = holderDetail.PLFloat;
                 deliveryHoldDetials.StopLoss = holderDetail.StopLoss;
                 deliveryHoldDetials.StopProfit = holderDetail.StopProfit;
@@ -525,7 +524,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 // parameters are present. Otherwise they keep their defaults.
                 if (holderDetail.QuoteGoods != null && holderDetail.QuoteGoods.GoodsParameters != null)
                 {
-                    goods.DelveryTradeMode = holderDetail.QuoteGoods.GoodsParameters.TradeMode;
+                    goods.DelveryTradeMode = (DeliveryData.Enums.DelveryTradeMode)holderDetail.QuoteGoods.GoodsParameters.TradeMode;
                     goods.AgreeUnit = holderDetail.QuoteGoods.GoodsParameters.AgreeUnit;
                 }
                 deliveryHoldDetials.DeliveryGoods = goods;

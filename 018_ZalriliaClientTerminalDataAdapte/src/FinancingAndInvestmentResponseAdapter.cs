@@ -1,5 +1,4 @@
 using Zalrilia.ClientTerminal.Data.Model.FinancingAndInvestment;
-using Zalrilia.ClientTerminal.Data.Model.ForeignExchange;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -96,9 +96,9 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                FrozenQty = holderdetail.FrozenQty,
                                SettlementMember = holderdetail.SpecialAccount,
                                SettlementMemberName = holderdetail.SpecialName,
-                               HoldStatus = holderdetail.DeliveryStatus,
+                               HoldStatus = (Data.Enums.HoldStatus)holderdetail.DeliveryStatus,
                                AvailQty = holderdetail.Quantity - holderdetail.FrozenQty,
-                               OrderOperate = holderdetail.OperatorCodeType
+                               OrderOperate = (Data.Enums.OrderOperateType)holderdetail.OperatorCodeType
                            };
 
                 // TradeDate is set only when TradeTime parses. Otherwise it keeps the model's
@@ -194,7 +194,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     HoldingPrice = holderdetail.HolderPrice,
                     OpenDate = holderdetail.OpenTime,
                     OpenOrder = holderdetail.RelationTicket,
-                    OrderOperate = holderdetail.OperatorCodeType,
+                    OrderOperate = (Data.Enums.OrderOperateType)holderdetail.OperatorCodeType,
                     RelationID = holderdetail.RelationTicket
                 };
                 collection.Add(t);
@@ -295,9 +295,9 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
                 // Wait-cancel order types and rejected orders are built but never added, so they
                 // never reach the display.
-                if (t.EntrustOrderType != EntrustOrderType.MarketWatiCancel &&
-                    t.EntrustOrderType != EntrustOrderType.LimitWatiCancel &&
-                    t.Status != Data.Enums.OrderStatus.Reject)
+                if (t.EntrustOrderType != EntrustOrderType.MarketMarketCancel &&
+                    t.EntrustOrderType != EntrustOrderType.MarketLimitCancel &&
+                    t.Status != Data.Enums.OrderStatus.Failed)
                 {
                     collection.Add(t);
                 }
@@ -340,7 +340,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 // OrderEnum is Close only for the close order types listed in OrderTypeConvert,
                 // and Open for everything else.
                 t.OrderEnum = this.OrderTypeConvert(order.OrderType);
-                t.EntrustOrderType = order.OrderType;
+                t.EntrustOrderType = (Data.Enums.EntrustOrderType)order.OrderType;
                 collection.Add(t);
             }
             return ToObservableCollection(collection.OrderByDescending(z => z.CompleteDate));
@@ -560,23 +560,23 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     IsCanCancle =
                         (order.OrderStatus == OrderStatusType.Cancelling || order.OrderStatus == OrderStatusType.WTCancelling ||
                          order.OrderStatus == OrderStatusType.WTAllCancel || order.OrderStatus == OrderStatusType.OverWeekendCanceled ||
-                         (int)order.OrderStatus == (int)OrderStatus.Reject)
+                         (int)order.OrderStatus == (int)OrderStatus.Failed)
                             ? false
                             : true,
                     EntrustId = order.SecEntrustId,
                     RelationTicket = order.RelationTicket,
                     ExpirationDate = order.ValidTime,
                     StorageCharge = order.StorageCharge,
-                    VailType = (int)order.ValidType,
+                    VailType = (Data.Enums.ExpirationType)(int)order.ValidType,
                     OrderEnum = (OrderEnum)order.OpenClose,
                     UnTradeQty = order.EntrustQuantity - order.TradeQuantity,
                     CanceledQty = order.CancelQuantity,
                     CompleteQty = order.TradeQuantity,
-                    EntrustOrderType = order.OrderType,
+                    EntrustOrderType = (Data.Enums.EntrustOrderType)order.OrderType,
                     StopLoss = order.SlPrice,
                     StopProfit = order.SpPrice,
-                    TradeCloseMode = order.CloseMode,
-                    OrderMode = order.OrderMode
+                    TradeCloseMode = (Data.Enums.TradeCloseMode)order.CloseMode,
+                    OrderMode = (Data.Enums.OrderMode)order.OrderMode
                 };
                 // A Strategy object is created whenever the server sends one, even when no known
                 // StrategyID matches. In that case the Strategy stays empty.
@@ -606,7 +606,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                 };
                             }
                             break;
-                        case (int)Data.Enums.StrategyType.StopLossProfit:
+                        case (int)Data.Enums.StrategyType.EntrustStopPL:
                             if (t.Strategy.So != null)
                             {
                                 t.Strategy.So = new Data.Model.Account.StopLossProfit
@@ -629,9 +629,9 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
                 // As in the bid overload, wait-cancel types and rejected orders are left out of
                 // the result.
-                if (t.EntrustOrderType != EntrustOrderType.MarketWatiCancel &&
-                    t.EntrustOrderType != EntrustOrderType.LimitWatiCancel &&
-                    t.Status != Data.Enums.OrderStatus.Reject)
+                if (t.EntrustOrderType != EntrustOrderType.MarketMarketCancel &&
+                    t.EntrustOrderType != EntrustOrderType.MarketLimitCancel &&
+                    t.Status != Data.Enums.OrderStatus.Failed)
                 {
                     collection.Add(t);
                 }
@@ -665,7 +665,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 }
                 else
                 {
-                    temp = new MemberPosition { GoodsCode = info.GoodsCode, FPLType = info.FPLType };
+                    temp = new MemberPosition { GoodsCode = info.GoodsCode, FPLType = (Data.Model.Account.FPLType)info.FPLType };
                     temps.Add(temp.GoodsCode, temp);
                 }
                 //服务端返回会员Holder数量
@@ -757,7 +757,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                         CredentialNumber = custodian.AuditIDCard,
                         PaymentNumber = custodian.PaymentNo,
                         ProtocolNumber = custodian.ProtocolNo,
-                        SignStatusType = custodian.SignStatus,
+                        SignStatusType = (Data.Enums.SignStatus)custodian.SignStatus,
                         AgentCID = custodian.AgentCertID,
                         AgentName = custodian.AgentName,
                         IsAllowinMoney = custodian.IsAllowinMoney,
@@ -1725,13 +1725,13 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
             switch ((FinanctingBusinessType)businessType)
             {
-                case FinanctingBusinessType.GoodsTreasureProduct:
+                case FinanctingBusinessType.FinanceBusinessTypeGoods:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_GoodsTreasureProduct;
                     break;
-                case FinanctingBusinessType.GoodsTreasureContract:
+                case FinanctingBusinessType.FinanceBusinessTypeContract:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_GoodsTreasureContract;
                     break;
-                case FinanctingBusinessType.TransferContract:
+                case FinanctingBusinessType.FinanceBusinessTypeTransferContract:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_TransferContract;
                     break;
             }
@@ -1764,28 +1764,28 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
             switch ((FinancingProjectStatus)projectStatus)
             {
-                case FinancingProjectStatus.AuditSucceed:
+                case FinancingProjectStatus.FinanceGoodsSellStatusAuditOk:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusAuditOk;
                     break;
-                case FinancingProjectStatus.Subscribe:
+                case FinancingProjectStatus.FinanceGoodsSellStatusSubscribing:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusSubscribing;
                     break;
-                case FinancingProjectStatus.SubscribeEnd:
+                case FinancingProjectStatus.FinanceGoodsSellStatusSubscribed:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusSubscribed;
                     break;
-                case FinancingProjectStatus.Repaying:
+                case FinancingProjectStatus.FinanceGoodsSellStatusRepaying:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusRepaying;
                     break;
-                case FinancingProjectStatus.Pause:
+                case FinancingProjectStatus.FinanceGoodsSellStatusPause:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusPause;
                     break;
-                case FinancingProjectStatus.End:
+                case FinancingProjectStatus.FinanceGoodsSellStatusEnd:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusEnd;
                     break;
-                case FinancingProjectStatus.RepayingExch:
+                case FinancingProjectStatus.FinanceGoodsSellStatusRepayingExch:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusRepayingExch;
                     break;
-                case FinancingProjectStatus.EndBroken:
+                case FinancingProjectStatus.FinanceGoodsSellStatusEndBroken:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceGoodsSellStatusEndBroken;
                     break;
             }
@@ -1804,25 +1804,25 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
             switch ((FinanctingContractStatus)contractStatus)
             {
-                case FinanctingContractStatus.Normal:
+                case FinanctingContractStatus.FinanceContractStatusNormal:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceContractStatusNormal;
                     break;
-                case FinanctingContractStatus.Pause:
+                case FinanctingContractStatus.FinanceContractStatusPause:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceContractStatusPause;
                     break;
-                case FinanctingContractStatus.Broken:
+                case FinanctingContractStatus.FinanceContractStatusBroken:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceContractStatusBroken;
                     break;
-                case FinanctingContractStatus.End:
+                case FinanctingContractStatus.FinanceContractStatusEnd:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceContractStatusEnd;
                     break;
-                case FinanctingContractStatus.GetBack:
+                case FinanctingContractStatus.FinanceContractStatusGetBack:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceContractStatusGetBack;
                     break;
-                case FinanctingContractStatus.Transfered:
+                case FinanctingContractStatus.FinanceContractStatusTransfered:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceContractStatusTransfered;
                     break;
-                case FinanctingContractStatus.NormalExch:
+                case FinanctingContractStatus.FinanceContractStatusNormalExch:
                     result = Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.OrderResponseAdapter_Cs_FinanceContractStatusNormalExch;
                     break;
             }
@@ -2009,7 +2009,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             {
                 Zalrilia.ClientTerminal.Data.Model.Warning temp = new Zalrilia.ClientTerminal.Data.Model.Warning
                                                                       {
-                                                                          Direction = warn.BuyOrSell,
+                                                                          Direction = (Data.Enums.Direction)warn.BuyOrSell,
                                                                           EndTime = warn.EndTime,
                                                                           GoodsCode = warn.GoodsCode,
                                                                           Id = warn.Id,
@@ -2022,9 +2022,9 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                                                           TouchValue = warn.TouchValue,
                                                                           TradeAccount = warn.TradeCode,
                                                                           WarningItem = warn.WarningItem,
-                                                                          WarningMode = warn.WarningMode,
-                                                                          WarningSign = warn.WarningSign,
-                                                                          WarningType = warn.WarningType,
+                                                                          WarningMode = (Data.Enums.WarningModeType)warn.WarningMode,
+                                                                          WarningSign = (Data.Enums.WarningSign)warn.WarningSign,
+                                                                          WarningType = (Data.Enums.WarningType)warn.WarningType,
                                                                           WarningValue = warn.WarningValue,
                                                                           RepeatNumber = warn.RepeatNumber,
                                                                           Sound = warn.VoicePath
@@ -2058,7 +2058,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 var t = new Zalrilia.ClientTerminal.Data.Model.Announcement
                 {
                     MsgID = clientBm.MsgID,
-                    MsgType = clientBm.MsgType,
+                    MsgType = (Data.Enums.MsgTypeEnum)clientBm.MsgType,
                     PublishDate = clientBm.PublishDate,
                     Title = clientBm.Title,
                     Content = clientBm.Content,
@@ -2100,7 +2100,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     ApplicationDate = DateTime.Parse(temp.ApplicationDate),
                     Amount = temp.Amount,
                     ExchTicket = temp.ExchTicket,
-                    OutInType = temp.OutInType == ((int)OutInType.OutMoney) ? Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.Domain_Diposit : Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.Domain_Withdraw,
+                    OutInType = temp.OutInType == ((int)Dranovan.BusinessManager.DataContract.Enum.OutInMoneyTypeEnum.Withdraw) ? Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.Domain_Diposit : Zalrilia.ClientTerminal.Resources.Zalrilia_Resource.Domain_Withdraw,
                     Remark = temp.Remark,
                     Status = temp.Status,
                     CusBankName = temp.CusBankName
@@ -2144,7 +2144,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     DeliveryCharge = deliveryDetail.DeliveryCharge,
                     DeliveryTime = deliveryDetail.DeliveryTime,
                     HoldIDs = deliveryDetail.HoldIDs,
-                    AuditStatus = deliveryDetail.AuditStatus,
+                    AuditStatus = (Data.Enums.QY_DeliveryStatus)deliveryDetail.AuditStatus,
                     DeliveryFreezon=deliveryDetail.DeliveryFreezeAmount
                 };
                 collection.Add(t);
@@ -2182,7 +2182,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     DeliveryCharge = deliveryDetail.DeliveryCharge,
                     ApplyTime = deliveryDetail.ApplyTime,
                     AuditTime = deliveryDetail.AuditTime,
-                    AuditStatus = deliveryDetail.AuditStatus,
+                    AuditStatus = (Data.Enums.QY_DeliveryStatus)deliveryDetail.AuditStatus,
                     SendDate = deliveryDetail.SendDate,
                     TransferID = deliveryDetail.TransferID,
                     Name = deliveryDetail.Name,

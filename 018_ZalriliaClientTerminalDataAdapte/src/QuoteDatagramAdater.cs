@@ -60,7 +60,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             return datagram;
         }
 
-        public Datagram GetResQuoteHistory(string exchange, string goodcode, byte groupid, QuoteHistoryRequestType type, short datalen, DateTime startDt, DateTime endDt, byte Tag2)
+        public Datagram GetResQuoteHistory(string exchange, string goodcode, byte groupid, QuoteHistoryRequestType type, short datalen, DateTime startDt, DateTime endDt, byte Tag2 = 0)
         {
             Datagram datagram = new Datagram
             {
@@ -76,7 +76,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
         public Datagram GetQuoteTick(string exchange, string goodcode, byte groupid, short datalen, DateTime startDt, DateTime endDt)
         {
-            return this.GetResQuoteHistory(exchange, goodcode, groupid, QuoteHistoryRequestType.Tick, datalen, startDt, endDt, 0);
+            return this.GetResQuoteHistory(exchange, goodcode, groupid, QuoteHistoryRequestType.QuoteTik, datalen, startDt, endDt, 0);
         }
 
         private byte[] GetResQuoteHistoryData(string exchange, string goodcode, byte groupid, QuoteHistoryRequestType type, short datalen, DateTime startDt, DateTime endDt)
@@ -110,17 +110,17 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             if (((int)timeSpan.TotalMinutes) / 30 != 0)
             {
                 num = ((num % ((int)num)) == 0.0) ? num : (num + 1.0);
-                type = QuoteHistoryRequestType.CycleMinute30Qty;
+                type = QuoteHistoryRequestType.Minute30;
             }
             else if (((int)timeSpan.TotalMinutes) / 5 != 0)
             {
-                type = QuoteHistoryRequestType.CycleMinute5Qty;
+                type = QuoteHistoryRequestType.Minute5;
                 num = timeSpan.TotalMinutes / 5.0;
                 num = ((num % ((int)num)) == 0.0) ? num : (num + 1.0);
             }
             else
             {
-                type = QuoteHistoryRequestType.CycleMinute1Qty;
+                type = QuoteHistoryRequestType.Minute;
                 num = timeSpan.TotalMinutes / 5.0;
                 num = ((num % ((int)num)) == 0.0) ? num : (num + 1.0);
             }
@@ -183,87 +183,87 @@ namespace Zalrilia.ClientTerminal.DataAdapter
 
         public QuoteHistoryRequestType ConvertRequestType(CycleType cycleType, short datalen, out short requetDataLen)
         {
-            QuoteHistoryRequestType type = QuoteHistoryRequestType.CycleMinute1Qty;
+            QuoteHistoryRequestType type = QuoteHistoryRequestType.Minute;
             double num = 1.0;
             switch (cycleType)
             {
-                case CycleType.DayK:
+                case CycleType.Day:
                     type = QuoteHistoryRequestType.CycleMinute240Qty;
                     break;
 
-                case CycleType.HourK:
-                    type = QuoteHistoryRequestType.CycleMinute30Qty;
+                case CycleType.Hour:
+                    type = QuoteHistoryRequestType.Minute30;
                     num = 2.0;
                     break;
 
-                case CycleType.MinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute1Qty;
+                case CycleType.Minute:
+                    type = QuoteHistoryRequestType.Minute;
                     break;
 
-                case CycleType.TenMinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute5Qty;
+                case CycleType.Minute10:
+                    type = QuoteHistoryRequestType.Minute5;
                     num = 2.0;
                     break;
 
-                case CycleType.TwoHourK:
-                    type = QuoteHistoryRequestType.CycleMinute30Qty;
+                case CycleType.Minute120:
+                    type = QuoteHistoryRequestType.Minute30;
                     num = 4.0;
                     break;
 
-                case CycleType.FifteenMinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute5Qty;
+                case CycleType.Minute15:
+                    type = QuoteHistoryRequestType.Minute5;
                     num = 3.0;
                     break;
 
-                case CycleType.ThreeHourK:
-                    type = QuoteHistoryRequestType.CycleMinute30Qty;
+                case CycleType.Minute180:
+                    type = QuoteHistoryRequestType.Minute30;
                     num = 6.0;
                     break;
 
-                case CycleType.FourHourK:
-                    type = QuoteHistoryRequestType.CycleMinute30Qty;
+                case CycleType.Minute240:
+                    type = QuoteHistoryRequestType.Minute30;
                     num = 8.0;
                     break;
 
-                case CycleType.ThreeMinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute1Qty;
+                case CycleType.Minute3:
+                    type = QuoteHistoryRequestType.Minute;
                     num = 3.0;
                     break;
 
-                case CycleType.ThirtyMinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute30Qty;
+                case CycleType.Minute30:
+                    type = QuoteHistoryRequestType.Minute30;
                     break;
 
-                case CycleType.FiveMinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute5Qty;
+                case CycleType.Minute5:
+                    type = QuoteHistoryRequestType.Minute5;
                     break;
 
-                case CycleType.SixtyMinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute30Qty;
+                case CycleType.Minute60:
+                    type = QuoteHistoryRequestType.Minute30;
                     num = 2.0;
                     break;
 
-                case CycleType.NinetyMinuteK:
-                    type = QuoteHistoryRequestType.CycleMinute30Qty;
+                case CycleType.Minute90:
+                    type = QuoteHistoryRequestType.Minute30;
                     num = 3.0;
                     break;
 
-                case CycleType.MonthK:
-                    type = QuoteHistoryRequestType.CycleDays1Qty;
+                case CycleType.Month:
+                    type = QuoteHistoryRequestType.Day;
                     break;
 
-                case CycleType.QuarterK:
-                    type = QuoteHistoryRequestType.CycleDays1Qty;
+                case CycleType.Quarter:
+                    type = QuoteHistoryRequestType.Day;
                     num = 3.0;
                     break;
 
-                case CycleType.WeekK:
+                case CycleType.Week:
                     type = QuoteHistoryRequestType.CycleDays3Qty;
                     num = 3.0;
                     break;
 
-                case CycleType.YearK:
-                    type = QuoteHistoryRequestType.CycleDays1Qty;
+                case CycleType.Year:
+                    type = QuoteHistoryRequestType.Day;
                     num = 12.0;
                     break;
             }
@@ -319,7 +319,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                     {
                                         switch (pair.Key)
                                         {
-                                            case QuoteTikPart.ClearPrice:
+                                            case QuoteTikPart.Average:
                                                 goods.AveragePrice = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
@@ -327,19 +327,19 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                                 goods.High = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.IncreaseByDay:
+                                            case QuoteTikPart.HoldIncrement:
                                                 goods.DayAddPositions = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.ClearVolume:
+                                            case QuoteTikPart.HoldVolume:
                                                 goods.Positions = (long)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.New:
+                                            case QuoteTikPart.Last:
                                                 goods.CurrentPrice = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.Curr:
+                                            case QuoteTikPart.LastVolume:
                                                 goods.CurrentVolume = (int)pair.Value;
                                                 break;
 
@@ -351,31 +351,31 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                                 goods.Name = pair.Value.ToString();
                                                 break;
 
-                                            case QuoteTikPart.Open:
+                                            case QuoteTikPart.Opened:
                                                 goods.Open = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.PE:
+                                            case QuoteTikPart.PE1:
                                                 goods.PriceEarningRatio = (decimal)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.Close:
+                                            case QuoteTikPart.PreClose:
                                                 goods.LastClose = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.CarryValue:
+                                            case QuoteTikPart.PreHoldVolume:
                                                 goods.LastPositions = (long)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.LastClearPrice:
+                                            case QuoteTikPart.PreSettle:
                                                 goods.LastSettlement = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.ClearPrice2:
+                                            case QuoteTikPart.Settle:
                                                 goods.Settlement = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.TotalAmount:
+                                            case QuoteTikPart.TotalTurnover:
                                                 goods.TotalTurnover = (decimal)pair.Value;
                                                 break;
 
@@ -383,131 +383,131 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                                 goods.TotalVolume = (long)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellPrice1:
+                                            case QuoteTikPart.Ask:
                                                 {
                                                     goods.AskList[0].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                     decimal d = (decimal)pair.Value;
                                                     goods.AskPrice += Math.Round(d, num, MidpointRounding.AwayFromZero);
                                                     break;
                                                 }
-                                            case QuoteTikPart.SellPrice2:
+                                            case QuoteTikPart.Ask2:
                                                 goods.AskList[1].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.SellPrice3:
+                                            case QuoteTikPart.Ask3:
                                                 goods.AskList[2].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.SellPrice4:
+                                            case QuoteTikPart.Ask4:
                                                 goods.AskList[3].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.SellPrice5:
+                                            case QuoteTikPart.Ask5:
                                                 goods.AskList[4].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.BuyPrice1:
+                                            case QuoteTikPart.Bid:
                                                 {
                                                     goods.BidList[0].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                     decimal num11 = (decimal)pair.Value;
                                                     goods.BidPrice += Math.Round(num11, num, MidpointRounding.AwayFromZero);
                                                     break;
                                                 }
-                                            case QuoteTikPart.BuyPrice2:
+                                            case QuoteTikPart.Bid2:
                                                 goods.BidList[1].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.BuyPrice3:
+                                            case QuoteTikPart.Bid3:
                                                 goods.BidList[2].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.BuyPrice4:
+                                            case QuoteTikPart.Bid4:
                                                 goods.BidList[3].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.BuyPrice5:
+                                            case QuoteTikPart.Bid5:
                                                 goods.BidList[4].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                 break;
 
-                                            case QuoteTikPart.SellVolume1:
+                                            case QuoteTikPart.AskVolume:
                                                 goods.AskVolume = (int)pair.Value;
                                                 goods.AskList[0].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellVolume2:
+                                            case QuoteTikPart.AskVolume2:
                                                 goods.AskList[1].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellVolume3:
+                                            case QuoteTikPart.AskVolume3:
                                                 goods.AskList[2].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellVolume4:
+                                            case QuoteTikPart.AskVolume4:
                                                 goods.AskList[3].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellVolume5:
+                                            case QuoteTikPart.AskVolume5:
                                                 goods.AskList[4].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyVolume1:
+                                            case QuoteTikPart.BidVolume:
                                                 goods.BidVolume = (int)pair.Value;
                                                 goods.BidList[0].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyVolume2:
+                                            case QuoteTikPart.BidVolume2:
                                                 goods.BidList[1].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyVolume3:
+                                            case QuoteTikPart.BidVolume3:
                                                 goods.BidList[2].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyVolume4:
+                                            case QuoteTikPart.BidVolume4:
                                                 goods.BidList[3].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyVolume5:
+                                            case QuoteTikPart.BidVolume5:
                                                 goods.BidList[4].Volume = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellOrderNum1:
+                                            case QuoteTikPart.AskOrder:
                                                 goods.AskList[0].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellOrderNum2:
+                                            case QuoteTikPart.AskOrder2:
                                                 goods.AskList[1].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellOrderNum3:
+                                            case QuoteTikPart.AskOrder3:
                                                 goods.AskList[2].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellOrderNum4:
+                                            case QuoteTikPart.AskOrder4:
                                                 goods.AskList[3].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.SellOrderNum5:
+                                            case QuoteTikPart.AskOrder5:
                                                 goods.AskList[4].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyOrderNum1:
+                                            case QuoteTikPart.BidOrder:
                                                 goods.BidList[0].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyOrderNum2:
+                                            case QuoteTikPart.BidOrder2:
                                                 goods.BidList[1].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyOrderNum3:
+                                            case QuoteTikPart.BidOrder3:
                                                 goods.BidList[2].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyOrderNum4:
+                                            case QuoteTikPart.BidOrder4:
                                                 goods.BidList[3].Order = (int)pair.Value;
                                                 break;
 
-                                            case QuoteTikPart.BuyOrderNum5:
+                                            case QuoteTikPart.BidOrder5:
                                                 goods.BidList[4].Order = (int)pair.Value;
                                                 break;
                                         }
@@ -561,12 +561,12 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     double num7 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
                     decimal num8 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.Close] = num8;
+                    item.Fields[QuoteTikPart.PreClose] = num8;
                     sourceIndex += 4;
                     num7 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
                     num8 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.Open] = num8;
+                    item.Fields[QuoteTikPart.Opened] = num8;
                     sourceIndex += 4;
                     num8 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
                     item.Fields[QuoteTikPart.Highest] = num8;
@@ -581,10 +581,10 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     }
                     sourceIndex += 4;
                     num8 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.New] = num8;
+                    item.Fields[QuoteTikPart.Last] = num8;
                     sourceIndex += 4;
                     int num9 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.Curr] = num9;
+                    item.Fields[QuoteTikPart.LastVolume] = num9;
                     sourceIndex += 4;
                     num9 = (int) BitConverter.ToInt64(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 8;
@@ -595,7 +595,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     item.Fields[QuoteTikPart.TotalVolume] = num10;
                     sourceIndex += 8;
                     num8 = (decimal) BitConverter.ToDouble(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.TotalAmount] = num8;
+                    item.Fields[QuoteTikPart.TotalTurnover] = num8;
                     sourceIndex += 8;
                     decimal num11 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
@@ -609,24 +609,24 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     sourceIndex += 4;
                     num9 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.BuyPrice1] = num11;
-                    item.Fields[QuoteTikPart.BuyVolume1] = num9;
+                    item.Fields[QuoteTikPart.Bid] = num11;
+                    item.Fields[QuoteTikPart.BidVolume] = num9;
                     num9 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.BuyPrice2] = num12;
-                    item.Fields[QuoteTikPart.BuyVolume2] = num9;
+                    item.Fields[QuoteTikPart.Bid2] = num12;
+                    item.Fields[QuoteTikPart.BidVolume2] = num9;
                     num9 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.BuyPrice3] = num13;
-                    item.Fields[QuoteTikPart.BuyVolume3] = num9;
+                    item.Fields[QuoteTikPart.Bid3] = num13;
+                    item.Fields[QuoteTikPart.BidVolume3] = num9;
                     num9 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.BuyPrice4] = num14;
-                    item.Fields[QuoteTikPart.BuyVolume4] = num9;
+                    item.Fields[QuoteTikPart.Bid4] = num14;
+                    item.Fields[QuoteTikPart.BidVolume4] = num9;
                     num9 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.BuyPrice5] = num15;
-                    item.Fields[QuoteTikPart.BuyVolume5] = num9;
+                    item.Fields[QuoteTikPart.Bid5] = num15;
+                    item.Fields[QuoteTikPart.BidVolume5] = num9;
                     decimal num16 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
                     decimal num17 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
@@ -639,35 +639,35 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     sourceIndex += 4;
                     int num21 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.SellPrice1] = num16;
-                    item.Fields[QuoteTikPart.SellVolume1] = num21;
+                    item.Fields[QuoteTikPart.Ask] = num16;
+                    item.Fields[QuoteTikPart.AskVolume] = num21;
                     num21 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.SellPrice2] = num17;
-                    item.Fields[QuoteTikPart.SellVolume2] = num21;
+                    item.Fields[QuoteTikPart.Ask2] = num17;
+                    item.Fields[QuoteTikPart.AskVolume2] = num21;
                     num21 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.SellPrice3] = num18;
-                    item.Fields[QuoteTikPart.SellVolume3] = num21;
+                    item.Fields[QuoteTikPart.Ask3] = num18;
+                    item.Fields[QuoteTikPart.AskVolume3] = num21;
                     num21 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.SellPrice4] = num19;
-                    item.Fields[QuoteTikPart.SellVolume4] = num21;
+                    item.Fields[QuoteTikPart.Ask4] = num19;
+                    item.Fields[QuoteTikPart.AskVolume4] = num21;
                     num21 = BitConverter.ToInt32(nsrcData, sourceIndex + startIndex);
                     sourceIndex += 4;
-                    item.Fields[QuoteTikPart.SellPrice5] = num20;
-                    item.Fields[QuoteTikPart.SellVolume5] = num21;
+                    item.Fields[QuoteTikPart.Ask5] = num20;
+                    item.Fields[QuoteTikPart.AskVolume5] = num21;
                     num8 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.LastClearPrice] = num8;
+                    item.Fields[QuoteTikPart.PreSettle] = num8;
                     sourceIndex += 4;
                     num8 = (decimal) BitConverter.ToSingle(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.ClearPrice2] = num8;
+                    item.Fields[QuoteTikPart.Settle] = num8;
                     sourceIndex += 4;
                     num10 = BitConverter.ToInt64(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.CarryValue] = num10;
+                    item.Fields[QuoteTikPart.PreHoldVolume] = num10;
                     sourceIndex += 8;
                     num10 = BitConverter.ToInt64(nsrcData, sourceIndex + startIndex);
-                    item.Fields[QuoteTikPart.ClearVolume] = num10;
+                    item.Fields[QuoteTikPart.HoldVolume] = num10;
                     sourceIndex += 8;
                     list.Add(item);
                 }

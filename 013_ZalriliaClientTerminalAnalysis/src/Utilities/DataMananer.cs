@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Easychart.Finance;
-using Easychart.Finance.DataProvider;
-using Easychart.Finance.Win;
+using ElroVan.Finance;
+using ElroVan.Finance.DataProvider;
+using ElroVan.Finance.Win;
 using ZalriLia.Chart.Data.EnumTypes;
 using ZalriLia.Chart.Data.Interfaces;
 using ZalriLia.Chart.Data.Models;
@@ -58,50 +58,50 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         {
             switch (cycleType)
             {
-                case CycleType.DailyChart:
+                case CycleType.Daily:
                     return DataCycle.Day;
-                case CycleType.TimeChart:
+                case CycleType.TimeSharing:
                     return DataCycle.TimeChart;
-                case CycleType.Tick:
+                case CycleType.Tik:
                     return DataCycle.Tick;
-                case CycleType.Minute1:
+                case CycleType.Minute:
                     return DataCycle.Minute;
                 case CycleType.Minute3:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 3);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 3);
                 case CycleType.Minute5:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 5);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 5);
                 case CycleType.Minute10:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 10);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 10);
                 case CycleType.Minute15:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 15);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 15);
                 case CycleType.Minute30:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 30);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 30);
                 case CycleType.Minute60:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 60);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 60);
                 case CycleType.Minute90:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 90);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 90);
                 case CycleType.Minute120:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 120);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 120);
                 case CycleType.Minute180:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 180);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 180);
                 case CycleType.Minute240:
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, 240);
-                case CycleType.Hour1:
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, 240);
+                case CycleType.Hour:
                     return DataCycle.Hour;
-                case CycleType.Day1:
+                case CycleType.Day:
                     return DataCycle.Day;
-                case CycleType.Week1:
+                case CycleType.Week:
                     return DataCycle.Week;
-                case CycleType.Month1:
+                case CycleType.Month:
                     return DataCycle.Month;
-                case CycleType.Quarter1:
+                case CycleType.Quarter:
                     return DataCycle.Quarter;
-                case CycleType.Year1:
+                case CycleType.Year:
                     return DataCycle.Year;
-                case CycleType.Minute:
+                case CycleType.Custom:
                     // The custom cycle drops fractional minutes: a span of 2.5 minutes gives a
                     // 2-minute cycle.
-                    return new DataCycle(Easychart.Finance.DataCycleBase.MINUTE, (int)minutes.TotalMinutes);
+                    return new DataCycle(ElroVan.Finance.DataCycleBase.Minute, (int)minutes.TotalMinutes);
                 default:
                     return DataCycle.Day;
             }
@@ -166,7 +166,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             var beignTime = BasicDateTime;
             var endTime = DateTime.Now;
             short count = c_DefaultCount;
-            if (cycleType == CycleType.TimeChart)
+            if (cycleType == CycleType.TimeSharing)
             {
                 // The intraday chart instead requests the whole span from the first session open
                 // to the last session close. Int16.MaxValue is used as the count so no minute is
@@ -182,7 +182,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             // The list is sorted by date, because the gap filling below and the tick updates that
             // follow rely on ascending order.
             _iBarDataPoints = cycleData == null ? null : cycleData.OrderBy(z => z.Date).ToList();
-            if (cycleType == CycleType.TimeChart && _iBarDataPoints != null && _iBarDataPoints.Any() && _winChart.openCloseArray != null)
+            if (cycleType == CycleType.TimeSharing && _iBarDataPoints != null && _iBarDataPoints.Any() && _winChart.openCloseArray != null)
             {
                 #region 检查分时数据
 
@@ -277,7 +277,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         {
             // The intraday chart always holds the full session range, so it has nothing older to
             // page in.
-            if (_cycleType == CycleType.TimeChart)
+            if (_cycleType == CycleType.TimeSharing)
                 return;
             DateTime endTime = DateTime.Now;
             if (_iBarDataPoints != null && _iBarDataPoints.Any())
@@ -326,7 +326,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         {
             // The chart's high and low are widened before the bar list changes.
             UpdateHighLowPrice(barDataPoint.Close);
-            if (_cycleType == CycleType.TimeChart)
+            if (_cycleType == CycleType.TimeSharing)
             {
                 if (IsOnSettlementPlan(barDataPoint.Date))
                 {
@@ -468,7 +468,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         {
             // Each call scales the x-axis by 5%, with the sign set by direction: BigLeft gives
             // +0.05 and any other value gives -0.05.
-            var ajustXAxis = zoomType == ZoomType.BigLeft ? 1 : -1;
+            var ajustXAxis = zoomType == ZoomType.In ? 1 : -1;
             _winChart.ScaleChart(ajustXAxis * 0.05);           
         }
 
@@ -493,7 +493,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                 var jd = curTime.AddMinutes(_timeSpan.TotalMinutes);
                 switch (_cycleType)
                 {
-                    case CycleType.Minute1:
+                    case CycleType.Minute:
                     case CycleType.Minute60:
                     case CycleType.Minute90:
                     case CycleType.Minute120:
@@ -504,30 +504,30 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                     case CycleType.Minute15:
                     case CycleType.Minute30:
                     case CycleType.Minute240:
-                    case CycleType.Hour1:
-                    case CycleType.Minute:
+                    case CycleType.Hour:
+                    case CycleType.Custom:
                         flag = tikTime >= jd;
                         if (flag)
                             CycleDate = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day, lastTime.Hour, lastTime.Minute, 0).AddMinutes(Math.Floor(spanCount.TotalMinutes / CurrentTimeFrame.TotalMinutes) * CurrentTimeFrame.TotalMinutes);
                         break;
-                    case CycleType.Day1:
+                    case CycleType.Day:
                         flag = tikTime >= new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(1);
                         if (flag)
                             CycleDate = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(Math.Floor(spanCount.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
                         break;
-                    case CycleType.Week1:
+                    case CycleType.Week:
                         // Adds 7 - DayOfWeek days, which is the following Sunday at midnight. A
                         // Sunday bar adds a full 7 days.
                         flag = tikTime >= new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(7 - (int)lastTime.DayOfWeek);
                         if (flag)
                             CycleDate = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(Math.Floor(spanCount.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
                         break;
-                    case CycleType.Month1:
+                    case CycleType.Month:
                         flag = tikTime >= new DateTime(lastTime.Year, lastTime.Month, 1).AddMonths(1);
                         if (flag)
                             CycleDate = new DateTime(tikTime.Year, tikTime.Month, 1);
                         break;
-                    case CycleType.Quarter1:
+                    case CycleType.Quarter:
                         flag = tikTime >= new DateTime(lastTime.Year, lastTime.Month, 1).AddMonths(3);
                         if (flag)
                         {
@@ -537,7 +537,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                             CycleDate = new DateTime(lastTime.Year, lastTime.Month, 1).AddDays(ts);
                         }
                         break;
-                    case CycleType.Year1:
+                    case CycleType.Year:
                         flag = tikTime >= new DateTime(lastTime.Year + 1, 1, 1);
                         if (flag)
                             CycleDate = new DateTime(tikTime.Year, 1, 1);
@@ -557,7 +557,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             {
                 switch (_cycleType)
                 {
-                    case CycleType.Minute1:
+                    case CycleType.Minute:
                         return new TimeSpan(0, 1, 0);
                     case CycleType.Minute3:
                         return new TimeSpan(0, 3, 0);
@@ -579,19 +579,19 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                         return new TimeSpan(3, 0, 0);
                     case CycleType.Minute240:
                         return new TimeSpan(4, 0, 0);
-                    case CycleType.Minute:
+                    case CycleType.Custom:
                         return _timeSpan;
-                    case CycleType.Hour1:
+                    case CycleType.Hour:
                         return new TimeSpan(1, 0, 0);
-                    case CycleType.Day1:
+                    case CycleType.Day:
                         return new TimeSpan(1, 0, 0, 0);
-                    case CycleType.Week1:
+                    case CycleType.Week:
                         return new TimeSpan(7, 0, 0, 0, 0);
-                    case CycleType.Month1:
+                    case CycleType.Month:
                         return new TimeSpan(30, 0, 0, 0);
-                    case CycleType.Quarter1:
+                    case CycleType.Quarter:
                         return new TimeSpan(90, 0, 0, 0);
-                    case CycleType.Year1:
+                    case CycleType.Year:
                         return new TimeSpan(255, 0, 0, 0);
                     default:
                         return new TimeSpan(0, 1, 0);

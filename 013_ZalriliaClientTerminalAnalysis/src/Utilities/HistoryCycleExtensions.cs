@@ -29,7 +29,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             switch (cycle)
             {
                 case Cycle.Minute1:
-                    return CycleType.Minute1;
+                    return CycleType.Minute;
                 case Cycle.Minute5:
                     return CycleType.Minute5;
                 case Cycle.Minute30:
@@ -47,7 +47,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                 case Cycle.Year:
                     return CycleType.Year;
                 default:
-                    return CycleType.Minute1;
+                    return CycleType.Minute;
             }
         }
 
@@ -62,7 +62,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             // Minute20 and Minute45 therefore become Cycle.Second, not a minute cycle.
             switch (cycleType)
             {
-                case CycleType.Minute1:
+                case CycleType.Minute:
                     return Cycle.Minute1;
                 case CycleType.Minute5:
                     return Cycle.Minute5;
@@ -95,30 +95,30 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         {
             switch (cycleType)
             {
-                case CycleType.Minute1:
-                    return ContextMenuCommandType.ChangeCycle1Minute;
+                case CycleType.Minute:
+                    return ContextMenuCommandType.CycleMinute1;
                 case CycleType.Minute5:
-                    return ContextMenuCommandType.ChangeCycle5Minute;
+                    return ContextMenuCommandType.CycleMinute5;
                 case CycleType.Minute15:
-                    return ContextMenuCommandType.ChangeCycle15Minute;
+                    return ContextMenuCommandType.CycleMinute15;
                 case CycleType.Minute20:
                     return ContextMenuCommandType.ChangeCycle20Minute;
                 case CycleType.Minute30:
-                    return ContextMenuCommandType.ChangeCycle30Minute;
+                    return ContextMenuCommandType.CycleMinute30;
                 case CycleType.Minute45:
                     return ContextMenuCommandType.ChangeCycle45Minute;
                 case CycleType.Minute60:
-                    return ContextMenuCommandType.ChangeCycle60Minute;
+                    return ContextMenuCommandType.CycleHour;
                 case CycleType.Minute120:
                     return ContextMenuCommandType.ChangeCycle120Minute;
                 case CycleType.Day:
-                    return ContextMenuCommandType.ChangeCycleDay;
+                    return ContextMenuCommandType.CycleDay;
                 case CycleType.Week:
-                    return ContextMenuCommandType.ChangeCycleWeek;
+                    return ContextMenuCommandType.CycleWeek;
                 case CycleType.Year:
-                    return ContextMenuCommandType.ChangeCycleYear;
+                    return ContextMenuCommandType.CycleYear;
                 default:
-                    return ContextMenuCommandType.ChangeCycle1Minute;
+                    return ContextMenuCommandType.CycleMinute1;
             }
         }
 
@@ -195,7 +195,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         /// </summary>
         /// <param name="exchangeCode"></param>
         /// <returns></returns>
-        public static List<OpenCloseTime> GetOpenCloseTimes(string exchangeCode)
+        public static List<OpenCloseTime> GetOpenCloseTimes(this string exchangeCode)
         {
             // Results differ by failure. With no quote proxy the method returns an empty list, but
             // with no plans or no matching plan it returns null. Callers must handle both.

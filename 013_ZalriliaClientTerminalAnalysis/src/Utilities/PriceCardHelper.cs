@@ -251,7 +251,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             // The title is the resource text followed by the goods name and a closing bracket, so
             // the resource string is expected to supply the opening bracket. goods must not be
             // null.
-            var model = new WindowItemWithCommandType(WindowType.SubPenDetial, Zalrilia_Resource.Models_DistributionSharesDetial
+            var model = new WindowItemWithCommandType(WindowType.TikDetails, Zalrilia_Resource.Models_DistributionSharesDetial
                 + goods.Name + "]", MenuCommandType.SubPenDetail, goods.Id);
 
             // The back-list message is sent on a background task, so it may arrive after the
@@ -260,7 +260,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             {
                 Task.Factory.TryStartNew(() =>
                 {
-                    Messenger.Default.Send<WindowItem>(model, MessengerTokens.AddWindowToBackWindowItemsQueue);
+                    Messenger.Default.Send<WindowItem>(model, MessengerTokens.AddToBackList);
                 });
             }
 
@@ -285,7 +285,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                 // not hold up opening the window.
                 Task.Factory.TryStartNew(() =>
                 {
-                    Messenger.Default.Send<WindowItem>(model, MessengerTokens.AddWindowToBackWindowItemsQueue);
+                    Messenger.Default.Send<WindowItem>(model, MessengerTokens.AddToBackList);
                 });
             }
 

@@ -6,8 +6,8 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
     using System.Threading.Tasks;
     using System.Windows;
     using System.Windows.Input;
-    using Easychart.Finance;
-    using Easychart.Finance.Win;
+    using ElroVan.Finance;
+    using ElroVan.Finance.Win;
     using GalaSoft.MvvmLight;
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Ioc;
@@ -21,7 +21,6 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
     using Zalrilia.ClientTerminal.IBLL;
     using Zalrilia.ClientTerminal.Infrastructure.Utilities;
     using Zalrilia.PC.Common.Extensions;
-    using Zalrilia.Quote.Data.Constant;
     using ZalriLia.Chart.Data.EnumTypes;
     using ZalriLia.Chart.Data.Models;
 
@@ -92,7 +91,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
             // The field is set directly rather than through CycleType, so ChangeCycle does not run
             // here. The initial bars are loaded once, by InitBarDataPoints in the background task
             // below.
-            _cycleType = CycleType.CycleBarMinute;
+            _cycleType = CycleType.Minute;
             _currentGoods = goods;
 
             // Being busy collapses the chart. It becomes visible again in the completion callback
@@ -132,12 +131,12 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
             // The menu is built without waiting for the load. The period list is the children of
             // the cycle item, and one minute is preselected to match the initial CycleType.
             ChartMenus = _systemService.GetQuoteChartMenuItems(false, false, ContextCommand);
-            SysMenuItem cycleItem = ChartMenus.FirstOrDefault(item => item.SysCommandType == MenuCommandType.MenuCommandCycle);
+            SysMenuItem cycleItem = ChartMenus.FirstOrDefault(item => item.SysCommandType == MenuCommandType.Cycles);
             if (cycleItem != null)
             {
                 CommandTypes = cycleItem.Children;
                 // Stays null if the cycle item has no one-minute child.
-                _currentCycleMenu = CommandTypes.FirstOrDefault(item => item.SysCommandType == MenuCommandType.MenuCommandMinute);
+                _currentCycleMenu = CommandTypes.FirstOrDefault(item => item.SysCommandType == MenuCommandType.Minute1);
             }
         }
         #endregion
@@ -398,7 +397,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         {
             Messenger.Default.Register<List<QuoteGoods>>(
                 this,
-                MessengerTokens.QuotationToken,
+                MessengerTokens.ReceiveRealTimeQuote,
                 quoteList =>
                     {
                         // A null or empty batch is ignored. Null entries inside a batch are
@@ -525,47 +524,47 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
             switch (item.SysCommandType)
             {
                 // 叠加指标
-                case MenuCommandType.MenuCommandMA:
+                case MenuCommandType.MA:
                     // The flag passed with each indicator name differs by item. MA4 and BB pass
                     // true, and all others pass false.
                     _dataMananer.AddIndicator("MA", false);
                     break;
-                case MenuCommandType.MenuCommandMA4:
+                case MenuCommandType.MA4:
                     _dataMananer.AddIndicator("MA4", true);
                     break;
-                case MenuCommandType.MenuCommandBOLL:
+                case MenuCommandType.BOLL:
                     _dataMananer.AddIndicator("BB", true);
                     break;
 
                 // 独立指标
-                case MenuCommandType.MenuCommandMACD:
+                case MenuCommandType.MACD:
                     _dataMananer.AddIndicator("MACD", false);
                     break;
-                case MenuCommandType.MenuCommandDMI:
+                case MenuCommandType.DMI:
                     _dataMananer.AddIndicator("DMI", false);
                     break;
-                case MenuCommandType.MenuCommandOBV:
+                case MenuCommandType.OBV:
                     _dataMananer.AddIndicator("OBV", false);
                     break;
-                case MenuCommandType.MenuCommandVOL:
+                case MenuCommandType.VOL:
                     _dataMananer.AddIndicator("VOL", false);
                     break;
-                case MenuCommandType.MenuCommandRSI:
+                case MenuCommandType.RSI:
                     _dataMananer.AddIndicator("RSI", false);
                     break;
-                case MenuCommandType.MenuCommandSO:
+                case MenuCommandType.KDJ:
                     _dataMananer.AddIndicator("SO", false);
                     break;
-                case MenuCommandType.MenuCommandCCI:
+                case MenuCommandType.CCI:
                     _dataMananer.AddIndicator("CCI", false);
                     break;
                 case MenuCommandType.MenuCommandDBCD:
                     _dataMananer.AddIndicator("DBCD", false);
                     break;
-                case MenuCommandType.MenuCommandPSY:
+                case MenuCommandType.PSY:
                     _dataMananer.AddIndicator("PSY", false);
                     break;
-                case MenuCommandType.MenuCommandLoadMore:
+                case MenuCommandType.LoadMoreData:
                     // More history is loaded on a background task so the menu click returns at
                     // once.
                     Task.Factory.TryStartNew(() =>
@@ -574,12 +573,12 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
                         });
                     break;
 
-                case MenuCommandType.MenuCommandCommoditySelect:
+                case MenuCommandType.ChangeGoods:
                     this.SelectGoods();
                     break;
 
                 // 清除指标
-                case MenuCommandType.MenuCommandClearFormula:
+                case MenuCommandType.RemoveIndecator:
                     // Removes the indicators added through this menu.
                     this._dataMananer.RemoveFormula();
                     break;
@@ -599,68 +598,68 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         {
             switch (item.SysCommandType)
             {
-                case MenuCommandType.MenuCommandMinute:
-                    CycleType = CycleType.CycleBarMinute;
+                case MenuCommandType.Minute1:
+                    CycleType = CycleType.Minute;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandMinute5:
-                    CycleType = CycleType.CycleBar5Minutes;
+                case MenuCommandType.Minute5:
+                    CycleType = CycleType.Minute5;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandMinute15:
-                    CycleType = CycleType.CycleBar15Minutes;
+                case MenuCommandType.Minute15:
+                    CycleType = CycleType.Minute15;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandMinute30:
-                    CycleType = CycleType.CycleBar30Minutes;
+                case MenuCommandType.Minute30:
+                    CycleType = CycleType.Minute30;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandMinute60:
-                    CycleType = CycleType.CycleBar60Minutes;
+                case MenuCommandType.Minute60:
+                    CycleType = CycleType.Minute60;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandDay:
-                    CycleType = CycleType.Cycle1Day;
+                case MenuCommandType.Day:
+                    CycleType = CycleType.Day;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandWeek:
-                    CycleType = CycleType.Cycle1Week;
+                case MenuCommandType.Week:
+                    CycleType = CycleType.Week;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandMonth:
-                    CycleType = CycleType.Cycle1Month;
+                case MenuCommandType.Month:
+                    CycleType = CycleType.Month;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandQuarter:
-                    CycleType = CycleType.Cycle1Season;
+                case MenuCommandType.Quart:
+                    CycleType = CycleType.Quarter;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandYear:
-                    CycleType = CycleType.Cycle1Year;
+                case MenuCommandType.Year:
+                    CycleType = CycleType.Year;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandMinute3:
-                    CycleType = CycleType.CycleBar3Minutes;
+                case MenuCommandType.Minute3:
+                    CycleType = CycleType.Minute3;
                     _currentCycleMenu = item;
                     break;
 
                 case MenuCommandType.MenuCommandCustomSecond:
-                    CycleType = CycleType.CycleBarSecond;
+                    CycleType = CycleType.Second;
                     _currentCycleMenu = item;
                     break;
 
                 case MenuCommandType.MenuCommandCustomMinute:
-                    CycleType = CycleType.CustomCycleMinute;
+                    CycleType = CycleType.Custom;
                     _currentCycleMenu = item;
                     break;
 
@@ -669,17 +668,17 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandHour2:
-                    CycleType = CycleType.CycleBar2Hours;
+                case MenuCommandType.Minute120:
+                    CycleType = CycleType.Minute120;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandHour4:
-                    CycleType = CycleType.CycleBar4Hours;
+                case MenuCommandType.Minute240:
+                    CycleType = CycleType.Minute240;
                     _currentCycleMenu = item;
                     break;
 
-                case MenuCommandType.MenuCommandTimeSharing:
+                case MenuCommandType.TimeSharingChart:
                     CycleType = CycleType.TimeSharing;
                     _currentCycleMenu = item;
                     break;
@@ -726,7 +725,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
             // other style leaves the current skin in place.
             switch (UserManager.CurrentTradeAccount.ColorStyle)
             {
-                case ColorStyle.Red:
+                case ColorStyle.DarkRed:
                     {
                         if (_dataMananer != null)
                             _dataMananer.UpdateSkin("SkyBlue");

@@ -367,7 +367,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         {
 
             // 当行情发生变化时，重新赋值并提示
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.QUOTE_FACADE_COMPLETE_QUOTE_TOKEN, quoteList =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, quoteList =>
             {
                 // Only the first quote whose GoodsCode equals this panel's code is used. A message
                 // that does not carry this instrument leaves the panel unchanged.

@@ -118,7 +118,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
             }
             // Each call adds another registration on the same token, so calling this twice appends
             // every push twice.
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.NotifyPushNewestQuotation, quoteList =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, quoteList =>
             {
                 if (quoteList == null || !quoteList.Any())
                 {
@@ -187,7 +187,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
                     _allSource.Add(subPenData);
                 }
             }
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.NotifyPushNewestQuotation, quoteList =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, quoteList =>
             {
                 if (quoteList == null || !quoteList.Any())
                 {

@@ -11,7 +11,6 @@ using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 
-using Zalrilia.PC.Common.Utility;
 
 namespace Zalrilia.ClientTerminal.Analysis.ViewModels
 {

@@ -57,7 +57,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
                 }
                 else
                 {
-                    GoodsInfo = new GoodsInfo(converResult, goods.GoodsCode, goods.Category.ToGoodsType(), (float)goods.LastClose, openCloseTimes) { DisplayName = goods.Name };
+                    GoodsInfo = new GoodsInfo(converResult, goods.GoodsCode, goods.Category.ToGoodsType(), (float)goods.LastClose, openCloseTimes, 2) { DisplayName = goods.Name };
                 }
             }
             // InitCycleTypes assigns CycleItems itself, so this assignment sets the same list
@@ -68,7 +68,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
             CycleType = cycleType;
             // Unlike the price card, every matching quote in a batch overwrites TikBarDataPoint,
             // so the last one wins.
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.NotifyPushNewestQuotation, quoteList =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, quoteList =>
             {
                 if (quoteList == null || !quoteList.Any())
                 {
@@ -185,17 +185,17 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         {
             CycleItems = new List<CycleType>();
 
-            CycleItems.Add(CycleType.Cycle1M);
-            CycleItems.Add(CycleType.Cycle3M);
-            CycleItems.Add(CycleType.Cycle5M);
-            CycleItems.Add(CycleType.Cycle10M);
-            CycleItems.Add(CycleType.Cycle15M);
-            CycleItems.Add(CycleType.Cycle30M);
-            CycleItems.Add(CycleType.Cycle60M);
-            CycleItems.Add(CycleType.Cycle120M);
-            CycleItems.Add(CycleType.Cycle240M);
-            CycleItems.Add(CycleType.CycleDay);
-            CycleItems.Add(CycleType.CycleWeek);
+            CycleItems.Add(CycleType.Minute);
+            CycleItems.Add(CycleType.Minute3);
+            CycleItems.Add(CycleType.Minute5);
+            CycleItems.Add(CycleType.Minute10);
+            CycleItems.Add(CycleType.Minute15);
+            CycleItems.Add(CycleType.Minute30);
+            CycleItems.Add(CycleType.Minute60);
+            CycleItems.Add(CycleType.Minute120);
+            CycleItems.Add(CycleType.Minute240);
+            CycleItems.Add(CycleType.Day);
+            CycleItems.Add(CycleType.Week);
             return CycleItems;
         }
 
@@ -207,71 +207,71 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         {
             switch (item.SysCommandType)
             {
-                case MenuCommandType.NewQuotationChart1FMinute:
+                case MenuCommandType.Minute1:
                     {
-                        CycleType = CycleType.Cycle1M;
+                        CycleType = CycleType.Minute;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart3FMinute:
+                case MenuCommandType.Minute3:
                     {
-                        CycleType = CycleType.Cycle3M;
+                        CycleType = CycleType.Minute3;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart5FMinute:
+                case MenuCommandType.Minute5:
                     {
-                        CycleType = CycleType.Cycle5M;
+                        CycleType = CycleType.Minute5;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart10FMinute:
+                case MenuCommandType.Minute10:
                     {
-                        CycleType = CycleType.Cycle10M;
+                        CycleType = CycleType.Minute10;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart15FMinute:
+                case MenuCommandType.Minute15:
                     {
-                        CycleType = CycleType.Cycle15M;
+                        CycleType = CycleType.Minute15;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart30FMinute:
+                case MenuCommandType.Minute30:
                     {
-                        CycleType = CycleType.Cycle30M;
+                        CycleType = CycleType.Minute30;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart1HourMinute:
+                case MenuCommandType.Minute60:
                     {
-                        CycleType = CycleType.Cycle60M;
+                        CycleType = CycleType.Minute60;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart2HourMinute:
+                case MenuCommandType.Minute120:
                     {
-                        CycleType = CycleType.Cycle120M;
+                        CycleType = CycleType.Minute120;
                         break;
                     }
-                case MenuCommandType.NewQuotationChart4HourMinute:
+                case MenuCommandType.Minute240:
                     {
-                        CycleType = CycleType.Cycle240M;
+                        CycleType = CycleType.Minute240;
                         break;
                     }
-                case MenuCommandType.NewQuotationChartDays:
+                case MenuCommandType.Day:
                     {
-                        CycleType = CycleType.CycleDay;
+                        CycleType = CycleType.Day;
                         break;
                     }
-                case MenuCommandType.NewQuotationChartWeek:
+                case MenuCommandType.Week:
                     {
-                        CycleType = CycleType.CycleWeek;
+                        CycleType = CycleType.Week;
                         break;
                     }
                 // Tick and month can be reached from the menu even though they are not in
                 // CycleItems.
-                case MenuCommandType.NewQuotationChartTick:
+                case MenuCommandType.TikChart:
                     {
-                        CycleType = CycleType.CycleTicks;
+                        CycleType = CycleType.Tik;
                         break;
                     }
-                case MenuCommandType.NewQuotationChartMonth:
+                case MenuCommandType.Month:
                     {
-                        CycleType = CycleType.CycleMonth;
+                        CycleType = CycleType.Month;
                         break;
                     }
                 default:

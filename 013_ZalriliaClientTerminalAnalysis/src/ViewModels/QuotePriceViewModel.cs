@@ -1,9 +1,5 @@
-using Zalrilia.ClientTerminal.Analysis.Data.History;
 using Zalrilia.ClientTerminal.Analysis.Utilities;
 using Zalrilia.ClientTerminal.Analysis.Views.PriceCard;
-using Zalrilia.ClientTerminal.Analysis.Views.RealTime;
-using Zalrilia.ClientTerminal.Data.CommunicationModel.Response;
-using Zalrilia.ClientTerminal.Data.Config.Goods;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model.Analysis;
 using Zalrilia.ClientTerminal.Data.Quote;
@@ -13,7 +9,6 @@ using ZalriLia.Chart.Data.Models;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
-using Zalrilia.ClientTerminal.Analysis.Windows;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.PC.Common.Extensions;
@@ -129,15 +124,15 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         {
             switch (_currentGoods.Category)
             {
-                case QuoteCategoryType.办买办卖报价:
+                case QuoteCategoryType.AskBid:
                     GoodsCategory = new PriceCardDiskAskBid(_currentGoods);
                     break;
                 case QuoteCategoryType.匹配报价:
-                case QuoteCategoryType.做市报价:
+                case QuoteCategoryType.MakeMatch:
                 case QuoteCategoryType.团体报价:
                     GoodsCategory = new PriceCardDiskMakeMatch(_currentGoods);
                     break;
-                case QuoteCategoryType.现价:
+                case QuoteCategoryType.CurrentPrice:
                 case QuoteCategoryType.价格询盘:
                     GoodsCategory = new PriceCardDiskCurrentPrice(_currentGoods);
                     break;
@@ -262,7 +257,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         private void RegReadTimeQuote()
         {
             // Registered with this instance as recipient, so Cleanup in Dispose unregisters it.
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.实时行情显示, quoteList =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, quoteList =>
             {
                 if (quoteList == null || !quoteList.Any()) return;
 

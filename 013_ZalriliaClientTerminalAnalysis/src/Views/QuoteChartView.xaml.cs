@@ -1,4 +1,4 @@
-using Easychart.Finance;
+using ElroVan.Finance;
 using GalaSoft.MvvmLight.Messaging;
 using ZalriLia.Chart.Data.EnumTypes;
 using ZalriLia.Chart.Data.Interfaces;
@@ -127,6 +127,10 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
 
             DataContext = new ViewModels.QuoteChartViewModel(item.Goods, item.CycleType);
 
+            //  价格牌（右侧）
+            PriceCard = PriceCardHelper.GetPriceCard(item.Goods);
+            PriceCardPosition = 2;
+
             //  右键显示菜单
             QuoteChart.MouseRightButtonDown += (s, e) =>
             {
@@ -136,7 +140,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
             // The window item is announced from a worker task rather than during construction.
             Task.Factory.TryStartNew(() =>
             {
-                Messenger.Default.Send<WindowItem>(item, MessengerTokens.AddWindowItem);
+                Messenger.Default.Send<WindowItem>(item, MessengerTokens.AddToBackList);
             });
 
             //  构造右键菜单
@@ -156,7 +160,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
         {
             get
             {
-                return ToolbarButtonType.Features;
+                return ToolbarButtonType.AnalysisChart;
             }
         }
 
@@ -214,7 +218,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
 
             // A user-defined minute cycle only changes the time span; the other cycles clear the
             // span and then set the type.
-            if (type == CycleType.MinuteUser)
+            if (type == CycleType.Custom)
             {
                 ViewModel.ChartTimeSpan = timeSpan;
             }
@@ -265,7 +269,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
             var chartItem = goods.CreateQuoteChartWindowItem(cycleType);
             Task.Factory.TryStartNew(() =>
             {
-                Messenger.Default.Send<WindowItem>(chartItem, MessengerTokens.AddWindowItem);
+                Messenger.Default.Send<WindowItem>(chartItem, MessengerTokens.AddToBackList);
             });
 
             BuildContextMenu();
@@ -276,7 +280,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
             // Zoom does not apply to tick, intraday or five-day charts. Each step changes the
             // visible bar count by 5 and stays within the chart's minimum and maximum; for example
             // 60 zoomed in gives 55 only if 55 is at least MinRecordCount.
-            if (CurrentCycleType == CycleType.Tick || CurrentCycleType == CycleType.TimeSharing || CurrentCycleType == CycleType.FiveDay)
+            if (CurrentCycleType == CycleType.Tik || CurrentCycleType == CycleType.TimeSharing || CurrentCycleType == CycleType.MultiDay)
                 return;
 
             var count = this.QuoteChart.RecordCount;
@@ -388,7 +392,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                         foreach (var item in menuItems)
                         {
                             //  指标
-                            if (item.CommandType == ContextMenuCommandType.IndcatorGroup)
+                            if (item.CommandType == ContextMenuCommandType.SelectIndicator)
                             {
                                 // The indicator group is built from the full indicator tree loaded
                                 // on every menu build; only program entries, the leaves, get the
@@ -412,7 +416,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                                 if (item.Children == null || item.Children.Count == 0)
                                 {
                                     //  如果是价格牌需要做特殊处理，价格牌处理比较特殊，需要根据价格牌是否为空来判断是否关闭或显示，不能使用默认的
-                                    if (item.CommandType == ContextMenuCommandType.Qoutation)
+                                    if (item.CommandType == ContextMenuCommandType.ShowHandicap)
                                     {
                                         rootItem.IsCheckable = true;
                                         // This reads PriceCard.Visibility, so a price card must
@@ -436,7 +440,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                                             Style = menuStyle
                                         };
 
-                                        if (item.CommandType == ContextMenuCommandType.DrwingTool)
+                                        if (item.CommandType == ContextMenuCommandType.DrawingTool)
                                         {
                                             menuItem.IsCheckable = true;
                                             menuItem.IsChecked = false;
@@ -446,7 +450,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                                     }
 
                                     //  对于画线工具如果打开则不可选
-                                    if (item.CommandType == ContextMenuCommandType.DrwingTool)
+                                    if (item.CommandType == ContextMenuCommandType.DrawingTool)
                                     {
                                         SetDrawingToolMeunsStatus(rootItem);
                                     }
@@ -511,7 +515,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
             if (menuItem.Tag is ProgramModel)
             {
                 //  周期图为分时或五日的时候，则不加入指标
-                if (QuoteChart.CycleType != CycleType.TimeSharing && QuoteChart.CycleType != CycleType.FiveDay)
+                if (QuoteChart.CycleType != CycleType.TimeSharing && QuoteChart.CycleType != CycleType.MultiDay)
                 {
                     QuoteChart.AddIndicator(menuItem.Tag as ProgramModel);
                 }
@@ -537,8 +541,8 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
             {
                     #region Edit Indicator
                 //  编辑指标
-                case ContextMenuCommandType.EditIndicator:
-                    if (QuoteChart.CycleType != CycleType.TimeSharing && QuoteChart.CycleType != CycleType.FiveDay)
+                case ContextMenuCommandType.EditIndicatorParam:
+                    if (QuoteChart.CycleType != CycleType.TimeSharing && QuoteChart.CycleType != CycleType.MultiDay)
                     {
                         QuoteChart.SetCurrectFormulaParam();
                     }
@@ -553,14 +557,14 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                 #region  Clear Chart Properties
 
                 //  清空主图指标
-                case ContextMenuCommandType.ClearChartIndicator:
+                case ContextMenuCommandType.ClearMainIndicator:
                     QuoteChart.ClearMainPaneIndicator();
                     break;
                 #endregion
 
                 #region  MyFavorite （Add || Remove）
                 //  添加自选
-                case ContextMenuCommandType.AddFavorite:
+                case ContextMenuCommandType.AddToMySelected:
                     if (_currentGoods != null && currentFavorite != null)
                     {
                         _favoriteService.AddToMyFavorite(currentFavorite.Id, _currentGoods);
@@ -572,7 +576,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                     break;
 
                 //  删除自选
-                case ContextMenuCommandType.RemoveFavorite:
+                case ContextMenuCommandType.RemoveFromMySelected:
                     if (_currentGoods != null && currentFavorite != null)
                     {
                         _favoriteService.RemoveFromMyFavorite(currentFavorite.Id, _currentGoods);
@@ -585,7 +589,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
 
                 #region Replace ||  Category ||  Comparaison
                 //  替换
-                case ContextMenuCommandType.ReplaceGoods:
+                case ContextMenuCommandType.ChangeGoods:
                     var replacementGoods = ShowSelectGoodsDialog();
                     if (replacementGoods == null)
                         return;
@@ -605,7 +609,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                     break;
 
                 //  叠加
-                case ContextMenuCommandType.CompareGoods:
+                case ContextMenuCommandType.ComparisonGoods:
                     var comparaisonGoods = ShowSelectGoodsDialog();
                     if (comparaisonGoods == null)
                         return;
@@ -632,7 +636,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                     break;
 
                 //  取消叠加
-                case ContextMenuCommandType.CancelCompare:
+                case ContextMenuCommandType.CancelComparison:
                     if (_comparaisonGoods == null)
                         return;
                     QuoteChart.ClearComparison();
@@ -689,14 +693,14 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
 
                 #region  Export To Excel
                 //  导出Excel
-                case ContextMenuCommandType.ExportToExcel:
+                case ContextMenuCommandType.DataExport:
                     QuoteChart.ExportToExcel();
                     break;
                 #endregion
 
                 #region Qoutation
                 //  价格牌
-                case ContextMenuCommandType.Qoutation:
+                case ContextMenuCommandType.ShowHandicap:
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
                         // Visibility follows the checked state the menu item has after the click.
@@ -907,7 +911,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
         {
             UnRegitsterMessage();
             //  主图数据绑定
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.QuoteResponse,
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote,
                 (quoteList) =>
                 {
                     if (quoteList == null || !quoteList.Any())
@@ -947,7 +951,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
 
         private void UnRegitsterMessage()
         {
-            Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.QuoteResponse);
+            Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote);
         }
         #endregion
         void QuoteChartView_Unloaded(object sender, RoutedEventArgs e)

@@ -1,6 +1,5 @@
 using Zalrilia.ClientTerminal.Analysis.ViewModels;
 using Zalrilia.ClientTerminal.Data;
-using Zalrilia.Quote.Data;
 using Zalrilia.WPF.Controls.Windows;
 using System.Windows;
 using System.Windows.Controls;

@@ -39,7 +39,7 @@ namespace Zalrilia.ClientTerminal.BLL.Utilities
         public static string GetNewsUrl()
         {
             // UserManager.LoginAccount must be set before this is called, or this line throws.
-            var service = UserManager.LoginAccount.GetLinkSelectedAddress(ServiceProxyType.NewsProxy, true);
+            var service = UserManager.LoginAccount.GetLinkSelectedAddress(ServiceProxyType.NewsService, true);
             if (service == null || string.IsNullOrWhiteSpace(service.Address))
             {
                 // Callers get an empty string, never null, when no news address is configured.
@@ -57,11 +57,11 @@ namespace Zalrilia.ClientTerminal.BLL.Utilities
         {
             // Only the first linker of this type is used. If there are duplicates, the later ones
             // are ignored.
-            var linker = LinkerManager.LinkerEntities.FirstOrDefault(z=>z.LinkerType == ServiceProxyType.QuoteComponentProxy);
+            var linker = LinkerManager.LinkerEntities.FirstOrDefault(z=>z.LinkerType == ServiceProxyType.QuoteHisRealTime);
             if (linker == null || linker.ServiceProxy == null) return null;
             // The returned proxy type depends on the configured quotation mode. When the object
             // does not match the cast type, the 'as' cast gives null.
-            if (ApplicationParameter.QuotationProxy == QuoteType.Component)
+            if (ApplicationParameter.QuotationProxy == 0)
             {
                 return linker.ServiceProxy as QuoteComponentProxy;
             }
@@ -81,7 +81,7 @@ namespace Zalrilia.ClientTerminal.BLL.Utilities
         {
             // The first linker of the real-time type is used, and a missing proxy or a proxy of
             // another type gives null.
-            var linker = LinkerManager.LinkerEntities.FirstOrDefault(z => z.LinkerType == ServiceProxyType.QuoteRealTimeProxy);
+            var linker = LinkerManager.LinkerEntities.FirstOrDefault(z => z.LinkerType == ServiceProxyType.QuoteRealTime);
             if (linker == null || linker.ServiceProxy == null) return null;
             return linker.ServiceProxy as QuoteRealTimeProxy;
         }

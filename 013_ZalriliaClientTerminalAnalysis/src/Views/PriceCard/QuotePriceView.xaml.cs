@@ -1,10 +1,8 @@
 using System.Windows;
 using System.Windows.Controls;
 using Zalrilia.ClientTerminal.Analysis.ViewModels;
-using Zalrilia.ClientTerminal.Analysis.Views.StopLoss;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Infrastructure.Windows;
-using Xceed.Wpf.Toolkit.Core.Utilities;
 using Zalrilia.ClientTerminal.Resources;
 
 namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard

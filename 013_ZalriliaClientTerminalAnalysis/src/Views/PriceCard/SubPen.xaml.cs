@@ -3,7 +3,6 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using Zalrilia.ClientTerminal.Analysis.ViewModels;
-using Zalrilia.ClientTerminal.Analysis.Views.Chart;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Analysis;

@@ -119,7 +119,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             if ((bool)e.NewValue.Equals(false))
             {
                 //关闭订阅
-                Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.QuoteArrived);
+                Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote);
             }
             else
             {
@@ -380,7 +380,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
 
                 this.DataSourse = penList;
                 // Only the first entry in each message whose GoodsCode matches is appended.
-                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.QuoteArrived, (quoteList) =>
+                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
                 {
                     if (quoteList != null && quoteList.Any())
                     {
@@ -443,7 +443,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             // Copies the result into a new list so later trimming and appends change only this
             // window's list.
             this.DataSourse = new List<SubPenData>(penList);
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.QuoteArrived, (quoteList) =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
             {
                 if (quoteList != null && quoteList.Any())
                 {

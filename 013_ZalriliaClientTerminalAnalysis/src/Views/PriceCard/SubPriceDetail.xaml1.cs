@@ -20,10 +20,8 @@ using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Data.Enums;
 using System.Threading.Tasks;
 using Zalrilia.ClientTerminal.IBLL;
-using ZalriLia.Chart.Infrastructure.Enums;
 using Zalrilia.ClientTerminal.Analysis.Utilities;
 using ZalriLia.Chart.Data.Models;
-using Zalrilia.ClientTerminal.Data.Enums.Protocol;
 
 namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
 {
@@ -97,7 +95,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             {
                 // Stops live updates while hidden. Nothing re-registers here when the window
                 // becomes visible again, since the list built in the other branch is never used.
-                GalaSoft.MvvmLight.Messaging.Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.Quote_Tick_Refresh);
+                GalaSoft.MvvmLight.Messaging.Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote);
             }
             else
             {
@@ -378,7 +376,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
                 DataSourse = InitData(list);
                 // Registration happens only after the history is loaded, so live ticks are added
                 // on top of the history totals. Nothing here guards against registering twice.
-                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.Quote_Tick_Refresh, (quoteList) =>
+                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
                 {
                     if (quoteList == null || !quoteList.Any())
                         return;
@@ -427,7 +425,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             var pendData = rules.GetHistoryTikFromServer(_quoteGoods, startTime, endTime, c_TikCount);
             var allSourse = new List<SubPenData>(pendData);
             DataSourse = InitData(allSourse);
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.Quote_Tick_Refresh, (quoteList) =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
             {
                 if (quoteList == null || !quoteList.Any())
                     return;

@@ -1,0 +1,31 @@
+using System.IO;
+using System.Linq;
+using System.Text;
+using Xunit;
+using Zalrilia.ClientTerminal.DataAdapter;
+using Zalrilia.Communication;
+using Zalrilia.Messages;
+using Zalrilia.Quote;
+
+namespace Zalrilia.Tests {
+    public class DataAdapterTests {
+        /// <summary>A day quote record (181 bytes, as the quote server answers PackQuoteDays) read into the QuoteTik fields that
+        /// GoodsService turns into QuoteGoods (021 ToQuoteGoodsList, which needs the goods in the base data cache).</summary>
+        [Fact]
+        public void DayQuoteDatagramIsReadIntoTheTickFields() {
+            var stream = new MemoryStream();
+            var w = new BinaryWriter(stream);
+            w.Write((byte)0x39); w.Write((byte)1); w.Write(Encoding.ASCII.GetBytes("AG0001\0"));
+            w.Write(0); w.Write(4400f); w.Write(0); w.Write(4410f); w.Write(4520f); w.Write(4390f); // close, open, high, low
+            w.Write(0); w.Write(4500f); w.Write(3); w.Write(0L); w.Write(0L); w.Write(120L); w.Write(540000d); // time, last, volume, total
+            for (int i = 0; i < 5; i++) w.Write(4499f - i);
+            for (int i = 0; i < 5; i++) w.Write(10 + i);
+            for (int i = 0; i < 5; i++) w.Write(4501f + i);
+            for (int i = 0; i < 5; i++) w.Write(20 + i);
+            w.Write(4380f); w.Write(4450f); w.Write(70L); w.Write(77L); // pre-settle, settle, pre-hold, hold
+            var tik = new QuoteDatagramAdater().ConvertToQuoteTik(MessageDataResolver.ToDatagram(stream.ToArray(), new Datagram())).Single();
+            var parts = new[] { QuoteTikPart.Last, QuoteTikPart.PreSettle, QuoteTikPart.HoldVolume, QuoteTikPart.BidVolume, QuoteTikPart.AskVolume5 };
+            Assert.Equal("1 AG0001 4500 4380 77 10 24", tik.ExchangeCode + " " + tik.GoodsCode + " " + string.Join(" ", parts.Select(p => tik.Fields[p])));
+        }
+    }
+}
