@@ -9,7 +9,7 @@
 // - QuoteHistory (0x40): answered on the same tag and session id, the body packed by MessageDataResolver:
 //   day quotes (9 bytes a goods, type 0x39 in the second byte), otherwise a 20-byte query (exchange, sort,
 //   type, goods code, 0, short count, int start, int end in seconds after 1970-01-01 08:00) for the trading
-//   calendar (type 0x63), ticks (0x30) or bars (0x31 1 minute, 0x32 5, 0x33 30, 0x35 240, 0x34 day).
+//   calendar (type 0x63), ticks (0x30, or 0x73 as the terminal asks) or bars (0x31 1 minute, 0x32 5, 0x33 30, 0x35 240, 0x34 day).
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -179,7 +179,7 @@ namespace QuoteServer
                 }
                 if (goods == null) return ms.ToArray();
                 decimal scale = (decimal)Math.Pow(10, goods.DecimalPlace);
-                if (type == 0x30)
+                if (type == 0x30 || type == 0x73)
                 {
                     // Ticks, oldest first, 26 bytes each: time, price, volume, then 'B' or 'S' at the end.
                     List<HistoryTik> ticks = data.Ticks(goods, from, to, count);
