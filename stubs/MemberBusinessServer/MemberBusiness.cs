@@ -1,5 +1,6 @@
 // Stand-in for the member business service's business logic: accounts, funds, orders, holdings, deals,
-// bank signing, financing, delivery, storage and announcements held in memory (starting from Seed).
+// bank signing, financing, sale, delivery, warehouse receipts, storage, receivers, reports and announcements
+// held in memory (starting from Seed).
 // Each public method answers the IMemberBusiness operation of the same name; a Refusal answers with its
 // non-zero ReturnCode.
 using System;
@@ -19,6 +20,8 @@ namespace MemberBusinessServer
     public class Account
     {
         public string Password;
+        public decimal BankBalance;
+        public string SignLevel = "1";
         public UserAccount Info;
         public UserAmount Funds;
         public List<OrderDetail> Orders = new List<OrderDetail>();
@@ -33,6 +36,8 @@ namespace MemberBusinessServer
         public List<DeliveryApply> DeliveryApplys = new List<DeliveryApply>();
         public List<TakeDelivery> PickUps = new List<TakeDelivery>();
         public List<DeclareStorage> Declarations = new List<DeclareStorage>();
+        public List<DeliveryAddr> Addresses = new List<DeliveryAddr>();
+        public List<SaleApply> SaleApplys = new List<SaleApply>();
     }
 
     public class Refusal : Exception
@@ -52,6 +57,9 @@ namespace MemberBusinessServer
         public const int MoneyError = 11003;
         public const int NotFoundError = 11004;
 
+        // FinancingTransferShowingContract.TransferStatus: on offer, all bought.
+        private const int Transfering = 4, Transferred = 5;
+
         /// <summary>
         /// Session of the request being answered (set by Program.Invoke).
         /// </summary>
@@ -61,11 +69,13 @@ namespace MemberBusinessServer
         private readonly Dictionary<string, Account> _sessions = new Dictionary<string, Account>();
         private readonly List<FinancingTransferShowingContract> _transfers = new List<FinancingTransferShowingContract>();
         private readonly List<StorageAttorn> _attorns = new List<StorageAttorn>();
+        private readonly List<StorageLog> _storageLog = new List<StorageLog>();
         private long _ticket = 1000;
 
         public MemberBusiness()
         {
             _data.Accounts.ForEach(Recalc);
+            _data.GoodsBills.ForEach(z => StorageLogged(z, 1, z.Weight, z.GoodsBillID));
         }
 
         private static string Now
@@ -116,6 +126,42 @@ namespace MemberBusinessServer
         public QueryTaAmountLogResponse QueryTaAmountLog(QueryTaAmountLogRequest r)
         {
             return new QueryTaAmountLogResponse { Rsps = Acc(r.AccountCode).FundsLog.ToArray() };
+        }
+
+        /// <summary>
+        /// The account report: one row with the investor, the funds, the holdings, the closes and the funds
+        /// log of the period.
+        /// </summary>
+        public QueryInvestorRptInfoResponse QueryInvestorRptInfo(QueryInvestorRptInfoRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            var funds = acc.Funds;
+            return new QueryInvestorRptInfoResponse
+            {
+                Rsps = new[]
+                {
+                    new InvestorRptInfo
+                    {
+                        InvestorBaseInfo = Copy(acc.Info, new ArrayInvestorBaseInfo { AccountCode = acc.Info.TradeCode, CustomerName = funds.CustomerName, StartDate = r.StartDate, EndDate = r.EndDate }),
+                        TaAccounts = new[] { Copy(funds, new ArrayTaAccount { AccountCode = acc.Info.TradeCode, OpenCharge = (double)funds.TradeCharge }) },
+                        TaAccountNew = new ArrayTaAccountNew[0],
+                        HolderDetailInfo = acc.Holdings.Select(z => Copy(z, new ArrayHolderDetailInfo
+                        {
+                            AccountCode = z.TradeCode, OrderID = z.EntrustId, HoldPrice = z.HolderPrice, HolderQuantity = z.Quantity, OpenTime = z.OpenTime.ToString("yyyy-MM-dd HH:mm:ss"), TradeCharge = (double)z.Charge
+                        })).ToArray(),
+                        CloseDetailInfo = acc.Closes.Select(z => Copy(z, new ArrayCloseDetailInfo
+                        {
+                            AccountCode = z.TradeCode, OrderID = z.EntrustId, RelationID = z.RelationTicket, HoldPrice = z.HolderPrice, CloseQty = z.Quantity, CloseCharge = z.Charge,
+                            ActualPL = z.ClosePL - z.Charge, OpenTime = z.OpenTime.ToString("yyyy-MM-dd HH:mm:ss"), CloseTime = z.TradeTime.ToString("yyyy-MM-dd HH:mm:ss"),
+                            GoodsName = _data.Goods.Where(g => g.GoodsCode == z.GoodsCode).Select(g => g.GoodsName).FirstOrDefault()
+                        })).ToArray(),
+                        BidHolderDetailInfo = new ArrayBidHolderDetailInfo[0],
+                        BidCloseDetailInfo = new ArrayBidCloseDetailInfo[0],
+                        SaleSubscriptDetailInfo = new ArraySaleSubscriptDetailInfo[0],
+                        TaAmountLog = acc.FundsLog.Where(z => Within(z.CreateTime, r.StartDate, r.EndDate)).Select(z => Copy(z, new ArrayTaAmountLog { ReckonDate = z.CreateTime })).ToArray()
+                    }
+                }
+            };
         }
 
         #endregion
@@ -184,10 +230,13 @@ namespace MemberBusinessServer
         #region orders, holdings, deals
 
         /// <summary>
-        /// Market orders deal at once at the entrusted (or current quote) price; limit and pending orders
-        /// wait with their margin frozen until cancelled; close orders close the holding named by
-        /// RelationTicket (or the first opposite holding of the goods); cancel orders cancel the waiting
-        /// order named by RelationTicket. Delivery and financing orders go to their own books.
+        /// An order naming a held position (RelationTicket = its ticket), or of a close type, closes that
+        /// holding (or the first opposite holding of the goods); any other order opens. Market orders deal at
+        /// once at the entrusted (or current quote) price; limit and pending orders deal at once only when
+        /// their price reaches the quote (a buy at the ask or above, a sell at the bid or below), else they
+        /// wait, an open with its margin frozen, a close with its quantity held, until cancelled. Cancel
+        /// orders cancel the waiting order named by RelationTicket. Delivery, financing and sale orders go
+        /// to their own books.
         /// </summary>
         public EntrustOrderResponse EntrustOrder(EntrustOrderRequest r)
         {
@@ -200,6 +249,10 @@ namespace MemberBusinessServer
             if (kind.Contains("Financing_"))
             {
                 return Finance(acc, r);
+            }
+            if (kind.Contains("Sale_") || _data.SaleGoods.Any(z => z.GoodsCode == r.GoodsCode))
+            {
+                return Subscribe(acc, r);
             }
             if (kind.Contains("Cancel") || r.OrderType == OrderTypeEnum.DeleteExitEntrust)
             {
@@ -220,16 +273,17 @@ namespace MemberBusinessServer
             order.UnTradeQty = r.EntrustQuantity;
             order.OrderStatus = OrderStatusType.Pending;
             decimal amount = order.EntrustPrice * r.EntrustQuantity * goods.AgreeUnit;
-            HolderDetail hold = null;
+            var hold = r.RelationTicket == 0 ? null : acc.Holdings.FirstOrDefault(z => z.EntrustId == r.RelationTicket);
             decimal margin = 0, charge;
-            if (kind.Contains("Clos"))
+            if (hold != null || kind.Contains("Clos"))
             {
-                hold = acc.Holdings.FirstOrDefault(z => z.EntrustId == r.RelationTicket)
-                       ?? acc.Holdings.FirstOrDefault(z => z.GoodsCode == r.GoodsCode && z.BuyOrSell != r.BuyOrSell);
-                if (hold == null || hold.Quantity < r.EntrustQuantity)
+                hold = hold ?? acc.Holdings.FirstOrDefault(z => z.GoodsCode == r.GoodsCode && z.BuyOrSell != r.BuyOrSell && z.AvailQuantity >= r.EntrustQuantity);
+                if (hold == null || hold.AvailQuantity < r.EntrustQuantity)
                 {
                     throw new Refusal(NotFoundError, "No holding to close");
                 }
+                order.OpenClose = 1;
+                order.RelationTicket = hold.EntrustId;
                 charge = Rate(goods.CloseChargeType, goods.CloseCharge, amount, r.EntrustQuantity);
             }
             else
@@ -242,8 +296,14 @@ namespace MemberBusinessServer
                 }
             }
             acc.Orders.Add(order);
-            if (hold == null && (kind.Contains("Limit") || kind.Contains("Pend") || kind.Contains("挂单")))
+            bool limit = kind.Contains("Limit") || kind.Contains("Pend") || kind.Contains("挂单") || r.OrderType == OrderTypeEnum.BidOrderOpen || r.OrderType == OrderTypeEnum.BidOrderClose;
+            if (limit && (r.BuyOrSell == BuyOrSellType.Buy ? order.EntrustPrice < goods.HqSellPrice : order.EntrustPrice > goods.HqBuyPrice))
             {
+                if (hold != null)
+                {
+                    hold.AvailQuantity -= r.EntrustQuantity;
+                    hold.FrozenQty += r.EntrustQuantity;
+                }
                 order.FreezeMargin = margin;
                 acc.Funds.FreezeMargin += margin;
                 Recalc(acc);
@@ -262,7 +322,8 @@ namespace MemberBusinessServer
 
         public OrderDetailResponse QueryOrderDetail(OrderDetailRequest r)
         {
-            return new OrderDetailResponse { OrderDetail = Acc(r.TradeCode).Orders.Where(z => r.EndTime <= r.StratTime || (z.EntrustTradeDate >= r.StratTime.Date && z.EntrustTradeDate <= r.EndTime)).ToArray() };
+            // Without a date range: the orders still waiting; with one: every order entrusted in it.
+            return new OrderDetailResponse { OrderDetail = Acc(r.TradeCode).Orders.Where(z => r.EndTime <= r.StratTime ? z.OrderStatus == OrderStatusType.Pending : z.EntrustTradeDate >= r.StratTime.Date && z.EntrustTradeDate <= r.EndTime).ToArray() };
         }
 
         public HolderDetailResponse QueryHolderDetail(HolderDetailRequest r)
@@ -324,7 +385,7 @@ namespace MemberBusinessServer
                     OpenTime = hold.OpenTime, TradeTime = DateTime.Now, OpenAmount = hold.OpenPrice * qty * goods.AgreeUnit, TradeAmount = amount, OpenClose = 1
                 });
                 hold.Quantity -= qty;
-                hold.AvailQuantity = hold.Quantity;
+                hold.AvailQuantity -= qty;
                 hold.UsedMargin -= release;
                 hold.HolderAmount = hold.HolderPrice * hold.Quantity * goods.AgreeUnit;
                 if (hold.Quantity == 0)
@@ -366,6 +427,12 @@ namespace MemberBusinessServer
             acc.Funds.FreezeMargin -= order.FreezeMargin;
             order.FreezeMargin = 0;
             Recalc(acc);
+            var hold = order.OpenClose == 1 ? acc.Holdings.FirstOrDefault(z => z.EntrustId == order.RelationTicket) : null;
+            if (hold != null)
+            {
+                hold.AvailQuantity += order.CancelQuantity;
+                hold.FrozenQty -= order.CancelQuantity;
+            }
             var notice = new OrderCanceledNotice { OrderId = order.OrderId, GoodsCode = order.GoodsCode, CancelQty = (double)order.CancelQuantity, OrderStatus = order.OrderStatus };
             Program.Notify(cb => cb.NotifyOrderCanceled(notice));
             return order;
@@ -424,6 +491,7 @@ namespace MemberBusinessServer
             delivery.DeliveryWay = (int)r.BuyOrSell;
             delivery.Status = (int)Delivery2_BusinessStep.Delivery2Step_Apply;
             delivery.Result = (int)Delivery2_Result.OnDeal;
+            delivery.GoodsClassName = _data.Varieties.Where(z => z.GoodsClassCode == delivery.GoodsCode).Select(z => z.GoodsClassName).FirstOrDefault();
             acc.Deliveries.Add(delivery);
             return Answer(id);
         }
@@ -438,20 +506,125 @@ namespace MemberBusinessServer
             return new QueryDeliveryApplyResponse { DeliveryApplys = Acc(r.TradeCode).DeliveryApplys.ToArray() };
         }
 
+        public QueryDeliveryMatchResponse QueryDeliveryMatch(QueryDeliveryMatchRequest r)
+        {
+            // Each delivery applied for and not cancelled is matched with the member's side.
+            var acc = Acc(r.AccountCode);
+            return new QueryDeliveryMatchResponse
+            {
+                Rsps = acc.Deliveries.Where(z => z.Status != (int)Delivery2_BusinessStep.Delivery2Step_Cancel).Select(z => new DeliveryMatch
+                {
+                    GoodsCode = z.GoodsCode, GoodsName = z.GoodsClassName, GoodsClassCode = z.GoodsCode, GoodsClassName = z.GoodsClassName, MarketType = z.MarketType,
+                    MatchQty = (int)z.DeliveryWeight, WarehouseCode = z.WarehouseCode, WarehouseName = _data.Warehouses.Where(w => w.WarehouseCode == z.WarehouseCode).Select(w => w.WarehouseName).FirstOrDefault(),
+                    BuyAccountCode = z.DeliveryWay == (int)BuyOrSellType.Buy ? acc.Info.TradeCode : acc.Info.MemberCode,
+                    SellAccountCode = z.DeliveryWay == (int)BuyOrSellType.Buy ? acc.Info.MemberCode : acc.Info.TradeCode
+                }).ToArray()
+            };
+        }
+
+        public QueryBidReceiptStatsResponse QueryBidReceiptStats(QueryBidReceiptStatsRequest r)
+        {
+            // Per delivery variety: the weights applied for delivery (Buy, Sell) and declared to the
+            // intermediate bin (BuyInter, SellInter), over all accounts.
+            var applied = _data.Accounts.SelectMany(z => z.Deliveries).Where(z => z.Status != (int)Delivery2_BusinessStep.Delivery2Step_Cancel).ToList();
+            Func<string, bool, int, decimal> sum = (code, inter, way) => applied.Where(z => z.GoodsCode == code && (z.DeliveryType == (int)Delivery2_OrderType.T1) == inter && z.DeliveryWay == way).Sum(z => z.DeliveryWeight);
+            return new QueryBidReceiptStatsResponse
+            {
+                Rsps = _data.Varieties.Where(z => string.IsNullOrEmpty(r.GoodsCode) || z.GoodsClassCode == r.GoodsCode).Select(z => new BidReceiptStats
+                {
+                    GoodsCode = z.GoodsClassCode, LastDate = DateTime.Today.ToString("yyyy-MM-dd"),
+                    Buy = sum(z.GoodsClassCode, false, 0), Sell = sum(z.GoodsClassCode, false, 1), BuyInter = sum(z.GoodsClassCode, true, 0), SellInter = sum(z.GoodsClassCode, true, 1)
+                }).Select(z =>
+                {
+                    z.Difference = z.Buy - z.Sell;
+                    z.BidDiff = z.BuyInter - z.SellInter;
+                    z.InterTotal = z.BuyInter + z.SellInter;
+                    return z;
+                }).ToArray()
+            };
+        }
+
+        public QueryWarehouseParameterResponse QueryWarehouseParameter(QueryWarehouseParameterRequest r)
+        {
+            return new QueryWarehouseParameterResponse { Rsps = _data.Warehouses.Where(z => string.IsNullOrEmpty(r.WarehouseCode) || z.WarehouseCode == r.WarehouseCode).ToArray() };
+        }
+
+        public QueryDeliveryVarietyResponse QueryDeliveryVariety(QueryDeliveryVarietyRequest r)
+        {
+            return new QueryDeliveryVarietyResponse
+            {
+                Rsps = _data.Varieties.Where(z => (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode) && (string.IsNullOrEmpty(r.GoodsClassCode) || z.GoodsClassCode == r.GoodsClassCode)).ToArray()
+            };
+        }
+
+        public QueryDeliveryConfigResponse QueryDeliveryConfig(QueryDeliveryConfigRequest r)
+        {
+            return new QueryDeliveryConfigResponse
+            {
+                Rsps = _data.Configs.Where(z => (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode) && (string.IsNullOrEmpty(r.AfterChangeGoods) || z.AfterChangeGoods == r.AfterChangeGoods)).ToArray()
+            };
+        }
+
+        /// <summary>
+        /// The account's warehouse receipts (GoodsCode is the delivery variety), by variety and receipt type.
+        /// </summary>
+        public QueryGoodsBillResponse QueryGoodsBill(QueryGoodsBillRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryGoodsBillResponse
+            {
+                Rsps = _data.GoodsBills.Where(z => z.AccountCode == acc.Info.TradeCode && (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode)
+                    && (r.GoodsBillType <= 0 || z.GoodsBillType == r.GoodsBillType) && (r.GoodsBillID == 0 || z.GoodsBillID == r.GoodsBillID)).ToArray()
+            };
+        }
+
+        public QueryGoodsBillCountResponse QueryGoodsBillCount(QueryGoodsBillCountRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryGoodsBillCountResponse
+            {
+                Rsps = _data.GoodsBills.Where(z => z.AccountCode == acc.Info.TradeCode && (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode) && (string.IsNullOrEmpty(r.WarehouseCode) || z.WarehouseCode == r.WarehouseCode))
+                    .GroupBy(z => new { z.GoodsCode, z.GoodsBillType }).Select(g => new GoodsBillCount
+                    {
+                        AccountCode = acc.Info.TradeCode, GoodsCode = g.Key.GoodsCode, GoodsBillType = g.Key.GoodsBillType,
+                        Weight = (double)g.Sum(z => z.Weight), FreezeWeight = (double)g.Sum(z => z.FreezeWeight)
+                    }).ToArray()
+            };
+        }
+
+        /// <summary>
+        /// A pick-up takes its weight off the account's receipt of the variety (Goodscode) in the warehouse.
+        /// </summary>
         public StorageTakeOrderResponse StorageTakeOrder(StorageTakeOrderRequest r)
         {
-            var acc = Acc(null);
+            var acc = Acc(r.DeclareCode);
+            var bill = Bill(acc.Info.TradeCode, r.Goodscode, r.WarehouseCode, r.TakeDeliveryWeight);
             var pickUp = Copy(r, new TakeDelivery());
+            var receiptor = _data.Receiptors.FirstOrDefault(z => z.ReceiptorSeq == r.TakeDeliveryID);
+            if (receiptor != null)
+            {
+                Copy(receiptor, pickUp);
+            }
             pickUp.TakeBusinessNo = ++_ticket;
             pickUp.AccountCode = acc.Info.TradeCode;
             pickUp.LoginCode = acc.Info.LoginCode;
+            pickUp.ApplyDate = string.IsNullOrEmpty(r.ApplyDate) ? Now : r.ApplyDate;
+            pickUp.GoodsClassCode = bill.GoodsCode;
+            pickUp.GoodsClassName = bill.GoodsClassName;
+            pickUp.WarehouseName = bill.WarehouseName;
+            pickUp.StorageCode = bill.StorageCode;
+            bill.Weight -= r.TakeDeliveryWeight;
+            StorageLogged(bill, 3, -r.TakeDeliveryWeight, pickUp.TakeBusinessNo);
             acc.PickUps.Add(pickUp);
             return new StorageTakeOrderResponse();
         }
 
         public QueryTakeDeliveryResponse QueryTakeDelivery(QueryTakeDeliveryRequest r)
         {
-            return new QueryTakeDeliveryResponse { Rsps = Acc(r.AccountCode).PickUps.ToArray() };
+            return new QueryTakeDeliveryResponse
+            {
+                Rsps = Acc(r.AccountCode).PickUps.Where(z => (r.TakeDeliveryType == int.MinValue || z.TakeDeliveryType == r.TakeDeliveryType) && Within(z.ApplyDate, r.StartDate, r.EndDate)).ToArray()
+            };
         }
 
         public StorageEntryOrderResponse StorageEntryOrder(StorageEntryOrderRequest r)
@@ -469,12 +642,28 @@ namespace MemberBusinessServer
             return new QueryDeclareStorageResponse { Rsps = Acc(r.AccountCode).Declarations.ToArray() };
         }
 
+        /// <summary>
+        /// A receipt transfer to InAccountCode freezes its weight on the sender's receipt of the goods in
+        /// the warehouse named in StorageCode ({"storagecode":"-1","warehousecode":"W01"}) until the
+        /// receiver answers it (StorageAttornPermit).
+        /// </summary>
         public StorageAttornResponse StorageAttorn(StorageAttornRequest r)
         {
-            Acc(r.AccountCode);
+            var acc = Acc(r.OutAccountCode ?? r.AccountCode);
+            var warehouse = System.Text.RegularExpressions.Regex.Match(r.StorageCode ?? "", "\"warehousecode\":\"([^\"]*)\"").Groups[1].Value;
+            var bill = Bill(acc.Info.TradeCode, r.GoodsCode, warehouse, r.AttornWeight);
+            bill.FreezeWeight += r.AttornWeight;
             var attorn = Copy(r, new StorageAttorn());
             attorn.BusinessNo = ++_ticket;
-            attorn.DeclareDate = r.ApplyDate;
+            attorn.DeclareDate = r.ApplyDate ?? Now;
+            attorn.DeclareCode = r.AccountCode;
+            attorn.OutAccountCode = acc.Info.TradeCode;
+            attorn.OutCustomerName = acc.Funds.CustomerName;
+            attorn.InCustomerName = _data.Accounts.Where(z => z.Info.TradeCode == r.InAccountCode).Select(z => z.Funds.CustomerName).FirstOrDefault();
+            attorn.AttornPayment = r.AttornPrice * r.AttornWeight;
+            attorn.GoodsClassName = bill.GoodsClassName;
+            attorn.WarehouseCode = bill.WarehouseCode;
+            attorn.WarehouseName = bill.WarehouseName;
             _attorns.Add(attorn);
             return new StorageAttornResponse { Businessno = attorn.BusinessNo };
         }
@@ -482,6 +671,185 @@ namespace MemberBusinessServer
         public QueryStorageAttornResponse QueryStorageAttorn(QueryStorageAttornRequest r)
         {
             return new QueryStorageAttornResponse { Rsps = _attorns.Where(z => string.IsNullOrEmpty(r.AccountCode) || z.InAccountCode == r.AccountCode || z.OutAccountCode == r.AccountCode).ToArray() };
+        }
+
+        /// <summary>
+        /// The receiver answers transfers still unanswered: Result 1 takes them (the receiver pays the
+        /// transfer payment and the weight moves to its receipt), 2 refuses them (the weight is freed).
+        /// ConfirmStatus takes the result and AuditDate the time.
+        /// </summary>
+        public StorageAttornPermitResponse StorageAttornPermit(StorageAttornPermitRequest r)
+        {
+            var acc = Acc(r.AuditCode);
+            foreach (var audit in r.AuditReqs ?? new ArrayStorageAttornPermitRequest[0])
+            {
+                var attorn = _attorns.FirstOrDefault(z => z.BusinessNo == audit.BusinessNo && z.ConfirmStatus == 0 && z.InAccountCode == acc.Info.TradeCode);
+                if (attorn == null)
+                {
+                    throw new Refusal(NotFoundError, "No transfer " + audit.BusinessNo + " to answer");
+                }
+                var from = _data.GoodsBills.First(z => z.AccountCode == attorn.OutAccountCode && z.GoodsCode == attorn.GoodsCode && z.WarehouseCode == attorn.WarehouseCode && z.FreezeWeight >= attorn.AttornWeight);
+                if (audit.Result == 1)
+                {
+                    Pay(acc, (double)attorn.AttornPayment, attorn.BusinessNo);
+                    Log(_data.Accounts.First(z => z.Info.TradeCode == attorn.OutAccountCode), 0x21, attorn.AttornPayment, attorn.BusinessNo);
+                    var to = _data.GoodsBills.FirstOrDefault(z => z.AccountCode == acc.Info.TradeCode && z.GoodsCode == from.GoodsCode && z.WarehouseCode == from.WarehouseCode);
+                    if (to == null)
+                    {
+                        to = Copy(from, new GoodsBill { AccountCode = acc.Info.TradeCode, LoginCode = acc.Info.LoginCode, CustomerName = acc.Funds.CustomerName, GoodsBillID = ++_ticket, RegisterDate = Now });
+                        to.Weight = to.FreezeWeight = 0;
+                        _data.GoodsBills.Add(to);
+                    }
+                    from.Weight -= attorn.AttornWeight;
+                    to.Weight += attorn.AttornWeight;
+                    StorageLogged(from, 2, -attorn.AttornWeight, attorn.BusinessNo);
+                    StorageLogged(to, 2, attorn.AttornWeight, attorn.BusinessNo);
+                }
+                from.FreezeWeight -= attorn.AttornWeight;
+                attorn.ConfirmStatus = attorn.Result = audit.Result;
+                attorn.AuditCode = r.AuditCode;
+                attorn.ConfirmDate = r.ConfirmDate;
+                attorn.AuditDate = Now;
+            }
+            return new StorageAttornPermitResponse();
+        }
+
+        /// <summary>
+        /// The storage log: receipts registered (Remark 1), transferred (2, out negative, in positive) and
+        /// picked up (3, negative); Remark int.MinValue asks for all.
+        /// </summary>
+        public QueryStorageLogResponse QueryStorageLog(QueryStorageLogRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryStorageLogResponse
+            {
+                Rsps = _storageLog.Where(z => z.AccountCode == acc.Info.TradeCode && (r.Remark == int.MinValue || z.Remark == r.Remark) && Within(z.HandleTime, r.StartDate, r.EndDate)).ToArray()
+            };
+        }
+
+        private GoodsBill Bill(string account, string goodsCode, string warehouse, decimal weight)
+        {
+            var bill = _data.GoodsBills.FirstOrDefault(z => z.AccountCode == account && z.GoodsCode == goodsCode && (string.IsNullOrEmpty(warehouse) || z.WarehouseCode == warehouse) && z.Weight - z.FreezeWeight >= weight);
+            if (bill == null)
+            {
+                throw new Refusal(NotFoundError, "No warehouse receipt for " + weight + " of " + goodsCode + " in " + warehouse);
+            }
+            return bill;
+        }
+
+        private void StorageLogged(GoodsBill bill, int remark, decimal change, long businessNo)
+        {
+            _storageLog.Add(new StorageLog
+            {
+                AccountCode = bill.AccountCode, BusinessNo = businessNo, ChangeQty = (double)change, GoodsCode = bill.GoodsCode, GoodsName = bill.GoodsClassName,
+                HandleTime = Now, Remark = remark, StorageType = bill.GoodsBillType, WarehouseCode = bill.WarehouseCode, WarehouseName = bill.WarehouseName
+            });
+        }
+
+        /// <summary>
+        /// Whether the time lies in the range from start to end (no range: any time).
+        /// </summary>
+        private static bool Within(string time, string start, string end)
+        {
+            return string.IsNullOrEmpty(start) || string.IsNullOrEmpty(end) || (DateTime.Parse(time) >= DateTime.Parse(start) && DateTime.Parse(time) <= DateTime.Parse(end));
+        }
+
+        #endregion
+
+        #region delivery addresses
+
+        /// <summary>
+        /// The pick-up and post receivers (receiptors) of an account, numbered by ReceiptorSeq.
+        /// </summary>
+        public AddReceiptorInfoResponse AddReceiptorInfo(AddReceiptorInfoRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            var receiptor = Copy(r, new ReceiptorInfo { ReceiptorSeq = _data.Receiptors.Select(z => z.ReceiptorSeq).DefaultIfEmpty().Max() + 1, AccountCode = acc.Info.TradeCode, CustomerName = acc.Funds.CustomerName });
+            _data.Receiptors.Add(receiptor);
+            return new AddReceiptorInfoResponse { ReceiptorSeq = receiptor.ReceiptorSeq };
+        }
+
+        public ModifyReceiptorInfoResponse ModifyReceiptorInfo(ModifyReceiptorInfoRequest r)
+        {
+            var receiptor = Receiptor(r.ReceiptorSeq);
+            var answer = new ModifyReceiptorInfoResponse
+            {
+                AccountCode = receiptor.AccountCode, ReceiptorSeq = receiptor.ReceiptorSeq, OldReceiptorAddr = receiptor.ReceiptorAddr, OldReceiptorCardType = receiptor.ReceiptorCardType,
+                OldReceiptorIDCard = receiptor.ReceiptorIDCard, OldReceiptorName = receiptor.ReceiptorName, OldReceiptorPhone = receiptor.ReceiptorPhone, OldTakeDeliveryType = receiptor.TakeDeliveryType
+            };
+            Copy(r, receiptor).AccountCode = answer.AccountCode;
+            answer.NewReceiptorAddr = receiptor.ReceiptorAddr;
+            answer.NewReceiptorCardType = receiptor.ReceiptorCardType;
+            answer.NewReceiptorIDCard = receiptor.ReceiptorIDCard;
+            answer.NewReceiptorName = receiptor.ReceiptorName;
+            answer.NewReceiptorPhone = receiptor.ReceiptorPhone;
+            answer.NewTakeDeliveryType = receiptor.TakeDeliveryType;
+            return answer;
+        }
+
+        public DeleteReceiptorInfoResponse DeleteReceiptorInfo(DeleteReceiptorInfoRequest r)
+        {
+            _data.Receiptors.Remove(Receiptor(r.ReceiptorSeq));
+            return new DeleteReceiptorInfoResponse { ReceiptorSeq = r.ReceiptorSeq };
+        }
+
+        public QueryReceiptorInfoResponse QueryReceiptorInfo(QueryReceiptorInfoRequest r)
+        {
+            var acc = Acc(string.IsNullOrEmpty(r.AccountCode) ? r.LoginCode : r.AccountCode);
+            return new QueryReceiptorInfoResponse
+            {
+                Rsps = _data.Receiptors.Where(z => z.AccountCode == acc.Info.TradeCode && (r.TakeDeliveryType == TakeDeliveryType.All || z.TakeDeliveryType == r.TakeDeliveryType)
+                    && (r.ReceiptorSeq == 0 || z.ReceiptorSeq == r.ReceiptorSeq)).ToArray()
+            };
+        }
+
+        private ReceiptorInfo Receiptor(int seq)
+        {
+            var receiptor = _data.Receiptors.FirstOrDefault(z => z.ReceiptorSeq == seq && z.AccountCode == Acc(null).Info.TradeCode);
+            if (receiptor == null)
+            {
+                throw new Refusal(NotFoundError, "No receiver " + seq);
+            }
+            return receiptor;
+        }
+
+        /// <summary>
+        /// The older delivery addresses: one per address type and account; adding a type again replaces it.
+        /// </summary>
+        public AddDeliveryAddrResponse AddDeliveryAddr(AddDeliveryAddrRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            acc.Addresses.RemoveAll(z => z.AddrType == r.AddrType);
+            acc.Addresses.Add(Copy(r, new DeliveryAddr { TradeCode = acc.Info.TradeCode }));
+            return new AddDeliveryAddrResponse();
+        }
+
+        public ModifyDeliveryAddrResponse ModifyDeliveryAddr(ModifyDeliveryAddrRequest r)
+        {
+            Copy(r, Address(Acc(r.AccountCode), r.AddrType));
+            return new ModifyDeliveryAddrResponse();
+        }
+
+        public DeleteDeliveryAddrResponse DeleteDeliveryAddr(DeleteDeliveryAddrRequest r)
+        {
+            var acc = Acc(r.TradeCode);
+            acc.Addresses.Remove(Address(acc, r.AddrType));
+            return new DeleteDeliveryAddrResponse();
+        }
+
+        public QueryDeliveryAddrResponse QueryDeliveryAddr(QueryDeliveryAddrRequest r)
+        {
+            return new QueryDeliveryAddrResponse { DeliveryAddrs = Acc(r.TradeCode).Addresses.ToArray() };
+        }
+
+        private static DeliveryAddr Address(Account acc, DeliveryAddrType type)
+        {
+            var address = acc.Addresses.FirstOrDefault(z => z.AddrType == type);
+            if (address == null)
+            {
+                throw new Refusal(NotFoundError, "No " + type + " address");
+            }
+            return address;
         }
 
         #endregion
@@ -516,6 +884,8 @@ namespace MemberBusinessServer
                 transfer.TransferStartDate = r.StartTime;
                 transfer.TransferEndDate = r.EndTime;
                 transfer.InvestorLoginAccount = acc.Info.LoginCode;
+                transfer.SellerLoginAccount = contract.SellerTAAccountCode;
+                transfer.TransferStatus = Transfering;
                 _transfers.Add(transfer);
                 return Answer(id);
             }
@@ -544,6 +914,7 @@ namespace MemberBusinessServer
                 Pay(acc, qty * transfer.TransferPrice, id);
                 transfer.RemainQTY -= qty;
                 transfer.BoughtQTY += qty;
+                transfer.TransferStatus = transfer.RemainQTY > 0 ? Transfering : Transferred;
                 var seller = _data.Accounts.First(z => z.Info.LoginCode == transfer.InvestorLoginAccount);
                 var sold = seller.Contracts.First(z => z.FINANCINGFCONTRACTID == transfer.ContractID);
                 sold.TRANSFERQTY -= qty;
@@ -582,6 +953,75 @@ namespace MemberBusinessServer
             return Answer(id);
         }
 
+        /// <summary>
+        /// Sale subscriptions (OrderType_Sale_Apply) buy Qty of a sale goods at its sale price, placings
+        /// (OrderType_AddSale_Apply) at the placing price out of the account's placing quota; money and
+        /// charge are paid at once. OrderType_Sale_RepealApply withdraws the subscription RelationTicket.
+        /// </summary>
+        private EntrustOrderResponse Subscribe(Account acc, EntrustOrderRequest r)
+        {
+            long id = ++_ticket;
+            if (r.OrderType == OrderTypeEnum.OrderType_Sale_RepealApply)
+            {
+                var applied = acc.SaleApplys.FirstOrDefault(z => z.OrderId == r.RelationTicket && z.Status == 0);
+                if (applied == null)
+                {
+                    throw new Refusal(NotFoundError, "No subscription " + r.RelationTicket);
+                }
+                applied.Status = 1;
+                Log(acc, 0x21, (decimal)(applied.SubscriptMoney + applied.SubscriptCharge), id);
+                return Answer(applied.OrderId);
+            }
+            var goods = _data.SaleGoods.FirstOrDefault(z => z.GoodsCode == r.GoodsCode);
+            int qty = (int)r.EntrustQuantity;
+            var placing = r.OrderType != OrderTypeEnum.OrderType_AddSale_Apply ? null
+                : _data.Placings.FirstOrDefault(z => z.AccountCode == acc.Info.TradeCode && z.GoodsCode == r.GoodsCode && z.PlacingQty >= qty);
+            if (goods == null || qty < goods.ApplyMinQty || goods.Qty < qty || (placing == null && r.OrderType == OrderTypeEnum.OrderType_AddSale_Apply))
+            {
+                throw new Refusal(NotFoundError, "Nothing to subscribe of " + r.GoodsCode);
+            }
+            double price = placing != null ? placing.SalePrice : goods.SalePrice, money = qty * price * goods.AgreeUnit;
+            double charge = goods.ChargeType == (int)ChargeReceiveType.Proportion ? money * goods.ChargeNum : qty * goods.ChargeNum;
+            Pay(acc, money + charge, id);
+            goods.Qty -= qty;
+            if (placing != null)
+            {
+                placing.PlacingQty -= qty;
+            }
+            acc.SaleApplys.Add(new SaleApply
+            {
+                AccountCode = acc.Info.TradeCode, LoginCode = acc.Info.LoginCode, CustomerName = acc.Funds.CustomerName, OrderId = id, Qty = qty, SubscriptPrice = price,
+                SubscriptMoney = money, SubscriptCharge = charge, SubscriptDate = Now, SubType = placing != null ? 1 : 0, GoodsCode = goods.GoodsCode, GoodsName = goods.GoodsName,
+                GoodsStatus = goods.GoodsStatus, MarketName = goods.MarketName, AgreeName = goods.AgreeName, AgreeUnit = goods.AgreeUnit
+            });
+            return Answer(id);
+        }
+
+        public QuerySaleApplyResponse QuerySaleApply(QuerySaleApplyRequest r)
+        {
+            return new QuerySaleApplyResponse
+            {
+                Rsps = Acc(r.AccountCode).SaleApplys.Where(z => (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode) && (r.OrderId == 0 || z.OrderId == r.OrderId)
+                    && Within(z.SubscriptDate, r.StartDate, r.EndDate)).ToArray()
+            };
+        }
+
+        public QueryAccountSaleGoodsResponse QueryAccountSaleGoods(QueryAccountSaleGoodsRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryAccountSaleGoodsResponse
+            {
+                Rsps = _data.SaleGoods.Where(z => (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode) && (r.MarketId <= 0 || z.MarketID == r.MarketId))
+                    .Select(z => new AccountSaleGoods { SaleGoodsInfo = z, SumQty = acc.SaleApplys.Where(a => a.GoodsCode == z.GoodsCode && a.Status == 0).Sum(a => a.Qty) }).ToArray()
+            };
+        }
+
+        public QueryStrategicInvestorInfoResponse QueryStrategicInvestorInfo(QueryStrategicInvestorInfoRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryStrategicInvestorInfoResponse { Rsps = _data.Placings.Where(z => z.AccountCode == acc.Info.TradeCode && (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode)).ToArray() };
+        }
+
         private void Pay(Account acc, double cost, long ticket)
         {
             if (acc.Funds.AvailMargin < (decimal)cost)
@@ -593,17 +1033,38 @@ namespace MemberBusinessServer
 
         public QueryFinancingGoodsResponse QueryFinancingGoods(QueryFinancingGoodsRequest r)
         {
-            return new QueryFinancingGoodsResponse { Rsps = _data.FinancingGoods.Where(z => r.GoodsIDFlag == 0 || z.GoodsID == r.GoodsID).ToArray() };
+            return new QueryFinancingGoodsResponse
+            {
+                Rsps = _data.FinancingGoods.Where(z => (r.GoodsID <= 0 || z.GoodsID == r.GoodsID) && (string.IsNullOrEmpty(r.SellerLoginAccount) || z.SellerLoginAccount == r.SellerLoginAccount)).ToArray()
+            };
         }
 
+        /// <summary>
+        /// By contract id, by project (its seller's view of every investor's contracts), by the transfer
+        /// bought from, or else the account's own contracts.
+        /// </summary>
         public QueryFinancingContractResponse QueryFinancingContract(QueryFinancingContractRequest r)
         {
-            return new QueryFinancingContractResponse { Rsps = Acc(r.AccountCode).Contracts.ToArray() };
+            var all = _data.Accounts.SelectMany(z => z.Contracts);
+            return new QueryFinancingContractResponse
+            {
+                Rsps = (r.FinancingContractID > 0 ? all.Where(z => z.FINANCINGFCONTRACTID == r.FinancingContractID)
+                    : r.GOODSID > 0 ? all.Where(z => z.GOODSID == r.GOODSID && (string.IsNullOrEmpty(r.SELLERTAACCOUNTCODE) || z.SellerTAAccountCode == r.SELLERTAACCOUNTCODE))
+                    : r.RelationTransferContractID > 0 ? all.Where(z => z.RelationTransferContractID == r.RelationTransferContractID)
+                    : Acc(r.AccountCode).Contracts).ToArray()
+            };
         }
 
+        /// <summary>
+        /// The transfers on offer: one by id, the investor's own (IsQueryTransferOut 1), or all of a status.
+        /// </summary>
         public QueryFinancingTransferShowingContractResponse QueryFinancingTransferShowingContract(QueryFinancingTransferShowingContractRequest r)
         {
-            return new QueryFinancingTransferShowingContractResponse { Rsps = _transfers.Where(z => z.RemainQTY > 0 && (string.IsNullOrEmpty(r.InvestorLoginAccount) || z.InvestorLoginAccount == r.InvestorLoginAccount)).ToArray() };
+            return new QueryFinancingTransferShowingContractResponse
+            {
+                Rsps = _transfers.Where(z => (r.TransferContractID <= 0 || z.TransferContractID == r.TransferContractID) && (r.TransferStatus <= 0 || z.TransferStatus == r.TransferStatus)
+                    && (r.IsQueryTransferOut != 1 || z.InvestorLoginAccount == r.InvestorLoginAccount)).ToArray()
+            };
         }
 
         #endregion
@@ -680,10 +1141,15 @@ namespace MemberBusinessServer
             var acc = Acc(r.TradeCode);
             var sign = Signed(acc, r.CustomerSignId, r.CusBankID);
             bool deposit = r.OutInMoneyType == OutInMoneyTypeEnum.Deposit;
-            if (!deposit && acc.Funds.AvailMargin < r.Amount)
+            if (r.OldTaPWD != null && !Matches(acc.Password, r.OldTaPWD))
+            {
+                throw new Refusal(LoginError, "Wrong funds password");
+            }
+            if (deposit ? acc.BankBalance < r.Amount : acc.Funds.AvailMargin < r.Amount)
             {
                 throw new Refusal(MoneyError, "Not enough money");
             }
+            acc.BankBalance += deposit ? -r.Amount : r.Amount;
             long id = ++_ticket;
             if (deposit)
             {
@@ -702,6 +1168,39 @@ namespace MemberBusinessServer
             var notice = Copy(acc.Funds, new MoneyChangedNotice());
             Program.Notify(cb => cb.NotifyMoneyChanged(notice));
             return new BankOutInMoneyResponse { OutInMoneyType = r.OutInMoneyType, DealDateTime = DateTime.Now, OperationFlowId = id, ExchangeTicket = id.ToString() };
+        }
+
+        /// <summary>
+        /// The balance of the bank account signed with, per signed bank.
+        /// </summary>
+        public QueryBankAccountBalanceResponse QueryBankAccountBalance(QueryBankAccountBalanceRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryBankAccountBalanceResponse
+            {
+                Rsps = acc.Signs.Where(z => z.SignStatus == SignStatusType.SignSucceed && (string.IsNullOrEmpty(r.Currency) || z.Currency == r.Currency)).Select(z => new BankAccountBalance
+                {
+                    AccountCode = acc.Info.TradeCode, BankBalance = (double)acc.BankBalance, Currency = z.Currency, CusBankId = z.CusBankId, Exchticket = (++_ticket).ToString(),
+                    InAmount = (double)acc.Funds.InAmount, OutAmount = (double)acc.Funds.OutAmount
+                }).ToArray()
+            };
+        }
+
+        public QueryBankSignLevelResponse QueryBankSignLevel(QueryBankSignLevelRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryBankSignLevelResponse { Rsps = new[] { new BankSignLevel { AccountCode = acc.Info.TradeCode, SignLevel = acc.SignLevel, Status = 1, Exchticket = (++_ticket).ToString() } } };
+        }
+
+        public ModifiyBankSignLevelResponse ModifiyBankSignLevel(ModifiyBankSignLevelRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            if (!acc.Signs.Any(z => z.SignStatus == SignStatusType.SignSucceed))
+            {
+                throw new Refusal(NotFoundError, "No bank signed");
+            }
+            acc.SignLevel = r.SignLevel;
+            return new ModifiyBankSignLevelResponse { AccountCode = acc.Info.TradeCode, Status = 1, Exchticket = (++_ticket).ToString() };
         }
 
         public BankInOutResponse QueryBankInOut(BankInOutRequest r)

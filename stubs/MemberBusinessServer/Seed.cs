@@ -1,6 +1,6 @@
 // Stand-in for the member business service's database: the accounts, exchange, markets, goods, banks,
-// financing project and announcements the service starts with. The goods are those of the quote stand-in
-// (stubs/QuoteServer/Goods.csv).
+// financing project, announcements, warehouses and receipts, and sale goods the service starts with. The
+// goods are those of the quote stand-in (stubs/QuoteServer/Goods.csv).
 using System;
 using System.Collections.Generic;
 using Dranovan.BusinessManager.DataContract.Entity;
@@ -12,17 +12,15 @@ namespace MemberBusinessServer
     {
         public List<Account> Accounts = new List<Account>
         {
-            new Account
-            {
-                Password = "demo123",
-                Info = new UserAccount { LoginCode = "demo", TradeCode = "800001", MemberCode = "8000", AreaCode = "01", CustomerId = 1, AccountType = AccountType.InvestorTradeAccount, AccountStatus = AccountStatusType.Normal },
-                Funds = new UserAmount { LoginCode = "demo", TradeCode = "800001", TaAccountCode = "800001", CustomerID = 1, CustomerName = "Demo Investor", Currency = "RMB", Balance = 1000000m, CurrentBalance = 1000000m }
-            }
+            NewAccount("demo", "800001", 1, "Demo Investor", 1000000m),
+            NewAccount("demo2", "800002", 2, "Second Investor", 500000m)
         };
 
+        // ExchangeCode is the exchange id as text: the terminal parses a goods' ExchangeCode as its exchange id
+        // and sends it in the quote datagrams (the quote stand-in's exchange 1).
         public Exchange[] Exchanges =
         {
-            new Exchange { ExchangeId = 1, ExchangeCode = "ZLX", ExchangeName = "Zalrilia Exchange", OpenTime = "09:00:00", CloseTime = "15:30:00", ReckonTime = "16:00:00", TradeDate = DateTime.Today, NextDate = DateTime.Today.AddDays(1) }
+            new Exchange { ExchangeId = 1, ExchangeCode = "1", ExchangeName = "Zalrilia Exchange", OpenTime = "09:00:00", CloseTime = "15:30:00", ReckonTime = "16:00:00", TradeDate = DateTime.Today, NextDate = DateTime.Today.AddDays(1) }
         };
 
         public TaAndReckonParameter[] Parameters =
@@ -32,8 +30,8 @@ namespace MemberBusinessServer
 
         public Market[] Markets =
         {
-            new Market { MarketId = 1, MarketCode = "MM", MarketName = "Market making", ExchangeId = 1, ExchangeCode = "ZLX", MarketType = MarketType.MakeMarket, MarketStatus = MarketStatusType.MARKET_OPEN },
-            new Market { MarketId = 2, MarketCode = "BD", MarketName = "Bidding", ExchangeId = 1, ExchangeCode = "ZLX", MarketType = MarketType.Bidding, MarketStatus = MarketStatusType.MARKET_OPEN }
+            new Market { MarketId = 1, MarketCode = "MM", MarketName = "Market making", ExchangeId = 1, ExchangeCode = "1", MarketType = MarketType.MakeMarket, MarketStatus = MarketStatusType.MARKET_OPEN },
+            new Market { MarketId = 2, MarketCode = "BD", MarketName = "Bidding", ExchangeId = 1, ExchangeCode = "1", MarketType = MarketType.Bidding, MarketStatus = MarketStatusType.MARKET_OPEN }
         };
 
         public Goods[] Goods =
@@ -63,11 +61,85 @@ namespace MemberBusinessServer
             new ClientBM { MsgID = 2, MsgType = MsgTypeEnum.MSG, Title = "Welcome", Content = "Your trade account is open.", PubExchName = "Zalrilia Exchange", PublishDate = DateTime.Today, ValidDate = DateTime.Today.AddYears(1) }
         };
 
+        /// <summary>
+        /// Delivery: warehouses, the delivery varieties (goods classes) the trade goods deliver as, and the
+        /// warehouse receipts held (GoodsCode is the variety); receivers of pick-ups.
+        /// </summary>
+        public WarehouseParameter[] Warehouses =
+        {
+            new WarehouseParameter { WarehouseCode = "W01", WarehouseName = "Central Warehouse", WarehouseAddr = "1 Warehouse Road", Phone = "010-5550101", WarehouseType = 0 },
+            new WarehouseParameter { WarehouseCode = "W02", WarehouseName = "Harbour Warehouse", WarehouseAddr = "8 Harbour Road", Phone = "010-5550102", WarehouseType = 1 }
+        };
+
+        public DeliveryVariety[] Varieties =
+        {
+            new DeliveryVariety { GoodsClassCode = "AG01", GoodsClassName = "Silver bar", GoodsCode = "AG0001", Unit = "kg", Goodsbilltype = 2, FirstPayRatio = 0.2, Validflag = 0 },
+            new DeliveryVariety { GoodsClassCode = "AU01", GoodsClassName = "Gold bar", GoodsCode = "AU0001", Unit = "kg", Goodsbilltype = 2, FirstPayRatio = 0.2, Validflag = 0 },
+            new DeliveryVariety { GoodsClassCode = "CU01", GoodsClassName = "Copper plate", GoodsCode = "CU0001", Unit = "t", Goodsbilltype = 2, FirstPayRatio = 0.2, Validflag = 0 }
+        };
+
+        public DeliveryConfig[] Configs =
+        {
+            new DeliveryConfig { GoodsCode = "AG0001", AfterChangeGoods = "AG01", AfterChangeQuant = 1, AfterChangeUnit = 1, ChangeUnit = 1, MinDeliveryNum = 1, MarketID = 1, markettype = 1, EnableManualDelivery = 1, IsDefaultDeliveryGoods = 1, DeliveryCycle = 1, DeliveryConfigSeq = 1 },
+            new DeliveryConfig { GoodsCode = "AU0001", AfterChangeGoods = "AU01", AfterChangeQuant = 1, AfterChangeUnit = 1, ChangeUnit = 1, MinDeliveryNum = 1, MarketID = 1, markettype = 1, EnableManualDelivery = 1, IsDefaultDeliveryGoods = 1, DeliveryCycle = 1, DeliveryConfigSeq = 2 },
+            new DeliveryConfig { GoodsCode = "CU0001", AfterChangeGoods = "CU01", AfterChangeQuant = 1, AfterChangeUnit = 1, ChangeUnit = 1, MinDeliveryNum = 1, MarketID = 1, markettype = 1, EnableManualDelivery = 1, IsDefaultDeliveryGoods = 1, DeliveryCycle = 1, DeliveryConfigSeq = 3 }
+        };
+
+        public List<GoodsBill> GoodsBills = new List<GoodsBill>
+        {
+            NewBill(1, "800001", "AG01", "Silver bar", "W01", "Central Warehouse", 100m),
+            NewBill(2, "800001", "AU01", "Gold bar", "W01", "Central Warehouse", 20m),
+            NewBill(3, "800001", "CU01", "Copper plate", "W02", "Harbour Warehouse", 50m),
+            NewBill(4, "800002", "AG01", "Silver bar", "W01", "Central Warehouse", 30m)
+        };
+
+        public List<ReceiptorInfo> Receiptors = new List<ReceiptorInfo>
+        {
+            new ReceiptorInfo { ReceiptorSeq = 1, AccountCode = "800001", CustomerName = "Demo Investor", ReceiptorName = "Demo Investor", ReceiptorPhone = "13800000000", ReceiptorAddr = "1 Demo Street", ReceiptorIDCard = "110101199001010011", TakeDeliveryType = TakeDeliveryType.Take_Self }
+        };
+
+        /// <summary>
+        /// Sale: the goods on subscription, and the placing quotas of strategic investors.
+        /// </summary>
+        public SaleGoodsArgues[] SaleGoods =
+        {
+            new SaleGoodsArgues
+            {
+                GoodsId = 200, GoodsCode = "SG01", GoodsName = "Silver coin issue", MarketID = 4, MarketName = "Sale", SalePrice = 10, Qty = 100000, AgreeName = "1", AgreeUnit = 1,
+                ApplyMinQty = 1, ApplyMinUnit = "1", MinSubQty = 1, SingerMaxQty = 10000, SingerMaxRatio = 0.1, MaxApplyMultiple = 1, ChargeType = 1, ChargeNum = 0.001, GoodsStatus = 12,
+                ApplyStartTime = DateTime.Today.ToString("yyyy-MM-dd"), ApplyEndTime = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), SaleUnit = "piece"
+            }
+        };
+
+        public StrategicInvestorInfo[] Placings =
+        {
+            new StrategicInvestorInfo { AccountCode = "800001", GoodsCode = "SG01", MarketID = 4, PlacingQty = 1000, SalePrice = 9.5, LockupQty = 1000, LockupPeriod = DateTime.Today.AddDays(90).ToString("yyyy-MM-dd") }
+        };
+
+        private static Account NewAccount(string login, string trade, int id, string name, decimal balance)
+        {
+            return new Account
+            {
+                Password = "demo123", BankBalance = 200000m,
+                Info = new UserAccount { LoginCode = login, TradeCode = trade, MemberCode = "8000", AreaCode = "01", CustomerId = id, AccountType = AccountType.InvestorTradeAccount, AccountStatus = AccountStatusType.Normal },
+                Funds = new UserAmount { LoginCode = login, TradeCode = trade, TaAccountCode = trade, CustomerID = id, CustomerName = name, Currency = "RMB", Balance = balance, CurrentBalance = balance }
+            };
+        }
+
+        private static GoodsBill NewBill(long id, string account, string goodsClass, string className, string warehouse, string warehouseName, decimal weight)
+        {
+            return new GoodsBill
+            {
+                GoodsBillID = id, AccountCode = account, GoodsCode = goodsClass, GoodsClassName = className, WarehouseCode = warehouse, WarehouseName = warehouseName, Weight = weight,
+                GoodsBillType = 2, StorageCode = "S" + id.ToString("0000"), RegisterDate = DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss")
+            };
+        }
+
         private static Goods NewGoods(string code, string name, int marketId, TrademodeType mode, decimal price)
         {
             return new Goods
             {
-                GoodsCode = code, GoodsName = name, HqCode = code, ExchangeId = 1, ExchangeCode = "ZLX", MarketId = marketId, MarketCode = marketId == 1 ? "MM" : "BD",
+                GoodsCode = code, GoodsName = name, HqCode = code, ExchangeId = 1, ExchangeCode = "1", MarketId = marketId, MarketCode = marketId == 1 ? "MM" : "BD",
                 TradeMode = mode, GoodsStatus = GoodsStatusType.Market_Open, DeliverType = DeliverType.None, Currency = "RMB", QuoteCurrency = "RMB", AgreeUnit = 1, ExchangeUnit = 1,
                 PriceMove = 1, PriceUnit = 1, StepValue = 1, HqExchMinUnit = 1, HqPrice = price, HqBuyPrice = price, HqSellPrice = price + 1, HqBasicPrice = price,
                 UpLimitPrice = price * 1.1m, DnLimitPrice = price * 0.9m, MinopenNum = 1, MaxopenNum = 100, MaxBuyHoldNum = 1000, MaxsellHoldNum = 1000, MinDeliverUnit = 1,

@@ -31,8 +31,7 @@ namespace Zalrilia.Tests {
             Assert.Equal("11001 0 800001 1000000", Run(c => c.Login()));
         }
 
-        // The stand-in's goods must carry the numeric exchange code that the client parses (Seed.cs: ExchangeCode "1").
-        [Fact(Skip = "needs stubs/MemberBusinessServer/Seed.cs ExchangeCode \"1\" (was \"ZLX\")")]
+        [Fact]
         public void MarketOrderShowsInTheHoldings() {
             Assert.Equal("0 AG0001 1", Run(c => c.Order()));
         }
