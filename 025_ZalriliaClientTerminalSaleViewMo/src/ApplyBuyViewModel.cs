@@ -7,7 +7,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Sale;
@@ -508,7 +508,7 @@ namespace Zalrilia.ClientTerminal.Sale.ViewModels
                 AccountType = UserManager.CurrentTradeAccount.AccountType
             };
 
-            entrustOrder.OrderType = OrderType.PublicIssueOfShares;
+            entrustOrder.OrderType = OrderType.OrderTypeSale;
 
             entrustOrder.BuyOrSell = Direction.Buy;
             entrustOrder.EntrustQuantity = PurchaseNumber;

@@ -169,7 +169,7 @@ namespace Zalrilia.ClientTerminal.Sale.ViewModels
                 TradeCode = UserManager.CurrentTradeAccount.TradeCode,
                 GoodsCode = PlacingGood.GoodsCode,
                 AccountType = UserManager.CurrentTradeAccount.AccountType,
-                OrderType = OrderType.RightsIssueApply,
+                OrderType = OrderType.OrderTypeAddSale,
                 BuyOrSell = Direction.Buy,
                 EntrustQuantity = PlacingGood.ApplyQty,
                 EntrustPrice = PlacingGood.price,

@@ -32,6 +32,8 @@ namespace Zalrilia.ClientTerminal.IBLL
 
         List<Banks> QueryBankInfo(TradeAccount tradeAccount);
 
+        List<Branchs> GetBranchBanks(string bankId, string cityName, TradeAccount tradeAccount);
+
         List<BankSignLevel> QueryBankSignLevel(TradeAccount tradeAccount, string currency);
 
         List<City> QueryCityInfo(string provinceCode, TradeAccount tradeAccount);

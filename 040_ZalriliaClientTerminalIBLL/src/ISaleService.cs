@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.Sale;
 
@@ -11,5 +12,9 @@ namespace Zalrilia.ClientTerminal.IBLL
     public interface ISaleService
     {
         List<SaleApply> QuerySaleApplyRpt(TradeAccount tradeAccount, DateTime startDate, DateTime endDate);
+
+        ObservableCollection<SaleGoods> QueryAccountSaleGoodsRpt(TradeAccount tradeAccount, string goodCode, int MarketId);
+
+        List<StrategicInvestor> QueryStrategicInvestor(TradeAccount tradeAccount);
     }
 }

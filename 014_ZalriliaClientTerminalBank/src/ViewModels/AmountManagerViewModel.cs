@@ -8,7 +8,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Threading.Tasks;
 
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
@@ -230,13 +230,13 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                             // SignBankList can end up empty even when signBankList has entries.
                             switch (CurrentApplyType)
                             {
-                                case FundsApplyType.In:
+                                case FundsApplyType.Deposit:
                                     if (bank.IsAllowinMoney == 1)
                                     {
                                         SignBankList.Add(bank);
                                     }
                                     break;
-                                case FundsApplyType.Out:
+                                case FundsApplyType.Withdraw:
                                     if (bank.IsAllowoutMoney == 1)
                                     {
                                         SignBankList.Add(bank);
@@ -257,7 +257,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                     // For withdrawal the amount is computed once more here, after
                     // CurrentSigningBank already started one computation, so two background
                     // calculations may overlap.
-                    if (applyType == FundsApplyType.Out)
+                    if (applyType == FundsApplyType.Withdraw)
                     {
                         Task.Factory.TryStartNew(() =>
                         {
@@ -382,7 +382,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                 DrawIdentifyCodePassWord = string.Empty;
                 if (value != null)
                 {
-                    if (CurrentApplyType == FundsApplyType.Out)
+                    if (CurrentApplyType == FundsApplyType.Withdraw)
                     {
                         Task.Factory.TryStartNew(() =>
                         {
@@ -411,8 +411,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                 // compared by reference.
                 return new Dictionary<FundsApplyType, string>
                 {
-                    { FundsApplyType.In, EnumHelper.Discription(FundsApplyType.In) },
-                    { FundsApplyType.Out, EnumHelper.Discription(FundsApplyType.Out) }
+                    { FundsApplyType.Deposit, EnumHelper.Discription(FundsApplyType.Deposit) },
+                    { FundsApplyType.Withdraw, EnumHelper.Discription(FundsApplyType.Withdraw) }
                 };
             }
         }
@@ -429,7 +429,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
             set
             {
                 Set(() => CurrentApplyType, ref _currentApplyType, value);
-                if (CurrentApplyType == FundsApplyType.In)
+                if (CurrentApplyType == FundsApplyType.Deposit)
                 {
                     OutVisibility = Visibility.Collapsed;
                     InVisibility = Visibility.Visible;
@@ -896,8 +896,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
             {
                 return new RelayCommand<AmountManagerView>((view) =>
                 {
-                    string caption = CurrentApplyType == FundsApplyType.In ? Zalrilia_Resource.Bank_InCashTips : Zalrilia_Resource.Bank_OutCashTips;
-                    string successMessage = CurrentApplyType == FundsApplyType.In ? Zalrilia_Resource.Bank_InCash : Zalrilia_Resource.Bank_OutCash;
+                    string caption = CurrentApplyType == FundsApplyType.Deposit ? Zalrilia_Resource.Bank_InCashTips : Zalrilia_Resource.Bank_OutCashTips;
+                    string successMessage = CurrentApplyType == FundsApplyType.Deposit ? Zalrilia_Resource.Bank_InCash : Zalrilia_Resource.Bank_OutCash;
                     // Checks run in the order the messages should appear. Each failed check shows
                     // one message and stops.
                     if (Money <= 0)
@@ -918,7 +918,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
 
                     // UseAmount is the rounded figure from CalcUseAmount. If that has not finished
                     // yet, it is still 0 and every withdrawal is rejected.
-                    if (CurrentApplyType == FundsApplyType.Out && Money > UseAmount)
+                    if (CurrentApplyType == FundsApplyType.Withdraw && Money > UseAmount)
                     {
                         MessageBoxHelper.ShowInfo(Zalrilia_Resource.Bank_OutCashNotGreatAvailable, caption);
                         return;
@@ -1036,11 +1036,11 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                     // With no extra password, the message depends on the bank
                                     // status. An Exception status opens the bank's web
                                     // confirmation page.
-                                    if (bankDealStatus.Status == BankDealStatus.Success)
+                                    if (bankDealStatus.Status == BankDealStatus.BankDealStatus__Succeed)
                                     {
                                         MessageBoxHelper.ShowSuccess(string.Format(Zalrilia_Resource.Bank_ApplaySuccess, successMessage), caption);
                                     }
-                                    else if (bankDealStatus.Status == BankDealStatus.Pending)
+                                    else if (bankDealStatus.Status == BankDealStatus.BankDealStatus__Pend)
                                     {
                                         MessageBoxHelper.ShowSuccess(string.Format(Zalrilia_Resource.Bank_ApplaySubmit, successMessage), caption);
                                     }
@@ -1153,7 +1153,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
 	                {
                         string inOutFieldParameter = string.Empty;
 
-                        if (this.CurrentApplyType == FundsApplyType.In)
+                        if (this.CurrentApplyType == FundsApplyType.Deposit)
 	                    {
                             inOutFieldParameter = configInfo.Inshowfield;
 	                    }

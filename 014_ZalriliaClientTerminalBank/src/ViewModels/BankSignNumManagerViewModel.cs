@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Zalrilia.PC.Common.StaticClass;
 using Zalrilia.ClientTerminal.Data;
 using GalaSoft.MvvmLight.Ioc;
 using Zalrilia.ClientTerminal.IBLL;

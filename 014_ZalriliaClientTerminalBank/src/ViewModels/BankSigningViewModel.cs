@@ -234,7 +234,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                         win_bankSigningView.grid_SelectBank.Children.Clear();
                         // Only banks marked Show get a row, so the row index i counts shown banks
                         // only.
-                        list = list.Where(bank => bank.ShowBankSign == ShowBankSign.Show).ToList();
+                        list = list.Where(bank => bank.ShowBankSign == ShowBankSign.ShowSignType_Show).ToList();
                         foreach (SigningBank item in list)
                         {
                             // The parameter query runs on the UI thread, once for each shown bank,
@@ -644,7 +644,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                         MessageBoxHelper.ShowSuccess(Resources.Zalrilia_Resource.Bank_SignSuccess,
                                             Resources.Zalrilia_Resource.Bank_BankSignTips, false);
                                         //银行签约需要到银行Web平台输入参数
-                                        if (bankDealStatus.Status == BankDealStatus.Web)
+                                        if (bankDealStatus.Status == BankDealStatus.BankDealStatus__BankWebComfirm)
                                         {
                                             IPHelper.OpenWebAddress(bankDealStatus.WebAddress);
                                             new MsgAlter(bankDealStatus.WebAddress).ShowDialog();
@@ -654,16 +654,16 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                     {
                                         switch (bankDealStatus.Status)
                                         {
-                                            case BankDealStatus.Success:
+                                            case BankDealStatus.BankDealStatus__Succeed:
                                                 MessageBoxHelper.ShowSuccess(Resources.Zalrilia_Resource.Bank_SignSuccess,
                                                     Resources.Zalrilia_Resource.Bank_BankSignTips, false);
                                                 break;
-                                            case BankDealStatus.Nofity:
+                                            case BankDealStatus.BankDealStatus__Pend:
                                                 MessageBoxHelper.ShowSuccess(
                                                     Resources.Zalrilia_Resource.Bank_BankSignInfoSubmit_Waiting,
                                                     Resources.Zalrilia_Resource.Bank_BankSignTips, false);
                                                 break;
-                                            case BankDealStatus.Web:
+                                            case BankDealStatus.BankDealStatus__BankWebComfirm:
                                                 try
                                                 {
                                                     IPHelper.OpenWebAddress(bankDealStatus.WebAddress);

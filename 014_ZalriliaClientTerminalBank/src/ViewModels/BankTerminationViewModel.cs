@@ -309,7 +309,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                     MessageBoxHelper.ShowSuccess(Zalrilia_Resource.Bank_TerminationSuccess, Zalrilia_Resource.Bank_BankTerminationTips, false);
                                     // For Jump, the bank page is opened and its address is also
                                     // shown in a dialog.
-                                    if (bankDealStatus.Status == BankDealStatus.Jump)
+                                    if (bankDealStatus.Status == BankDealStatus.BankDealStatus__BankWebComfirm)
                                     {
                                         IPHelper.OpenWebAddress(bankDealStatus.WebAddress);
                                         new MsgAlter(bankDealStatus.WebAddress).ShowDialog();
@@ -323,14 +323,14 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                     LogManager.WriteBankApplyLog(1, CurrentSigningBank, UserManager.CurrentTradeAccount);
                                     switch (bankDealStatus.Status)
                                     {
-                                        case BankDealStatus.Success:
+                                        case BankDealStatus.BankDealStatus__Succeed:
                                             MessageBoxHelper.ShowSuccess(Zalrilia_Resource.Bank_TerminationSuccess, Zalrilia_Resource.Bank_BankTerminationTips, false);
                                             break;
-                                        case BankDealStatus.AuditBackground:
+                                        case BankDealStatus.BankDealStatus__BankProcessing:
                                             //申请提交，签约信息审核通过后就会生效
                                             MessageBoxHelper.ShowSuccess(Zalrilia_Resource.Bank_BankTerminationInfoSubmit_Wait, Zalrilia_Resource.Bank_BankTerminationTips, false);
                                             break;
-                                        case BankDealStatus.Jump:
+                                        case BankDealStatus.BankDealStatus__BankWebComfirm:
                                             try
                                             {
                                                 IPHelper.OpenWebAddress(bankDealStatus.WebAddress);

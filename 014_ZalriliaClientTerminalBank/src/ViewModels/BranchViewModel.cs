@@ -196,6 +196,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
         #region 加载已签约银行可选的分行
         public void LoadBranchBanks()
         {
+            // The branches of the signing bank in the chosen city; the setter also shows them.
+            BranchList = _bankService.GetBranchBanks(CurrentSigningBank.Id, SelectCityName, UserManager.CurrentTradeAccount);
         }
         #endregion
 

@@ -2,13 +2,8 @@ using GalaSoft.MvvmLight.Command;
 using System.Windows;
 
 using Zalrilia.ClientTerminal.Infrastructure;
-using Zalrilia.ClientTerminal.Infrastructure.Controls;
-using Zalrilia.ClientTerminal.Infrastructure.ViewModels;
 using Zalrilia.ClientTerminal.Infrastructure.Windows;
 
-using Zalrilia.ClientTerminal.IBLL.Bank;
-using Zalrilia.ClientTerminal.BLL.Bank;
-using Zalrilia.ClientTerminal.Infrastructure.Utils;
 
 namespace Zalrilia.ClientTerminal.Bank.ViewModels
 {

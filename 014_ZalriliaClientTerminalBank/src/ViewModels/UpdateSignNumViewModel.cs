@@ -220,7 +220,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                             MessageBoxHelper.ShowInfo(Zalrilia_Resource.Delivery_ModifySuccess, Zalrilia_Resource.APP_Tips,false);
                             // Tells other views to reload customer info once the new order is
                             // stored.
-                            Messenger.Default.Send("", MessengerTokens.CusInfoFresh);
+                            Messenger.Default.Send("", MessengerTokens.BankSignpManger);
                             // Setting DialogResult closes a window shown as a dialog, and the
                             // caller gets false even after a successful save.
                             view.DialogResult = false;

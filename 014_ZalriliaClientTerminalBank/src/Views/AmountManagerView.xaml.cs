@@ -89,5 +89,17 @@ namespace Zalrilia.ClientTerminal.Bank.Views
                 tb.SelectAll();
             } 
         }
+
+        /// <summary>
+        /// A PasswordBox cannot be bound, so each of the three boxes hands its text to the view
+        /// model as it changes.
+        /// </summary>
+        private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            var vm = (AmountManagerViewModel)DataContext;
+            vm.Password = PasswordBox.Password;
+            vm.PhoneBankPassword = PhoneBankPasswordBox.Password;
+            vm.DrawIdentifyCodePassWord = DrawIdentifyCodePasswordBox.Password;
+        }
     }
 }

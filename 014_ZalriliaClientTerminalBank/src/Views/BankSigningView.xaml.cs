@@ -5,15 +5,10 @@ using Zalrilia.ClientTerminal.Bank.Views;
 using Zalrilia.ClientTerminal.Bank.ViewModels;
 using Zalrilia.ClientTerminal.Infrastructure;
 using Zalrilia.ClientTerminal.Data.Model.Bank;
-using Zalrilia.ClientTerminal.Data.Model.Clients;
-using Zalrilia.ClientTerminal.Infrastructure.Controls.Converter;
-using Zalrilia.ClientTerminal.Infrastructure.Controls;
-using Zalrilia.ClientTerminal.Data.Model.Comm;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.WPF.Controls.Windows;
 using Zalrilia.ClientTerminal.Resources;
 using Zalrilia.ClientTerminal.Infrastructure.Windows;
-using Zalrilia.ClientTerminal.Infrastructure.Interface;
 using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 
@@ -75,6 +70,17 @@ namespace Zalrilia.ClientTerminal.Bank.Views
             {
                 e.Handled = true;
             }
+        }
+
+        /// <summary>
+        /// The bank password and the draw code reach the bank being signed here, since a
+        /// PasswordBox cannot be bound.
+        /// </summary>
+        private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            var vm = (BankSigningViewModel)DataContext;
+            vm.CurrentSigningBank.BankPassword = BankPassword.Password;
+            vm.CurrentSigningBank.DrawIdentifyCode = DrawIdentifyCode.Password;
         }
     }
 }

@@ -19,5 +19,16 @@ namespace Zalrilia.ClientTerminal.Bank.Views
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The bank password and the draw code reach the selected bank here, since a PasswordBox
+        /// cannot be bound.
+        /// </summary>
+        private void PasswordBox_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            var vm = (BankTerminationViewModel)DataContext;
+            vm.CurrentSigningBank.BankPassword = BankPassword.Password;
+            vm.CurrentSigningBank.DrawIdentifyCode = DrawIdentifyCode.Password;
+        }
     }
 }

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Controls;
 using Zalrilia.ClientTerminal.Bank.ViewModels;
 using Zalrilia.ClientTerminal.Infrastructure.Windows;
-using Zalrilia.ClientTerminal.Infrastructure.Controls;
 
 namespace Zalrilia.ClientTerminal.Bank.Views
 {

@@ -9,7 +9,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Helper;
 using Zalrilia.ClientTerminal.Data.Model;
@@ -68,7 +68,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             HideButtonContent = Zalrilia_Resource.QueryInvestmentViewModel_Cs_Hidden;
 
             investmentService = ServiceLocator.Current.GetInstance<IFinancingAndInvestmentService>();
-            CurrentInvestmentProductStatus = FinancingProjectStatus.FinanceIng;
+            CurrentInvestmentProductStatus = FinancingProjectStatus.FinanceGoodsSellStatusSubscribing;
             StartDateTime = DateTime.Now;
             EndDateTime = DateTime.Now;
             InterestStartDateTime = DateTime.Now;
@@ -89,7 +89,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
 
             // The buy button is hidden for accounts whose role is FinancingBuyAccount and shown
             // for every other role.
-            if (UserManager.CurrentTradeAccount.FinancingRoleValue == FinancingRoleValue.FinancingBuyAccount)
+            if (UserManager.CurrentTradeAccount.FinancingRoleValue == FinancingRole.SystemRoleFinanceSeller)
             {
                 FinacingBuyVisibility = Visibility.Collapsed;
             }
@@ -101,7 +101,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             // This runs right after the background query is started, so CurrentDataGridItem may
             // still be null here. Once a row is picked, the CurrentDataGridItem setter updates
             // MenuItemBuyIsEnable again.
-            if (CurrentDataGridItem != null && CurrentDataGridItem.GoodsStatus == FinancingProjectStatus.FinanceIng)
+            if (CurrentDataGridItem != null && CurrentDataGridItem.GoodsStatus == FinancingProjectStatus.FinanceGoodsSellStatusSubscribing)
             {
                 MenuItemBuyIsEnable = true;
             }
@@ -112,7 +112,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
 
             // A RefreshJLCP message reruns the search with the current filters. The Boolean
             // payload is not used.
-            Messenger.Default.Register<Boolean>(this, MessengerTokens.RefreshJLCP, RegisterMethod);
+            Messenger.Default.Register<Boolean>(this, MessengerTokens.QueryInvestmentMarket, RegisterMethod);
         }
 
         public String InvestmentProductName
@@ -307,7 +307,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             set
             {
                 Set(() => CurrentDataGridItem, ref _currentDataGridItem, value);
-                if (value != null && value.GoodsStatus == FinancingProjectStatus.FinanceIng)
+                if (value != null && value.GoodsStatus == FinancingProjectStatus.FinanceGoodsSellStatusSubscribing)
                 {
                     MenuItemBuyIsEnable = true;
                 }
@@ -378,12 +378,12 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             {
                 return new Dictionary<FinancingProjectStatus, String>
                            {
-                               { FinancingProjectStatus.AllStatus, EnumHelper.Discription(FinancingProjectStatus.AllStatus) },
-                               { FinancingProjectStatus.WaitFinance, EnumHelper.Discription(FinancingProjectStatus.WaitFinance) },
-                               { FinancingProjectStatus.FinanceIng, EnumHelper.Discription(FinancingProjectStatus.FinanceIng) },
-                               { FinancingProjectStatus.FinanceSuccess, EnumHelper.Discription(FinancingProjectStatus.FinanceSuccess) },
-                               { FinancingProjectStatus.FinanceFail, EnumHelper.Discription(FinancingProjectStatus.FinanceFail) },
-                               { FinancingProjectStatus.BecomeExpired, EnumHelper.Discription(FinancingProjectStatus.BecomeExpired) },
+                               { FinancingProjectStatus.All2, EnumHelper.Discription(FinancingProjectStatus.All2) },
+                               { FinancingProjectStatus.FinanceGoodsSellStatusAuditOk, EnumHelper.Discription(FinancingProjectStatus.FinanceGoodsSellStatusAuditOk) },
+                               { FinancingProjectStatus.FinanceGoodsSellStatusSubscribing, EnumHelper.Discription(FinancingProjectStatus.FinanceGoodsSellStatusSubscribing) },
+                               { FinancingProjectStatus.FinanceGoodsSellStatusSubscribed, EnumHelper.Discription(FinancingProjectStatus.FinanceGoodsSellStatusSubscribed) },
+                               { FinancingProjectStatus.FinanceGoodsSellStatusEndBroken, EnumHelper.Discription(FinancingProjectStatus.FinanceGoodsSellStatusEndBroken) },
+                               { FinancingProjectStatus.FinanceGoodsSellStatusEnd, EnumHelper.Discription(FinancingProjectStatus.FinanceGoodsSellStatusEnd) },
                                { FinancingProjectStatus.EarningCalculated, EnumHelper.Discription(FinancingProjectStatus.EarningCalculated) }
                            };
             }
@@ -422,7 +422,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                                                                      // When the query returns no rows, the previous
                                                                                      // selection is kept and the buy item follows that
                                                                                      // item's status.
-                                                                                     if (CurrentDataGridItem != null && CurrentDataGridItem.GoodsStatus == FinancingProjectStatus.FinanceIng)
+                                                                                     if (CurrentDataGridItem != null && CurrentDataGridItem.GoodsStatus == FinancingProjectStatus.FinanceGoodsSellStatusSubscribing)
                                                                                      {
                                                                                          MenuItemBuyIsEnable = true;
                                                                                      }
@@ -463,7 +463,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                                 InterestEndDateTime = DateTime.Now;
                                                 FinancingTimeLimit = null;
                                                 FinancingTimeLimitMax = null;
-                                                CurrentInvestmentProductStatus = FinancingProjectStatus.FinanceIng;
+                                                CurrentInvestmentProductStatus = FinancingProjectStatus.FinanceGoodsSellStatusSubscribing;
                                                 CheckBoxSellDateIsChecked = false;
                                                 CheckBoxInterestDateIsChecked = false;
                                             });
@@ -481,7 +481,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 {
                     // A frozen account is stopped before the selected row is looked at, so the
                     // message is shown even when nothing is selected.
-                    if (UserManager.CurrentTradeAccount.FinancingRoleStatusValue == FinancingRoleStatus.StateFreeze)
+                    if (UserManager.CurrentTradeAccount.FinancingRoleStatusValue == FinancingRoleStatus.AccountRoleStatusFrozen)
                     {
                         MessageBoxHelper.ShowInfo(Zalrilia_Resource.QueryInvestmentViewModel_Cs_AccountBeenFrozen, Zalrilia_Resource.QueryInvestmentViewModel_Cs_TipsTitle);
                     }

@@ -7,7 +7,7 @@ using System.Windows;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;
 using GalaSoft.MvvmLight.Messaging;
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Helper;
 using Zalrilia.ClientTerminal.Data.Model.FinancingAndInvestment;
@@ -101,11 +101,11 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             EndDateTime = DateTime.Now;
             InterestStartDateTime = DateTime.Now;
             InterestEndDateTime = DateTime.Now;
-            CurrentInvestmentProductStatus = FinancingProjectStatus.All;
+            CurrentInvestmentProductStatus = FinancingProjectStatus.All2;
             // A true or false message on this token reruns the search with the current filters,
             // including validation. Because the registration passes this instance, the view model
             // keeps receiving messages until it is unregistered.
-            Messenger.Default.Register<bool>(this, MessengerTokens.TransferContractRegisterToken, RegisterMethod);
+            Messenger.Default.Register<bool>(this, MessengerTokens.QueryTransferContract, RegisterMethod);
         }
         #endregion
 
@@ -374,7 +374,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             {
                 return new Dictionary<FinancingProjectStatus, string>
                     {
-                        {FinancingProjectStatus.All, EnumHelper.Discription(FinancingProjectStatus.All)},
+                        {FinancingProjectStatus.All2, EnumHelper.Discription(FinancingProjectStatus.All2)},
                         {FinancingProjectStatus.Issued, EnumHelper.Discription(FinancingProjectStatus.Issued)},
                         {FinancingProjectStatus.Sell, EnumHelper.Discription(FinancingProjectStatus.Sell)},
                         {FinancingProjectStatus.Profit, EnumHelper.Discription(FinancingProjectStatus.Profit)},
@@ -450,7 +450,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     FinancingTimeLimit = null;
                     //最大期限
                     FinancingTimeLimitMax = null; //最大期限
-                    CurrentInvestmentProductStatus = FinancingProjectStatus.All;
+                    CurrentInvestmentProductStatus = FinancingProjectStatus.All2;
                     CheckBoxInterestDateIsChecked = false;
                     CheckTransferDate = false;
                 });

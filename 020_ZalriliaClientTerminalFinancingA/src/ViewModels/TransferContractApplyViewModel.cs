@@ -116,7 +116,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 UserManager.CurrentTradeAccount,
                 null,
                 "",
-                FinancingProjectStatus.All,
+                FinancingProjectStatus.All2,
                 0,
                 0,
                 0,
@@ -508,7 +508,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                         {
                                             TradeCode = UserManager.CurrentTradeAccount.TradeCode,
                                             AccountType = UserManager.CurrentTradeAccount.AccountType,
-                                            OrderType = OrderType.TransferEntrust,//转让委托
+                                            OrderType = OrderType.FinancingTransfer,//转让委托
                                             ValidType = ExpirationType.NOTKnow,
                                             EntrustQuantity = Convert.ToDecimal(this.TransferQty),
                                             GoodId = this.CurrentMyInvestmentContract.GoodId,
@@ -548,7 +548,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                                         Messenger.Default.Send(
                                                             true,
                                                             MessengerTokens
-                                                                .Finace_TransferCompleted);
+                                                                .InitMyInvestmentContractsViewModel);
                                                     }
 
                                                     // IsBusy is cleared on both the success and failure

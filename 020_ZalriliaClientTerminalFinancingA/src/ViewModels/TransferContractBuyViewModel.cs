@@ -262,7 +262,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     DateTime.Now.ToString(), DateTime.Now.ToString(), DateTime.Now.ToString(), DateTime.Now.ToString(),
 
                     0, UserManager.CurrentMarketId,
-                    TransferContractStatus.TransferIng, tranferContract.TransferContractID,
+                    TransferContractStatus.FinanceContract_TransferStatus_Transfering, tranferContract.TransferContractID,
                     true).ToList();
 
                 // If the query returns nothing, TranferContractModel stays null and the buy
@@ -305,7 +305,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                             {
                                 EntrustOrder entrustOrderModel = new EntrustOrder()
                                 {
-                                    OrderType = OrderType.FinanceObverseBuy,
+                                    OrderType = OrderType.FinancingBuy,
                                     RelationTicket = TranferContractModel.TransferContractID,
                                     TradeCode = UserManager.CurrentTradeAccount.TradeCode,
                                     GoodId = TranferContractModel.GoodsID,
@@ -337,7 +337,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                         // transfer-contract list to reload after a successful
                                         // purchase.
                                         GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(true, MessengerTokens.InitMyInvestmentContractsViewModel);
-                                        GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(true, MessengerTokens.InitTransferContractViewModel);
+                                        GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(true, MessengerTokens.QueryTransferContract);
                                     }
                                 }));
                             }

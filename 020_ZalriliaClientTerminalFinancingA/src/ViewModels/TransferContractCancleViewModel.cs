@@ -111,7 +111,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                   DateTime.Now.ToString(), DateTime.Now.ToString(), DateTime.Now.ToString(), DateTime.Now.ToString(),
 
                   0, UserManager.CurrentMarketId,
-                  TransferContractStatus.TransferIng, tranferContract.TransferContractID,
+                  TransferContractStatus.FinanceContract_TransferStatus_Transfering, tranferContract.TransferContractID,
                   true).ToList();
 
                 if (TranferContractList != null && TranferContractList.Count > 0)
@@ -144,7 +144,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                         {
                             EntrustOrder entrustOrderModel = new EntrustOrder()
                             {
-                                OrderType = OrderType.FinanceObverseRevoke,
+                                OrderType = OrderType.FinancingTransferCancel,
                                 RelationTicket = TranferContractModel.TransferContractID,
                                 TradeCode = UserManager.CurrentTradeAccount.TradeCode,
                                 GoodId = TranferContractModel.GoodsID,
@@ -167,7 +167,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                     MessageBoxHelper.ShowInfo(Zalrilia_Resource.Finace_CancleSuccess, Zalrilia_Resource.Finace_OperatingTip);
                                     view.DialogResult = false;
                                     // On success, the user's transfer list is asked to reload.
-                                    GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(true, MessengerTokens.InitMyTransferView);
+                                    GalaSoft.MvvmLight.Messaging.Messenger.Default.Send(true, MessengerTokens.TransferOutContractRegisterToken);
                                 }
                             }));
                         }

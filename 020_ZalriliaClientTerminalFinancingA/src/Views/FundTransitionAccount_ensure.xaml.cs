@@ -1,9 +1,6 @@
 using System.Windows.Controls;
 using Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels;
-using Zalrilia.ClientTerminal.Infrastructure.Services;
-using Zalrilia.ClientTerminal.IBLL.IBLLMessageManage;
 using Zalrilia.ClientTerminal.Data.Enums;
-using Zalrilia.ClientTerminal.Data.ModelData.FinancingAccount;
 using System.Windows;
 using System.Windows.Markup;
 

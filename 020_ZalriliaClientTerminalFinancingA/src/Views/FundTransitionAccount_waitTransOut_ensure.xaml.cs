@@ -1,10 +1,7 @@
 using System;
 using System.Windows.Controls;
 using Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels;
-using Zalrilia.ClientTerminal.Infrastructure.Services;
-using Zalrilia.ClientTerminal.IBLL.IBLLMessageManage;
 using Zalrilia.ClientTerminal.Data.Enums;
-using Zalrilia.ClientTerminal.Data.ModelData.FinancingAccount;
 using System.Windows;
 using System.Windows.Input;
 using System.Windows.Markup;
