@@ -8,6 +8,7 @@ using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.Resources;
 using Zalrilia.ClientTerminal.UI2014;
 using Zalrilia.ClientTerminal.UI2014.Views;
+using Zalrilia.ClientTerminal.UI2014.ViewModels;
 using Zalrilia.Log;
 using Zalrilia.PC.Common.Extensions;
 using Zalrilia.PC.Common.Helpers;
@@ -291,9 +292,21 @@ namespace Zalrilia.ClientTerminal
             string error;
             try
             {
+                // The user sees the error in MessageBoxSend and adds contact details; the report is
+                // mailed only when sent from there. The dialog runs on the UI thread.
+                string userInfo = null;
+                Dispatcher.Invoke(new Action(() =>
+                {
+                    MessageBoxSend box = new MessageBoxSend { DataContext = new MessageBoxSendViewModel(e.ToString()) };
+                    if (box.ShowDialog() == true)
+                    {
+                        userInfo = ((MessageBoxSendViewModel)box.DataContext).UserInfo;
+                    }
+                }));
                 //发送错误邮件
+                if (userInfo != null)
                 MailSendHelper.MailSend(ApplicationParameter.ToAddress, "errorreport@mail.example", "SMTP_PASSWORD_PLACEHOLDER", "smtp.163.com", 25
-                    , ApplicationParameter.TradeSystemName, ApplicationParameter.ExchangeName + ApplicationParameter.Version, e.ToString() + Environment.NewLine, string.Empty, out error);
+                    , ApplicationParameter.TradeSystemName, ApplicationParameter.ExchangeName + ApplicationParameter.Version, e.ToString() + Environment.NewLine + userInfo, string.Empty, out error);
                 LogHelper.WriteError(this.GetType(), e.ToString());
             }
             catch (Exception ex)

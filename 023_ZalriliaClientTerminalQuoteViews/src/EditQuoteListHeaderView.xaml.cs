@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows;
 using Microsoft.Win32;
 using Zalrilia.ClientTerminal.Data.Enums;
-using Zalrilia.ClientTerminal.Resources.Resx;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Quote.ViewModels;
 using System.Windows.Controls;

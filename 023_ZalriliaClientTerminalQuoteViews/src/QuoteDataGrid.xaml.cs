@@ -258,7 +258,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             {
                 switch (item.CommandType)
                 {
-                    case ContextMenuCommandType.TradeRandomMarketOrder:
+                    case ContextMenuCommandType.MarketOpen:
                         {
                             // Goods whose BidPattern is 1 get no market order item. Otherwise the
                             // item is shown and enabled only with GoTrade permission.
@@ -273,7 +273,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                             }
                             break;
                         }
-                    case ContextMenuCommandType.TradeRandomLimitOrder:
+                    case ContextMenuCommandType.LimitOpen:
                         {
                             if (goods.GoodsParameters != null)
                             {
@@ -291,7 +291,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                             break;
                         }
 
-                    case ContextMenuCommandType.TradeCurrentClose:
+                    case ContextMenuCommandType.MarketClose:
                         {
                             if (goods.GoodsParameters.BidPattern == 1)
                             {
@@ -302,16 +302,16 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                                 item.IsVisiable = Visibility.Visible;
                                 // Close needs both the ClosePosition permission and a position or
                                 // order found by IsMarketEnable.
-                                item.IsEnable = _systemService.CurrentAccountIsHavePower(TradeTreeMenu.ClosePosition, UserManager.CurrentTradeAccount) && IsMarketEnable(goods);
+                                item.IsEnable = _systemService.CurrentAccountIsHavePower(TradeTreeMenu.Close, UserManager.CurrentTradeAccount) && IsMarketEnable(goods);
                             }
 
 
                             break;
                         }
-                    case ContextMenuCommandType.TradeCurrentCancelClose:
+                    case ContextMenuCommandType.LimitClose:
                         {
 
-                            // Cancel-close is shown only for UpDown goods.
+                            // Limit close is shown only for UpDown goods.
                             if (goods.GoodsParameters.TradeMode != TradeModeType.UpDown)
                             {
                                 item.IsVisiable = Visibility.Collapsed;
@@ -322,7 +322,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
 
                                 // Demo accounts skip the ClosePosition permission check, but still
                                 // need a position or order from IsMarketEnable.
-                                item.IsEnable = IsMarketEnable(goods) ? UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Demo || _systemService.CurrentAccountIsHavePower(TradeTreeMenu.ClosePosition, UserManager.CurrentTradeAccount) : false;
+                                item.IsEnable = IsMarketEnable(goods) ? UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Demo || _systemService.CurrentAccountIsHavePower(TradeTreeMenu.Close, UserManager.CurrentTradeAccount) : false;
                             }
 
                             break;
@@ -593,7 +593,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             if (dataRow != null && ApplicationParameter.ShowChart == 1)
             {
                 // The chart gets the selected item, not the row found above.
-                Messenger.Default.Send(new OpenQuoteChartWindowArg(QuoteListDataGrid.SelectedItem as QuoteGoods, CycleType.K, false), MessengerTokens.OpenQuoteChartWindow);
+                Messenger.Default.Send(new OpenQuoteChartWindowArg(QuoteListDataGrid.SelectedItem as QuoteGoods, CycleType.Day, false), MessengerTokens.OpenQuoteChartWindow);
            }
 
         }
@@ -802,32 +802,32 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             }
             switch (clickMenu)
             {
-                case ContextMenuCommandType.TradeRandomMarketOrder:
+                case ContextMenuCommandType.MarketOpen:
                     {
-                        // Market and limit only switch the order type; no goods is sent with the
-                        // message.
-                        Messenger.Default.Send(OrderType.Market, MessengerTokens.SwitchOrderType);
+                        // Market and limit open the order window with that order type; no goods is
+                        // sent, so the receiver takes the goods selected in the quote list.
+                        Messenger.Default.Send(OrderType.Market, MessengerTokens.ShowOpenOrderView);
                         break;
                     }
-                case ContextMenuCommandType.TradeRandomLimitOrder:
+                case ContextMenuCommandType.LimitOpen:
                     {
-                        Messenger.Default.Send(OrderType.Limit, MessengerTokens.SwitchOrderType);
+                        Messenger.Default.Send(OrderType.Limit, MessengerTokens.ShowOpenOrderView);
                         break;
                     }
-                case ContextMenuCommandType.TradeCurrentClose:
+                case ContextMenuCommandType.MarketClose:
                     {
-                        // Close and cancel-close send an empty CloseHoldingSummaries; the
-                        // receivers decide what to close.
+                        // Market close and limit close send an empty CloseHoldingSummaries; the
+                        // receivers close the focused goods.
                         var closeHodingSummaries = new CloseHoldingSummaries();
-                        Messenger.Default.Send(closeHodingSummaries, MessengerTokens.CloseHoldingSummary);
+                        Messenger.Default.Send(closeHodingSummaries, MessengerTokens.ShowCloseOrderView);
                         break;
                     }
-                case ContextMenuCommandType.TradeCurrentCancelClose:
+                case ContextMenuCommandType.LimitClose:
                     {
-                        Messenger.Default.Send(new CloseHoldingSummaries(), MessengerTokens.CancelCloseHoldingSummary);
+                        Messenger.Default.Send(new CloseHoldingSummaries(), MessengerTokens.CloseLimitCmdMessage);
                         break;
                     }
-                case ContextMenuCommandType.AddToMyFavorite:
+                case ContextMenuCommandType.AddToMySelected:
                     {
                         if (goods != null && selfDefine != null)
                         {
@@ -840,7 +840,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                         }
                         break;
                     }
-                case ContextMenuCommandType.RemoveFromMyFavorite:
+                case ContextMenuCommandType.RemoveFromMySelected:
                     {
                         if (goods != null && selfDefine != null)
                         {
@@ -876,7 +876,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             }
             switch (clickMenu)
             {
-                case ContextMenuCommandType.AddToMyFavorite:
+                case ContextMenuCommandType.AddToMySelected:
                     {
                         if (goods != null && selfDefine != null)
                         {
@@ -885,7 +885,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                         }
                         break;
                     }
-                case ContextMenuCommandType.RemoveFromMyFavorite:
+                case ContextMenuCommandType.RemoveFromMySelected:
                     {
                         if (goods != null && selfDefine != null)
                         {
@@ -898,10 +898,10 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                 case ContextMenuCommandType.Refrush:
                     {
                         //刷新
-                        Messenger.Default.Send(QuoteListDataGrid.SelectedItem as QuoteGoods, MessengerTokens.RefreshQuoteList);
+                        Messenger.Default.Send(string.Empty, MessengerTokens.RefreshQuotes);
                         break;
                     }
-                case ContextMenuCommandType.EditColumns:
+                case ContextMenuCommandType.EditDataGridHeader:
                     {
                         ShowEditHeaderDialog();
                         break;

@@ -89,7 +89,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                                                     UpdateCategoryMenuButtonStatus);
             Unloaded += QuoteListView_Unloaded;
             _quoteDataGrid.ScrollButtonClicked += InitializeScroll;
-            var item = new WindowItemWithCommandType(Infrastructure.Enums.WindowType.QuoteWindow, windowItem.Title,
+            var item = new WindowItemWithCommandType(Infrastructure.Enums.WindowType.QuoteListView, windowItem.Title,
                                                      windowItem.MenuCommandType, windowItem.AdditionalInfo);
             // The title update goes out as a background task, so the constructor does not wait on
             // its receivers.
@@ -197,7 +197,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
 
         public override ToolbarButtonType ToolbarType
         {
-            get { return ToolbarButtonType.QuoteListView; }
+            get { return ToolbarButtonType.Quotation; }
         }
 
         public QuoteGoods SelectedQuoteGoods
@@ -262,7 +262,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             // Matching is by command type and QuoteParameters, so the new item is built from them
             // alone.
             UpdateCategoryMenuButtonStatus(new SysMenuItem(title, newType) { QuoteParameters = additionalInfo });
-            var item = new WindowItemWithCommandType(Infrastructure.Enums.WindowType.QuoteWindow, title,
+            var item = new WindowItemWithCommandType(Infrastructure.Enums.WindowType.QuoteListView, title,
                                                      newType, additionalInfo);
             Task.Factory.TryStartNew(() => Messenger.Default.Send<WindowItem>(item, MessengerTokens.UpdateWindowTitle));
         }
@@ -450,7 +450,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             {
                 UserManager.CurrentMarketId = intValue;
                 //切换投资市场或服务市场
-                Messenger.Default.Send(Infrastructure.Enums.WindowType.InvestmentWindow, MessengerTokens.ChangeToken);
+                Messenger.Default.Send(Infrastructure.Enums.WindowType.QueryFinacing, MessengerTokens.ChangeToken);
                 // This check reads the market type stored before this click. If it is already the
                 // transfer market, the goods button opens the contract-transfer view.
                 if (UserManager.UserManagerCurrentMarketType == MenuCommandType.TransferMarket)
@@ -462,19 +462,19 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             else if (int.TryParse(sysItem.QuoteParameters,out intValue) && sysItem.SysCommandType == MenuCommandType.SaleMarket)//切换市场类型
             {
                 UserManager.SaleMarkId = intValue;
-                Messenger.Default.Send(Infrastructure.Enums.WindowType.SaleWindow, MessengerTokens.ChangeToken);
+                Messenger.Default.Send(Infrastructure.Enums.WindowType.QuerySale, MessengerTokens.ChangeToken);
                 UserManager.UserManagerCurrentMarketType = MenuCommandType.SaleMarket;
             }
             else if (int.TryParse(sysItem.QuoteParameters, out intValue) && sysItem.SysCommandType == MenuCommandType.TransferSystem)//切换市场类型
             {
                 UserManager.OTCMarketId = intValue;
-                Messenger.Default.Send(Infrastructure.Enums.WindowType.QuoteWindow, MessengerTokens.ChangeToken);
+                Messenger.Default.Send(Infrastructure.Enums.WindowType.QuoteListView, MessengerTokens.ChangeToken);
                 UserManager.UserManagerCurrentMarketType = MenuCommandType.TransferSystem;
             }
             else if (int.TryParse(sysItem.QuoteParameters, out intValue) && sysItem.SysCommandType == MenuCommandType.TraderDemarcate)//切换市场类型
             {
                 UserManager.OTCMarketId = intValue;
-                Messenger.Default.Send(Infrastructure.Enums.WindowType.QuoteWindow, MessengerTokens.ChangeToken);
+                Messenger.Default.Send(Infrastructure.Enums.WindowType.QuoteListView, MessengerTokens.ChangeToken);
                 UserManager.UserManagerCurrentMarketType = MenuCommandType.TraderDemarcate;
             } 
             Messenger.Default.Send(messengerArg, MessengerTokens.OpenWindow);
@@ -539,7 +539,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
             var messengerArg = new OpenWindowArg(windowTitle, sysItem.SysCommandType, sysItem.QuoteParameters) { CreateNew = false };
 
             //部分行情右上角标题要跟随设置
-            var windowItem = new WindowItemWithCommandType(Infrastructure.Enums.WindowType.QuoteWindow, windowTitle,
+            var windowItem = new WindowItemWithCommandType(Infrastructure.Enums.WindowType.QuoteListView, windowTitle,
                                                                   sysItem.SysCommandType, sysItem.QuoteParameters);
             Task.Factory.TryStartNew(() => Messenger.Default.Send<WindowItem>(windowItem, MessengerTokens.UpdateWindowTitle));
 

@@ -1,8 +1,9 @@
-using Microsoft.Practices.ServiceLocation;
+using CommonServiceLocator;
 using GalaSoft.MvvmLight.Ioc;
 using Zalrilia.ClientTerminal.Account.ViewModels;
 using Zalrilia.ClientTerminal.Account.ViewModels.MemberViewModel;
 using Zalrilia.ClientTerminal.Bank.ViewModels;
+using Zalrilia.ClientTerminal.Bank.Views;
 using Zalrilia.ClientTerminal.BLL;
 using Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels;
 using Zalrilia.ClientTerminal.IBLL;
@@ -98,6 +99,12 @@ namespace Zalrilia.ClientTerminal.UI2014
             SimpleIoc.Default.Register<DeliveryGoodsBespeakViewModel>();
             SimpleIoc.Default.Register<QueryInvestmentViewModel>();
             SimpleIoc.Default.Register<QueryDealPurchaseViewModel>();
+            // The bank view models take their window; the windows are registered so that the
+            // BankSigningViewModel and BankTerminationViewModel properties can resolve them.
+            SimpleIoc.Default.Register<BankSigningView>();
+            SimpleIoc.Default.Register<BankSigningViewModel>();
+            SimpleIoc.Default.Register<BankTerminationView>();
+            SimpleIoc.Default.Register<BankTerminationViewModel>();
         }
 
         /// <summary>

@@ -58,19 +58,19 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
         public static void Register(Home homePage)
         {
             _homePage = homePage;
-            Messenger.Default.Register<OpenQuoteChartWindowArg>(homePage, MessengerTokens.QuoteChartWindowToken, WindowHelper.OpenQuoteChartWindow);
-            Messenger.Default.Register<OpenWindowArg>(homePage, MessengerTokens.OpenWindowToken, WindowHelper.OpenWindow);
-            Messenger.Default.Register<AddContentPageArgs>(homePage, MessengerTokens.AddContentToContainerWindow, AddContentPage);
+            Messenger.Default.Register<OpenQuoteChartWindowArg>(homePage, MessengerTokens.OpenQuoteChartWindow, WindowHelper.OpenQuoteChartWindow);
+            Messenger.Default.Register<OpenWindowArg>(homePage, MessengerTokens.OpenWindow, WindowHelper.OpenWindow);
+            Messenger.Default.Register<AddContentPageArgs>(homePage, MessengerTokens.AddContentPage, AddContentPage);
             Messenger.Default.Register<TradeAccount>(homePage, MessengerTokens.LoginOut, TradeAccountLogout);
 
-            Messenger.Default.Register<UpateChartCycleTypeArgs>(homePage, MessengerTokens.UpdateChartCycleType, UpateChartCycleType);//周期切换
+            Messenger.Default.Register<UpateChartCycleTypeArgs>(homePage, MessengerTokens.UpateChartCycleType, UpateChartCycleType);//周期切换
             Messenger.Default.Register<string>(homePage, MessengerTokens.UpdateQuoteSubscribe, s => QuoteSubscribeHelper.QuoteSubscribe());
             Messenger.Default.Register<Dranovan.BusinessManager.DataContract.Notice.OrderDealedNotice>(homePage, MessengerTokens.OrderNoticeEvent, OrderNotice);
             // OrderNoticeEvent carries both a deal notice and a login-code string. The messenger
             // picks the handler by payload type, so both registrations are needed on the same
             // token.
             Messenger.Default.Register<string>(homePage, MessengerTokens.OrderNoticeEvent, OrderNotice);
-            Messenger.Default.Register<Dictionary<string, int>>(homePage, MessengerTokens.HandlerOfflineLoginAccount, UserOfflineNotice);
+            Messenger.Default.Register<Dictionary<string, int>>(homePage, MessengerTokens.UserOfflineNoticeToken, UserOfflineNotice);
             Messenger.Default.Register<Announcement>(homePage, MessengerTokens.PublishSystemMessage, MessageNotice);
             Messenger.Default.Register<TradeAccount>(homePage, MessengerTokens.ShowEnterCashWelcomeView, BankSignMessage);
             Messenger.Default.Register<TradeAccount>(homePage, MessengerTokens.ShowCancleBankSign, BankBrokenSign);
@@ -79,28 +79,29 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             Messenger.Default.Register<TradeAccount>(homePage, MessengerTokens.ShowPrameterSetView, TraderingParamSet);
             Messenger.Default.Register<TradeAccount>(homePage, MessengerTokens.DeliveryNotification, DeliveryMessage);
            
-            Messenger.Default.Register<OrderType>(homePage, MessengerTokens.OpenOrderMessage, OpenMessage);
+            Messenger.Default.Register<OrderType>(homePage, MessengerTokens.ShowOpenOrderView, OpenMessage);
             // The extra true argument also delivers messages whose payload derives from OrderBase,
             // such as HoldingSummary or OpenOrder. Without it, CloseMessage would only see
             // payloads typed exactly as OrderBase.
-            Messenger.Default.Register<OrderBase>(homePage, MessengerTokens.CloseOrderMessage, true, CloseMessage);
-            Messenger.Default.Register<OrderBase>(homePage, MessengerTokens.LimitCloseOrderMessage, true, LimitCloseMessage);
+            Messenger.Default.Register<OrderBase>(homePage, MessengerTokens.ShowCloseOrderView, true, CloseMessage);
+            Messenger.Default.Register<OrderBase>(homePage, MessengerTokens.CloseLimitCmdMessage, true, LimitCloseMessage);
             Messenger.Default.Register<string>(homePage, MessengerTokens.RefreshQuotes, RefreshQuoteList);
             Messenger.Default.Register<FundsApplyType>(homePage, MessengerTokens.OpenFundApplayWindow, WindowHelper.ShowAmountManager);
-            Messenger.Default.Register<WindowItem>(homePage, MessengerTokens.AddWindowToBackManager, BackManager.AddToBackList);
+            Messenger.Default.Register<WindowItem>(homePage, MessengerTokens.AddToBackList, BackManager.AddToBackList);
             Messenger.Default.Register<QuoteGoods>(homePage, MessengerTokens.MarketIsNotOpen, e => WindowHelper.OpenWarningDialog());
             Messenger.Default.Register<OrderCompleteArg>(homePage, MessengerTokens.OrderComplete, LogManager.WriteOrderCompleteLog);//打出完成日志
-            Messenger.Default.Register<string>(homePage, MessengerTokens.RerunApp, s => WindowHelper.RerunApplication());//重启App
-            Messenger.Default.Register<RiskControl>(homePage, MessengerTokens.RiskPrompt, RiskControl);//风控通知
+            Messenger.Default.Register<string>(homePage, MessengerTokens.RerunApplication, s => WindowHelper.RerunApplication());//重启App
+            Messenger.Default.Register<RiskControl>(homePage, MessengerTokens.RiskControl, RiskControl);//风控通知
             // This is the same handler as HandlerOfflineLoginAccount. UserOfflineNotice sends
             // AccountOffliker itself for credit accounts, so that send comes back into this
             // handler.
             Messenger.Default.Register<Dictionary<string, int>>(homePage, MessengerTokens.AccountOffliker, UserOfflineNotice);//账户离线
             Messenger.Default.Register<AccountMessage>(homePage, MessengerTokens.RaiseChange, AccountRaiseChange);//配资账户盈亏变化时
             Messenger.Default.Register<TradeTreeMenu>(homePage, MessengerTokens.GetTradeFunction, TradeFuncManage);
-            Messenger.Default.Register<WindowType>(homePage, MessengerTokens.ActiveHomeTab, ActiveHomeTab);
+            Messenger.Default.Register<WindowType>(homePage, MessengerTokens.FocusControl, ActiveHomeTab);
 
-            Messenger.Default.Register<string[]>(homePage, MessengerTokens.MarketOpenNotice, MarketOpenNotice);
+            Messenger.Default.Register<string[]>(homePage, MessengerTokens.Market_OpenToken, MarketOpenNotice);
+            Messenger.Default.Register<FrameworkElement>(homePage, MessengerTokens.ShowView, ShowView);
         }
         #endregion
 
@@ -116,13 +117,13 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             {
                 default:
                     return;
-                case WindowType.QuoteListWindow:
+                case WindowType.QuoteListView:
                     _homePage.QuoteRadioButton.IsChecked = true;
                     break;
-                case WindowType.AnalyseWindwo:
+                case WindowType.QuoteChartView:
                     _homePage.CandelstickRadioButton.IsChecked = true;
                     break;
-                case WindowType.FinancingWindow:
+                case WindowType.QueryFinacing:
                     _homePage.FinacingButton.IsChecked = true;
                     break;
              }
@@ -157,7 +158,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                 {
                     default:
                         return;
-                    case TradeTreeMenu.ApplyDeliveryBuyGoods:
+                    case TradeTreeMenu.DeliveryAplly:
                         // BeginInvoke defers the modal dialog, so the messenger send that
                         // triggered it returns without waiting for the dialog to close.
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
@@ -181,11 +182,11 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                             }
                         }));
                         break;
-                    case TradeTreeMenu.DeliveryApplyQuery:
+                    case TradeTreeMenu.DeliveryApllyQuery:
                         DeliveryQueryView deliveryQueryView = new DeliveryQueryView();
                         Messenger.Default.Send<FrameworkElement>(deliveryQueryView, MessengerTokens.ShowView);
                          break;
-                    case TradeTreeMenu.ApplyingDelivery:
+                    case TradeTreeMenu.PickingGoodsApply:
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
                             DeliveryGoodsBespeak deliveryGoods = new DeliveryGoodsBespeak
@@ -196,15 +197,15 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                             deliveryGoods.ShowDialog();
                         }));
                         break;
-                    case TradeTreeMenu.DeliveryBillQuery:
+                    case TradeTreeMenu.PickingGoodsQuery:
                         DeliveryGoodsQueryView deliveryGoodsQueryView = new DeliveryGoodsQueryView();
                         Messenger.Default.Send<FrameworkElement>(deliveryGoodsQueryView, MessengerTokens.ShowView);
                         break;
-                    case TradeTreeMenu.DeliveryBillQuote:
+                    case TradeTreeMenu.DeliveryQuoteQuery:
                         DeliveryGoodsQuoteView deliveryGoodsQuoteView = new DeliveryGoodsQuoteView();
                         Messenger.Default.Send<FrameworkElement>(deliveryGoodsQuoteView, MessengerTokens.ShowView);
                         break;
-                    case TradeTreeMenu.ApplyDeliveryDeclareWarehouse://优质/商品现货出入库
+                    case TradeTreeMenu.DeclareStorageAppointment://优质/商品现货出入库
                         // This dialog and the next one are shown with ShowDialog right away
                         // instead of through BeginInvoke. They block the sender and assume the
                         // message arrived on the UI thread.
@@ -215,7 +216,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         };
                         deQualityGoodsView.ShowDialog();
                         break;
-                    case TradeTreeMenu.InterMediateWarehouseApply://中立仓指定提货申报
+                    case TradeTreeMenu.IntermediateBinDeclaration://中立仓指定提货申报
                         IntermediateBinDeclarationView interDeclarationView = new IntermediateBinDeclarationView
                         {
                             Owner = Application.Current.MainWindow,
@@ -223,7 +224,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         };
                         interDeclarationView.ShowDialog();
                         break;
-                    case TradeTreeMenu.ApplyDeliveryTansferWarehouse://仓单过户申报
+                    case TradeTreeMenu.WarehouseReceiptTransfer://仓单过户申报
                         Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                         {
                             WarehouseReceiptTransferView whsApplyView = new WarehouseReceiptTransferView
@@ -234,19 +235,19 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                             whsApplyView.ShowDialog();
                         }));
                         break;
-                    case TradeTreeMenu.DeliveryIntermediateBinQuery:
+                    case TradeTreeMenu.IntermediateBinQuery:
                         frameworkElement = new IntermediateBinQueryView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
-                    case TradeTreeMenu.StorageInfoQuery:
+                    case TradeTreeMenu.StorageManagement:
                         frameworkElement = new StorageManagementView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
-                    case TradeTreeMenu.WarehouseInfoQuery:
+                    case TradeTreeMenu.WarehouseReceiptManagement:
                         frameworkElement = new WarehouseReceiptManagementView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
-                    case TradeTreeMenu.ReceiptTransferQuery:
+                    case TradeTreeMenu.WarehouseReceiptTransferee:
                         frameworkElement = new WarehouseReceiptTransfereeView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
@@ -254,11 +255,11 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         frameworkElement = new WarehouseReceiptTransferQuery();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
-                    case TradeTreeMenu.TransferWarehouseReceipts:
+                    case TradeTreeMenu.WarehouseReceiptTransferDetail:
                         frameworkElement = new WarehouseReceiptTransferDetail();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
-                    case TradeTreeMenu.SaleStockQuery:
+                    case TradeTreeMenu.QueryPlacing:
                         frameworkElement = new QueryPlacingView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
@@ -270,9 +271,45 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                     case TradeTreeMenu.WarnInfoQuery:
                     case TradeTreeMenu.MaintainMarginQuey:
                         break;
-                    case TradeTreeMenu.SalesLockCancel:
+                    case TradeTreeMenu.PlacingOrder:
                         frameworkElement = new PlacingOrderView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
+                        break;
+                    case TradeTreeMenu.QueryInvestment:
+                        frameworkElement = new QueryInvestmentView();
+                        Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
+                        break;
+                    case TradeTreeMenu.MyFinancingProject:
+                        frameworkElement = new MyFinancingProjectView();
+                        Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
+                        break;
+                    case TradeTreeMenu.MyInvestmentContract:
+                        frameworkElement = new MyInvestmentContractView();
+                        Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
+                        break;
+                    case TradeTreeMenu.QueryTransferContract:
+                        frameworkElement = new QueryTransferOutContractView();
+                        Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
+                        break;
+                    case TradeTreeMenu.QueryDealPurchase:
+                        frameworkElement = new QueryDealPurchaseView();
+                        Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
+                        break;
+                    case TradeTreeMenu.AmountInApply:
+                        Messenger.Default.Send(FundsApplyType.Deposit, MessengerTokens.OpenFundApplayWindow);
+                        break;
+                    case TradeTreeMenu.AmountOutApply:
+                        Messenger.Default.Send(FundsApplyType.Withdraw, MessengerTokens.OpenFundApplayWindow);
+                        break;
+                    case TradeTreeMenu.BankSign:
+                        Messenger.Default.Send(UserManager.CurrentTradeAccount, MessengerTokens.ShowEnterCashWelcomeView);
+                        break;
+                    case TradeTreeMenu.BankBreak:
+                    case TradeTreeMenu.BreakSign:
+                        Messenger.Default.Send(UserManager.CurrentTradeAccount, MessengerTokens.ShowCancleBankSign);
+                        break;
+                    case TradeTreeMenu.BankUpdate:
+                        Messenger.Default.Send(UserManager.CurrentTradeAccount, MessengerTokens.ShowBankInfoChangeView);
                         break;
                 }
         }
@@ -290,7 +327,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
 
         private static void RefreshQuoteList(string arg)
         {
-            QuoteListView quotelistViewForm = WindowHelper.GetWindow<QuoteListView>(WindowType.QuoteListWindow);
+            QuoteListView quotelistViewForm = WindowHelper.GetWindow<QuoteListView>(WindowType.QuoteListView);
             if (quotelistViewForm != null)
             {
                 quotelistViewForm.RefreshDataGrid();
@@ -298,6 +335,17 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
         }
 
         #region 新窗口功能码管理
+
+        /// <summary>
+        /// Trade function views arrive on ShowView and replace the content of the main panel.
+        /// </summary>
+        private static void ShowView(FrameworkElement view)
+        {
+            if (_homePage == null || view == null)
+            { return; }
+            _homePage.MainPanel.Children.Clear();
+            _homePage.MainPanel.Children.Add(view);
+        }
 
         /// <summary>
         /// Swaps the content in one home panel. Account items go to AccountPanel and everything
@@ -462,11 +510,11 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             {
                 // Stays as the zero value when OrderTypeEnumToInt returns -1.
                 OrderCompleteType type = 0;
-                if (OrderTypeEnumToInt(dealedNotice.OrderType) == 0)
+                if (OrderTypeEnumToInt((Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum)dealedNotice.OrderType) == 0)
                 {
                     type = OrderCompleteType.Buy;
                 }
-                else if (OrderTypeEnumToInt(dealedNotice.OrderType) == 1)
+                else if (OrderTypeEnumToInt((Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum)dealedNotice.OrderType) == 1)
                 {
                     type = OrderCompleteType.Sell;
                 }
@@ -490,7 +538,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         TradePrice = Convert.ToDecimal(dealedNotice.TradePrice),
                         TradeTime = dealedNotice.TradeTime,
                         TradeQuantity = dealedNotice.TradeQuantity,
-                        OrderStatus = dealedNotice.OrderStatus,
+                        OrderStatus = (OrderStatus)dealedNotice.OrderStatus,
                         UsedMargin = Convert.ToDecimal(dealedNotice.UsedMargin),
                         WareHouseCharge = Convert.ToDecimal(dealedNotice.WareHouseCharge),
                         OrderCompleteType = type
@@ -652,7 +700,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                     {
                         BizServiceProxy proxy = LinkerHelper.GetBizServiceProxy(tradeAccount.LoginCode);
                         proxy.DisConnect();
-                        Messenger.Default.Send(true, MessengerTokens.IsReturnLogin);
+                        Messenger.Default.Send(tradeAccount, MessengerTokens.LogoutToken);
                         return;
                     }
 
@@ -661,7 +709,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         ErrorManager.ShowReturnError(dicloginError[loginCode], Zalrilia_Resource.UI2014_LoginTips, false);
                         BizServiceProxy proxy = LinkerHelper.GetBizServiceProxy(tradeAccount.LoginCode);
                         proxy.DisConnect();
-                        Messenger.Default.Send(true, MessengerTokens.IsReturnLogin);
+                        Messenger.Default.Send(tradeAccount, MessengerTokens.LogoutToken);
                         return;
                     }
                     
@@ -856,7 +904,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
 
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    if (announcement.MsgType == Data.Enums.MsgTypeEnum.Announcement)//公告通知
+                    if (announcement.MsgType == Data.Enums.MsgTypeEnum.Bulletin)//公告通知
                     {
                         if (Application.Current.Properties["SystemAnnouncementView"] == null)
                         {
@@ -998,7 +1046,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
 
             bool isHavePower = false;
 
-            QuoteListView quotelistViewForm = WindowHelper.GetWindow<QuoteListView>(WindowType.QuoteListWindow);
+            QuoteListView quotelistViewForm = WindowHelper.GetWindow<QuoteListView>(WindowType.QuoteListView);
             QuoteGoods goods = null;
             if (quotelistViewForm != null)
             {
@@ -1006,7 +1054,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             }
             else
             {
-                QuoteChartView quotelistChartViewForm = WindowHelper.GetWindow<QuoteChartView>(WindowType.AnalyseWindwo);
+                QuoteChartView quotelistChartViewForm = WindowHelper.GetWindow<QuoteChartView>(WindowType.QuoteChartView);
                 if (quotelistChartViewForm != null)
                 {
                     goods = quotelistChartViewForm.CurrentGoods;
@@ -1023,7 +1071,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             }
             else
             {
-                isHavePower = systemService.CurrentAccountIsHavePower(TradeTreeMenu.OpenDeal,UserManager.CurrentTradeAccount);
+                isHavePower = systemService.CurrentAccountIsHavePower(TradeTreeMenu.Open,UserManager.CurrentTradeAccount);
             }
             if (!isHavePower)
             {
@@ -1072,7 +1120,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             }
             else
             {
-               isHavePower = systemService.CurrentAccountIsHavePower(TradeTreeMenu.CloseDeal,
+               isHavePower = systemService.CurrentAccountIsHavePower(TradeTreeMenu.Close,
                    UserManager.CurrentTradeAccount);
             }
             if (!isHavePower)
@@ -1146,7 +1194,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             }
             else
             {
-                isHavePower = systemService.CurrentAccountIsHavePower(TradeTreeMenu.CloseDeal, UserManager.CurrentTradeAccount);
+                isHavePower = systemService.CurrentAccountIsHavePower(TradeTreeMenu.Close, UserManager.CurrentTradeAccount);
             }
             if (!isHavePower)
             {
@@ -1253,7 +1301,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
         {
             DispatcherHelper.RunAsync(() =>
             {
-                TradeParamerSetView view = new TradeParamerSetView { Owner = Application.Current.MainWindow };
+                ParameterSettingView view = new ParameterSettingView { Owner = Application.Current.MainWindow };
                 view.ShowDialog();
             });
         }
@@ -1346,7 +1394,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                 if (riskControl.AccountStatus != UserManager.CurrentTradeAccount.AccountStatus)
                 {
                     UserManager.CurrentTradeAccount.AccountStatus = riskControl.AccountStatus;
-                    Messenger.Default.Send(riskControl.AccountStatus, MessengerTokens.AccountStatusChanged);
+                    Messenger.Default.Send(riskControl.AccountStatus, MessengerTokens.AccountStautsChange);
                 }
             });
 
@@ -1455,7 +1503,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             if (account.AccountStatus != UserManager.CurrentTradeAccount.AccountStatus)
             {
                 UserManager.CurrentTradeAccount.AccountStatus = account.AccountStatus;
-                Messenger.Default.Send(account.AccountStatus, MessengerTokens.AccountStatusChanged);
+                Messenger.Default.Send(account.AccountStatus, MessengerTokens.AccountStautsChange);
             }
             if (account.RiskRateID != UserManager.CurrentTradeAccount.RiskRateId)
             {

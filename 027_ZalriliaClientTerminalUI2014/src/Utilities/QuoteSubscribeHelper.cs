@@ -223,7 +223,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                 }
             }
             //发送最新行情
-            Messenger.Default.Send(realTimeGoodsList, MessengerTokens.RecieveQuoteToken);
+            Messenger.Default.Send(realTimeGoodsList, MessengerTokens.ReceiveRealTimeQuote);
         }
 
         /// <summary>

@@ -76,6 +76,8 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         arg.AdditionalInfo,
                         arg.CreateNew);
                     break;
+                case MenuCommandType.GoodsTreasureMarket:
+                case MenuCommandType.TransferMarket:
                 case MenuCommandType.QuoteRecommend:
                     OpenQuoteListWindow(
                         arg.Title,
@@ -105,7 +107,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
 
             // Only the main panel's first child is examined. An empty panel or any other control
             // there yields null, and a new chart is created.
-            FormChartView window = GetWindow<FormChartView>(WindowType.QuoteChart);
+            FormChartView window = GetWindow<FormChartView>(WindowType.QuoteChartView);
 
             if (arg.CreateNew || window == null)
             {
@@ -131,7 +133,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             Messenger.Default.Send(true, MessengerTokens.IsHomeChecked);
             //通知tradetree显示行情菜单的行情列表
             Messenger.Default.Send(TradeTreeMenu.QuoteList, MessengerTokens.ShowTradeTreeMenu);
-            Messenger.Default.Send(WindowType.QuoteChart, MessengerTokens.FocusControl);
+            Messenger.Default.Send(WindowType.QuoteChartView, MessengerTokens.FocusControl);
 
         }
 
@@ -178,7 +180,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
         public static void OpenQuoteListWindow(string title, MenuCommandType type, string additionalInfo, bool createNew = false)
         {
             string windowTitle = title;
-            var windowItem = new WindowItemWithCommandType(WindowType.Quote, windowTitle, type, additionalInfo);
+            var windowItem = new WindowItemWithCommandType(WindowType.QuoteListView, windowTitle, type, additionalInfo);
             //设置当前的市场id
             if (type == MenuCommandType.SaleMarket)
                 UserManager.SaleMarkId = int.Parse(additionalInfo);
@@ -196,7 +198,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             if (type == MenuCommandType.QuoteOption)
             {
                 //将主窗体设到顶部
-                Messenger.Default.Send<WindowType>(WindowType.Quote, MessengerTokens.FocusControl);
+                Messenger.Default.Send<WindowType>(WindowType.QuoteListView, MessengerTokens.FocusControl);
             }
             else if (type == MenuCommandType.QuoteMarket)
             {
@@ -205,7 +207,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             }
             else if (type == MenuCommandType.QuoteHotGoods)
             {
-                Messenger.Default.Send<WindowType>(WindowType.QuoteChart, MessengerTokens.FocusControl);
+                Messenger.Default.Send<WindowType>(WindowType.QuoteChartView, MessengerTokens.FocusControl);
             }
 
             //通知tradetree, 选中菜单项
@@ -279,7 +281,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             // its first child is not of type T.
             var home = ViewModelLocator.HomeView;
             if (home == null) return default(T);
-            if (windowType == WindowType.Message)//查看是否在右侧收放栏打开
+            if (windowType == WindowType.Message || windowType == WindowType.AccountManagerView)//查看是否在右侧收放栏打开
             {
                 if (home.AccountPanel.Children.Count == 0) return default(T);
                 return home.AccountPanel.Children[0] as T;
@@ -294,7 +296,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
         public static T GetWindow<T>(WindowType windowType, Home home) where T : UserControl
         {
             if (home == null) return default(T);
-            if (windowType == WindowType.Message)//查看是否在右侧收放栏打开
+            if (windowType == WindowType.Message || windowType == WindowType.AccountManagerView)//查看是否在右侧收放栏打开
             {
                 if (home.AccountPanel.Children.Count == 0) return default(T);
                 return home.AccountPanel.Children[0] as T;
@@ -314,7 +316,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             {
                 return;
             }
-            Messenger.Default.Send(OrderType.CreateByMarket, MessengerTokens.OrderPlace);
+            Messenger.Default.Send(OrderType.CreateByMarket, MessengerTokens.ShowOpenOrderView);
         }
 
         /// <summary>

@@ -3,6 +3,7 @@ using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.Resources;
+using Zalrilia.ClientTerminal.UI2014.Utilities;
 using Zalrilia.ClientTerminal.UI2014.Views;
 using Zalrilia.PC.Common.Extensions;
 using System;

@@ -99,7 +99,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     // in a full list still shows the limit message.
                     if (SelectedItems.Count == _maxCount)
                     {
-                        MessageBoxHelper.ShowInfo(string.Format(Zalrilia_Resource.UI2014_CanOnlyAddCentainAmountFocusGoods, _maxCount.ToString()), Zalrilia_Resource.UI2014_FoucusGoodsSettingTips);
+                        MessageBoxHelper.ShowInfo(string.Format(Zalrilia_Resource.UI2014_CanOnlyAddCentainAmountFocusGoods, _maxCount.ToString(), _maxCount.ToString()), Zalrilia_Resource.UI2014_FoucusGoodsSettingTips);
                         return;
                     }
                     // Duplicates are detected by Key, not by reference, because the initial

@@ -123,23 +123,23 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 ListingButtonVisibility = Visibility.Collapsed;
             }
             InitializeThemes();
-            CanOpenMarket = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.OpenDialog, UserManager.CurrentTradeAccount);
+            CanOpenMarket = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.Open, UserManager.CurrentTradeAccount);
             InitializeCommands();
-            Messenger.Default.Register<AccountStatus>(this, MessengerTokens.TradeAccountLogonMessengerToken, e =>
+            Messenger.Default.Register<AccountStatus>(this, MessengerTokens.AccountStautsChange, e =>
             {
                 var _accountManagerViewModel = SimpleIoc.Default.GetInstance<AccountManagerViewModel>();
                 _accountManagerViewModel.PowerList = iSystemServices.GetApplicationPowerInts(UserManager.CurrentTradeAccount);
-                CanOpenMarket = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.OpenDialog, UserManager.CurrentTradeAccount);
+                CanOpenMarket = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.Open, UserManager.CurrentTradeAccount);
                 SysMenuItem item = _mainMenuItems.FirstOrDefault(z => z.Title == MenuNames.Trading);
                 SetFuntionPower(item);
             });
-            Messenger.Default.Register<bool>(this, MessengerTokens.CloseFunctionViewOrderTableMessengerToken, SetCancelItemEable);
+            Messenger.Default.Register<bool>(this, MessengerTokens.CanExecuteCancleOrder, SetCancelItemEable);
 
             Messenger.Default.Register<bool>(this, MessengerTokens.MainPanelIsEnableMethodMessengerToken, MainPanelIsEnableMethod);
 
             Messenger.Default.Register<MenuCommandType>(this, MessengerTokens.RadioButtonVisibilityMethodForFinacingMessengerToken, RadioButtonVisibilityMethodForFinacing);
 
-            Messenger.Default.Register<bool>(this, MessengerTokens.CloseOrderTableMenuMessengerToken, isTrue =>
+            Messenger.Default.Register<bool>(this, MessengerTokens.IsSelectOrder, isTrue =>
             {
                 SysMenuItem tardingMenu = _mainMenuItems.FirstOrDefault(z => z.Title == MenuNames.Trading);
                 SysMenuItem CloseMenu = tardingMenu.Children.FirstOrDefault(z => z.SysCommandType == MenuCommandType.OrderClose);
@@ -150,14 +150,14 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 }
             });
 
-            Messenger.Default.Register<QuoteGoods>(this, MessengerTokens.QuoteListCurrentGoodsChangeMessengerToken, goods =>
+            Messenger.Default.Register<QuoteGoods>(this, MessengerTokens.QuoteSelectedChanged, goods =>
             {
                 QuoteListCurrentGoods = goods;
                 bool tempShowChartFlag = false;
                 if (goods != null && goods.GoodsParameters != null)
                 {
                     MaxLot = QuoteListCurrentGoods.GoodsParameters.MaxOpenNumber;
-                    if (QuoteListCurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidMarket)
+                    if (QuoteListCurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
                     {
                         Market_AllownPubsVisiable = Visibility.Collapsed;
                         tempShowChartFlag = ApplicationParameter.ShowChart == 2;
@@ -166,7 +166,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     else
                     {
                         Market_AllownPubsVisiable = Visibility.Visible;
-                        if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorAccount)
+                        if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount)
                         {
                             RadioButtonVisibility = Visibility.Collapsed;
                         }
@@ -188,12 +188,12 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             {
                 return;
             }
-            SysMenuItem toolbarMenuItem = toolBarMenu.Children.FirstOrDefault(z => z.SysCommandType == MenuCommandType.ToolBar);
+            SysMenuItem toolbarMenuItem = toolBarMenu.Children.FirstOrDefault(z => z.SysCommandType == MenuCommandType.Toolbar);
             if (toolbarMenuItem != null)
             {
                 ToolbarVisibility = toolbarMenuItem.IsChecked ? Visibility.Visible : Visibility.Collapsed;
             }
-            SysMenuItem statusbarMenuItem = toolBarMenu.Children.FirstOrDefault(z => z.SysCommandType == MenuCommandType.Status);
+            SysMenuItem statusbarMenuItem = toolBarMenu.Children.FirstOrDefault(z => z.SysCommandType == MenuCommandType.Statusbar);
             if (statusbarMenuItem != null)
             {
                 StatusbarVisibility = statusbarMenuItem.IsChecked ? Visibility.Visible : Visibility.Collapsed;
@@ -486,7 +486,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     }
                     if (QuoteListCurrentGoods != null)
                     {
-                        if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.InvestorAccount)
+                        if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.InvestorTradeAccount)
                         {
                             if (Lot < MinLot)
                             {
@@ -914,14 +914,14 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 newEntrustOrder.EntrustPrice = direction == Direction.Buy ? QuoteListCurrentGoods.BidPrice : QuoteListCurrentGoods.AskPrice;
                 newEntrustOrder.OrderType = OrderType.BidMarket;
                 newEntrustOrder.OrderMode = OrderMode.None;
-                newEntrustOrder.TradeCloseMode = TradeCloseMode.None;
+                newEntrustOrder.TradeCloseMode = TradeCloseMode.IsVailed;
             }
             else
             {
                 newEntrustOrder.EntrustPrice = direction == Direction.Buy ? QuoteListCurrentGoods.BidPrice : QuoteListCurrentGoods.AskPrice;
                 newEntrustOrder.OrderType = OrderType.AskQuoteMarket;
                 newEntrustOrder.OrderMode = OrderMode.AskEntrust;
-                newEntrustOrder.TradeCloseMode = TradeCloseMode.None;
+                newEntrustOrder.TradeCloseMode = TradeCloseMode.IsVailed;
             }
             newEntrustOrder.CurtQuotePrice = newEntrustOrder.EntrustPrice;
 
@@ -943,12 +943,12 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     switch (item.SysCommandType)
                     {
                         //开仓设置按钮可用性
-                        case MenuCommandType.OpeningPosition:
-                            item.IsEnabled = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.OpenDialog, UserManager.CurrentTradeAccount);
+                        case MenuCommandType.OrderOpen:
+                            item.IsEnabled = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.Open, UserManager.CurrentTradeAccount);
                             break;
                         //平仓设置按钮可用性
                         case MenuCommandType.OrderClose:
-                            IsClosePower = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.CloseDialog, UserManager.CurrentTradeAccount);
+                            IsClosePower = iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.Close, UserManager.CurrentTradeAccount);
                             item.IsEnabled = IsClosePower;
                             break;
                         case MenuCommandType.OrderCancel:
@@ -988,7 +988,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             {
                 return;
             }
-            cancelItem.IsEnabled = isEnable && iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.EntrustCancellationDialog, UserManager.CurrentTradeAccount);
+            cancelItem.IsEnabled = isEnable && iSystemServices.CurrentAccountIsHavePower(TradeTreeMenu.CancelOrder, UserManager.CurrentTradeAccount);
         }
         /// <summary>
         /// 菜单项的功能执行
@@ -1000,7 +1000,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             switch (item.SysCommandType)
             {
                 #region 系统
-                case MenuCommandType.SystemRelogOn:
+                case MenuCommandType.Reconnect:
                     WindowHelper.RerunApplication();
                     break;
                 case MenuCommandType.ChangeTradePassword:
@@ -1032,17 +1032,17 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 case MenuCommandType.SystemExit:
                     OnClose();
                     break;
-                case MenuCommandType.DarkBlue://墨蓝
+                case MenuCommandType.CoolBlack://墨蓝
                     SetInitializeCheck(item);
-                    ThemesUpdate(ColorStyle.DarkBlue);
+                    ThemesUpdate(ColorStyle.CoolBlack);
                     break;
-                case MenuCommandType.DayBlue:
+                case MenuCommandType.SkyBlue:
                     SetInitializeCheck(item);
-                    ThemesUpdate(ColorStyle.DayBlue);
+                    ThemesUpdate(ColorStyle.SkyBlue);
                     break;
-                case MenuCommandType.Red:
+                case MenuCommandType.DarkRed:
                     SetInitializeCheck(item);
-                    ThemesUpdate(ColorStyle.Red);
+                    ThemesUpdate(ColorStyle.DarkRed);
                     break;
                 #endregion
 
@@ -1052,21 +1052,21 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     {
                         return;
                     }
-                    WindowHelper.OpenQuoteChartWindow(new OpenQuoteChartWindowArg(focusGoods, CycleType.COption, false));
+                    WindowHelper.OpenQuoteChartWindow(new OpenQuoteChartWindowArg(focusGoods, CycleType.Day, false));
                     break;
                 case MenuCommandType.OpenMinuteChart:
                     if (focusGoods == null)
                     {
                         return;
                     }
-                    WindowHelper.OpenQuoteChartWindow(new OpenQuoteChartWindowArg(focusGoods, CycleType.CMinOption, false));
+                    WindowHelper.OpenQuoteChartWindow(new OpenQuoteChartWindowArg(focusGoods, CycleType.TimeSharing, false));
                     break;
                 case MenuCommandType.OpenTikChart:
                     if (focusGoods == null)
                     {
                         return;
                     }
-                    WindowHelper.OpenQuoteChartWindow(new OpenQuoteChartWindowArg(focusGoods, CycleType.CTikOption, false));
+                    WindowHelper.OpenQuoteChartWindow(new OpenQuoteChartWindowArg(focusGoods, CycleType.Tik, false));
                     break;
                 case MenuCommandType.OpenSubPenDetail:
                     if (focusGoods == null)
@@ -1084,18 +1084,18 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     break;
                 #endregion
 
-                case MenuCommandType.OpeningPosition:
-                    Messenger.Default.Send<OrderType>(OrderType.BidMarket, MessengerTokens.OpenOrClosePositionMessengerToken);
+                case MenuCommandType.OrderOpen:
+                    Messenger.Default.Send<OrderType>(OrderType.BidMarket, MessengerTokens.ShowOpenOrderView);
                     break;
                 case MenuCommandType.OrderClose:
                     var orderTableViewModel = SimpleIoc.Default.GetInstance<AccountManagerViewModel>();
                     if (orderTableViewModel == null) break;
                     var order = orderTableViewModel.SendCloseParamer();
                     if (order == null) break;
-                    Messenger.Default.Send<OrderBase>(order, MessengerTokens.OpenCloseViewMessengerToken);
+                    Messenger.Default.Send<OrderBase>(order, MessengerTokens.ShowCloseOrderView);
                     break;
                 case MenuCommandType.OrderCancel://暂时没用
-                    Messenger.Default.Send<TradeTreeMenu>(TradeTreeMenu.EntrustCancellationDialog, MessengerTokens.WindowLayoutTraadeTreeMenuSetMessengerToken);
+                    Messenger.Default.Send<TradeTreeMenu>(TradeTreeMenu.CancelOrder, MessengerTokens.WindowLayoutTraadeTreeMenuSetMessengerToken);
                     break;
                 case MenuCommandType.ListingAndMall:
                     string listingClient = ConfigurationManager.AppSettings["ListingClientPath"];
@@ -1116,7 +1116,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     Messenger.Default.Send<TradeAccount>(UserManager.CurrentTradeAccount, MessengerTokens.HomeAdvancedFunctionViewMessengerToken);
                     break;
                 #region 帮助
-                case MenuCommandType.AboutTrader:
+                case MenuCommandType.AboutUs:
                     AboutView aboutView = new AboutView(AboutEnum.About)
                     {
                         Owner = Application.Current.MainWindow,
@@ -1124,7 +1124,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     };
                     aboutView.ShowDialog();
                     break;
-                case MenuCommandType.VisitSite:
+                case MenuCommandType.OfficalWeb:
                     if (string.IsNullOrWhiteSpace(ApplicationParameter.WebSite))
                     {
                         MessageBoxHelper.ShowInfo(Resources.Zalrilia_Resource.UI2014_NoOfficialWebsitePleaseConfigurationFile, Resources.Zalrilia_Resource.UI2014_ConfigurationError, false);
@@ -1134,7 +1134,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     form.StartInfo.FileName = ApplicationParameter.WebSite;
                     form.Start();
                     break;
-                case MenuCommandType.UserHelp:
+                case MenuCommandType.UserGuide:
                     AboutView helpView = new AboutView(AboutEnum.Help)
                     {
                         Owner = Application.Current.MainWindow,
@@ -1191,7 +1191,11 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 //报价单加载完毕后，设置管理报/竟价，默认管理报
                 UserManager.UserManagerCurrentMarketType = MenuCommandType.Market;
                 //报价列表第一次渲染
-                WindowHelper.OpenDefaultQuoteListView();
+                WindowHelper.OpenDefaultQuoteListView(false);
+                //账户面板（持仓、委托、成交）放入 AccountPanel
+                new AccountManagerView().ShowWindow();
+                //订阅实时行情（登录时行情连接与商品缓存已就绪）
+                Messenger.Default.Send(string.Empty, MessengerTokens.UpdateQuoteSubscribe);
 
             });
             TabClickCommand = new RelayCommand<int>(index =>
@@ -1281,14 +1285,14 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 case MenuCommandType.MarketLayout:
                     UserManager.CurrentTradeAccount.LayoutStyle = LayoutStyle.Market;
                     break;
-                case MenuCommandType.DarkBlue:
-                    UserManager.CurrentTradeAccount.ColorStyle = ColorStyle.DarkBlue;
+                case MenuCommandType.CoolBlack:
+                    UserManager.CurrentTradeAccount.ColorStyle = ColorStyle.CoolBlack;
                     break;
-                case MenuCommandType.DayBlue:
-                    UserManager.CurrentTradeAccount.ColorStyle = ColorStyle.DayBlue;
+                case MenuCommandType.SkyBlue:
+                    UserManager.CurrentTradeAccount.ColorStyle = ColorStyle.SkyBlue;
                     break;
-                case MenuCommandType.Red:
-                    UserManager.CurrentTradeAccount.ColorStyle = ColorStyle.Red;
+                case MenuCommandType.DarkRed:
+                    UserManager.CurrentTradeAccount.ColorStyle = ColorStyle.DarkRed;
                     break;
             }
             //保存用户的布局和颜色选择值
@@ -1314,7 +1318,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             {
                 layoutStyle = 1;
             }
-            UserManager.CurrentTradeAccount.LayoutStyle = UserManager.CurrentTradeAccount.LayoutStyle == LayoutStyle.Default
+            UserManager.CurrentTradeAccount.LayoutStyle = UserManager.CurrentTradeAccount.LayoutStyle == LayoutStyle.None
                 ? (LayoutStyle)layoutStyle
                 : UserManager.CurrentTradeAccount.LayoutStyle;
 
@@ -1324,7 +1328,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             {
                 colorStyle = 1;
             }
-            UserManager.CurrentTradeAccount.ColorStyle = UserManager.CurrentTradeAccount.ColorStyle == ColorStyle.Default
+            UserManager.CurrentTradeAccount.ColorStyle = UserManager.CurrentTradeAccount.ColorStyle == ColorStyle.None
                 ? (ColorStyle)colorStyle
                 : UserManager.CurrentTradeAccount.ColorStyle;
 
@@ -1340,13 +1344,13 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             string shortFileName;
             switch (colorStyle)
             {
-                case ColorStyle.DarkBlue:
+                case ColorStyle.CoolBlack:
                     shortFileName = "CoolBlack";
                     break;
-                case ColorStyle.DayBlue:
+                case ColorStyle.SkyBlue:
                     shortFileName = "SkyBlue";
                     break;
-                case ColorStyle.Red:
+                case ColorStyle.DarkRed:
                     shortFileName = "DarkRed";
                     break;
                 default:
@@ -1375,7 +1379,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             Application.Current.Resources.MergedDictionaries.Add(skin);
             CurrentStyle = skin;
             Messenger.Default.Send<string>(shortFileName,  //系统切换颜色
-              MessengerTokens.ChangeColorStyleMessengerToken);
+              MessengerTokens.ColorStyleUpdate);
         }
 
         private void SetMarketOrBid(QuoteGoods CurrentGoods)
@@ -1387,7 +1391,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             }
             switch (CurrentGoods.GoodsParameters.TradeMode)
             {
-                case TradeModeType.BidMarket:
+                case TradeModeType.BidGoods:
                     IsBidMarket = true;
                     break;
                 case TradeModeType.CounterOfferMarket:
@@ -1400,7 +1404,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             if (goods != null && goods.GoodsParameters != null && CacheManager.CacheParameterRule.Any())
             {
                 if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.PureTestTwoSideAccount
-                    || goods.GoodsParameters.TradeMode == TradeModeType.BidMarket)
+                    || goods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
                 {
                     ParameterRule parameterRule = CacheManager.CacheParameterRule.FirstOrDefault(z => z.GoodsCode == goods.GoodsCode);
                     if (parameterRule != null && parameterRule.MaxLot > 0)

@@ -6,7 +6,6 @@ using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.WPF.Controls.Windows;
 using Zalrilia.ClientTerminal.Resources;
 using System.Windows;
-using Zalrilia.ClientTerminal.UI2014.Services;
 
 namespace Zalrilia.ClientTerminal.UI2014.ViewModels
 {
@@ -44,7 +43,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                         // UserManager see the unlocked state.
                         UserManager.MainPanelIsUnLock = true;
                         v.Close();
-                        Messenger.Default.Send(UserManager.MainPanelIsUnLock, Data.Enums.MessengerTokens.SysLockMessage);
+                        Messenger.Default.Send(UserManager.MainPanelIsUnLock, Data.Enums.MessengerTokens.MainPanelIsEnableMethodMessengerToken);
                     }
                     else
                     {

@@ -53,7 +53,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                        state.Name = linker.LinkName;
                        switch (linker.LinkerType)
                        {
-                           case ServiceProxyType.OtherServices:
+                           case ServiceProxyType.OtherService:
                                state.Name = Zalrilia_Resource.Link_Other_Service;
                                break;
                            case ServiceProxyType.QuoteClient:

@@ -25,18 +25,15 @@ using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure;
 using Zalrilia.ClientTerminal.Infrastructure.Cache;
 using Zalrilia.ClientTerminal.Infrastructure.Helpers;
-using Zalrilia.ClientTerminal.Infrastructure.Localize;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.Resources;
 using Zalrilia.ClientTerminal.UI2014.Utilities;
 using Zalrilia.ClientTerminal.UI2014.Views;
 using Zalrilia.PC.Common.Extensions;
-using Zalrilia.Quote.HistoryClient.HStockInfoService;
 using Zalrilia.WPF.Controls.Keyboard;
 using Zalrilia.WPF.Controls.Windows;
 using Application = System.Windows.Application;
 using Control = System.Windows.Controls.Control;
-using Style = Zalrilia.ClientTerminal.Infrastructure.Localize.Style;
 using System.Windows.Controls;
 
 namespace Zalrilia.ClientTerminal.UI2014.ViewModels
@@ -135,12 +132,12 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 Set(() => CurrentLoginType, ref _currentLoginType, value);
                 // Value must not be null, because the setter dereferences it. Any value other than
                 // the two known login types leaves both visibilities as they were.
-                if (CurrentLoginType.Value == (int)LoginType.LoginAccount)
+                if (CurrentLoginType.Value == (int)LoginType.LogingCode)
                 {
                     TradeLoginVisibility = Visibility.Visible;
                     PhoneLoginVisibility = Visibility.Collapsed;
                 }
-                else if (CurrentLoginType.Value == (int)LoginType.PhoneAccount)
+                else if (CurrentLoginType.Value == (int)LoginType.PhoneNumber)
                 {
                     TradeLoginVisibility = Visibility.Collapsed;
                     PhoneLoginVisibility = Visibility.Visible;
@@ -472,7 +469,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                 bool mainLinkResult = false;
                                 //找出主线路
                                 List<ServerAddress> lstMainServerAddresses = lstServerAddresseConfig[0].ServerAddresses.FindAll(
-                                    k => k.Services == Services.Main);
+                                    k => k.Services == Services.ChinaNetMianLinked);
                                 //如果有主线路的存在
                                 if(lstMainServerAddresses.Any())
                                 {
@@ -510,7 +507,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                     // This is set before the normal tier is probed. It stays
                                     // Normal only if that tier is reachable, and is moved on to
                                     // Mobile otherwise.
-                                    SelectServices = Services.Normal;
+                                    SelectServices = Services.UnionNetMianLinked;
                                     ConnectTestInfo = String.Format(
                                             Zalrilia_Resource.LinkTip1, Zalrilia_Resource.ChinaNetMianLinked,
                                             Zalrilia_Resource.UnionNetMianLinked);
@@ -521,7 +518,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                 {
                                     //找出正常线路
                                     List<ServerAddress> normalServerAddresses = lstServerAddresseConfig[0].ServerAddresses.FindAll(
-                                        k => k.Services == Services.Normal);
+                                        k => k.Services == Services.UnionNetMianLinked);
                                     //如果正常线路存在
                                     if(normalServerAddresses.Any())
                                     {
@@ -551,12 +548,12 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                         // This is set to Normal whenever normal addresses exist,
                                         // even when none of them responded. The check below then
                                         // replaces it with Mobile.
-                                        SelectServices = Services.Normal;
+                                        SelectServices = Services.UnionNetMianLinked;
                                     }
                                     //如果正常线路没通，和移动线路匹配
                                     if(!normalLinkResult)
                                     {
-                                        SelectServices = Services.Mobile;
+                                        SelectServices = Services.MobileNetMianLinked;
                                         ConnectTestInfo = string.Format(
                                             Zalrilia_Resource.LinkTip2,
                                             Zalrilia_Resource.ChinaNetMianLinked,
@@ -570,7 +567,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                 {
                                     //找出移动线路
                                     List<ServerAddress> mobileServerAddresses = lstServerAddresseConfig[0].ServerAddresses.FindAll(
-                                        k => k.Services == Services.Mobile);
+                                        k => k.Services == Services.MobileNetMianLinked);
                                     //如果移动线路存在
                                     if(mobileServerAddresses.Any())
                                     {
@@ -593,7 +590,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                                 if(serverAddress == null)
                                                 {
                                                     address.IsSelected = true;
-                                                    SelectServices = Services.Mobile;
+                                                    SelectServices = Services.MobileNetMianLinked;
                                                     break;
                                                 }
                                             }
@@ -602,7 +599,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                     //如果移动没有通、和备用线路匹配
                                     if(!mobileLinkResult)
                                     {
-                                        SelectServices = Services.Spare;
+                                        SelectServices = Services.SpareLinked;
                                         ConnectTestInfo = string.Format(
                                             Zalrilia_Resource.LinkTip3,
                                             Zalrilia_Resource.ChinaNetMianLinked,
@@ -617,7 +614,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                     ConnectTestInfo = Zalrilia_Resource.MainIsNotLinkedNowIsSpare;
                                     //找出备用线路
                                     List<ServerAddress> spareServerAddress = lstServerAddresseConfig[0].ServerAddresses.FindAll(
-                                        k => k.Services == Services.Spare);
+                                        k => k.Services == Services.SpareLinked);
                                     bool spareLinkResult = false;
                                     //如果备用线路存在
                                     if(spareServerAddress.Any())
@@ -648,7 +645,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                     // Spare, and the message asks the user to check the settings.
                                     if(!spareLinkResult)
                                     {
-                                        SelectServices = Services.Spare;
+                                        SelectServices = Services.SpareLinked;
                                         ConnectTestInfo = Zalrilia_Resource.MainAndSpareNotLinkedPleaseChecked;
                                     }
 
@@ -720,7 +717,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             // CurrentLoginType is set right after the list is built, because its setter
             // dereferences the value and the visibilities depend on it.
             LoginTypeList = EnumHelper.EnumToDictionary(typeof(LoginType));
-            CurrentLoginType = LoginTypeList.FirstOrDefault(k => k.Value == (int)LoginType.LoginAccount);
+            CurrentLoginType = LoginTypeList.FirstOrDefault(k => k.Value == (int)LoginType.LogingCode);
 
             var loginManager = new LoginManager();
             //登录验证完成后执行
@@ -884,6 +881,8 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                             {
                                 if (accountResult)
                                 {
+                                    // Member resources are checked first; a newer set restarts through the updater.
+                                    MemberSourceUpdate();
                                     // The server parameters must be applied before the links are
                                     // created, because the parameters may change settings that the
                                     // links depend on. Both run together, off the UI thread.
@@ -1041,13 +1040,11 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                         // concatenation gives a valid path.
                         string updateStr = string.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory,
                                                          "Zalrilia.ClientTerminal.Update.exe");
-                        // The updater receives the update URL, the version and the folder name as
-                        // one comma-separated argument. None of these values may therefore contain
-                        // a comma.
-                        string updateParameter = string.Format("{0},{1},{2}",
+                        // The updater receives the update URL and the member code as one
+                        // comma-separated argument. Neither value may therefore contain a comma.
+                        string updateParameter = string.Format("{0},{1}",
                                                                ApplicationParameter.ApplictionUpdateUrl,
-                                                               ApplicationParameter.Version,
-                                                               vm.FolderName);
+                                                               UserManager.CurrentTradeAccount.MemberCode);
                         Process.Start(updateStr, updateParameter);
                         Environment.Exit(0);
                     }
@@ -1109,7 +1106,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 #endregion
 
                 var lstUserInfo = UserManager.GetTradeAccounts();
-                LoginType loginType=LoginType.LoginAccount;
+                LoginType loginType=LoginType.LogingCode;
                 if (lstUserInfo != null && lstUserInfo.Count > 0)
                 {
                     // The login type is taken from the first stored account, whether or not that
@@ -1159,12 +1156,12 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     }
                     else
                     {
-                        CurrentLoginType = LoginTypeList.FirstOrDefault(k => k.Value == (int)LoginType.LoginAccount);
+                        CurrentLoginType = LoginTypeList.FirstOrDefault(k => k.Value == (int)LoginType.LogingCode);
                     }
                 }
                 else
                 {
-                    CurrentLoginType = LoginTypeList.FirstOrDefault(k => k.Value == (int)LoginType.LoginAccount);
+                    CurrentLoginType = LoginTypeList.FirstOrDefault(k => k.Value == (int)LoginType.LogingCode);
                 }
             }
             catch (Exception ex)
@@ -1182,11 +1179,11 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             // Otherwise it keeps the value the account setters gave it.
             if (LoginAccountList != null && LoginAccountList.Count > 0 && PhoneLoginAccountList != null && PhoneLoginAccountList.Count > 0)
             {
-                if (CurrentLoginType.Value == (int)LoginType.LoginAccount)
+                if (CurrentLoginType.Value == (int)LoginType.LogingCode)
                 {
                     IsSaveAccount = LoginAccountList[0].RememberAccount;
                 }
-                else if (CurrentLoginType.Value == (int)LoginType.PhoneAccount)
+                else if (CurrentLoginType.Value == (int)LoginType.PhoneNumber)
                 {
                     IsSaveAccount = PhoneLoginAccountList[0].RememberAccount;
                 }
@@ -1256,6 +1253,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                                                               // It also saves the login, so the save happens
                                                                               // before the Home window is shown.
                                                                               ShowWarmingTips();
+                                                                              ShowMemberAgreement();
 
                                                                               Home home = ViewModelLocator.HomeView;
                                                                               Application.Current.MainWindow = home;
@@ -1272,7 +1270,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
 
                                                                               Task.Factory.TryStartNew(() =>
                                                                               {
-                                                                                  Messenger.Default.Send(new Announcement() { SendType = true }, MessengerTokens.AnnouncementInit);
+                                                                                  Messenger.Default.Send(new Announcement() { SendType = true }, MessengerTokens.PublishSystemMessage);
                                                                               });
 
                                                                               // The handler is dropped once the main window is
@@ -1587,7 +1585,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     {
                         // MakeMarket and Bond only set flags. Only Financing and Sale send a
                         // completion on OptionModuleInit.
-                        case OptionsInitMoudle.MakeMarket:
+                        case OptionsInitMoudle.MarketGoods:
                             UserManager.CurrentTradeAccount.IsMakeMarket = true;
                             break;
                         case OptionsInitMoudle.Bond:
@@ -1681,6 +1679,20 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
         /// <summary>
         /// 提示风险，是否风险
         /// </summary>
+        /// <summary>
+        /// Until the saved user has agreed once, the member agreement is shown after login; refusing
+        /// restarts the application.
+        /// </summary>
+        private void ShowMemberAgreement()
+        {
+            var users = UserManager.GetTradeAccounts();
+            var user = users == null ? null : users.FirstOrDefault(k => k.UserName == UserManager.CurrentTradeAccount.LoginCode);
+            if (user != null && !user.IsAgreement)
+            {
+                new MemberAgreement().ShowDialog();
+            }
+        }
+
         private void ShowWarmingTips()
         {
             try

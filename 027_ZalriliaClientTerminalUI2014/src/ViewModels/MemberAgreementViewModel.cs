@@ -9,15 +9,11 @@ using GalaSoft.MvvmLight.Ioc;
 using Zalrilia.PC.Common.Extensions;
 
 using Zalrilia.ClientTerminal.Data;
-using Zalrilia.ClientTerminal.Data.Resources;
 using Zalrilia.ClientTerminal.Resources;
 using Zalrilia.ClientTerminal.CustomException;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
-using Zalrilia.ClientTerminal.Data.ViewModels;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
-using Zalrilia.ClientTerminal.Infrastructure.Controls.Interface;
-using Zalrilia.ClientTerminal.Infrastructure.Controls;
 using Zalrilia.ClientTerminal.IBLL;
 
 using Zalrilia.ClientTerminal.UI2014.Views;

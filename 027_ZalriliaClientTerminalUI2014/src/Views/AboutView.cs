@@ -16,12 +16,12 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
 	/// </summary>
 	public partial class AboutView : Zalrilia.WPF.Controls.Windows.WindowBase
     {
-		public AboutView(int type)
+		public AboutView(AboutEnum type)
 		{
 			this.InitializeComponent();
             // A type of 1 shows the disclaimer as RTF; any other value shows the about panel with
             // the name, company and version.
-            if (type == 1)
+            if (type == AboutEnum.Help)
             {
                 this.Title = Zalrilia_Resource.UI2014_DisclaimerClause;
                 sp.Visibility = Visibility.Hidden;

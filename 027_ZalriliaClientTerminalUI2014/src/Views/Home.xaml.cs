@@ -8,7 +8,6 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
     using Zalrilia.ClientTerminal.Infrastructure.MessengerArgs;
     using Zalrilia.ClientTerminal.Infrastructure.Utilities;
     using Zalrilia.ClientTerminal.Resources;
-    using Zalrilia.ClientTerminal.UI2014.Controls.TreeMenu;
     using Zalrilia.ClientTerminal.UI2014.Utilities;
     using Zalrilia.ClientTerminal.UI2014.ViewModels;
     using Zalrilia.PC.Common.Helpers;
@@ -223,7 +222,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
         private void LayoutChange(MenuCommandType commandType)
         {
 
-           var view1 = WindowHelper.GetWindow<AccountManagerView>(WindowType.AccountCenter) as AccountManagerView;
+           var view1 = WindowHelper.GetWindow<AccountManagerView>(WindowType.AccountManagerView) as AccountManagerView;
             if (_currentLayoutType == commandType)
             {
                 return;
@@ -267,7 +266,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
         //设置“图表”Tab响应
         private void SetChartTabItem()
         {
-            Messenger.Default.Register<OpenQuoteChartWindowArg>(this, MessengerTokens.SwitchWindowOpenQuoteChartToken, (args) =>
+            Messenger.Default.Register<OpenQuoteChartWindowArg>(this, MessengerTokens.OpenQuoteChartWindow, (args) =>
             {
                 Messenger.Default.Send(MenuCommandType.QuoteChart, MessengerTokens.XamlChangeCommandToken);
             });

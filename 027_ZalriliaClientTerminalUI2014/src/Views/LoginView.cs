@@ -4,12 +4,9 @@ using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.Resources;
-using Zalrilia.ClientTerminal.UI2014.Resources;
 using Zalrilia.ClientTerminal.UI2014.Utilities;
 using Zalrilia.ClientTerminal.UI2014.ViewModels;
 using Zalrilia.PC.Common.Extensions;
-using Zalrilia.PC.Common.Utilities;
-using Zalrilia.WPF.Controls.Dialog.Message;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
@@ -46,6 +43,12 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
         private void CloseButton_OnClick(object sender, RoutedEventArgs e)
         {
             this.Close();
+        }
+
+        // A PasswordBox cannot be bound, so the typed password is handed to the view model here.
+        private void TradePassword_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            ((LoginViewModel)this.DataContext).TradePassword = TradePassword.Password;
         }
 	}
 

@@ -1,5 +1,4 @@
 using GalaSoft.MvvmLight.Ioc;
-using Zalrilia.ClientTerminal.UI2014.Resources;
 using Zalrilia.ClientTerminal.UI2014.ViewModels;
 using System.Windows;
 using System.Windows.Controls;

@@ -2,14 +2,10 @@ using GalaSoft.MvvmLight.Ioc;
 using Zalrilia.ClientTerminal.Data;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model.Account;
-using Zalrilia.ClientTerminal.Data.Model.DataQuery;
-using Zalrilia.ClientTerminal.Data.Model.Quote;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.Resources;
 using Zalrilia.ClientTerminal.Sale;
-using Zalrilia.ClientTerminal.UI2014.Ioc;
-using Zalrilia.ClientTerminal.UI2014.Messenger;
 using Zalrilia.ClientTerminal.UI2014.Utilities;
 using Zalrilia.ClientTerminal.UI2014.ViewModels;
 using System;
@@ -21,11 +17,8 @@ using System.Windows.Media;
 using System.Windows.Media.Animation;
 using Zalrilia.PC.Common.Extensions;
 using Zalrilia.PC.Common.Helpers;
-using Zalrilia.PC.Common.Utilities;
 using Zalrilia.WPF.Controls.Button;
 using Zalrilia.WPF.Controls.DataGrid;
-using Zalrilia.WPF.Controls.Dialog;
-using Zalrilia.WPF.Controls.Dialog.Message;
 
 namespace Zalrilia.ClientTerminal.UI2014.Views
 {
@@ -105,7 +98,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
                 ToolTip = item.ToolTip,
                 Visibility = item.Visible? Visibility.Visible:Visibility.Collapsed,
                 Tag = item,
-                IsEnabled = (item.Type & ToolbarItemType.Normal) != 0
+                IsEnabled = (item.Type & ToolbarButtonType.Default) != 0
             };
 
             if (style != null)
@@ -163,11 +156,11 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
                     Refresh();
                     break;
 
-                case MenuCommandType.ChartZoomIn:
+                case MenuCommandType.ZoomIn:
                     ChartViewZoom(true);
                     break;
 
-                case MenuCommandType.ChartZoomOut:
+                case MenuCommandType.ZoomOut:
                     ChartViewZoom(false);
                     break;
             }

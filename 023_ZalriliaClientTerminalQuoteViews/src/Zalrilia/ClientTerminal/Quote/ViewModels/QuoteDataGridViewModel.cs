@@ -109,7 +109,7 @@ namespace Zalrilia.ClientTerminal.Quote.ViewModels
         return new RelayCommand(
           () =>
             {
-              Messenger.Default.Send(OrderType.Buy, MessengerTokens.DoubleSendOrderGoods);
+              Messenger.Default.Send(OrderType.Buy, MessengerTokens.ShowOpenOrderView);
             });
       }
     }
@@ -227,7 +227,7 @@ namespace Zalrilia.ClientTerminal.Quote.ViewModels
     {
       Messenger.Default.Register<string>(
         this,
-        MessengerTokens.ResourceChange,
+        MessengerTokens.ColorStyleUpdate,
         e =>
           {
             if (_dataGrid == null)
@@ -256,7 +256,7 @@ namespace Zalrilia.ClientTerminal.Quote.ViewModels
     {
       Messenger.Default.Register<List<QuoteGoods>>(
         this,
-        MessengerTokens.RecieveRealTimeQuote,
+        MessengerTokens.ReceiveRealTimeQuote,
         quoteList =>
           {
             if (_dataGrid == null)
@@ -291,7 +291,7 @@ namespace Zalrilia.ClientTerminal.Quote.ViewModels
     {
       Messenger.Default.Register<QuoteGoods>(
         this,
-        MessengerTokens.UpdateMySelectedInfoList,
+        MessengerTokens.CommodityChanged,
         goods =>
           {
             if (goods == null
