@@ -351,7 +351,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
 
             //注册撤单按钮是否启用
 
-            Messenger.Default.Register<bool>(this, MessengerTokens.NotityEnableOrCanChannelOrder, (isEnable) =>
+            Messenger.Default.Register<bool>(this, MessengerTokens.CanExecuteCancleOrder, (isEnable) =>
             {
                 IsCancelEnable = isEnable;
             });
@@ -361,7 +361,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
 
             //注册是否启用平仓
 
-            Messenger.Default.Register<bool>(this, MessengerTokens.NotifyEnableOrClosePosition, (obj) =>
+            Messenger.Default.Register<bool>(this, MessengerTokens.IsSelectOrder, (obj) =>
             {
                 IsCloseEnable = obj;
             });
