@@ -1199,6 +1199,44 @@ namespace Zalrilia.ClientTerminal.BLL
         public ObservableCollection<IntermediateBinQueryModel> getIntermediateBinQuery(DateTime startTime, DateTime endTime, DeliveryData.Enums.TradeDirection tradeDirection, bool IsQueryHistory)
         {
             ObservableCollection<IntermediateBinQueryModel> collection = new ObservableCollection<IntermediateBinQueryModel>();
+            // The declarations go out as T1 delivery orders (OperationIntermediateBinQuery): they are read back from the delivery orders.
+            var userInfo = GetAccountEntry();
+            var bizServiceProxy = LinkerHelper.GetBizServiceProxy(userInfo.AccountName);
+            if (bizServiceProxy == null)
+                throw new ZalriliaException(ExceptionManager.UnknownServiceErrorCode);
+            var request = new QueryDeliveryOrderRequest()
+            {
+                AccountCode = userInfo.AccountCode,
+                PageInfo = new RequestPageInfo
+                {
+                    Number = 1,
+                    RecordPerPage = 1000
+                }
+            };
+            if (IsQueryHistory)
+            {
+                request.StartDate = startTime.ToString("yyyy-MM-dd HH:mm:ss");
+                request.EndDate = endTime.ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            QueryDeliveryOrderResponse result = bizServiceProxy.QueryDeliveryOrder(request);
+            if (result == null)
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
+            if (result.ReturnCode != 0)
+                throw new ZalriliaException(result.ReturnCode, result.ReturnDesc, typeof(DeliveryManageService));
+            foreach (var order in result.Rsps.Where(z => z.DeliveryType == (int)Dranovan.BusinessManager.DataContract.Enum.Delivery2_OrderType.T1))
+            {
+                collection.Add(new IntermediateBinQueryModel
+                {
+                    SerialNumber = collection.Count + 1,
+                    DeclarationNo = order.DeliveryID,
+                    DeclarationTime = Convert.ToDateTime(order.ApplyDate),
+                    GoodsCode = order.GoodsCode,
+                    GoodsName = order.GoodsClassName,
+                    DeclarationDirection = order.DeliveryWay,
+                    DeclarationNumber = order.DeliveryWeight,
+                    TransactionsNumber = (int)order.MatchedQty
+                });
+            }
             return collection;
         }
 

@@ -559,6 +559,17 @@ namespace Zalrilia.ClientTerminal.BLL
             {
                 orderRequest.OrderType = OrderTypeEnum.OrderType_Financing_Transfer_Cancel;
             }
+            // Sale subscriptions and placings name sale goods, which the goods cache does not hold.
+            else if (order.OrderType == Data.Enums.OrderType.OrderTypeSale)
+            {
+                orderRequest.OrderType = OrderTypeEnum.OrderType_Sale_Apply;
+            }
+            else if (order.OrderType == Data.Enums.OrderType.OrderTypeAddSale)
+            {
+                orderRequest.OrderType = OrderTypeEnum.OrderType_AddSale_Apply;
+                orderRequest.SpoType = order.SpoType;
+                orderRequest.IssueSubType = order.IssueSubType;
+            }
             else
             {
                 //市价,限价，止损，行情报价

@@ -267,12 +267,16 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             switch (orderType)
             {
                 case OrderType.MarketOpenOrder:
+                case OrderType.Market:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketOpen;
                 case OrderType.LimitOpenOrder:
+                case OrderType.CommonLimit:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitOpen;
                 case OrderType.MarketCloseOrder:
+                case OrderType.MakeMarket:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketClose;
                 case OrderType.LimitCloseOrder:
+                case OrderType.StopLossProfitClose:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitClose;
                 case OrderType.MarketLimitMixClose:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitMixClose;
@@ -281,8 +285,10 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 case OrderType.BidLimitOpen:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidOrderOpen;
                 case OrderType.BidMarketClose:
+                case OrderType.ReverseClose:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidMarketClose;
                 case OrderType.BidLimitClose:
+                case OrderType.PriceClose:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidOrderClose;
             }
             if (accountType == ClientAccountType.Trader)

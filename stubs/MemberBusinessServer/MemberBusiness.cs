@@ -5,6 +5,7 @@
 // non-zero ReturnCode.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Security.Cryptography;
@@ -178,6 +179,11 @@ namespace MemberBusinessServer
             return new QueryTaAndReckonParameterResponse { Rsps = _data.Parameters.Where(z => r.ExchID == 0 || z.ExchID == r.ExchID).ToArray() };
         }
 
+        public QueryParameterConfigResponse QueryParameterConfig(QueryParameterConfigRequest r)
+        {
+            return new QueryParameterConfigResponse { Rsps = _data.ClientParameters.Where(z => r.ParamId == int.MinValue || z.ParamId == r.ParamId).ToArray() };
+        }
+
         public MarketResponse QueryMarke(MarketRequest r)
         {
             return new MarketResponse
@@ -230,8 +236,9 @@ namespace MemberBusinessServer
         #region orders, holdings, deals
 
         /// <summary>
-        /// An order naming a held position (RelationTicket = its ticket), or of a close type, closes that
-        /// holding (or the first opposite holding of the goods); any other order opens. Market orders deal at
+        /// An order of a close type, or of another type not an open naming a held position (RelationTicket =
+        /// its ticket), closes that holding (or the first opposite holding of the goods); any other order opens.
+        /// Order types not served are refused. Market orders deal at
         /// once at the entrusted (or current quote) price; limit and pending orders deal at once only when
         /// their price reaches the quote (a buy at the ask or above, a sell at the bid or below), else they
         /// wait, an open with its margin frozen, a close with its quantity held, until cancelled. Cancel
@@ -258,6 +265,11 @@ namespace MemberBusinessServer
             {
                 return Answer(Cancel(acc, r.RelationTicket).OrderId);
             }
+            // The trading order types served: market and limit orders of the two markets, pending orders, the older named ones.
+            if (!System.Text.RegularExpressions.Regex.IsMatch(kind, "^((Market|Bid)(Market|Limit|LimitMix|Order)(Open|Close)|Pend\\w*|市价订单|限价挂单|止损挂单)$"))
+            {
+                throw new Refusal(NotFoundError, "Order type " + kind + " not served");
+            }
             var goods = _data.Goods.FirstOrDefault(z => z.GoodsCode == r.GoodsCode);
             if (goods == null)
             {
@@ -275,7 +287,7 @@ namespace MemberBusinessServer
             decimal amount = order.EntrustPrice * r.EntrustQuantity * goods.AgreeUnit;
             var hold = r.RelationTicket == 0 ? null : acc.Holdings.FirstOrDefault(z => z.EntrustId == r.RelationTicket);
             decimal margin = 0, charge;
-            if (hold != null || kind.Contains("Clos"))
+            if (kind.Contains("Clos") || (hold != null && !kind.Contains("Open")))
             {
                 hold = hold ?? acc.Holdings.FirstOrDefault(z => z.GoodsCode == r.GoodsCode && z.BuyOrSell != r.BuyOrSell && z.AvailQuantity >= r.EntrustQuantity);
                 if (hold == null || hold.AvailQuantity < r.EntrustQuantity)
@@ -1022,6 +1034,53 @@ namespace MemberBusinessServer
             return new QueryStrategicInvestorInfoResponse { Rsps = _data.Placings.Where(z => z.AccountCode == acc.Info.TradeCode && (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode)).ToArray() };
         }
 
+        /// <summary>
+        /// The common query by statement: QuerySpoGoods, the placing goods offered to the account (logincode);
+        /// QueryDirectOrder, its placings between startTime and endTime. The rows come as field names and values.
+        /// </summary>
+        public QueryCommonResponse QueryCommon(QueryCommonRequest r)
+        {
+            var args = (r.ParamValues ?? new ParamValue[0]).ToDictionary(z => z.Key, z => z.Value);
+            string code, start, end;
+            args.TryGetValue("logincode", out code);
+            args.TryGetValue("startTime", out start);
+            args.TryGetValue("endTime", out end);
+            var acc = Acc(code);
+            if (r.Statement == "QuerySpoGoods")
+            {
+                return new QueryCommonResponse
+                {
+                    Rsps = new[]
+                    {
+                        Table(_data.Placings.Where(z => z.AccountCode == acc.Info.TradeCode).Join(_data.SaleGoods, z => z.GoodsCode, z => z.GoodsCode, (p, g) =>
+                        {
+                            int placed = acc.SaleApplys.Where(a => a.GoodsCode == g.GoodsCode && a.SubType == 1 && a.Status == 0).Sum(a => a.Qty);
+                            return new
+                            {
+                                g.GoodsCode, g.GoodsName, g.AgreeUnit, g.AgreeName, SpoId = g.GoodsId, g.GoodsStatus, Qty = (int)p.PlacingQty + placed, SubQty = placed,
+                                price = p.SalePrice, SpoType = 1, SubStartDate = g.ApplyStartTime, SubEndDate = g.ApplyEndTime
+                            };
+                        }))
+                    }
+                };
+            }
+            if (r.Statement == "QueryDirectOrder")
+            {
+                return new QueryCommonResponse { Rsps = new[] { Table(acc.SaleApplys.Where(z => z.SubType == 1 && Within(z.SubscriptDate, start, end))) } };
+            }
+            throw new Refusal(NotFoundError, "No statement " + r.Statement);
+        }
+
+        private static QueryCommon Table<T>(IEnumerable<T> rows)
+        {
+            var fields = typeof(T).GetProperties().Where(z => z.Name != "ExtensionData").ToArray();
+            return new QueryCommon
+            {
+                FieldInfos = fields.Select(z => new Dranovan.BusinessManager.DataContract.Entity.FieldInfo { FieldName = z.Name }).ToArray(),
+                RowValues = rows.Select(row => new RowValue { RowValues = fields.Select(z => Convert.ToString(z.GetValue(row), CultureInfo.InvariantCulture)).ToArray() }).ToArray()
+            };
+        }
+
         private void Pay(Account acc, double cost, long ticket)
         {
             if (acc.Funds.AvailMargin < (decimal)cost)
@@ -1096,6 +1155,20 @@ namespace MemberBusinessServer
             return new QueryCityInfoResponse { Rsps = _data.Cities.Where(z => string.IsNullOrEmpty(r.Provinceid) || z.Provinceid == r.Provinceid).ToArray() };
         }
 
+        public BankParamConfigResponse QueryBankParamConfig(BankParamConfigRequest r)
+        {
+            return new BankParamConfigResponse { Rsps = _data.BankParams.Where(z => string.IsNullOrEmpty(r.cusBankID) || z.cusBankID == r.cusBankID).ToArray() };
+        }
+
+        /// <summary>
+        /// The branches of a bank in a city (by the city's name).
+        /// </summary>
+        public BranchBank[] GetBranchBanks(BranchBankRequest r)
+        {
+            var cities = _data.Cities.Where(z => string.IsNullOrEmpty(r.CityName) || z.cityname == r.CityName).Select(z => z.cityid).ToList();
+            return _data.Branches.Where(z => z.BankId == r.BankId && cities.Contains(z.CityId)).ToArray();
+        }
+
         public BankSignResponse BankSign(BankSignRequest r)
         {
             var acc = Acc(r.TradeCode);
@@ -1111,13 +1184,14 @@ namespace MemberBusinessServer
             var sign = Copy(r, new BankCustomerSign());
             sign.CustomerSignId = ++_ticket;
             sign.CusBankName = sign.BankName = bank.CusBankName;
+            sign.BankId = r.ExBankNo;
             sign.LoginCode = acc.Info.LoginCode;
             sign.AccountName = acc.Funds.CustomerName;
             sign.SignStatus = SignStatusType.SignSucceed;
             sign.SignDate = Now;
             sign.IsAllowinMoney = sign.IsAllowoutMoney = sign.ShowCancelSign = 1;
             acc.Signs.Add(sign);
-            return new BankSignResponse { ExtOperatorID = r.ExtOperatorID, ExchTicket = sign.CustomerSignId.ToString() };
+            return new BankSignResponse { ExtOperatorID = r.ExtOperatorID, ExchTicket = sign.CustomerSignId.ToString(), NetAddr = "" };
         }
 
         public BankCancelSignResponse BankCancelSign(BankCancelSignRequest r)
@@ -1125,7 +1199,7 @@ namespace MemberBusinessServer
             var sign = Signed(Acc(r.TradeCode), r.CustomerSignId, r.CusBankID);
             sign.SignStatus = SignStatusType.CancelSigned;
             sign.CancelSignDate = Now;
-            return new BankCancelSignResponse { ExtOperatorID = r.ExtOperatorID, ExchTicket = sign.CustomerSignId.ToString() };
+            return new BankCancelSignResponse { ExtOperatorID = r.ExtOperatorID, ExchTicket = sign.CustomerSignId.ToString(), NetAddr = "" };
         }
 
         public SignUpdateResponse SignUpdate(SignUpdateRequest r)
@@ -1167,7 +1241,7 @@ namespace MemberBusinessServer
             });
             var notice = Copy(acc.Funds, new MoneyChangedNotice());
             Program.Notify(cb => cb.NotifyMoneyChanged(notice));
-            return new BankOutInMoneyResponse { OutInMoneyType = r.OutInMoneyType, DealDateTime = DateTime.Now, OperationFlowId = id, ExchangeTicket = id.ToString() };
+            return new BankOutInMoneyResponse { OutInMoneyType = r.OutInMoneyType, DealDateTime = DateTime.Now, OperationFlowId = id, ExchangeTicket = id.ToString(), NetAddr = "" };
         }
 
         /// <summary>

@@ -46,6 +46,17 @@ namespace MemberBusinessServer
 
         public CusBankInfo[] CusBanks = { new CusBankInfo { CusBankID = "01", CusBankName = "Zalrilia Bank", CusBankShortName = "ZB", Currency = "RMB", ShowSign = 1, CreateTime = DateTime.Today } };
 
+        /// <summary>
+        /// The signing form of each customer bank: the banks it signs with (BankListId), the fields it shows
+        /// (ShowField, 5: the branch) and its risk text; the branches of the banks.
+        /// </summary>
+        public BankParamConfig[] BankParams = { new BankParamConfig { cusBankID = "01", BankListId = "01", ShowField = "5", ShowSign = 1, riskinfo = "Transfers between bank and trade account are at the investor's risk." } };
+
+        public BranchBank[] Branches = { new BranchBank { BankId = "01", BankName = "Zalrilia Bank Capital City Branch", CityId = "1101", FullBankId = "011101001" } };
+
+        // The client's parameters; DeliveryVersionClient neither 3 nor 4 keeps every delivery menu.
+        public ParameterConfig[] ClientParameters = { new ParameterConfig { ParamId = 251, ParamName = "DeliveryVersionClient", ParamValue = "2" } };
+
         public ProvinceInfo[] Provinces = { new ProvinceInfo { Provinceid = "11", ProvinceName = "Capital Province", flag = 1 } };
 
         public CityInfo[] Cities = { new CityInfo { Provinceid = "11", ProvinceName = "Capital Province", cityid = "1101", cityname = "Capital City", flag = 1 } };

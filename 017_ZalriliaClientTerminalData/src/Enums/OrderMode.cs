@@ -26,7 +26,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// </summary>
         MAX = 3,
         AskEntrust,
-        None,
         NotAttend,
         WaitExec
     }

@@ -2162,7 +2162,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             }
             else
             {
-                entrustOrder.OrderMode = OrderMode.None;
+                entrustOrder.OrderMode = OrderMode.InValid;
                 entrustOrder.TradeCloseMode = TradeCloseMode.IsVailed;
             }
             #endregion

@@ -913,7 +913,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             {
                 newEntrustOrder.EntrustPrice = direction == Direction.Buy ? QuoteListCurrentGoods.BidPrice : QuoteListCurrentGoods.AskPrice;
                 newEntrustOrder.OrderType = OrderType.BidMarket;
-                newEntrustOrder.OrderMode = OrderMode.None;
+                newEntrustOrder.OrderMode = OrderMode.InValid;
                 newEntrustOrder.TradeCloseMode = TradeCloseMode.IsVailed;
             }
             else

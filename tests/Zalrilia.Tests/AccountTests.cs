@@ -1,0 +1,122 @@
+using System;
+using System.Linq;
+using GalaSoft.MvvmLight.Ioc;
+using Xunit;
+using static Zalrilia.Tests.MemberSession;
+using Zalrilia.ClientTerminal.Data.Enums;
+using Zalrilia.ClientTerminal.Data.Model;
+using Zalrilia.ClientTerminal.Data.Model.Account;
+using Zalrilia.ClientTerminal.Data.Model.Delivery;
+using Zalrilia.ClientTerminal.IBLL;
+using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+
+namespace Zalrilia.Tests {
+    // The account panel's jobs (012), each through the business call its screen ends in, logged in to the member
+    // business stand-in (MemberSession).
+    public class AccountTests {
+        [Fact]
+        public void CancelledLimitOrderLeavesTheOrderList() {
+            var t = Client<Screens>();
+            Ok(t.Open("CU0001", Direction.Buy, OrderType.CommonLimit, 50000m));
+            long order = t.LimitOrders("CU0001").Last();
+            Ok(t.Cancel(order));
+            Assert.DoesNotContain(order, t.LimitOrders("CU0001"));
+        }
+
+        [Fact]
+        public void FundsLogShowsTheChargeOfADeal() {
+            var t = Client<Screens>();
+            int before = t.FundsLog().Count(z => z < 0);
+            Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
+            Assert.Equal(before + 1, t.FundsLog().Count(z => z < 0));
+        }
+
+        [Fact]
+        public void ReadAnnouncementComesBackRead() {
+            Assert.Equal((int)Announcement.AnnouncementState.Read, Client<Screens>().ReadFirstBulletin());
+        }
+
+        [Fact]
+        public void DocumentFeeSettingIsSaved() {
+            Assert.Equal("true", Client<Screens>().SaveDocumentFee());
+        }
+    }
+
+    /// <summary>
+    /// The business calls the account, order and delivery screens end in, made in the logged-in terminal's domain.
+    /// </summary>
+    public class Screens : MarshalByRefObject {
+        static TradeAccount Account { get { return UserManager.CurrentTradeAccount; } }
+        static IOrderService Orders { get { return SimpleIoc.Default.GetInstance<IOrderService>(); } }
+        static IDeliveryService Delivery { get { return SimpleIoc.Default.GetInstance<IDeliveryService>(); } }
+
+        /// <summary>OpenOrderViewModel.PostOrder (and CloseOrderViewModel.PostOrder with a holding named): one lot.</summary>
+        public int Open(string goods, Direction side, OrderType type, decimal price, long relation = 0) {
+            return Orders.EntrustOrder(new EntrustOrder {
+                TradeCode = Account.TradeCode, GoodsCode = goods, AccountType = Account.AccountType, OrderType = type, BuyOrSell = side, EntrustQuantity = 1,
+                EntrustPrice = price, CurtQuotePrice = price, OrderMode = OrderMode.InValid, TradeCloseMode = TradeCloseMode.IsVailed, RelationTicket = relation
+            }, Account.LoginCode);
+        }
+
+        public long[] Holdings(string goods, Direction side) {
+            return Orders.GetHoldingDetialByTradeAccount(Account).Where(z => z.GoodsCode == goods && z.OpenDirection == side).Select(z => z.OrderNumber).ToArray();
+        }
+
+        public bool Summarised(string goods, Direction side) {
+            return Orders.GetHoldingSummarysByTradeAccount(Account).Any(z => z.GoodsCode == goods && z.OpenDirection == side);
+        }
+
+        public bool Closed(string goods) {
+            return Orders.GetCloseOrdersByTradeAccount(Account).Any(z => z.GoodsCode == goods);
+        }
+
+        public long[] LimitOrders(string goods) {
+            return Orders.GetLimitOrdersByTradeAccount(Account).Where(z => z.GoodsCode == goods && z.IsCanCancle).Select(z => z.OrderNumber).ToArray();
+        }
+
+        /// <summary>LimitOrderListViewModel.PostCancelOrder</summary>
+        public int Cancel(long orderNumber) {
+            var order = Orders.GetLimitOrdersByTradeAccount(Account).First(z => z.OrderNumber == orderNumber);
+            return Orders.CancelOrder(Account.LoginCode, Account.TradeCode, order.OrderNumber, order.EntrustId, order.Lot, order.GoodsCode);
+        }
+
+        /// <summary>OperateLogViewModel: the current funds log.</summary>
+        public decimal[] FundsLog() {
+            return Orders.QueryTaAmountLog(true, Account, DateTime.Today, DateTime.Today).Select(z => z.Amount).ToArray();
+        }
+
+        /// <summary>SystemAnnouncementViewModel.CurrentAnnouncementMessage: marks the first bulletin read; its read status as queried again.</summary>
+        public int ReadFirstBulletin() {
+            var service = SimpleIoc.Default.GetInstance<IAnnouncementService>();
+            Func<Announcement> first = () => service.QueryClientBM(DateTime.Today.AddYears(-1), DateTime.Today, "", MsgTypeEnum.Bulletin, Account).First();
+            if (!service.ModifyBulletinNotifyStatus(Account, first())) throw new InvalidOperationException("not marked read");
+            return first().ReadStatus;
+        }
+
+        /// <summary>ParameterSettingViewModel.OkCommand: the stored document fee as read back.</summary>
+        public string SaveDocumentFee() {
+            UserManager.SaveTradeAccount(new UserInfo { LoginType = (int)LoginType.LogingCode, UserName = Account.LoginCode });
+            var self = UserManager.GetTradeAccounts().First(z => z.UserName == Account.LoginCode);
+            self.DocumentFee = "true";
+            UserManager.SaveTradeAccount(self);
+            return UserManager.GetTradeAccounts().First(z => z.UserName == Account.LoginCode).DocumentFee;
+        }
+
+        /// <summary>DeliveryDeclareViewModel.SetFirstOrDefault (new address), then the address list.</summary>
+        public bool AddAddress(string person, string address) {
+            Ok(Delivery.AddDeliveryAddr(new DeliveryAddress { AddrType = 0, ReceiptPerson = person, ReceiptAddress = address, MobileNumber = "13800000000" }, Account));
+            return Delivery.QueryDeliveryAddr(Account).Any(z => z.ReceiptPerson == person && z.ReceiptAddress == address);
+        }
+
+        /// <summary>DeliveryDeclareViewModel.SetSaveCommand for the given holding, then the declarations listed (by goods name).</summary>
+        public string[] Declare(string goods, long holding) {
+            var hold = Orders.GetHoldingDetialByTradeAccount(Account).First(z => z.OrderNumber == holding);
+            var detail = new EntrustDeliveryDetail {
+                DeliveryAmount = hold.HoldingPrice, DeliveryPrice = hold.HoldingPrice, AddrID = 0,
+                HoldDetail = new System.Collections.Generic.List<EntrustDeliveryHoldDetail> { new EntrustDeliveryHoldDetail { HolderID = hold.OrderNumber, HoldQty = hold.Lot, OpenPrice = hold.OpenPrice, HoldPrice = hold.HoldingPrice, UsedMargain = hold.UsedMargin } }
+            };
+            Ok(Delivery.EntrustOrder(new EntrustOrder { TradeCode = Account.TradeCode, GoodsCode = goods, AccountType = Account.AccountType, BuyOrSell = Direction.Buy }, detail, Account));
+            return Delivery.QueryDeliveryApply(true, 0, DateTime.Today, DateTime.Today, Account).Select(z => z.GoodsCode).ToArray();
+        }
+    }
+}

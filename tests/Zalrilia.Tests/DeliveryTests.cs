@@ -1,0 +1,21 @@
+using Xunit;
+using static Zalrilia.Tests.MemberSession;
+using Zalrilia.ClientTerminal.Data.Enums;
+
+namespace Zalrilia.Tests {
+    // The delivery declaration's jobs (002) through the delivery service calls they end in, logged in to the member
+    // business stand-in.
+    public class DeliveryTests {
+        [Fact]
+        public void AddedAddressIsListed() {
+            Assert.True(Client<Screens>().AddAddress("Receiver", "1 Warehouse Road"));
+        }
+
+        [Fact]
+        public void DeclaredDeliveryIsListed() {
+            var t = Client<Screens>();
+            Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
+            Assert.Contains("Silver", t.Declare("AG0001", t.Holdings("AG0001", Direction.Buy)[0]));
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Linq;
+using GalaSoft.MvvmLight.Ioc;
+using Xunit;
+using static Zalrilia.Tests.MemberSession;
+using Zalrilia.ClientTerminal.Data.Enums;
+using Zalrilia.ClientTerminal.Data.Model;
+using Zalrilia.ClientTerminal.Data.Model.Account;
+using Zalrilia.ClientTerminal.Data.Model.FinancingAndInvestment;
+using Zalrilia.ClientTerminal.IBLL;
+using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+
+namespace Zalrilia.Tests {
+    // The financing screens' queries and the orders their commands send, through the business services as the
+    // view models call them (their commands take the WPF window, and their background queries run through
+    // TryStartNew, which needs WPF's Application), against the stand-in's project 100.
+    public class FinancingTests {
+        [Fact]
+        public void BoughtProjectShowsInMyContracts() {
+            var finance = Client<Finance>();
+            Assert.Equal(10m, finance.ContractQty(finance.BuyProject(10)));
+        }
+
+        [Fact]
+        public void TransferAppliedForIsBoughtFrom() {
+            var finance = Client<Finance>();
+            long transfer = finance.ApplyTransfer(finance.BuyProject(10), 4);
+            Assert.Equal(0, finance.BuyTransfer(transfer, 1));
+            Assert.Equal(3d, finance.Remaining(transfer));
+        }
+
+        [Fact]
+        public void TransferAppliedForIsCancelled() {
+            var finance = Client<Finance>();
+            long transfer = finance.ApplyTransfer(finance.BuyProject(10), 4);
+            Assert.Equal(0, finance.CancelTransfer(transfer));
+            Assert.Equal(-1d, finance.Remaining(transfer));
+        }
+
+        public class Finance : MarshalByRefObject {
+            static IFinancingAndInvestmentService Service { get { return SimpleIoc.Default.GetInstance<IFinancingAndInvestmentService>(); } }
+            static TradeAccount Account { get { return UserManager.CurrentTradeAccount; } }
+
+            static int Order(OrderType type, int goodsId, long ticket, decimal quantity, decimal price) {
+                return SimpleIoc.Default.GetInstance<IOrderService>().EntrustOrder(new EntrustOrder {
+                    TradeCode = Account.TradeCode, AccountType = Account.AccountType, OrderType = type, GoodId = goodsId, RelationTicket = ticket,
+                    EntrustQuantity = quantity, EntrustPrice = price, TransferStartTime = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"),
+                    TransferEndTime = DateTime.Today.ToString("yyyy-MM-dd 23:59:59")
+                }, Account.LoginCode);
+            }
+
+            /// <summary>The query MyInvestmentContractViewModel makes.</summary>
+            static MyInvestmentContract[] Contracts() {
+                return Service.QueryFinancingContract(Account, 0, 0, 0, UserManager.CurrentMarketId, false).ToArray();
+            }
+
+            /// <summary>The query TransferContractBuyViewModel and TransferContractCancleViewModel make.</summary>
+            static TranferContract Transfer(long transferId) {
+                return Service.QueryFinancingTransferShowingContracts(Account, "", "", (FinancingProjectStatus)(-1), 0, 0, 0, 0, "", "", "", "", 0,
+                    UserManager.CurrentMarketId, TransferContractStatus.FinanceContract_TransferStatus_Transfering, transferId, true)[0];
+            }
+
+            /// <summary>The order InvestmentBuyViewModel sends; the new contract.</summary>
+            public int BuyProject(decimal quantity) {
+                Ok(Order(OrderType.OrderTypeFinancingSubscribe, 100, 0, quantity, 100));
+                return Contracts().Max(z => z.FinancingContractId);
+            }
+
+            public decimal ContractQty(int contractId) {
+                return Contracts().Single(z => z.FinancingContractId == contractId).QTY;
+            }
+
+            /// <summary>The order TransferContractApplyViewModel sends; the transfer as QueryTransferOutContractViewModel queries it.</summary>
+            public long ApplyTransfer(int contractId, decimal quantity) {
+                Ok(Order(OrderType.FinancingTransfer, 100, contractId, quantity, 101));
+                return Service.QueryFinancingTransferShowingContracts(Account, Account.LoginCode, null, FinancingProjectStatus.Sell, 0, 0, 0, 0, "", "", "", "", -1,
+                    UserManager.CurrentMarketId, TransferContractStatus.All, 0, true).Single(z => z.ContractID == contractId).TransferContractID;
+            }
+
+            /// <summary>The order TransferContractBuyViewModel sends.</summary>
+            public int BuyTransfer(long transferId, decimal quantity) {
+                var transfer = Transfer(transferId);
+                return Order(OrderType.FinancingBuy, transfer.GoodsID, transfer.TransferContractID, quantity, 0);
+            }
+
+            /// <summary>The order TransferContractCancleViewModel sends.</summary>
+            public int CancelTransfer(long transferId) {
+                var transfer = Transfer(transferId);
+                return Order(OrderType.FinancingTransferCancel, transfer.GoodsID, transfer.TransferContractID, (decimal)transfer.RemainQTY, 0);
+            }
+
+            /// <summary>The shares of the transfer still on offer in the transfer market, -1 once it is gone.</summary>
+            public double Remaining(long transferId) {
+                var transfer = Service.QueryFinancingTransferShowingContracts(Account, null, null, FinancingProjectStatus.All2, 0, 0, 0, 0, "", "", "", "", -1,
+                    UserManager.CurrentMarketId, TransferContractStatus.All, 0, true).FirstOrDefault(z => z.TransferContractID == transferId);
+                return transfer == null ? -1 : transfer.RemainQTY;
+            }
+        }
+    }
+}

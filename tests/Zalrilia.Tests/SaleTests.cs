@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using GalaSoft.MvvmLight.Ioc;
+using Xunit;
+using Zalrilia.ClientTerminal.Data.Enums;
+using Zalrilia.ClientTerminal.Data.Model;
+using Zalrilia.ClientTerminal.Data.Model.Account;
+using Zalrilia.ClientTerminal.Data.Model.Sale;
+using Zalrilia.ClientTerminal.IBLL;
+using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+using static Zalrilia.Tests.MemberSession;
+
+namespace Zalrilia.Tests {
+    // The orders ApplyBuyViewModel and PlacingApplyBuyViewModel send (their commands take the WPF window), and the
+    // queries QueryDealPurchaseViewModel, QueryPlacingViewModel and PlacingOrderViewModel run, through the business
+    // services against the stand-in's sale goods SG01.
+    public class SaleTests {
+        [Fact]
+        public void SubscriptionShowsInDealQuery() {
+            var sale = Client<Sale>();
+            int before = sale.Applied();
+            Assert.Equal(0, sale.Subscribe(5));
+            Assert.Equal(before + 5, sale.Applied());
+        }
+
+        [Fact]
+        public void PlacingShowsInPlacingOrdersAtThePlacingPrice() {
+            var sale = Client<Sale>();
+            Assert.Equal(0, sale.Place(3));
+            Assert.Contains("SG01:3:9.5", sale.Placings());
+        }
+
+        public class Sale : MarshalByRefObject {
+            static TradeAccount Account { get { return UserManager.CurrentTradeAccount; } }
+            static IOrderService Orders { get { return SimpleIoc.Default.GetInstance<IOrderService>(); } }
+
+            static List<T> Query<T>(string statement, params string[] dates) {
+                var args = new List<ParamInfo> { new ParamInfo { Key = "logincode", Value = Account.LoginCode } };
+                if (dates.Length == 2) args.AddRange(new[] { new ParamInfo { Key = "startTime", Value = dates[0] }, new ParamInfo { Key = "endTime", Value = dates[1] } });
+                return SimpleIoc.Default.GetInstance<ICommonService>().QueryCommon<T>(Account, statement, args);
+            }
+
+            public int Subscribe(long quantity) {
+                return Orders.EntrustOrder(new EntrustOrder {
+                    TradeCode = Account.TradeCode, GoodsCode = "SG01", AccountType = Account.AccountType, OrderType = OrderType.OrderTypeSale,
+                    BuyOrSell = Direction.Buy, EntrustQuantity = quantity, EntrustPrice = 10
+                }, Account.LoginCode);
+            }
+
+            public int Applied() {
+                return SimpleIoc.Default.GetInstance<ISaleService>().QuerySaleApplyRpt(Account, DateTime.Today, DateTime.Today.AddDays(1).AddSeconds(-1))
+                    .Where(z => z.GoodsCode == "SG01").Sum(z => z.Qty);
+            }
+
+            /// <summary>The placing goods as QueryPlacingViewModel lists them; the order for one as PlacingApplyBuyViewModel sends it.</summary>
+            public int Place(int quantity) {
+                var good = Query<PlacingGoods>("QuerySpoGoods").Single(z => z.GoodsCode == "SG01");
+                return Orders.EntrustOrder(new EntrustOrder {
+                    TradeCode = Account.TradeCode, GoodsCode = good.GoodsCode, AccountType = Account.AccountType, OrderType = OrderType.OrderTypeAddSale,
+                    BuyOrSell = Direction.Buy, EntrustQuantity = quantity, EntrustPrice = good.price, SpoType = good.SpoType, IssueSubType = good.SpoType == 1 ? 5 : 6
+                }, Account.LoginCode);
+            }
+
+            /// <summary>Today's placings as PlacingOrderViewModel lists them: goods, quantity, price.</summary>
+            public string[] Placings() {
+                return Query<PlacingOrders>("QueryDirectOrder", DateTime.Today.ToString("yyyy-MM-dd HH:mm:ss"), DateTime.Today.AddDays(1).ToString("yyyy-MM-dd HH:mm:ss"))
+                    .Select(z => z.GoodsCode + ":" + z.Qty + ":" + z.SubscriptPrice).ToArray();
+            }
+        }
+    }
+}
