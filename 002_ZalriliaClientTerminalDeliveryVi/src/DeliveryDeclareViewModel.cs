@@ -5,7 +5,7 @@ using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Delivery;
 using Zalrilia.ClientTerminal.Delivery.Views;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using System.Windows;
 using System;

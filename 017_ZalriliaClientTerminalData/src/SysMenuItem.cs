@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using Zalrilia.ClientTerminal.Data.Enums;
 using System.Windows.Input;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight;
 using Zalrilia.ClientTerminal.Resources;
 

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Account.Views;
 using System.Windows;
 using System.Collections.ObjectModel;

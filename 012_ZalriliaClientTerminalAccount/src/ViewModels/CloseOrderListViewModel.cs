@@ -1,5 +1,5 @@
 #region
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model.Account;

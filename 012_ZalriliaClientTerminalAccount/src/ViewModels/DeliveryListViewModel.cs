@@ -13,7 +13,7 @@ using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.Resources;
 using GalaSoft.MvvmLight.Ioc;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.PC.Common.Extensions;
 using Zalrilia.WPF.Controls.Windows;
 

@@ -5,7 +5,7 @@ using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.IBLL;
 using System.Collections.ObjectModel;
 using Zalrilia.ClientTerminal.Data.Model.Account;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.PC.Common.Extensions;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.CustomException;

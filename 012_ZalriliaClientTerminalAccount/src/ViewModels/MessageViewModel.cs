@@ -1,4 +1,4 @@
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Account.Views;
 using Zalrilia.ClientTerminal.Data.Enums;

@@ -2,7 +2,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Controls;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Account.Views;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.PC.Common.Extensions;

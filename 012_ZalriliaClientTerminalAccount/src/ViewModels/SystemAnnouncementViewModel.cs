@@ -4,7 +4,7 @@ using System.Collections.ObjectModel;
 using System.Linq;
 using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Data.Model;
 using System.Windows;
 using GalaSoft.MvvmLight.Ioc;

@@ -9,7 +9,7 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
     using ElroVan.Finance;
     using ElroVan.Finance.Win;
     using GalaSoft.MvvmLight;
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Ioc;
     using GalaSoft.MvvmLight.Messaging;
     using Zalrilia.ClientTerminal.Analysis.Utilities;

@@ -8,7 +8,7 @@ using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Data.Model.Bank;
 using Zalrilia.ClientTerminal.Bank.Views;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using System.Threading.Tasks;
 using Zalrilia.PC.Common.Extensions;

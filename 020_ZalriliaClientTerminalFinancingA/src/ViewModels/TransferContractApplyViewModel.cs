@@ -10,7 +10,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
     using System.Windows.Media;
 
     using GalaSoft.MvvmLight;
-    using GalaSoft.MvvmLight.Command;
+    using GalaSoft.MvvmLight.CommandWpf;
     using GalaSoft.MvvmLight.Ioc;
     using GalaSoft.MvvmLight.Messaging;
 

@@ -8,7 +8,7 @@ using Zalrilia.PC.Common.Extensions;
 using System.Threading.Tasks;
 using Zalrilia.ClientTerminal.Data.Model.FinancingAndInvestment;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.FinancingAndInvestment.Views;
 using GalaSoft.MvvmLight.Ioc;
 using Zalrilia.ClientTerminal.IBLL;

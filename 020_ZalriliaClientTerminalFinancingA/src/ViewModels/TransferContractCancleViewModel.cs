@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight;
 using System.Linq.Expressions;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.FinancingAndInvestment.Views;
 using GalaSoft.MvvmLight.Ioc;
 using Zalrilia.ClientTerminal.IBLL;

@@ -1,4 +1,4 @@
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Models;

@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Ioc;
 using Zalrilia.ClientTerminal.Common.Data;
 using Zalrilia.ClientTerminal.Common.Data.Enums;

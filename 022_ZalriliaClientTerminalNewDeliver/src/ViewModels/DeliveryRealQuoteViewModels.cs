@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Infrastructure.Enums;
 using Zalrilia.PC.Common.Extensions;
 using System.Threading.Tasks;

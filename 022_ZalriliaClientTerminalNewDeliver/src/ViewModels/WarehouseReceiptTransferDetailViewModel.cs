@@ -1,4 +1,4 @@
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using CommonServiceLocator;
 using Zalrilia.ClientTerminal.Common.Data.Helper;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;

@@ -1,4 +1,4 @@
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using CommonServiceLocator;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
 using Zalrilia.PC.Common.Extensions;

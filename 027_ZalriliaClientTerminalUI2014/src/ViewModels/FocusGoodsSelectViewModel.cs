@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Windows.Input;
 using System.Collections.ObjectModel;
 using Zalrilia.ClientTerminal.Data;

@@ -13,7 +13,7 @@ using Zalrilia.ClientTerminal.Data.Model.News;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.WPF.Controls.Windows;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
 using ZalriLia.Chart.Data.EnumTypes;

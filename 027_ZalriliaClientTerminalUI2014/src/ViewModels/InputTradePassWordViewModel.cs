@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.UI2014.Views;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;

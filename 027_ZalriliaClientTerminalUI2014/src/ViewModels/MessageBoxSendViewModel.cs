@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using System.Windows;
 using System.Diagnostics;
 using Zalrilia.ClientTerminal.Resources;

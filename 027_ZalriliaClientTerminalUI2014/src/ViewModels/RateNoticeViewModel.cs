@@ -1,5 +1,5 @@
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.UI2014.Views;
 
 namespace Zalrilia.ClientTerminal.UI2014.ViewModels

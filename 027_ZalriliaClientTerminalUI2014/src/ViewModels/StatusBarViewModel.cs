@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Timers;
 using System.Windows;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.UI2014.Views;

@@ -2,7 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Dranovan.BusinessManager.DataContract.Request;
 using Zalrilia.ClientTerminal.BLL.Utilities;
 using Zalrilia.ClientTerminal.CustomException;

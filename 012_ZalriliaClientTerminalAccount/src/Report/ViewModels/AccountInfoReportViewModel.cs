@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows;
 using GalaSoft.MvvmLight;
-using GalaSoft.MvvmLight.Command;
+using GalaSoft.MvvmLight.CommandWpf;
 using Zalrilia.ClientTerminal.Data.Model.Report.AccountInfo;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
