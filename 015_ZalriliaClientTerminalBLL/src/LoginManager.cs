@@ -36,7 +36,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                         {
                             UserManager.LoginAccount = loginAccount;
                             ApplicationParameter.ServerTimeNow = loginAccount.LoginTime;
-                            Messenger.Default.Send(ServiceProxyType.QuoteQueryProxy, MessengerTokens.ServiceConnectCompleted);
+                            Messenger.Default.Send(LinkerManager.QuoteLinkType, MessengerTokens.ServiceConnectCompleted);
                         }
                     }
                     finally

@@ -45,8 +45,9 @@ namespace Zalrilia.ClientTerminal.BLL
                 Account = accountResponse.Account,
                 UserAmountInfo = amountResponse.TaAccount.ToList()
             });
+            account.TradePassword = password;
 
-            UserManager.LoginAccount.LoginName = loginCode;
+            // LoginName stays the authentication's (blank), so the remembered accounts are kept under Users\Guest, where the login screen reads them.
             UserManager.LoginAccount.LoginType = (int)loginType;
             UserManager.CurrentTradeAccount = account;
             return true;

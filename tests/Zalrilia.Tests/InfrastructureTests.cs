@@ -73,6 +73,23 @@ namespace Zalrilia.Tests {
                 Assert.Equal("654321", Encoding.UTF8.GetString(des.CreateDecryptor().TransformFinalBlock(data, 0, data.Length)));
         }
 
+        /// <summary>LoginViewModel.MemberSourceUpdate: the member resources the update stand-in serves are newer than none held.</summary>
+        [Fact]
+        public void MemberResourcesOnTheUpdateServerAreFoundAfterLogin() {
+            int port = CommunicationTests.FreePort();
+            var server = new UpdateServer.FileServer(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Files"), port);
+            string saved = ApplicationParameter.ApplictionUpdateUrl;
+            server.Start();
+            try {
+                ApplicationParameter.ApplictionUpdateUrl = "http://127.0.0.1:" + port;
+                Assert.True(new VersionManager().NeedUpdateResource("8000"));
+            }
+            finally {
+                ApplicationParameter.ApplictionUpdateUrl = saved;
+                server.Stop();
+            }
+        }
+
         [Fact]
         public void LastLoginUserIsKeptForTheNextStart() {
             LastLoginUser.SaveLastLoginUser(new LastLoginUser { MemberCode = "M001", MemberPath = "Config/M001" });

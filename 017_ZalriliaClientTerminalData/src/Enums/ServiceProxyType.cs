@@ -61,13 +61,9 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// </summary>
         OtherService=5,
         BaseInfoProxy = 29,
-        CTPServiceProxy,
-        ClientPushProxy,
         FinanceClient,
         QuoteAndTradeProxy,
         QuoteClient,
-        QuoteQueryProxy,
-        RealQuoteServiceProxy,
         TradeServices,
         UserServiceProxy
     }

@@ -52,9 +52,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     var quoteLinkers = _linkerEntities.Where(z => z.LinkerType == ServiceProxyType.QuoteHisRealTime).ToList();
                     _linkerEntities = _linkerEntities.Except(quoteLinkers).ToList();
                     quoteLinkers.ForEach(z => z.ServiceProxy.Dispose());
-                    CreateLink(ServiceProxyType.QuoteHisRealTime,
-                               ApplicationParameter.QuotationProxy == 0 ? ServiceProxyType.QuoteHisRealTime : ServiceProxyType.QuoteRealTime,
-                               loginCode);
+                    CreateLink(ServiceProxyType.QuoteHisRealTime, QuoteLinkType, loginCode);
                 }
             }
             catch (Exception ex)
@@ -65,6 +63,14 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                 LogManager.WriteLog(typeof(LinkerManager), "CreateLinks", ex.ToString());
             }
             Messenger.Default.Send(message, MessengerTokens.LoadDate);
+        }
+
+        /// <summary>
+        /// 行情连接所用地址的类型：QuotationProxy 为 0 时 QuoteHisRealTime，否则 QuoteRealTime（线路设置与登录测速也读此类型的地址）
+        /// </summary>
+        public static ServiceProxyType QuoteLinkType
+        {
+            get { return ApplicationParameter.QuotationProxy == 0 ? ServiceProxyType.QuoteHisRealTime : ServiceProxyType.QuoteRealTime; }
         }
 
         /// <summary>

@@ -1524,7 +1524,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                 }
                 // The per-account service proxy is released last, after all local state for the
                 // code is gone.
-                LinkerManager.RemoveBizServiceProxy(tradeAccount.TradeCode);
+                LinkerManager.RemoveBizServiceProxy(tradeAccount.LoginCode);
             }
         }
 

@@ -98,6 +98,8 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             Messenger.Default.Register<Dictionary<string, int>>(homePage, MessengerTokens.AccountOffliker, UserOfflineNotice);//账户离线
             Messenger.Default.Register<AccountMessage>(homePage, MessengerTokens.RaiseChange, AccountRaiseChange);//配资账户盈亏变化时
             Messenger.Default.Register<TradeTreeMenu>(homePage, MessengerTokens.GetTradeFunction, TradeFuncManage);
+            // The quote tab and Trading -> Cancel bring the quote list back into the main panel.
+            Messenger.Default.Register<TradeTreeMenu>(homePage, MessengerTokens.WindowLayoutTraadeTreeMenuSetMessengerToken, e => { if (e == TradeTreeMenu.QuoteQuery || e == TradeTreeMenu.CancelOrder) WindowHelper.OpenDefaultQuoteListView(false); });
             Messenger.Default.Register<WindowType>(homePage, MessengerTokens.FocusControl, ActiveHomeTab);
 
             Messenger.Default.Register<string[]>(homePage, MessengerTokens.Market_OpenToken, MarketOpenNotice);

@@ -51,8 +51,8 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
         {
             this.ExchangId = exchangeid;
             this.SelectServices = selectServices;
-            ServerCollection = CreateServerAddress(ServiceProxyType.CTPServiceProxy, exchangeid);
-            RealQuoteServers = CreateServerAddress(ServiceProxyType.RealQuoteServiceProxy, exchangeid);
+            ServerCollection = CreateServerAddress(ServiceProxyType.BizService, exchangeid);
+            RealQuoteServers = CreateServerAddress(LinkerManager.QuoteLinkType, exchangeid);
         }
 
         /// <summary>
@@ -91,8 +91,8 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 {
                     // Trading servers are written before quote servers; both only update
                     // IsSelected on the account's addresses and save nothing else.
-                    SelectServerAddress(ServiceProxyType.CTPServiceProxy, ServerCollection);
-                    SelectServerAddress(ServiceProxyType.RealQuoteServiceProxy, RealQuoteServers);
+                    SelectServerAddress(ServiceProxyType.BizService, ServerCollection);
+                    SelectServerAddress(LinkerManager.QuoteLinkType, RealQuoteServers);
                     v.DialogResult = true;
                 });
             }

@@ -1019,6 +1019,9 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                         throw;
                     }
                     break;
+                case MenuCommandType.Logout://Home 的 LogoutToken 处理：登出，无账户时回到登录界面
+                    Messenger.Default.Send(UserManager.CurrentTradeAccount, MessengerTokens.LogoutToken);
+                    break;
                 #endregion
                 #region 视图
                 case MenuCommandType.Statistics:
@@ -1097,6 +1100,9 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 case MenuCommandType.OrderCancel://暂时没用
                     Messenger.Default.Send<TradeTreeMenu>(TradeTreeMenu.CancelOrder, MessengerTokens.WindowLayoutTraadeTreeMenuSetMessengerToken);
                     break;
+                case MenuCommandType.ReportQuery://同交易树的报表查询
+                    Messenger.Default.Send(UserManager.CurrentTradeAccount, MessengerTokens.ShowQueryReport);
+                    break;
                 case MenuCommandType.ListingAndMall:
                     string listingClient = ConfigurationManager.AppSettings["ListingClientPath"];
                     string fileName = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, listingClient);
@@ -1154,9 +1160,11 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 case MenuCommandType.Market:
                 case MenuCommandType.HistoryClose:
                 case MenuCommandType.SummaryQuery:
-                case MenuCommandType.ReportQuery:
                 case MenuCommandType.FundManagement:
                 case MenuCommandType.DailyStatement:
+                case MenuCommandType.QuoteMarket:
+                case MenuCommandType.QuoteFavorite:
+                case MenuCommandType.SaleMarket:
                     string windowTitle = item.SysCommandType == MenuCommandType.Market && !string.IsNullOrWhiteSpace(item.ParentTitle) ?
                         (item.ParentTitle + "-" + item.Title) : item.Title;
                     if (item.SysMenuType == SysMenuType.Quote)

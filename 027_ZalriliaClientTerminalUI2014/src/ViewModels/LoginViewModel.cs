@@ -447,17 +447,17 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             _loginService = SimpleIoc.Default.GetInstance<ILoginService>();
             _financingAndInvestmentService = SimpleIoc.Default.GetInstance<IFinancingAndInvestmentService>();
             _iSystemService = SimpleIoc.Default.GetInstance<ISystemService>();
-            // Line probing starts only when the quote query proxy reports that it is connected.
-            // Other proxy types are ignored.
+            // Line probing starts only when the quote line (the type LinkerManager connects) reports
+            // that it is connected. Other proxy types are ignored.
             Messenger.Default.Register<ServiceProxyType>(this, MessengerTokens.ServiceConnectCompleted, e => {
-                if(e == ServiceProxyType.QuoteQueryProxy)
+                if(e == LinkerManager.QuoteLinkType)
                 {
                     IsBusy = true;
                     Task.Factory.TryStartNew(() => {
                         try
                         {
-                            ServiceProxyType serviceProxyType = ServiceProxyType.QuoteQueryProxy;
-                            // The indexer requires a QuoteQueryProxy entry in
+                            ServiceProxyType serviceProxyType = LinkerManager.QuoteLinkType;
+                            // The indexer requires a quote line entry in
                             // ServerAddressConfigs. If it is missing, the exception ends up in the
                             // catch below, which only logs it.
                             List<ServerAddressConfig> lstServerAddresseConfig = UserManager.LoginAccount.ServerAddressConfigs[serviceProxyType];
@@ -660,9 +660,9 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                             // first reachable push address without an existing selection is
                             // marked.
                             List<ServerAddressConfig> lstServerAddressesChat = UserManager.LoginAccount.ServerAddressConfigs[
-                                ServiceProxyType.ClientPushProxy];
-                            // As at the quote lookup, this indexer requires a ClientPushProxy
-                            // entry.
+                                ServiceProxyType.BizService];
+                            // As at the quote lookup, this indexer requires a BizService (the
+                            // business line that pushes) entry.
                             if(lstServerAddressesChat.Any() && lstServerAddressesChat[0].ServerAddresses.Any())
                             {
                                 foreach(ServerAddress address in lstServerAddressesChat[0].ServerAddresses)
@@ -674,7 +674,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                     if(timeSpan.TotalMilliseconds < 6000 && timeSpan.TotalMilliseconds >= 0)
                                     {
                                         ServerAddress serverAddress = UserManager.LoginAccount.ServerAddressConfigs
-                                                                                 [ServiceProxyType.ClientPushProxy][0]
+                                                                                 [ServiceProxyType.BizService][0]
                                                                              .ServerAddresses.FirstOrDefault(
                                                                                  k => k.IsSelected && k.Services == address.Services);
                                         if(serverAddress == null)
@@ -775,7 +775,8 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             string info = String.Empty;
             switch (proxyType)
             {
-                case ServiceProxyType.QuoteQueryProxy:
+                case ServiceProxyType.QuoteHisRealTime:
+                case ServiceProxyType.QuoteRealTime:
                     //行情加载
                     info += Zalrilia_Resource.UI2014_NoServicePleaseContactServicStaff;
                     break;
@@ -1082,10 +1083,10 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                 #region 服务器链接模式选择
                 // The line list is filled only when a quote proxy configuration exists. Otherwise
                 // DicServices keeps its previous value.
-                if (UserManager.LoginAccount != null && UserManager.LoginAccount.ServerAddressConfigs.ContainsKey(ServiceProxyType.QuoteQueryProxy))
+                if (UserManager.LoginAccount != null && UserManager.LoginAccount.ServerAddressConfigs.ContainsKey(LinkerManager.QuoteLinkType))
                 {
                     var serverAddressConfig =
-                        UserManager.LoginAccount.ServerAddressConfigs[ServiceProxyType.QuoteQueryProxy].FirstOrDefault();
+                        UserManager.LoginAccount.ServerAddressConfigs[LinkerManager.QuoteLinkType].FirstOrDefault();
                     if (serverAddressConfig != null && serverAddressConfig.ServerAddresses != null)
                     {
                         // Each distinct tier appears once, in enum order, so the first key is the

@@ -209,6 +209,9 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
                     this.Hide();
                     Application.Current.MainWindow = loginView;
                     this.Close();
+                    // The next login shows a new Home: this closed one leaves the container and the messenger.
+                    MessageRegister.Cleanup();
+                    SimpleIoc.Default.Unregister(this);
                     loginView.Show();
                 }
                 else
