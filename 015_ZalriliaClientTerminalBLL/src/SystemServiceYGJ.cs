@@ -331,13 +331,13 @@ namespace Zalrilia.ClientTerminal.BLL
                 foreach (var market in markets)
                 {
                     // Epaper markets never appear here, since financing markets come from
-                    // getFinacingMarkets instead. Option markets show as sale items only when
-                    // CoreOption is enabled.
+                    // getFinacingMarkets instead. Sale markets show as sale items only when
+                    // the sale module is enabled.
                     if ((MarketType)market.MarketType != MarketType.Epaper)
                     {
-                        if ((MarketType)market.MarketType == MarketType.Option)
+                        if ((MarketType)market.MarketType == MarketType.MarketType_Sale)
                         {
-                            if (MakeMarketBid(OptionsInitMoudle.CoreOption))
+                            if (MakeMarketBid(OptionsInitMoudle.Sale))
                             {
                                 var zalriliaItem = new SysMenuItem(market.DisplayName, MenuCommandType.SaleMarket)
                                 {
@@ -762,9 +762,9 @@ namespace Zalrilia.ClientTerminal.BLL
             #endregion
 
             #region 期权功能的去除
-            // Ids 61 to 64 stay only when CoreOption is listed in OptionInitMoudle. This is the
-            // same test that decides whether option markets show in the quote menu.
-            if(!MakeMarketBid(OptionsInitMoudle.CoreOption))
+            // Ids 61 to 64 stay only when Sale is listed in OptionInitMoudle. This is the
+            // same test that decides whether sale markets show in the quote menu.
+            if(!MakeMarketBid(OptionsInitMoudle.Sale))
             {
                 var removeModel = new List<int> { 61,62,63,64 };
                 foreach (var item in removeModel)

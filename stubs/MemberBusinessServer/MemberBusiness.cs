@@ -58,8 +58,8 @@ namespace MemberBusinessServer
         public const int MoneyError = 11003;
         public const int NotFoundError = 11004;
 
-        // FinancingTransferShowingContract.TransferStatus: on offer, all bought.
-        private const int Transfering = 4, Transferred = 5;
+        // FinancingTransferShowingContract.TransferStatus: on offer, all bought. FinancingGoods.GoodsStatus: subscription ended.
+        private const int Transfering = 4, Transferred = 5, SellEnded = 9;
 
         /// <summary>
         /// Session of the request being answered (set by Program.Invoke).
@@ -76,6 +76,7 @@ namespace MemberBusinessServer
         public MemberBusiness()
         {
             _data.Accounts.ForEach(Recalc);
+            _data.Accounts.ForEach(z => z.Contracts.AddRange(_data.Contracts.Where(c => c.INVESTORACCOUNTCODE == z.Info.TradeCode)));
             _data.GoodsBills.ForEach(z => StorageLogged(z, 1, z.Weight, z.GoodsBillID));
         }
 
@@ -947,6 +948,12 @@ namespace MemberBusinessServer
                 Pay(acc, qty * project.Price, id);
                 project.AvailableQTY -= qty;
                 project.BoughtQTY += qty;
+                if (project.AvailableQTY == 0)
+                {
+                    // Sold out: the subscription ends (9), and the project's contracts may be put up for transfer.
+                    project.GoodsStatus = SellEnded;
+                    _data.Accounts.SelectMany(z => z.Contracts).Where(z => z.GOODSID == project.GoodsID).ToList().ForEach(z => z.GoodsStatus = SellEnded);
+                }
                 bought = Copy(project, new FinancingContract());
                 bought.BUYPRICE = project.Price;
                 bought.SellerTAAccountCode = project.SellerLoginAccount;
@@ -1057,7 +1064,8 @@ namespace MemberBusinessServer
                             int placed = acc.SaleApplys.Where(a => a.GoodsCode == g.GoodsCode && a.SubType == 1 && a.Status == 0).Sum(a => a.Qty);
                             return new
                             {
-                                g.GoodsCode, g.GoodsName, g.AgreeUnit, g.AgreeName, SpoId = g.GoodsId, g.GoodsStatus, Qty = (int)p.PlacingQty + placed, SubQty = placed,
+                                // The placing's status: 2 open for applications while quota remains, 3 all applied for.
+                                g.GoodsCode, g.GoodsName, g.AgreeUnit, g.AgreeName, SpoId = g.GoodsId, GoodsStatus = p.PlacingQty > 0 ? 2 : 3, Qty = (int)p.PlacingQty + placed, SubQty = placed,
                                 price = p.SalePrice, SpoType = 1, SubStartDate = g.ApplyStartTime, SubEndDate = g.ApplyEndTime
                             };
                         }))
@@ -1088,6 +1096,26 @@ namespace MemberBusinessServer
                 throw new Refusal(MoneyError, "Not enough money");
             }
             Log(acc, 0x21, -(decimal)cost, ticket);
+        }
+
+        /// <summary>
+        /// The account's financing module: its role (3001 investor, status 2 active), the profits of its contracts, and
+        /// the rules of the financing markets with the order types it may send there.
+        /// </summary>
+        public QueryAccountModuleInfoResponse QueryAccountModuleInfo(QueryAccountModuleInfoRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryAccountModuleInfoResponse
+            {
+                Rsps = new[]
+                {
+                    Copy(acc.Info, new AccountModuleInfo
+                    {
+                        AccountCode = acc.Info.TradeCode, CustomerName = acc.Funds.CustomerName, FinancingRoleID = 3001, FinancingRoleStatus = 2, CreateDate = DateTime.Today.ToString("yyyy-MM-dd"),
+                        TotalProfits = acc.Contracts.Sum(z => z.TOTALPL), LastProfits = acc.Contracts.Sum(z => z.LASTDAYPL), FinancingParameterRule = _data.FinancingRules
+                    })
+                }
+            };
         }
 
         public QueryFinancingGoodsResponse QueryFinancingGoods(QueryFinancingGoodsRequest r)
@@ -1189,7 +1217,8 @@ namespace MemberBusinessServer
             sign.AccountName = acc.Funds.CustomerName;
             sign.SignStatus = SignStatusType.SignSucceed;
             sign.SignDate = Now;
-            sign.IsAllowinMoney = sign.IsAllowoutMoney = sign.ShowCancelSign = 1;
+            sign.IsAllowinMoney = sign.IsAllowoutMoney = 1;
+            sign.ShowCancelSign = 0; // 0: offered for termination
             acc.Signs.Add(sign);
             return new BankSignResponse { ExtOperatorID = r.ExtOperatorID, ExchTicket = sign.CustomerSignId.ToString(), NetAddr = "" };
         }

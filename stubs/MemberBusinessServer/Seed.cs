@@ -31,7 +31,8 @@ namespace MemberBusinessServer
         public Market[] Markets =
         {
             new Market { MarketId = 1, MarketCode = "MM", MarketName = "Market making", ExchangeId = 1, ExchangeCode = "1", MarketType = MarketType.MakeMarket, MarketStatus = MarketStatusType.MARKET_OPEN },
-            new Market { MarketId = 2, MarketCode = "BD", MarketName = "Bidding", ExchangeId = 1, ExchangeCode = "1", MarketType = MarketType.Bidding, MarketStatus = MarketStatusType.MARKET_OPEN }
+            new Market { MarketId = 2, MarketCode = "BD", MarketName = "Bidding", ExchangeId = 1, ExchangeCode = "1", MarketType = MarketType.Bidding, MarketStatus = MarketStatusType.MARKET_OPEN },
+            new Market { MarketId = 4, MarketCode = "SL", MarketName = "Sale", ExchangeId = 1, ExchangeCode = "1", MarketType = MarketType.MarketType_Sale, MarketStatus = MarketStatusType.MARKET_OPEN }
         };
 
         public Goods[] Goods =
@@ -44,13 +45,13 @@ namespace MemberBusinessServer
 
         public BankInfo[] Banks = { new BankInfo { BankId = "01", BankName = "Zalrilia Bank" } };
 
-        public CusBankInfo[] CusBanks = { new CusBankInfo { CusBankID = "01", CusBankName = "Zalrilia Bank", CusBankShortName = "ZB", Currency = "RMB", ShowSign = 1, CreateTime = DateTime.Today } };
+        public CusBankInfo[] CusBanks = { new CusBankInfo { CusBankID = "01", CusBankName = "Zalrilia Bank", CusBankShortName = "ZB", Currency = "RMB", ShowSign = 0, CreateTime = DateTime.Today } };
 
         /// <summary>
         /// The signing form of each customer bank: the banks it signs with (BankListId), the fields it shows
-        /// (ShowField, 5: the branch) and its risk text; the branches of the banks.
+        /// (ShowField, 5: the branch, 12 and 13: its province and city) and its risk text; the branches of the banks.
         /// </summary>
-        public BankParamConfig[] BankParams = { new BankParamConfig { cusBankID = "01", BankListId = "01", ShowField = "5", ShowSign = 1, riskinfo = "Transfers between bank and trade account are at the investor's risk." } };
+        public BankParamConfig[] BankParams = { new BankParamConfig { cusBankID = "01", BankListId = "01", ShowField = "5,12,13", ShowSign = 1, riskinfo = "Transfers between bank and trade account are at the investor's risk." } };
 
         public BranchBank[] Branches = { new BranchBank { BankId = "01", BankName = "Zalrilia Bank Capital City Branch", CityId = "1101", FullBankId = "011101001" } };
 
@@ -61,10 +62,23 @@ namespace MemberBusinessServer
 
         public CityInfo[] Cities = { new CityInfo { Provinceid = "11", ProvinceName = "Capital Province", cityid = "1101", cityname = "Capital City", flag = 1 } };
 
+        /// <summary>
+        /// Financing projects (market 3), GoodsStatus 3 while subscribing, 9 once the subscription has ended; the
+        /// contracts held of them; the financing module's rules per market: the order types allowed (OrderTypeRight:
+        /// 124 transfer, 125 subscribe, 126 buy a transfer, 136 see all transfers, 137 buy right, 138 portfolio).
+        /// </summary>
         public FinancingGoods[] FinancingGoods =
         {
-            new FinancingGoods { GoodsID = 100, GoodsCode = "FP100", GoodsName = "Warehouse financing 90 days", MarketID = 3, Price = 100, TotalQTY = 1000, AvailableQTY = 1000, UnitTransferQTY = 1, AnnualRate = 0.06, DayRate = 0.06 / 365, Duration = 90, IsCanTransfer = 1, IsValid = 1, GoodsStatus = 1, SellerLoginAccount = "seller", SellerName = "Zalrilia Trading", SellStartDate = DateTime.Today.ToString("yyyy-MM-dd"), SellEndDate = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), InterestEndDate = DateTime.Today.AddDays(90).ToString("yyyy-MM-dd"), FinancingTotalPrice = 100000 }
+            new FinancingGoods { GoodsID = 100, GoodsCode = "FP100", GoodsName = "Warehouse financing 90 days", MarketID = 3, Price = 100, TotalQTY = 1000, AvailableQTY = 1000, UnitTransferQTY = 1, AnnualRate = 0.06, DayRate = 0.06 / 365, Duration = 90, IsCanTransfer = 1, IsValid = 1, GoodsStatus = 3, SellerLoginAccount = "seller", SellerName = "Zalrilia Trading", SellStartDate = DateTime.Today.ToString("yyyy-MM-dd"), SellEndDate = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), InterestEndDate = DateTime.Today.AddDays(90).ToString("yyyy-MM-dd"), FinancingTotalPrice = 100000 },
+            new FinancingGoods { GoodsID = 101, GoodsCode = "FP101", GoodsName = "Warehouse financing 60 days", MarketID = 3, Price = 100, TotalQTY = 500, AvailableQTY = 0, BoughtQTY = 500, UnitTransferQTY = 1, AnnualRate = 0.05, DayRate = 0.05 / 365, Duration = 60, IsCanTransfer = 1, IsValid = 1, GoodsStatus = 9, TransferWaveSet = 0.1, SellerLoginAccount = "seller", SellerName = "Zalrilia Trading", SellStartDate = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"), SellEndDate = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), InterestEndDate = DateTime.Today.AddDays(60).ToString("yyyy-MM-dd"), FinancingTotalPrice = 50000 }
         };
+
+        public FinancingContract[] Contracts =
+        {
+            new FinancingContract { FINANCINGFCONTRACTID = 900, ORDERID = 900, GOODSID = 101, GoodsName = "Warehouse financing 60 days", GoodsStatus = 9, IsCanTransfer = 1, BUYPRICE = 100, Price = 100, QTY = 100, TotalQty = 100, RemainHoldQty = 100, AbleTransferQty = 100, TotalPrice = 10000, AnnualRate = 0.05, DayRate = 0.05 / 365, Duration = 60, SellStartDate = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"), STARTDATE = DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd HH:mm:ss"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), SellerTAAccountCode = "seller", INVESTORACCOUNTCODE = "800001", InvestorLoginCode = "demo", InvestorName = "Demo Investor" }
+        };
+
+        public ArrayFinancingParameterRule[] FinancingRules = { new ArrayFinancingParameterRule { MARKETID = 3, MarketName = "Financing", IsShow = 1, OrderTypeRight = "124,125,126,136,137,138" } };
 
         public List<ClientBM> Announcements = new List<ClientBM>
         {

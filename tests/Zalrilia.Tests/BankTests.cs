@@ -34,11 +34,19 @@ namespace Zalrilia.Tests {
 
             public int Sign() {
                 BankSignResult result;
-                var bank = Service.QueryCusBankInfo(Account).Single(z => z.CusBankID == "01");
-                // The bank the customer bank's form allows (BankListId), and a branch of it, which its ShowField asks for.
-                bank.Id = Service.EndQueryBankParamConfig(bank.CusBankID, Account).BankListId;
+                // The banks BankSigningViewModel offers: those shown for signing.
+                var bank = Service.QueryCusBankInfo(Account).Single(z => z.CusBankID == "01" && z.ShowBankSign == ShowBankSign.ShowSignType_Show);
+                // The bank the customer bank's form allows (BankListId), and a branch of it, which its ShowField asks for (5).
+                var form = Service.EndQueryBankParamConfig(bank.CusBankID, Account);
+                bank.Id = form.BankListId;
                 bank.Name = "Zalrilia Bank";
-                bank.BranchId = Service.GetBranchBanks(bank.Id, "Capital City", Account).Single().FullBankId;
+                // The branch window needs the province and city that NextCommand loads for fields 12 and 13; BranchViewModel
+                // finds them again by name and lists the bank's branches in the city.
+                if (!form.ShowField.Split(',').Contains("12")) throw new InvalidOperationException("no province field");
+                var province = Service.QueryProvinceInfo(Account).First();
+                var city = Service.QueryCityInfo(province.ProvinceCode, Account).First();
+                string provinceId = Service.GetProvinces(Account).First(z => z.Value == province.ProvinceName).Key;
+                bank.BranchId = Service.GetBranchBanks(bank.Id, Service.GetCitys(provinceId, Account).First(z => z == city.CityName), Account).Single().FullBankId;
                 bank.AccountName = "Demo Investor";
                 bank.BankAccount = "6222000011112222";
                 return Service.BankContractApply(bank, Account, out result);
@@ -56,7 +64,8 @@ namespace Zalrilia.Tests {
 
             public int Terminate() {
                 BankSignResult result;
-                return Service.BankCaneclSignApply(Service.QueryBankCustomerSign(Account).Single(), Account, out result);
+                // The signs BankTerminationViewModel offers: those with ShowCancelSign 0.
+                return Service.BankCaneclSignApply(Service.QueryBankCustomerSign(Account).Single(z => z.ShowCancelSign == 0), Account, out result);
             }
 
             public int Signed() {

@@ -13,18 +13,27 @@ using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 namespace Zalrilia.Tests {
     // The financing screens' queries and the orders their commands send, through the business services as the
     // view models call them (their commands take the WPF window, and their background queries run through
-    // TryStartNew, which needs WPF's Application), against the stand-in's project 100.
+    // TryStartNew, which needs WPF's Application), against the stand-in's projects 100 (subscribing) and 101 (ended).
     public class FinancingTests {
+        [Fact]
+        public void ModuleInfoGivesTheFinancingMarketAndOrderTypes() {
+            Assert.Equal("3:True:True,True,True,True", Client<Finance>().Start());
+        }
+
         [Fact]
         public void BoughtProjectShowsInMyContracts() {
             var finance = Client<Finance>();
-            Assert.Equal(10m, finance.ContractQty(finance.BuyProject(10)));
+            Assert.True(finance.CanBuy(100));
+            int contract = finance.BuyProject(10);
+            Assert.Equal(10m, finance.ContractQty(contract));
+            // Still subscribing: not yet to be put up for transfer.
+            Assert.False(finance.Transferable(contract));
         }
 
         [Fact]
         public void TransferAppliedForIsBoughtFrom() {
             var finance = Client<Finance>();
-            long transfer = finance.ApplyTransfer(finance.BuyProject(10), 4);
+            long transfer = finance.ApplyTransfer(finance.TransferableContract(), 4);
             Assert.Equal(0, finance.BuyTransfer(transfer, 1));
             Assert.Equal(3d, finance.Remaining(transfer));
         }
@@ -32,7 +41,7 @@ namespace Zalrilia.Tests {
         [Fact]
         public void TransferAppliedForIsCancelled() {
             var finance = Client<Finance>();
-            long transfer = finance.ApplyTransfer(finance.BuyProject(10), 4);
+            long transfer = finance.ApplyTransfer(finance.TransferableContract(), 4);
             Assert.Equal(0, finance.CancelTransfer(transfer));
             Assert.Equal(-1d, finance.Remaining(transfer));
         }
@@ -49,9 +58,36 @@ namespace Zalrilia.Tests {
                 }, Account.LoginCode);
             }
 
-            /// <summary>The query MyInvestmentContractViewModel makes.</summary>
+            /// <summary>The query MyInvestmentContractViewModel makes, with the transfer right.</summary>
             static MyInvestmentContract[] Contracts() {
-                return Service.QueryFinancingContract(Account, 0, 0, 0, UserManager.CurrentMarketId, false).ToArray();
+                return Service.QueryFinancingContract(Account, 0, 0, 0, UserManager.CurrentMarketId, true).ToArray();
+            }
+
+            /// <summary>
+            /// What LoginViewModel.FinancingInit does: the module (IsHaveFinacing unless NotOpen), its market as a QuoteFinacing
+            /// menu item, and the order-type rights the screens then read (buy, apply-transfer, transfer list, transfer buy).
+            /// </summary>
+            public string Start() {
+                var system = SimpleIoc.Default.GetInstance<ISystemService>();
+                var modules = Service.QueryAccountModuleInfo(Account);
+                int market = int.Parse(system.getFinacingMarkets(modules).Single(z => z.SysCommandType == MenuCommandType.QuoteFinacing).QuoteParameters);
+                var rights = new[] { ContentOrderType.TradePortfolio, ContentOrderType.FinancingTransfer, ContentOrderType.Financing_QueryAllTransferContracts, ContentOrderType.OrderModul_FinancingRight_Buy };
+                return market + ":" + (modules[0].FinancingRoleStatus != FinancingRoleStatus.NotOpen) + ":" + string.Join(",", rights.Select(z => system.isHaveOrderType(market, z)));
+            }
+
+            /// <summary>The buy button of QueryInvestmentViewModel's list, with the portfolio right.</summary>
+            public bool CanBuy(int goodsId) {
+                return Service.QueryFinancingGoods(Account, null, "", FinancingProjectStatus.All2, 0, 0, 0, 0, "", "", "", "", -1, UserManager.CurrentMarketId, true)
+                    .Single(z => z.GoodsID == goodsId).BuyButtonIsEnable;
+            }
+
+            public bool Transferable(int contractId) {
+                return Contracts().Single(z => z.FinancingContractId == contractId).TransferContractStatusIsEnable;
+            }
+
+            /// <summary>A contract MyInvestmentContractViewModel lets be put up for transfer (the most shares).</summary>
+            public int TransferableContract() {
+                return Contracts().Where(z => z.TransferContractStatusIsEnable).OrderByDescending(z => z.AbleTransferQty).First().FinancingContractId;
             }
 
             /// <summary>The query TransferContractBuyViewModel and TransferContractCancleViewModel make.</summary>
@@ -72,9 +108,9 @@ namespace Zalrilia.Tests {
 
             /// <summary>The order TransferContractApplyViewModel sends; the transfer as QueryTransferOutContractViewModel queries it.</summary>
             public long ApplyTransfer(int contractId, decimal quantity) {
-                Ok(Order(OrderType.FinancingTransfer, 100, contractId, quantity, 101));
+                Ok(Order(OrderType.FinancingTransfer, Contracts().Single(z => z.FinancingContractId == contractId).GoodId, contractId, quantity, 101));
                 return Service.QueryFinancingTransferShowingContracts(Account, Account.LoginCode, null, FinancingProjectStatus.Sell, 0, 0, 0, 0, "", "", "", "", -1,
-                    UserManager.CurrentMarketId, TransferContractStatus.All, 0, true).Single(z => z.ContractID == contractId).TransferContractID;
+                    UserManager.CurrentMarketId, TransferContractStatus.All, 0, true).Where(z => z.ContractID == contractId).Max(z => z.TransferContractID);
             }
 
             /// <summary>The order TransferContractBuyViewModel sends.</summary>

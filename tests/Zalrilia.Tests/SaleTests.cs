@@ -17,6 +17,11 @@ namespace Zalrilia.Tests {
     // services against the stand-in's sale goods SG01.
     public class SaleTests {
         [Fact]
+        public void SaleMarketIsAQuoteMenuItem() {
+            Assert.Equal("4", Client<Sale>().SaleMarkets());
+        }
+
+        [Fact]
         public void SubscriptionShowsInDealQuery() {
             var sale = Client<Sale>();
             int before = sale.Applied();
@@ -41,6 +46,17 @@ namespace Zalrilia.Tests {
                 return SimpleIoc.Default.GetInstance<ICommonService>().QueryCommon<T>(Account, statement, args);
             }
 
+            /// <summary>The sale market items of the quote menu (SystemServiceYGJ), with the modules the program's App.config lists.</summary>
+            public string SaleMarkets() {
+                string modules = ApplicationParameter.OptionInitMoudle;
+                ApplicationParameter.OptionInitMoudle = "1,3,6";
+                try {
+                    return string.Join(",", SimpleIoc.Default.GetInstance<ISystemService>().GetMarketMenuItems().Where(z => z.SysCommandType == MenuCommandType.SaleMarket).Select(z => z.QuoteParameters));
+                } finally {
+                    ApplicationParameter.OptionInitMoudle = modules;
+                }
+            }
+
             public int Subscribe(long quantity) {
                 return Orders.EntrustOrder(new EntrustOrder {
                     TradeCode = Account.TradeCode, GoodsCode = "SG01", AccountType = Account.AccountType, OrderType = OrderType.OrderTypeSale,
@@ -53,9 +69,9 @@ namespace Zalrilia.Tests {
                     .Where(z => z.GoodsCode == "SG01").Sum(z => z.Qty);
             }
 
-            /// <summary>The placing goods as QueryPlacingViewModel lists them; the order for one as PlacingApplyBuyViewModel sends it.</summary>
+            /// <summary>The placing goods as QueryPlacingViewModel lists them (open to apply for); the order for one as PlacingApplyBuyViewModel sends it.</summary>
             public int Place(int quantity) {
-                var good = Query<PlacingGoods>("QuerySpoGoods").Single(z => z.GoodsCode == "SG01");
+                var good = Query<PlacingGoods>("QuerySpoGoods").Single(z => z.GoodsCode == "SG01" && z.IsApply);
                 return Orders.EntrustOrder(new EntrustOrder {
                     TradeCode = Account.TradeCode, GoodsCode = good.GoodsCode, AccountType = Account.AccountType, OrderType = OrderType.OrderTypeAddSale,
                     BuyOrSell = Direction.Buy, EntrustQuantity = quantity, EntrustPrice = good.price, SpoType = good.SpoType, IssueSubType = good.SpoType == 1 ? 5 : 6

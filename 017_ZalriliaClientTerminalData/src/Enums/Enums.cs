@@ -230,7 +230,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         MarketType_Sale = 5,
         Epaper,
         Forward,
-        Option,
         Quote,
         Spot,
         StockIndexType

@@ -26,7 +26,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// Explicit numbers keep members stable if the list is reordered.
         /// </summary>
         Sale = 6,
-        Bond,
-        CoreOption
+        Bond
     }
 }

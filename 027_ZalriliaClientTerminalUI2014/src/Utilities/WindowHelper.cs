@@ -76,6 +76,14 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         arg.AdditionalInfo,
                         arg.CreateNew);
                     break;
+                case MenuCommandType.QuoteFinacing:
+                    // A financing market (SystemServiceYGJ.getFinacingMarkets) opens as its transfer market.
+                    OpenQuoteListWindow(
+                        arg.Title,
+                        MenuCommandType.TransferMarket,
+                        arg.AdditionalInfo,
+                        arg.CreateNew);
+                    break;
                 case MenuCommandType.GoodsTreasureMarket:
                 case MenuCommandType.TransferMarket:
                 case MenuCommandType.QuoteRecommend:
