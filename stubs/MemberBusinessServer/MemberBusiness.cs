@@ -35,6 +35,7 @@ namespace MemberBusinessServer
         public List<FinancingContract> Contracts = new List<FinancingContract>();
         public List<DeliveryOrder> Deliveries = new List<DeliveryOrder>();
         public List<DeliveryApply> DeliveryApplys = new List<DeliveryApply>();
+        public List<DeliveryDetail> DeliveryDetails = new List<DeliveryDetail>();
         public List<TakeDelivery> PickUps = new List<TakeDelivery>();
         public List<DeclareStorage> Declarations = new List<DeclareStorage>();
         public List<DeliveryAddr> Addresses = new List<DeliveryAddr>();
@@ -464,10 +465,13 @@ namespace MemberBusinessServer
 
         #region delivery and storage
 
+        // DeliveryOrder.Deliveryorderstatus: waiting for check, cancelled; MarketType: the two-line market.
+        private const int WaitForCheck = 1, ApplyCancel = 3, TwoLine = 5;
+
         /// <summary>
         /// A delivery order applies for delivery (DeliveryOrderEntrust: the new delivery, T1 is the
-        /// intermediate bin declaration; DeliveryDetail: the older declaration) or cancels the
-        /// application named by DeliveryID.
+        /// intermediate bin declaration; DeliveryDetail: the older declaration of the lots of the held
+        /// positions in HoldDetail, which then are delivering) or cancels the application named by DeliveryID.
         /// </summary>
         private EntrustOrderResponse Deliver(Account acc, EntrustOrderRequest r)
         {
@@ -480,6 +484,7 @@ namespace MemberBusinessServer
                     throw new Refusal(NotFoundError, "No delivery application " + entrust.DeliveryID);
                 }
                 applied.Status = (int)Delivery2_BusinessStep.Delivery2Step_Cancel;
+                applied.Deliveryorderstatus = ApplyCancel;
                 return Answer(applied.DeliveryID);
             }
             long id = ++_ticket;
@@ -487,10 +492,14 @@ namespace MemberBusinessServer
             {
                 var apply = Copy(r.DeliveryDetail, Copy(r, new DeliveryApply()));
                 apply.DeliveryID = id;
-                apply.DeliveryQty = r.EntrustQuantity;
+                var held = r.DeliveryDetail.HoldDetail;
+                apply.DeliveryQty = held.Sum(z => z.HoldQty);
                 apply.ApplyTime = Now;
                 apply.AuditStatus = DeliveryStatus.Noaudit;
                 acc.DeliveryApplys.Add(apply);
+                // The terminal's HoldStatus.DELIVERING is 1.
+                acc.Holdings.Where(z => held.Any(h => h.HolderID == z.EntrustId)).ToList().ForEach(z => z.DeliveryStatus = DeliveryStatus.Audit_ok);
+                acc.DeliveryDetails.Add(Copy(apply, new DeliveryDetail { HoldIDs = string.Join(",", held.Select(z => z.HolderID)), DeliveryTime = apply.ApplyTime }));
                 return Answer(id);
             }
             var delivery = Copy(entrust ?? new DeliveryOrderEntrust(), Copy(r, new DeliveryOrder()));
@@ -503,7 +512,9 @@ namespace MemberBusinessServer
             delivery.DeliveryWay = (int)r.BuyOrSell;
             delivery.Status = (int)Delivery2_BusinessStep.Delivery2Step_Apply;
             delivery.Result = (int)Delivery2_Result.OnDeal;
-            delivery.GoodsClassName = _data.Varieties.Where(z => z.GoodsClassCode == delivery.GoodsCode).Select(z => z.GoodsClassName).FirstOrDefault();
+            delivery.Deliveryorderstatus = WaitForCheck;
+            delivery.MarketType = TwoLine;
+            delivery.GoodsClassName = _data.Varieties.Where(z => OfVariety(delivery.GoodsCode, z.GoodsClassCode)).Select(z => z.GoodsClassName).FirstOrDefault();
             acc.Deliveries.Add(delivery);
             return Answer(id);
         }
@@ -516,6 +527,23 @@ namespace MemberBusinessServer
         public QueryDeliveryApplyResponse QueryDeliveryApply(QueryDeliveryApplyRequest r)
         {
             return new QueryDeliveryApplyResponse { DeliveryApplys = Acc(r.TradeCode).DeliveryApplys.ToArray() };
+        }
+
+        public QueryDeliveryDetailResponse QueryDeliveryDetail(QueryDeliveryDetailRequest r)
+        {
+            return new QueryDeliveryDetailResponse { DeliveryDetails = Acc(r.AccountCode).DeliveryDetails.ToArray() };
+        }
+
+        /// <summary>
+        /// The price of each deliverable goods asked for (by goods or variety, or all): its current quote.
+        /// </summary>
+        public QueryDeliveryPriceResponse QueryDeliveryPrice(QueryDeliveryPriceRequest r)
+        {
+            return new QueryDeliveryPriceResponse
+            {
+                Rsps = _data.Configs.Where(z => (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode) && (string.IsNullOrEmpty(r.GoodsClassCode) || z.AfterChangeGoods == r.GoodsClassCode))
+                    .Join(_data.Goods, z => z.GoodsCode, z => z.GoodsCode, (c, g) => new DeliveryPrice { GoodsCode = g.GoodsCode, GoodsClassCode = c.AfterChangeGoods, MarketId = g.MarketId, Price = g.HqPrice, AfterDeliveryPrice = (double)g.HqPrice }).ToArray()
+            };
         }
 
         public QueryDeliveryMatchResponse QueryDeliveryMatch(QueryDeliveryMatchRequest r)
@@ -536,15 +564,15 @@ namespace MemberBusinessServer
 
         public QueryBidReceiptStatsResponse QueryBidReceiptStats(QueryBidReceiptStatsRequest r)
         {
-            // Per delivery variety: the weights applied for delivery (Buy, Sell) and declared to the
-            // intermediate bin (BuyInter, SellInter), over all accounts.
+            // Per delivery variety, under the goods code of the trade goods delivering as it: the weights
+            // applied for delivery (Buy, Sell) and declared to the intermediate bin (BuyInter, SellInter), over all accounts.
             var applied = _data.Accounts.SelectMany(z => z.Deliveries).Where(z => z.Status != (int)Delivery2_BusinessStep.Delivery2Step_Cancel).ToList();
-            Func<string, bool, int, decimal> sum = (code, inter, way) => applied.Where(z => z.GoodsCode == code && (z.DeliveryType == (int)Delivery2_OrderType.T1) == inter && z.DeliveryWay == way).Sum(z => z.DeliveryWeight);
+            Func<string, bool, int, decimal> sum = (code, inter, way) => applied.Where(z => OfVariety(z.GoodsCode, code) && (z.DeliveryType == (int)Delivery2_OrderType.T1) == inter && z.DeliveryWay == way).Sum(z => z.DeliveryWeight);
             return new QueryBidReceiptStatsResponse
             {
-                Rsps = _data.Varieties.Where(z => string.IsNullOrEmpty(r.GoodsCode) || z.GoodsClassCode == r.GoodsCode).Select(z => new BidReceiptStats
+                Rsps = _data.Varieties.Where(z => string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode).Select(z => new BidReceiptStats
                 {
-                    GoodsCode = z.GoodsClassCode, LastDate = DateTime.Today.ToString("yyyy-MM-dd"),
+                    GoodsCode = z.GoodsCode, LastDate = DateTime.Today.ToString("yyyy-MM-dd"),
                     Buy = sum(z.GoodsClassCode, false, 0), Sell = sum(z.GoodsClassCode, false, 1), BuyInter = sum(z.GoodsClassCode, true, 0), SellInter = sum(z.GoodsClassCode, true, 1)
                 }).Select(z =>
                 {
@@ -578,14 +606,14 @@ namespace MemberBusinessServer
         }
 
         /// <summary>
-        /// The account's warehouse receipts (GoodsCode is the delivery variety), by variety and receipt type.
+        /// The account's warehouse receipts (GoodsCode is the delivery variety), by variety (or the trade goods delivering as it) and receipt type.
         /// </summary>
         public QueryGoodsBillResponse QueryGoodsBill(QueryGoodsBillRequest r)
         {
             var acc = Acc(r.AccountCode);
             return new QueryGoodsBillResponse
             {
-                Rsps = _data.GoodsBills.Where(z => z.AccountCode == acc.Info.TradeCode && (string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode)
+                Rsps = _data.GoodsBills.Where(z => z.AccountCode == acc.Info.TradeCode && (string.IsNullOrEmpty(r.GoodsCode) || OfVariety(r.GoodsCode, z.GoodsCode))
                     && (r.GoodsBillType <= 0 || z.GoodsBillType == r.GoodsBillType) && (r.GoodsBillID == 0 || z.GoodsBillID == r.GoodsBillID)).ToArray()
             };
         }
@@ -737,6 +765,14 @@ namespace MemberBusinessServer
             {
                 Rsps = _storageLog.Where(z => z.AccountCode == acc.Info.TradeCode && (r.Remark == int.MinValue || z.Remark == r.Remark) && Within(z.HandleTime, r.StartDate, r.EndDate)).ToArray()
             };
+        }
+
+        /// <summary>
+        /// Whether the code names the delivery variety: the variety's own code or that of the trade goods delivering as it.
+        /// </summary>
+        private bool OfVariety(string code, string goodsClassCode)
+        {
+            return code == goodsClassCode || _data.Varieties.Any(z => z.GoodsClassCode == goodsClassCode && z.GoodsCode == code);
         }
 
         private GoodsBill Bill(string account, string goodsCode, string warehouse, decimal weight)

@@ -146,12 +146,13 @@ namespace MemberBusinessServer
             };
         }
 
+        // The goods of the market-making market (1) deliver by transfer: they have DeliveryConfigs.
         private static Goods NewGoods(string code, string name, int marketId, TrademodeType mode, decimal price)
         {
             return new Goods
             {
                 GoodsCode = code, GoodsName = name, HqCode = code, ExchangeId = 1, ExchangeCode = "1", MarketId = marketId, MarketCode = marketId == 1 ? "MM" : "BD",
-                TradeMode = mode, GoodsStatus = GoodsStatusType.Market_Open, DeliverType = DeliverType.None, Currency = "RMB", QuoteCurrency = "RMB", AgreeUnit = 1, ExchangeUnit = 1,
+                TradeMode = mode, GoodsStatus = GoodsStatusType.Market_Open, DeliverType = marketId == 1 ? DeliverType.TransferDelivery : DeliverType.None, Currency = "RMB", QuoteCurrency = "RMB", AgreeUnit = 1, ExchangeUnit = 1,
                 PriceMove = 1, PriceUnit = 1, StepValue = 1, HqExchMinUnit = 1, HqPrice = price, HqBuyPrice = price, HqSellPrice = price + 1, HqBasicPrice = price,
                 UpLimitPrice = price * 1.1m, DnLimitPrice = price * 0.9m, MinopenNum = 1, MaxopenNum = 100, MaxBuyHoldNum = 1000, MaxsellHoldNum = 1000, MinDeliverUnit = 1,
                 MarketMargin = 0.1m, MarketMarginType = ChargeReceiveType.Proportion, ReckonMargin = 0.1m, ReckonMarginType = ChargeReceiveType.Proportion,

@@ -108,15 +108,21 @@ namespace Zalrilia.Tests {
             return Delivery.QueryDeliveryAddr(Account).Any(z => z.ReceiptPerson == person && z.ReceiptAddress == address);
         }
 
-        /// <summary>DeliveryDeclareViewModel.SetSaveCommand for the given holding, then the declarations listed (by goods name).</summary>
+        /// <summary>DeliveryDeclareViewModel: the goods offered (TransferDelivery) priced (GoodsFilter), SetSaveCommand for the given
+        /// holding's lots; the declarations (by goods name), the delivery list (DeliveryListViewModel) as holdings:name:lots:price, the holding's status.</summary>
         public string[] Declare(string goods, long holding) {
+            var quote = Zalrilia.ClientTerminal.Infrastructure.Cache.CacheManager.GetQuoteGoods(goods);
+            if ((quote.GoodsParameters.DeliveryType & DeliveryType.TransferDelivery) != DeliveryType.TransferDelivery) throw new InvalidOperationException(goods + " not offered");
+            SimpleIoc.Default.GetInstance<IGoodsService>().UpdateDeliveryPrice(new System.Collections.Generic.List<QuoteGoods> { quote }, Account);
             var hold = Orders.GetHoldingDetialByTradeAccount(Account).First(z => z.OrderNumber == holding);
             var detail = new EntrustDeliveryDetail {
-                DeliveryAmount = hold.HoldingPrice, DeliveryPrice = hold.HoldingPrice, AddrID = 0,
+                DeliveryAmount = quote.DeliveryPrice * hold.Lot, DeliveryPrice = quote.DeliveryPrice, AddrID = 0,
                 HoldDetail = new System.Collections.Generic.List<EntrustDeliveryHoldDetail> { new EntrustDeliveryHoldDetail { HolderID = hold.OrderNumber, HoldQty = hold.Lot, OpenPrice = hold.OpenPrice, HoldPrice = hold.HoldingPrice, UsedMargain = hold.UsedMargin } }
             };
             Ok(Delivery.EntrustOrder(new EntrustOrder { TradeCode = Account.TradeCode, GoodsCode = goods, AccountType = Account.AccountType, BuyOrSell = Direction.Buy }, detail, Account));
-            return Delivery.QueryDeliveryApply(true, 0, DateTime.Today, DateTime.Today, Account).Select(z => z.GoodsCode).ToArray();
+            return Delivery.QueryDeliveryApply(true, 0, DateTime.Today, DateTime.Today, Account).Select(z => z.GoodsCode)
+                .Concat(Delivery.QueryDeliveryDetail(Account).Select(z => z.HoldIDs + ":" + z.GoodsCode + ":" + z.DeliveryQty.ToString("0.##") + ":" + z.DeliveryPrice.ToString("0.##")))
+                .Concat(new[] { Orders.GetHoldingDetialByTradeAccount(Account).First(z => z.OrderNumber == holding).HoldStatus.ToString() }).ToArray();
         }
     }
 }

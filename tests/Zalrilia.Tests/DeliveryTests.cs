@@ -1,3 +1,4 @@
+using System.Linq;
 using Xunit;
 using static Zalrilia.Tests.MemberSession;
 using Zalrilia.ClientTerminal.Data.Enums;
@@ -12,10 +13,14 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
-        public void DeclaredDeliveryIsListed() {
+        public void DeclaredHoldingIsListedWithItsPriceAndLotsAndDelivering() {
             var t = Client<Screens>();
             Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
-            Assert.Contains("Silver", t.Declare("AG0001", t.Holdings("AG0001", Direction.Buy)[0]));
+            long holding = t.Holdings("AG0001", Direction.Buy).Max();
+            var shown = t.Declare("AG0001", holding);
+            Assert.Contains("Silver", shown);
+            Assert.Contains(shown, z => System.Text.RegularExpressions.Regex.IsMatch(z, "^" + holding + ":Silver:1:[1-9]"));
+            Assert.Equal("DELIVERING", shown.Last());
         }
     }
 }

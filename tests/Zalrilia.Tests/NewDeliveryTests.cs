@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Runtime.Serialization;
 using Xunit;
 using static Zalrilia.Tests.MemberSession;
 using Zalrilia.ClientTerminal.BLL;
@@ -7,6 +9,8 @@ using Zalrilia.ClientTerminal.Common.Data;
 using Zalrilia.ClientTerminal.Common.Data.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
+using Zalrilia.ClientTerminal.NewDelivery.ViewModels;
+using Zalrilia.ClientTerminal.Resources;
 
 namespace Zalrilia.Tests {
     // 022's view models run their calls through WPF's dispatcher, which Mono lacks, so each job is driven through the
@@ -18,8 +22,10 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
-        public void DeclaredIntermediateBinShowsInItsQuery() {
-            Assert.Contains("AG01:3", Client<Delivery2>().DeclareBinAndQuery("AG01", 3m));
+        public void IntermediateBinDeclarationOpensWithNamesAndADirectionAndShowsInItsQuery() {
+            var shown = Client<Delivery2>().DeclareBinAndQuery(3m);
+            Assert.Contains("Silver", shown);
+            Assert.Contains("Silver bar:" + Zalrilia_Resource.Delivery_SellOut + ":3", shown);
         }
 
         [Fact]
@@ -28,8 +34,8 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
-        public void CancelledDeliveryApplyIsShownCancelled() {
-            Assert.Equal(DeliveryCheckStatu.DeliveryCheckStatuCancel, Client<Delivery2>().ApplyDeliveryAndCancel("AG0001", "AG01", 4m));
+        public void DeliveryApplyIsShownCancellableAndCancelled() {
+            Assert.Equal(new[] { "True", "False:ApplyCancel:DeliveryCheckStatuCancel" }, Client<Delivery2>().ApplyDeliveryAndCancel("AG0001", "AG01", 4m));
         }
 
         public class Delivery2 : MarshalByRefObject {
@@ -41,9 +47,16 @@ namespace Zalrilia.Tests {
                 return _service.QueryPickingGoodsOrders(DateTime.Today, DateTime.Today.AddDays(1), ReceiveMode.All, false).Select(z => z.WarehouseCode + ":" + z.DeliveryQty.ToString("0")).ToArray();
             }
 
-            public string[] DeclareBinAndQuery(string goods, decimal qty) {
-                Ok(_service.OperationIntermediateBinQuery(new IntermediateBinQueryModel { GoodsCode = goods, DeclarationDirection = (int)DeclareDirection.Purchase, DeclarationNumber = qty }, OperationType.Insert));
-                return _service.getIntermediateBinQuery(DateTime.Today, DateTime.Today.AddDays(1), TradeDirection.All, false).Select(z => z.GoodsCode + ":" + z.DeclarationNumber.ToString("0")).ToArray();
+            /// <summary>IntermediateBinDeclarationViewModel: Query and CurrentGoods (the first goods quoted, the direction its receipts
+            /// held give), SaveCommand; the goods names quoted, and the declarations as name:direction:quantity.</summary>
+            public string[] DeclareBinAndQuery(decimal qty) {
+                var quoted = _service.QueryDeliveryQuote();
+                decimal held = _service.getWarehouseReceiptManagement(quoted.First().GoodsCode, int.MinValue).Sum(z => z.Quantifiable);
+                var directions = ((IntermediateBinDeclarationViewModel)FormatterServices.GetUninitializedObject(typeof(IntermediateBinDeclarationViewModel))).DeclareDirectionItems;
+                var direction = directions.First(x => x.Description == (held > 0 ? Zalrilia_Resource.Delivery_SellOut : Zalrilia_Resource.Delivery_BuyIn));
+                Ok(_service.OperationIntermediateBinQuery(new IntermediateBinQueryModel { GoodsCode = quoted.First().GoodsCode, DeclarationDirection = direction.Value, DeclarationNumber = qty }, OperationType.Insert));
+                return quoted.Select(z => z.GoodsName).Concat(_service.getIntermediateBinQuery(DateTime.Today, DateTime.Today.AddDays(1), TradeDirection.All, false)
+                    .Select(z => z.GoodsName + ":" + directions.First(x => x.Value == z.DeclarationDirection).Description + ":" + z.DeclarationNumber.ToString("0"))).ToArray();
             }
 
             public string[] ApplyTransferAndQuery(string goods, string inAccount, decimal qty) {
@@ -51,11 +64,16 @@ namespace Zalrilia.Tests {
                 return _service.getWarehouseTransQuery().Select(z => z.GoodsCode + ":" + z.OtherTradersAccount + ":" + z.TransferNumber.ToString("0")).ToArray();
             }
 
-            public DeliveryCheckStatu ApplyDeliveryAndCancel(string goods, string goodsClass, decimal qty) {
+            /// <summary>DeliveryApllyViewModels.CommitCommand; DeliveryQueryViewModels' query (kept to the two-line market, as DeliveryVersionClient 2
+            /// keeps it) and CancelCommand: whether it could be cancelled, then whether it can, its status and step.</summary>
+            public string[] ApplyDeliveryAndCancel(string goods, string goodsClass, decimal qty) {
                 Ok(_service.DeliveryApplyOrder(new EntrustDeliveryHold { GoodsCode = goods, GoodsClassCode = goodsClass, DeliveryQty = qty, TradeDirection = Direction.Ask, AccountCode = "800001" }));
-                var applied = _service.QueryDeliveryDetails(DateTime.Today, DateTime.Today.AddDays(1), Direction.All, DeliveryApplyStatus.All, false, int.MinValue).Last();
+                Func<List<DeliveryApplyDetail>> query = () => _service.QueryDeliveryDetails(DateTime.Today, DateTime.Today.AddDays(1), Direction.All, DeliveryApplyStatus.All, false, int.MinValue)
+                    .Where(x => x.DeliveryMarketType == DeliveryMarketType.TwoLine).ToList();
+                var applied = query().Last();
                 Ok(_service.CancelDeliveryApply(applied));
-                return _service.QueryDeliveryDetails(DateTime.Today, DateTime.Today.AddDays(1), Direction.All, DeliveryApplyStatus.All, false, int.MinValue).Last().DeliveryStatus2;
+                var cancelled = query().Single(z => z.DeliveryID == applied.DeliveryID);
+                return new[] { applied.CanCancel.ToString(), cancelled.CanCancel + ":" + cancelled.DeliveryStatus + ":" + cancelled.DeliveryStatus2 };
             }
         }
     }

@@ -12,5 +12,6 @@ namespace Dranovan.BusinessManager.DataContract.Enum
         [EnumMember] None = 1 << 0,
         [EnumMember] Buy = 1 << 1,
         [EnumMember] Sell = 1 << 2,
+        [EnumMember] TransferDelivery = 1 << 3,
     }
 }

@@ -120,7 +120,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             get
             {
                 // Each read builds a new list from the DeclareDirection enum.
-                return EnumHelper.EnumToDictionary(typeof(DeclareDirection), "2");
+                return EnumHelper.EnumToDictionary_Resource(typeof(DeclareDirection), "2");
             }
         }
 
