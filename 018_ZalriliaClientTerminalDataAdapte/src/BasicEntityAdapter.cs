@@ -274,9 +274,11 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitOpen;
                 case OrderType.MarketCloseOrder:
                 case OrderType.MakeMarket:
+                case OrderType.IndependentClosing:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketClose;
                 case OrderType.LimitCloseOrder:
                 case OrderType.StopLossProfitClose:
+                case OrderType.LimitPriceClosed:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitClose;
                 case OrderType.MarketLimitMixClose:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitMixClose;

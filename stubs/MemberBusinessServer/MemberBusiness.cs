@@ -39,6 +39,7 @@ namespace MemberBusinessServer
         public List<DeclareStorage> Declarations = new List<DeclareStorage>();
         public List<DeliveryAddr> Addresses = new List<DeliveryAddr>();
         public List<SaleApply> SaleApplys = new List<SaleApply>();
+        public List<ServerManageLog> ManageLog = new List<ServerManageLog>();
     }
 
     public class Refusal : Exception
@@ -71,6 +72,8 @@ namespace MemberBusinessServer
         private readonly List<FinancingTransferShowingContract> _transfers = new List<FinancingTransferShowingContract>();
         private readonly List<StorageAttorn> _attorns = new List<StorageAttorn>();
         private readonly List<StorageLog> _storageLog = new List<StorageLog>();
+        // The holdings (and quantities) each waiting close holds, by order id.
+        private readonly Dictionary<long, List<KeyValuePair<HolderDetail, decimal>>> _closing = new Dictionary<long, List<KeyValuePair<HolderDetail, decimal>>>();
         private long _ticket = 1000;
 
         public MemberBusiness()
@@ -124,9 +127,66 @@ namespace MemberBusinessServer
             return new UserAmountResponse { TaAccount = new[] { Acc(r.TradeCode).Funds } };
         }
 
+        /// <summary>
+        /// The account's details after login: its account, customer and funds codes, and the exchange (the one there is).
+        /// </summary>
+        public QueryAccountInfoResponse QueryAccountInfo(QueryAccountInfoRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            var exchange = _data.Exchanges[0];
+            return new QueryAccountInfoResponse
+            {
+                Rsps = new[] { Copy(acc.Info, new AccountInfo { AccountCode = acc.Info.TradeCode, CustomerName = acc.Funds.CustomerName, TaAccountCode = acc.Funds.TaAccountCode, Currency = acc.Funds.Currency, ExchID = exchange.ExchangeId, ExchName = exchange.ExchangeName }) }
+            };
+        }
+
+        /// <summary>
+        /// The pips a trader adds to the goods' spread, per market goods: the demo accounts add none of their own.
+        /// </summary>
+        public PtSubIncResponse QueryPtSubInc(PtSubIncRequest r)
+        {
+            Acc(r.TradeCode);
+            return new PtSubIncResponse { Rsps = _data.Goods.Where(z => z.TradeMode == TrademodeType.MarketGoods).Select(z => new PtSubInc { GoodsCode = z.GoodsCode }).ToArray() };
+        }
+
+        /// <summary>
+        /// The risk-rate parameters of the account's RiskRateId.
+        /// </summary>
+        public QueryAccountRiskRateResponse QueryAccountRiskRate(QueryAccountRiskRateRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            return new QueryAccountRiskRateResponse { Rsps = _data.RiskRates.Where(z => z.RiskRateID == acc.Info.RiskRateId).ToArray() };
+        }
+
+        /// <summary>
+        /// The content right asked for, as a customer right ("C") of the logged-in account's member.
+        /// </summary>
+        public QueryContentRightResponse QueryContentRight(QueryContentRightRequest r)
+        {
+            var acc = Acc(null);
+            return new QueryContentRightResponse { Rsps = new[] { new ContentRight { ContRightCode = r.ContRightCode, ContRightName = "Customer rights " + r.ContRightCode, ContRightType = "C", AccountType = (int)acc.Info.AccountType, MemberCode = acc.Info.MemberCode } } };
+        }
+
+        /// <summary>
+        /// Records an operation log (e.g. the agreements accepted) for the logged-in account.
+        /// </summary>
+        public AddServerManageLogResponse AddServerManageLog(AddServerManageLogRequest r)
+        {
+            var acc = Acc(r.AccountCode);
+            acc.ManageLog.Add(Copy(r, new ServerManageLog { AccountCode = acc.Info.TradeCode, LoginCode = acc.Info.LoginCode }));
+            return new AddServerManageLogResponse();
+        }
+
+        /// <summary>
+        /// The funds log; with a history range (StratTime, EndTime), only the days within it.
+        /// </summary>
         public QueryTaAmountLogResponse QueryTaAmountLog(QueryTaAmountLogRequest r)
         {
-            return new QueryTaAmountLogResponse { Rsps = Acc(r.AccountCode).FundsLog.ToArray() };
+            return new QueryTaAmountLogResponse
+            {
+                Rsps = Acc(r.AccountCode).FundsLog.Where(z => string.IsNullOrEmpty(r.StratTime) || string.IsNullOrEmpty(r.EndTime)
+                    || (DateTime.Parse(z.CreateTime).Date >= DateTime.Parse(r.StratTime).Date && DateTime.Parse(z.CreateTime).Date <= DateTime.Parse(r.EndTime).Date)).ToArray()
+            };
         }
 
         /// <summary>
@@ -145,7 +205,9 @@ namespace MemberBusinessServer
                     {
                         InvestorBaseInfo = Copy(acc.Info, new ArrayInvestorBaseInfo { AccountCode = acc.Info.TradeCode, CustomerName = funds.CustomerName, StartDate = r.StartDate, EndDate = r.EndDate }),
                         TaAccounts = new[] { Copy(funds, new ArrayTaAccount { AccountCode = acc.Info.TradeCode, OpenCharge = (double)funds.TradeCharge }) },
-                        TaAccountNew = new ArrayTaAccountNew[0],
+                        // The summary rows, by TaAttachOpType (017): BALANCE 1, CURRENTBALANCE 2, INAMOUNT 3, OUTAMOUNT 4, TRADECHARGE 151, CLOSEPL 153, USEDMARGIN 155.
+                        TaAccountNew = new Dictionary<int, decimal> { { 1, funds.Balance }, { 2, funds.CurrentBalance }, { 3, funds.InAmount }, { 4, funds.OutAmount }, { 151, funds.TradeCharge }, { 153, funds.ClosePL }, { 155, funds.UsedMargin } }
+                            .Select(z => new ArrayTaAccountNew { AccountCode = acc.Info.TradeCode, AccountType = (int)acc.Info.AccountType, AreaCode = acc.Info.AreaCode, OperateType = z.Key, Amount = (double)z.Value }).ToArray(),
                         HolderDetailInfo = acc.Holdings.Select(z => Copy(z, new ArrayHolderDetailInfo
                         {
                             AccountCode = z.TradeCode, OrderID = z.EntrustId, HoldPrice = z.HolderPrice, HolderQuantity = z.Quantity, OpenTime = z.OpenTime.ToString("yyyy-MM-dd HH:mm:ss"), TradeCharge = (double)z.Charge
@@ -226,6 +288,11 @@ namespace MemberBusinessServer
             return new QueryMarketParameterRuleResponse { Rsps = _data.Goods.Where(z => string.IsNullOrEmpty(r.GoodsCode) || z.GoodsCode == r.GoodsCode).Select(z => Copy(z, new MarketParameterRule())).ToArray() };
         }
 
+        public QueryBidParameterRuleResponse QueryBidParameterRule(QueryBidParameterRuleRequest r)
+        {
+            return new QueryBidParameterRuleResponse { Rsps = _data.Goods.Where(z => z.TradeMode == TrademodeType.BidGoods).Select(z => Copy(z, new BidParameterRule())).ToArray() };
+        }
+
         private GoodsResponse Goods(TrademodeType mode, int marketId)
         {
             return new GoodsResponse { Goods = _data.Goods.Where(z => z.TradeMode == mode && (marketId == 0 || z.MarketId == marketId)).ToArray() };
@@ -237,7 +304,7 @@ namespace MemberBusinessServer
 
         /// <summary>
         /// An order of a close type, or of another type not an open naming a held position (RelationTicket =
-        /// its ticket), closes that holding (or the first opposite holding of the goods); any other order opens.
+        /// its ticket), closes that holding (or, naming none, the opposite holdings of the goods, oldest first); any other order opens.
         /// Order types not served are refused. Market orders deal at
         /// once at the entrusted (or current quote) price; limit and pending orders deal at once only when
         /// their price reaches the quote (a buy at the ask or above, a sell at the bid or below), else they
@@ -286,16 +353,26 @@ namespace MemberBusinessServer
             order.OrderStatus = OrderStatusType.Pending;
             decimal amount = order.EntrustPrice * r.EntrustQuantity * goods.AgreeUnit;
             var hold = r.RelationTicket == 0 ? null : acc.Holdings.FirstOrDefault(z => z.EntrustId == r.RelationTicket);
+            var closing = new List<KeyValuePair<HolderDetail, decimal>>();
             decimal margin = 0, charge;
             if (kind.Contains("Clos") || (hold != null && !kind.Contains("Open")))
             {
-                hold = hold ?? acc.Holdings.FirstOrDefault(z => z.GoodsCode == r.GoodsCode && z.BuyOrSell != r.BuyOrSell && z.AvailQuantity >= r.EntrustQuantity);
-                if (hold == null || hold.AvailQuantity < r.EntrustQuantity)
+                // The holding named, or else (a summary close) the holdings of the goods on the other side, oldest first.
+                decimal left = r.EntrustQuantity;
+                foreach (var h in hold != null ? new List<HolderDetail> { hold } : acc.Holdings.Where(z => z.GoodsCode == r.GoodsCode && z.BuyOrSell != r.BuyOrSell && z.AvailQuantity > 0).OrderBy(z => z.OpenTime).ToList())
+                {
+                    if (left > 0)
+                    {
+                        closing.Add(new KeyValuePair<HolderDetail, decimal>(h, Math.Min(left, h.AvailQuantity)));
+                        left -= closing.Last().Value;
+                    }
+                }
+                if (closing.Count == 0 || left > 0)
                 {
                     throw new Refusal(NotFoundError, "No holding to close");
                 }
                 order.OpenClose = 1;
-                order.RelationTicket = hold.EntrustId;
+                order.RelationTicket = closing[0].Key.EntrustId;
                 charge = Rate(goods.CloseChargeType, goods.CloseCharge, amount, r.EntrustQuantity);
             }
             else
@@ -311,18 +388,19 @@ namespace MemberBusinessServer
             bool limit = kind.Contains("Limit") || kind.Contains("Pend") || kind.Contains("挂单") || r.OrderType == OrderTypeEnum.BidOrderOpen || r.OrderType == OrderTypeEnum.BidOrderClose;
             if (limit && (r.BuyOrSell == BuyOrSellType.Buy ? order.EntrustPrice < goods.HqSellPrice : order.EntrustPrice > goods.HqBuyPrice))
             {
-                if (hold != null)
+                foreach (var part in closing)
                 {
-                    hold.AvailQuantity -= r.EntrustQuantity;
-                    hold.FrozenQty += r.EntrustQuantity;
+                    part.Key.AvailQuantity -= part.Value;
+                    part.Key.FrozenQty += part.Value;
                 }
+                _closing[order.OrderId] = closing;
                 order.FreezeMargin = margin;
                 acc.Funds.FreezeMargin += margin;
                 Recalc(acc);
             }
             else
             {
-                Deal(acc, order, goods, hold, margin, charge);
+                Deal(acc, order, goods, closing, margin, charge);
             }
             return Answer(order.OrderId);
         }
@@ -367,7 +445,7 @@ namespace MemberBusinessServer
             };
         }
 
-        private void Deal(Account acc, OrderDetail order, Goods goods, HolderDetail hold, decimal margin, decimal charge)
+        private void Deal(Account acc, OrderDetail order, Goods goods, List<KeyValuePair<HolderDetail, decimal>> closing, decimal margin, decimal charge)
         {
             decimal qty = order.EntrustQuantity, price = order.EntrustPrice, amount = price * qty * goods.AgreeUnit;
             order.OrderStatus = OrderStatusType.Dealed;
@@ -376,7 +454,7 @@ namespace MemberBusinessServer
             order.UnTradeQty = 0;
             acc.Funds.TradeCharge += charge;
             Log(acc, 1, -charge, order.OrderId);
-            if (hold == null)
+            if (closing.Count == 0)
             {
                 acc.Holdings.Add(new HolderDetail
                 {
@@ -385,19 +463,22 @@ namespace MemberBusinessServer
                     Charge = charge, OpenTime = DateTime.Now, TradeTime = Now, SlPrice = order.SlPrice, SpPrice = order.SpPrice, SpecialAccount = order.SpecialAccount
                 });
                 acc.Funds.UsedMargin += margin;
+                Recalc(acc);
             }
-            else
+            foreach (var part in closing)
             {
-                decimal pl = (price - hold.OpenPrice) * qty * goods.AgreeUnit * (hold.BuyOrSell == BuyOrSellType.Buy ? 1 : -1);
-                decimal release = hold.UsedMargin * qty / hold.Quantity;
+                var hold = part.Key;
+                decimal q = part.Value;
+                decimal pl = (price - hold.OpenPrice) * q * goods.AgreeUnit * (hold.BuyOrSell == BuyOrSellType.Buy ? 1 : -1);
+                decimal release = hold.UsedMargin * q / hold.Quantity;
                 acc.Closes.Add(new CloseDetail
                 {
                     EntrustId = order.OrderId, RelationTicket = hold.EntrustId, TradeCode = order.TradeCode, GoodsCode = goods.GoodsCode, BuyOrSell = order.BuyOrSell,
-                    Quantity = qty, OpenPrice = hold.OpenPrice, HolderPrice = hold.HolderPrice, ClosePrice = price, TradePrice = price, ClosePL = pl, Charge = charge,
-                    OpenTime = hold.OpenTime, TradeTime = DateTime.Now, OpenAmount = hold.OpenPrice * qty * goods.AgreeUnit, TradeAmount = amount, OpenClose = 1
+                    Quantity = q, OpenPrice = hold.OpenPrice, HolderPrice = hold.HolderPrice, ClosePrice = price, TradePrice = price, ClosePL = pl, Charge = charge * q / qty,
+                    OpenTime = hold.OpenTime, TradeTime = DateTime.Now, OpenAmount = hold.OpenPrice * q * goods.AgreeUnit, TradeAmount = price * q * goods.AgreeUnit, OpenClose = 1
                 });
-                hold.Quantity -= qty;
-                hold.AvailQuantity -= qty;
+                hold.Quantity -= q;
+                hold.AvailQuantity -= q;
                 hold.UsedMargin -= release;
                 hold.HolderAmount = hold.HolderPrice * hold.Quantity * goods.AgreeUnit;
                 if (hold.Quantity == 0)
@@ -439,11 +520,15 @@ namespace MemberBusinessServer
             acc.Funds.FreezeMargin -= order.FreezeMargin;
             order.FreezeMargin = 0;
             Recalc(acc);
-            var hold = order.OpenClose == 1 ? acc.Holdings.FirstOrDefault(z => z.EntrustId == order.RelationTicket) : null;
-            if (hold != null)
+            List<KeyValuePair<HolderDetail, decimal>> closing;
+            if (_closing.TryGetValue(order.OrderId, out closing))
             {
-                hold.AvailQuantity += order.CancelQuantity;
-                hold.FrozenQty -= order.CancelQuantity;
+                foreach (var part in closing)
+                {
+                    part.Key.AvailQuantity += part.Value;
+                    part.Key.FrozenQty -= part.Value;
+                }
+                _closing.Remove(order.OrderId);
             }
             var notice = new OrderCanceledNotice { OrderId = order.OrderId, GoodsCode = order.GoodsCode, CancelQty = (double)order.CancelQuantity, OrderStatus = order.OrderStatus };
             Program.Notify(cb => cb.NotifyOrderCanceled(notice));

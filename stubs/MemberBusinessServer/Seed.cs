@@ -28,6 +28,15 @@ namespace MemberBusinessServer
             new TaAndReckonParameter { ExchID = 1, IsAllowClosePL = 1, IsAllowFloatPL = 1, IsAllowInMoney = 1, IsAllowNoSignOutMoney = 0 }
         };
 
+        /// <summary>
+        /// Risk-rate parameters by RiskRateId (the demo accounts' 0), rates as used margin over net worth: a notice at 80%,
+        /// no new opens above 90%, forced closes at 100%, trading again below 70%.
+        /// </summary>
+        public AccountRiskRate[] RiskRates =
+        {
+            new AccountRiskRate { RiskRateID = 0, AccountType = (int)AccountType.InvestorTradeAccount, RiskRateMode = RiskRateCalculation.OccupyWorth, NoteRiskRate = 0.8m, AddRiskRate = 0.9m, CutMarginRate = 1m, RecoverTradeRisk = 0.7m }
+        };
+
         public Market[] Markets =
         {
             new Market { MarketId = 1, MarketCode = "MM", MarketName = "Market making", ExchangeId = 1, ExchangeCode = "1", MarketType = MarketType.MakeMarket, MarketStatus = MarketStatusType.MARKET_OPEN },

@@ -50,10 +50,10 @@ namespace Zalrilia.Tests {
         static IOrderService Orders { get { return SimpleIoc.Default.GetInstance<IOrderService>(); } }
         static IDeliveryService Delivery { get { return SimpleIoc.Default.GetInstance<IDeliveryService>(); } }
 
-        /// <summary>OpenOrderViewModel.PostOrder (and CloseOrderViewModel.PostOrder with a holding named): one lot.</summary>
-        public int Open(string goods, Direction side, OrderType type, decimal price, long relation = 0) {
+        /// <summary>OpenOrderViewModel.PostOrder (and CloseOrderViewModel.PostOrder, with a holding named or from the summary).</summary>
+        public int Open(string goods, Direction side, OrderType type, decimal price, long relation = 0, decimal lots = 1) {
             return Orders.EntrustOrder(new EntrustOrder {
-                TradeCode = Account.TradeCode, GoodsCode = goods, AccountType = Account.AccountType, OrderType = type, BuyOrSell = side, EntrustQuantity = 1,
+                TradeCode = Account.TradeCode, GoodsCode = goods, AccountType = Account.AccountType, OrderType = type, BuyOrSell = side, EntrustQuantity = lots,
                 EntrustPrice = price, CurtQuotePrice = price, OrderMode = OrderMode.InValid, TradeCloseMode = TradeCloseMode.IsVailed, RelationTicket = relation
             }, Account.LoginCode);
         }

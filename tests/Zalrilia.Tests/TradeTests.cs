@@ -20,9 +20,19 @@ namespace Zalrilia.Tests {
             var t = Client<Screens>();
             Ok(t.Open("CU0001", Direction.Sell, OrderType.Market, 52000m));
             long holding = t.Holdings("CU0001", Direction.Sell)[0];
-            Ok(t.Open("CU0001", Direction.Buy, OrderType.MakeMarket, 52000m, holding));
+            Ok(t.Open("CU0001", Direction.Buy, OrderType.IndependentClosing, 52000m, holding));
             Assert.DoesNotContain(holding, t.Holdings("CU0001", Direction.Sell));
             Assert.True(t.Closed("CU0001"));
+        }
+
+        [Fact]
+        public void SummaryCloseTakesEveryHoldingOfTheGoods() {
+            var t = Client<Screens>();
+            Ok(t.Open("AU0001", Direction.Sell, OrderType.Market, 380m));
+            Ok(t.Open("AU0001", Direction.Sell, OrderType.Market, 380m, 0, 2));
+            Ok(t.Open("AU0001", Direction.Buy, OrderType.IndependentClosing, 380m, 0, Client<AccountPanel>().SummaryLot("AU0001", Direction.Sell)));
+            Assert.Empty(t.Holdings("AU0001", Direction.Sell));
+            Assert.True(t.Closed("AU0001"));
         }
     }
 }

@@ -120,7 +120,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     {
                         try
                         {
-                            // Passing true here and in the GetCloseOrders message handler, but
+                            // Passing true here and in the TOKEN_COMPLETE_ORDER message handler, but
                             // false on registration and account change, is the only difference
                             // between a user refresh and the automatic loads.
                             CloseOrders = UserManager.GetCloseOrders(UserManager.CurrentTradeAccount, true);
@@ -206,7 +206,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 });
             });
             
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.GetCloseOrders, (e) =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TOKEN_COMPLETE_ORDER, (e) =>
             {
                 Task.Factory.TryStartNew(() =>
                 {

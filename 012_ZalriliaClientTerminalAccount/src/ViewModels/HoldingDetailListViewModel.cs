@@ -412,13 +412,13 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
                 // An error code of 0 means success. In that case the cancel is logged and
-                // OrderChange is sent with the login code so the holdings are reloaded. Any other
+                // OrderNoticeEvent is sent with the login code so the holdings are reloaded. Any other
                 // code is shown through ErrorManager.
                 if (errorCode == 0)
                 {
                     MessageBoxHelper.ShowSuccess(Zalrilia_Resource.Account_CancelSuccess, Zalrilia_Resource.Account_CancelTips, false);
                     LogManager.WriteCancelOrderLog(orderNumber);
-                    Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderChange);
+                    Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderNoticeEvent);
                 }
                 else
                 {
@@ -549,7 +549,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 }
             }
             UpdateOrders(UserManager.CurrentTradeAccount);
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.LoingSuccess, e =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, e =>
             {
                 Task.Factory.TryStartNew(() =>
                 {
@@ -585,9 +585,9 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 });
             });
 
-            // A fresh message reloads holdings for the account it carries and keeps the selection
+            // An order result reloads holdings for the account it carries and keeps the selection
             // as UpdateOrders does.
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.FreshMessage, UpdateOrders);
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TOKEN_COMPLETE_ORDER, UpdateOrders);
         }
 
         /// <summary>

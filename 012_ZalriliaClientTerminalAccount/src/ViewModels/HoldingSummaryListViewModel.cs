@@ -252,6 +252,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             // Loads once immediately, then reloads whenever another trade account is selected.
             UpdatePositions(UserManager.CurrentTradeAccount);
             Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, UpdatePositions);
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TOKEN_COMPLETE_ORDER, UpdatePositions);
             Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, quoteList =>
             {
                 // Empty or null quote batches are ignored; null entries inside a batch are skipped

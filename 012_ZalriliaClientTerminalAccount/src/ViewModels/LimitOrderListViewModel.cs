@@ -243,7 +243,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 MessageBoxHelper.ShowSuccess(Zalrilia_Resource.Models_CancelBillEntrustSuccess, Zalrilia_Resource.Models_CancelBillTips);
                 // The login code is broadcast so other views can reload their orders after a
                 // cancel.
-                Messenger.Default.Send<string>(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderUpdated);
+                Messenger.Default.Send<string>(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderNoticeEvent);
             }
             else
             {
@@ -320,7 +320,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                                 break;
                             }
                         }
-                        Messenger.Default.Send<string>(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderUpdated);
+                        Messenger.Default.Send<string>(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderNoticeEvent);
                         UpdateOrders(UserManager.CurrentTradeAccount, true);
                     });
                 });
@@ -485,12 +485,12 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             Messenger.Default.Send<bool>(true, MessengerTokens.CanExecuteCancleOrder);
             UpdateOrders(UserManager.CurrentTradeAccount);
             /*交易账户登陆后，发送改消息，触发此处的代码*/
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.LoadingAccountSuccess, e =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, e =>
             {
                 UpdateOrders(e);
             });
 
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ReLoadLimitOrder, (e =>
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TOKEN_COMPLETE_ORDER, (e =>
             {
                 Task.Factory.TryStartNew(() => 
                 {

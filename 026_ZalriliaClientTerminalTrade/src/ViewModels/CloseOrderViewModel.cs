@@ -1418,9 +1418,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                                             Zalrilia_Resource.CloseTips_Title);
                                         Task.Factory.TryStartNew(() =>
                                         {
-                                            //收盘后，委托下单，刷新持仓数据 Msg_Token_Quit_Closing为刷新数据信息
+                                            //收盘后，委托下单，刷新持仓数据 OrderNoticeEvent为刷新数据信息
                                             Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode,
-                                                MessengerTokens.Msg_Token_Quit_Closing);
+                                                MessengerTokens.OrderNoticeEvent);
                                         });
                                     }
                                     else
@@ -1432,11 +1432,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                                         {
                                             Task.Factory.TryStartNew(() =>
                                             {
-                                                //收盘后，委托下单，刷新持仓数据 Msg_Token_Quit_Closing为刷新数据信息
+                                                //收盘后，委托下单，刷新持仓数据 OrderNoticeEvent为刷新数据信息
                                                 Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode,
-                                                    MessengerTokens.Msg_Token_Quit_Closing);
-                                                Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode,
-                                                    MessengerTokens.Msg_Token_Trade_Switch); //刷新交易明细
+                                                    MessengerTokens.OrderNoticeEvent);
                                             });
                                         }
                                         ErrorManager.ShowReturnError(errorCode, Zalrilia_Resource.MessageBox_Error_Title);

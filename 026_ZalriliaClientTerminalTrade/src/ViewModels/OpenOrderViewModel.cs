@@ -976,7 +976,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                                             ThreadExtensions.TryStartNew(Task.Factory, () =>
                                             {
                                                 //刷新当前委托
-                                                Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.RefreshEntrusOrder);
+                                                Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderNoticeEvent);
                                             });
                                         }
                                         MessageBoxHelper.ShowSuccess(Resource.Order_Success_Result, Resource.Open_MessageBox_Title);

@@ -590,11 +590,11 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                     {
                         UserManager.InitializeTradeCacheData(tradeAccount);
                         // The current account is checked again after the reload, because the user
-                        // may switch accounts while the background task runs. The money label only
-                        // refreshes for the account that was reloaded.
+                        // may switch accounts while the background task runs. The account lists and
+                        // funds only refresh for the account that was reloaded.
                         if (UserManager.CurrentTradeAccount.LoginCode == tradeAccount.LoginCode)
                         {
-                            Messenger.Default.Send(tradeAccount, MessengerTokens.UpdateMoneyLabel);
+                            Messenger.Default.Send(tradeAccount, MessengerTokens.TOKEN_COMPLETE_ORDER);
                         }
                     });
                 }
@@ -619,7 +619,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                 UserManager.InitializeTradeCacheData(tradeAccount);
                 if (UserManager.CurrentTradeAccount.LoginCode == tradeAccount.LoginCode)
                 {
-                    Messenger.Default.Send(tradeAccount, MessengerTokens.UpdateMoneyLabel);
+                    Messenger.Default.Send(tradeAccount, MessengerTokens.TOKEN_COMPLETE_ORDER);
                 }
             });
         }
@@ -647,7 +647,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                     UserManager.InitializeTradeCacheData(tradeAccount);
                     if (UserManager.CurrentTradeAccount.LoginCode == tradeAccount.LoginCode)
                     {
-                        Messenger.Default.Send(tradeAccount, MessengerTokens.UpdateMoneyLabel);
+                        Messenger.Default.Send(tradeAccount, MessengerTokens.TOKEN_COMPLETE_ORDER);
                     }
                 }
             }); 

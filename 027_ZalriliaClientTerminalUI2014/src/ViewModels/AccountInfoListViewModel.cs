@@ -1,14 +1,18 @@
 using System.Collections.ObjectModel;
+using System.Threading.Tasks;
 using GalaSoft.MvvmLight;
+using GalaSoft.MvvmLight.Ioc;
 using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model.Account;
+using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+using Zalrilia.PC.Common.Extensions;
 
 namespace Zalrilia.ClientTerminal.UI2014.ViewModels
 {
     /// <summary>
-    /// 当前交易账户的资金账户列表；资金变动（UpdateMoneyLabel）或切换账户时刷新
+    /// 当前交易账户的资金账户列表（账户面板的资金栏）；委托结果（TOKEN_COMPLETE_ORDER）后经 ILoginService.UpdateAccountAmount 重新查询，切换账户时刷新
     /// </summary>
     public class AccountInfoListViewModel : ViewModelBase
     {
@@ -16,7 +20,11 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
 
         public AccountInfoListViewModel()
         {
-            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.UpdateMoneyLabel, Refresh);
+            Messenger.Default.Register<TradeAccount>(this, MessengerTokens.TOKEN_COMPLETE_ORDER, e => Task.Factory.TryStartNew(() =>
+            {
+                SimpleIoc.Default.GetInstance<ILoginService>().UpdateAccountAmount(e);
+                Refresh(e);
+            }));
             Messenger.Default.Register<TradeAccount>(this, MessengerTokens.ChangeTradeAccount, Refresh);
         }
 
