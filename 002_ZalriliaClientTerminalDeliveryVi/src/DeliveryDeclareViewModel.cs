@@ -589,9 +589,9 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
                     //执行订单数据刷新 ，避免同一仓位 暂挂单 可以报
                     Task.Factory.TryStartNew(() =>
                     {
-                        // This notifies the account view so that it refreshes order data and the
+                        // This notifies the account lists (OrderNoticeEvent) so that they refresh order data and the
                         // same position cannot be declared twice while pending.
-                        Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.AccountViewModel);
+                        Messenger.Default.Send(UserManager.CurrentTradeAccount.LoginCode, MessengerTokens.OrderNoticeEvent);
                     });
                 }
                 else

@@ -1334,7 +1334,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// </summary>
         UpdateSubPenSource,
         AccountOffliker,
-        AccountViewModel,
         ActiveWindowFlag,
         AnnouncementInit,
         AppendGoodsRealTime,
