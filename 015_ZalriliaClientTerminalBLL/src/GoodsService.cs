@@ -464,12 +464,15 @@ namespace Zalrilia.ClientTerminal.BLL
             switch (commandType)
             {
 		        case MenuCommandType.MyFavoriteObject:
+                case MenuCommandType.QuoteFavorite:
                     // additionalInfo is a favourite group id here; a value that does not parse
                     // gives null.
                     return int.TryParse(additionalInfo, out favoriteGroupId) ? goodsService.GetMyFavoriteGoodses(favoriteGroupId) : null;
                 case MenuCommandType.StockQuotation:
                 case MenuCommandType.MarketQuotation:
-                    // For both quotation menus, additionalInfo is read as a market id string.
+                case MenuCommandType.QuoteOption:
+                case MenuCommandType.QuoteMarket:
+                    // For the quotation and market menus, additionalInfo is read as a market id string.
                     return GetGoodsInfoList(additionalInfo);
                 default:
                     return null;

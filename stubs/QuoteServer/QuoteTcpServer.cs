@@ -10,6 +10,7 @@
 //   day quotes (9 bytes a goods, type 0x39 in the second byte), otherwise a 20-byte query (exchange, sort,
 //   type, goods code, 0, short count, int start, int end in seconds after 1970-01-01 08:00) for the trading
 //   calendar (type 0x63), ticks (0x30, or 0x73 as the terminal asks) or bars (0x31 1 minute, 0x32 5, 0x33 30, 0x35 240, 0x34 day).
+//   0x6c, which the terminal sends for its week chart, gets day bars that the chart rolls up into weeks.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -47,6 +48,12 @@ namespace QuoteServer
         {
             server.Open();
             timer = new Timer(state => { foreach (var id in subscriptions.Keys) Push(id); }, null, QuoteData.TickSeconds * 1000, QuoteData.TickSeconds * 1000);
+        }
+
+        public void Stop()
+        {
+            timer.Dispose();
+            server.Close();
         }
 
         void Server_DatagramReceived(object sender, DatagramEventArgs e)
@@ -194,7 +201,7 @@ namespace QuoteServer
                     }
                     return ms.ToArray();
                 }
-                int minutes = type == 0x31 ? 1 : type == 0x32 ? 5 : type == 0x33 ? 30 : type == 0x35 ? 240 : type == 0x34 ? 1440 : 0;
+                int minutes = type == 0x31 ? 1 : type == 0x32 ? 5 : type == 0x33 ? 30 : type == 0x35 ? 240 : type == 0x34 || type == 0x6c ? 1440 : 0;
                 if (minutes == 0) return ms.ToArray();
                 // Bars, oldest first, 36 bytes each: time, open, high, low, close (prices times 10^decimal
                 // places), volume and turnover as doubles.

@@ -19,10 +19,9 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
-        public void ChartCyclesMapToQuoteCyclesAndUnknownOnesToSeconds() {
+        public void ChartCyclesMapToQuoteCyclesAndBack() {
             Assert.Equal(Cycle.Minute60, CycleType.Minute60.ToCycle());
             Assert.Equal(CycleType.Week, Cycle.Week.ToCycleType());
-            Assert.Equal(Cycle.Second, CycleType.Minute15.ToCycle());
         }
     }
 }

@@ -1,10 +1,14 @@
 using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
 using Xunit;
+using ZalriLia.Chart.Data.EnumTypes;
+using Zalrilia.ClientTerminal.Analysis.Utilities;
 using Zalrilia.Quote;
 using Zalrilia.Quote.HistoryClient;
 using Zalrilia.Quote.SqliteDal;
@@ -14,7 +18,7 @@ namespace Zalrilia.Tests {
     // The client takes its endpoint from the app config, so it runs in an AppDomain whose config names it.
     public class QuoteServerTests {
         [Fact]
-        public void HistoryClientGetsDayBarsAndAPushedTick() {
+        public void HistoryClientGetsDayBarsAPushedTickAndBarsOfEveryChartCycle() {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -28,6 +32,7 @@ namespace Zalrilia.Tests {
                 var result = client.Run(port, "  1AG0001");
                 Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-2) }, result.Item1);
                 Assert.Equal("  1AG0001", result.Item2);
+                Assert.Empty(result.Item3);
             } finally {
                 AppDomain.Unload(domain);
                 File.Delete(config);
@@ -36,14 +41,14 @@ namespace Zalrilia.Tests {
 
         public class Client : MarshalByRefObject {
             // The host runs here too, so that no WCF thread state reaches the other tests' domain.
-            public Tuple<DateTime[], string> Run(int port, string symbol) {
+            public Tuple<DateTime[], string, string[]> Run(int port, string symbol) {
                 var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
                 Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB");
                 DateTime[] bars = null;
                 string tik = null;
                 var done = new CountdownEvent(2);
                 var client = new HistoryClient("nettcp");
-                client.ResponseHistoryCycle += (s, e) => { bars = e.HisCycle.hisList.Select(b => b.StartTime).ToArray(); done.Signal(); };
+                client.ResponseHistoryCycle += (s, e) => { if (Interlocked.CompareExchange(ref bars, e.HisCycle.hisList.Select(b => b.StartTime).ToArray(), null) == null) done.Signal(); };
                 client.GetQuoteTiks += (s, e) => { if (Interlocked.CompareExchange(ref tik, e.Tiks[0].Symbol, null) == null) done.Signal(); };
                 client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
                 client.Login("demo");
@@ -51,8 +56,34 @@ namespace Zalrilia.Tests {
                 RetMessageCode ret;
                 client.GetHistoryCycle(symbol, Cycle.Day, DateTime.MinValue, DateTime.Now, 3, out ret);
                 done.Wait(20000);
+                var missing = CyclesWithoutBars(client);
                 host.Abort();
-                return Tuple.Create(bars, tik);
+                return Tuple.Create(bars, tik, missing);
+            }
+
+            // The chart's cycle list (QuoteChartViewModel) and time sharing, each with its time frame (Chart.CurrentTimeFrame),
+            // asked and its reply taken as QuoteChartView's history load and reply handler do. Bars from the local cache count too.
+            static string[] CyclesWithoutBars(HistoryClient client) {
+                var frames = new Dictionary<CycleType, int> { { CycleType.TimeSharing, 1 }, { CycleType.Minute, 1 }, { CycleType.Minute3, 3 }, { CycleType.Minute5, 5 },
+                    { CycleType.Minute10, 10 }, { CycleType.Minute15, 15 }, { CycleType.Minute30, 30 }, { CycleType.Minute60, 60 }, { CycleType.Minute120, 120 },
+                    { CycleType.Minute240, 240 }, { CycleType.Day, 1440 }, { CycleType.Week, 7 * 1440 } };
+                var missing = new ConcurrentDictionary<CycleType, int>(frames);
+                int removed;
+                var cycles = frames.ToDictionary(f => f.Key, f => f.Key.ToCycle());
+                client.ResponseHistoryCycle += (s, e) => {
+                    foreach (var f in frames.Where(f => e.HisCycle.hisList.Any() && e.HisCycle.cycle == cycles[f.Key] && (cycles[f.Key] == Cycle.Min
+                        ? e.HisCycle.tSpan == TimeSpan.FromMinutes(f.Value) : f.Key == CycleType.TimeSharing || e.HisCycle.cycle.ToCycleType() == f.Key)))
+                        missing.TryRemove(f.Key, out removed);
+                };
+                foreach (var f in frames) {
+                    RetMessageCode ret;
+                    var cycle = cycles[f.Key];
+                    var bars = cycle == Cycle.Min ? client.GetHistoryCycle(1, "AG0001", TimeSpan.FromMinutes(f.Value), DateTime.MinValue, DateTime.Now, 20, out ret)
+                        : client.GetHistoryCycle("  1AG0001", cycle, DateTime.MinValue, DateTime.Now, 20, out ret);
+                    if (bars != null && bars.Any()) missing.TryRemove(f.Key, out removed);
+                }
+                for (int i = 0; i < 200 && !missing.IsEmpty; i++) Thread.Sleep(100);
+                return missing.Keys.Select(k => k.ToString()).ToArray();
             }
         }
     }

@@ -38,6 +38,8 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                     return CycleType.Minute60;
                 case Cycle.Minute120:
                     return CycleType.Minute120;
+                case Cycle.Minute240:
+                    return CycleType.Minute240;
                 case Cycle.Day:
                     return CycleType.Day;
                 case Cycle.Week:
@@ -58,12 +60,20 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         /// <returns></returns>
         public static Cycle ToCycle(this CycleType cycleType)
         {
-            // CycleType.Second and every kind without a case map to Cycle.Second. Minute15,
-            // Minute20 and Minute45 therefore become Cycle.Second, not a minute cycle.
+            // Spans without a cycle of their own go through Cycle.Min with the chart's time frame;
+            // the time-sharing chart is built from one-minute bars.
             switch (cycleType)
             {
                 case CycleType.Minute:
+                case CycleType.TimeSharing:
                     return Cycle.Minute1;
+                case CycleType.Minute3:
+                case CycleType.Minute10:
+                case CycleType.Minute15:
+                case CycleType.Minute90:
+                case CycleType.Minute180:
+                case CycleType.Custom:
+                    return Cycle.Min;
                 case CycleType.Minute5:
                     return Cycle.Minute5;
                 case CycleType.Minute30:
@@ -72,6 +82,8 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                     return Cycle.Minute60;
                 case CycleType.Minute120:
                     return Cycle.Minute120;
+                case CycleType.Minute240:
+                    return Cycle.Minute240;
                 case CycleType.Day:
                     return Cycle.Day;
                 case CycleType.Week:

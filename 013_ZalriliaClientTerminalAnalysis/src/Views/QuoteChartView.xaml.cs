@@ -762,7 +762,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
 
             var result = his == null || !his.Any()
                              ? new List<ILineDataPoint>()
-                             : his.ToArray().ToDataPointList(decimalNum);
+                             : his.ToArray().ToDataPointList(decimalNum).OrderBy(p => p.Date).ToList();
 
             Dispatcher.BeginInvoke(new Action(() =>
             {

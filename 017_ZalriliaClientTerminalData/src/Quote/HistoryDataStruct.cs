@@ -9,15 +9,32 @@ namespace Zalrilia.ClientTerminal.Data.Quote
     public static class HistoryDataStruct
     {
         /// <summary>
-        /// 报文头
+        /// 报文头：10 字节，小数位数在第 9 字节（ConvertSubPen 也按此读）
         /// </summary>
         [StructLayout(LayoutKind.Sequential, Pack = 1)]
         public struct HisQuoteRepHead
         {
             /// <summary>
+            /// 查询类型
+            /// </summary>
+            public byte nType;
+            /// <summary>
+            /// 交易所代码
+            /// </summary>
+            public byte nExchange;
+            /// <summary>
+            /// 商品代码，6 字节
+            /// </summary>
+            [MarshalAs(UnmanagedType.ByValArray, SizeConst = 6)]
+            public byte[] szCode;
+            /// <summary>
+            /// 分类
+            /// </summary>
+            public byte nSort;
+            /// <summary>
             /// 价格的小数位数，价格以 价格 * 10^nDecPoint 的整数传送
             /// </summary>
-            public int nDecPoint;
+            public byte nDecPoint;
         }
 
         /// <summary>
