@@ -20,7 +20,7 @@ namespace Zalrilia.Tests {
 
         [Fact]
         public void ChartCyclesMapToQuoteCyclesAndBack() {
-            Assert.Equal(Cycle.Minute60, CycleType.Minute60.ToCycle());
+            Assert.Equal(Cycle.Min, CycleType.Minute60.ToCycle());
             Assert.Equal(CycleType.Week, Cycle.Week.ToCycleType());
         }
     }

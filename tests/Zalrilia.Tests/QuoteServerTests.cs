@@ -53,6 +53,9 @@ namespace Zalrilia.Tests {
                 client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
                 client.Login("demo");
                 client.Subscribe(new[] { symbol });
+                // Under Mono the opened duplex channel leaves an ambient transaction on this thread, which the SQLite cache would
+                // enlist in and then wait on its own lock (seconds a call); the program's .NET has none.
+                System.Transactions.Transaction.Current = null;
                 RetMessageCode ret;
                 client.GetHistoryCycle(symbol, Cycle.Day, DateTime.MinValue, DateTime.Now, 3, out ret);
                 done.Wait(20000);
@@ -75,14 +78,17 @@ namespace Zalrilia.Tests {
                         ? e.HisCycle.tSpan == TimeSpan.FromMinutes(f.Value) : f.Key == CycleType.TimeSharing || e.HisCycle.cycle.ToCycleType() == f.Key)))
                         missing.TryRemove(f.Key, out removed);
                 };
-                foreach (var f in frames) {
-                    RetMessageCode ret;
-                    var cycle = cycles[f.Key];
-                    var bars = cycle == Cycle.Min ? client.GetHistoryCycle(1, "AG0001", TimeSpan.FromMinutes(f.Value), DateTime.MinValue, DateTime.Now, 20, out ret)
-                        : client.GetHistoryCycle("  1AG0001", cycle, DateTime.MinValue, DateTime.Now, 20, out ret);
-                    if (bars != null && bars.Any()) missing.TryRemove(f.Key, out removed);
+                // The second pass is answered from the local cache that the first pass's replies filled.
+                for (int pass = 0; pass < 2; pass++) {
+                    foreach (var f in frames) {
+                        RetMessageCode ret;
+                        var cycle = cycles[f.Key];
+                        var bars = cycle == Cycle.Min ? client.GetHistoryCycle(1, "AG0001", TimeSpan.FromMinutes(f.Value), DateTime.MinValue, DateTime.Now, 20, out ret)
+                            : client.GetHistoryCycle("  1AG0001", cycle, DateTime.MinValue, DateTime.Now, 20, out ret);
+                        if (bars != null && bars.Any()) missing.TryRemove(f.Key, out removed);
+                    }
+                    for (int i = 0; i < 200 && !missing.IsEmpty; i++) Thread.Sleep(100);
                 }
-                for (int i = 0; i < 200 && !missing.IsEmpty; i++) Thread.Sleep(100);
                 return missing.Keys.Select(k => k.ToString()).ToArray();
             }
         }

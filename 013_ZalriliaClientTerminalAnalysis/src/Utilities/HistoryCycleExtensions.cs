@@ -60,7 +60,8 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
         /// <returns></returns>
         public static Cycle ToCycle(this CycleType cycleType)
         {
-            // Spans without a cycle of their own go through Cycle.Min with the chart's time frame;
+            // Spans the local bar cache does not store (it keeps 1, 5, 30 and 240 minutes and days) go
+            // through Cycle.Min with the chart's time frame;
             // the time-sharing chart is built from one-minute bars.
             switch (cycleType)
             {
@@ -72,16 +73,14 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                 case CycleType.Minute15:
                 case CycleType.Minute90:
                 case CycleType.Minute180:
+                case CycleType.Minute60:
+                case CycleType.Minute120:
                 case CycleType.Custom:
                     return Cycle.Min;
                 case CycleType.Minute5:
                     return Cycle.Minute5;
                 case CycleType.Minute30:
                     return Cycle.Minute30;
-                case CycleType.Minute60:
-                    return Cycle.Minute60;
-                case CycleType.Minute120:
-                    return Cycle.Minute120;
                 case CycleType.Minute240:
                     return Cycle.Minute240;
                 case CycleType.Day:
