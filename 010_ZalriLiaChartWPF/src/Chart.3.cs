@@ -357,10 +357,13 @@ namespace ZalriLia.Chart.WPF
             // the handler know it is leaving a live-tick view.
             bool wasTimeSharing = CycleType.TimeSharing.Equals(e.OldValue) || CycleType.Tik.Equals(e.OldValue);
             chart.CycleTypePropertyChanged(wasTimeSharing);
+            chart._timeSpanPicker.UpdateButtonStatus(chart.CycleType);
         }
 
         private static void ChartCycleTypeItemsProperty_Changed(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
+            var chart = (Chart)d;
+            chart._timeSpanPicker.UpdateButtons(chart);
         }
 
         private static void ChartTikProperty_Changed(DependencyObject d, DependencyPropertyChangedEventArgs e)

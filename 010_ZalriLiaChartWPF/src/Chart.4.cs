@@ -78,6 +78,7 @@ namespace ZalriLia.Chart.WPF
             // subscribes it twice.
             _mainGrid.PreviewKeyDown += _mainGrid_PreviewKeyDown;
             _chartHeaderStackPanel = (StackPanel) TreeHelper.TemplateFindName("PART_HeaderStackPanel", this);
+            _chartHeaderStackPanel.Children.Add(_timeSpanPicker);
             _drawingToolStackPanel = (StackPanel) TreeHelper.TemplateFindName("PART_DrawingToolStackPanel", this);
             _chartPanesGrid = (Grid) TreeHelper.TemplateFindName("PART_ChartPanesGrid", this);
             _dateChartSliderStackPanel =

@@ -434,6 +434,11 @@ namespace ZalriLia.Chart.WPF
         private QuickTimeSpan _timeSpanControl;
 
         /// <summary>
+        /// The cycle buttons shown in the chart header
+        /// </summary>
+        private TimeSpanPicker _timeSpanPicker;
+
+        /// <summary>
         /// Backing field for the toolbar image
         /// </summary>
         private Image _toolImage;
@@ -557,6 +562,8 @@ namespace ZalriLia.Chart.WPF
             this._toolImage = new Image();
             this.DateChartSlider = new DateChartSlider(this);
             this.TimeSpanPicker = new QuickTimeSpan(this);
+            this._timeSpanPicker = new TimeSpanPicker(this);
+            this._timeSpanPicker.ChangeTimeSpan += cycleType => this.CycleType = cycleType;
             // Sets a local value of 0, which overrides the registered default of 20 for every
             // chart built through this constructor.
             this.RightBuffer = 0;

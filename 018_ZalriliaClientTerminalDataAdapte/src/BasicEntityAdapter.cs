@@ -268,6 +268,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             {
                 case OrderType.MarketOpenOrder:
                 case OrderType.Market:
+                case OrderType.AskQuoteMarket:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketOpen;
                 case OrderType.LimitOpenOrder:
                 case OrderType.CommonLimit:
@@ -280,6 +281,8 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 case OrderType.StopLossProfitClose:
                 case OrderType.LimitPriceClosed:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitClose;
+                case OrderType.StopLossProfitModify:
+                    return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.OrderUpdate;
                 case OrderType.MarketLimitMixClose:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitMixClose;
                 case OrderType.BidMarketOpen:

@@ -157,9 +157,9 @@ namespace Zalrilia.ClientTerminal.Sale.ViewModels
                     }
                     else
                     {
-                        // A funds account is limited by its first funds account's available
+                        // An investor account is limited by its first funds account's available
                         // margin, any other account by the member's net worth.
-                        if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Funds)
+                        if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount)
                         {
                             // Units affordable, rounded down, e.g. 10000 / (10 - 0) / 100 = 10;
                             // with a fee of zero the divisor is just SalePrice, so a zero price

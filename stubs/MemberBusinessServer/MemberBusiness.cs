@@ -334,6 +334,19 @@ namespace MemberBusinessServer
             {
                 return Answer(Cancel(acc, r.RelationTicket).OrderId);
             }
+            if (r.OrderType == OrderTypeEnum.OrderUpdate)
+            {
+                // A modify of a waiting stop-loss/profit order (RelationTicket) sets its prices, and its holding's, anew.
+                var stop = acc.Orders.FirstOrDefault(z => z.OrderId == r.RelationTicket && z.OrderStatus == OrderStatusType.Pending);
+                if (stop == null)
+                {
+                    throw new Refusal(NotFoundError, "No waiting order " + r.RelationTicket);
+                }
+                stop.SlPrice = r.SlPrice;
+                stop.SpPrice = r.SpPrice;
+                StopPrices(acc, stop.OrderId, r.SlPrice, r.SpPrice);
+                return Answer(stop.OrderId);
+            }
             // The trading order types served: market and limit orders of the two markets, pending orders, the older named ones.
             if (!System.Text.RegularExpressions.Regex.IsMatch(kind, "^((Market|Bid)(Market|Limit|LimitMix|Order)(Open|Close)|Pend\\w*|市价订单|限价挂单|止损挂单)$"))
             {
@@ -357,6 +370,14 @@ namespace MemberBusinessServer
             var hold = r.RelationTicket == 0 ? null : acc.Holdings.FirstOrDefault(z => z.EntrustId == r.RelationTicket);
             var closing = new List<KeyValuePair<HolderDetail, decimal>>();
             decimal margin = 0, charge;
+            if (hold != null && kind.Contains("Clos") && (r.SlPrice != 0 || r.SpPrice != 0))
+            {
+                // A close with stop-loss/profit prices on a holding waits beside it, and the holding shows its prices.
+                acc.Orders.Add(order);
+                hold.RelationTicket = order.OrderId;
+                StopPrices(acc, order.OrderId, r.SlPrice, r.SpPrice);
+                return Answer(order.OrderId);
+            }
             if (kind.Contains("Clos") || (hold != null && !kind.Contains("Open")))
             {
                 // The holding named, or else (a summary close) the holdings of the goods on the other side, oldest first.
@@ -522,6 +543,7 @@ namespace MemberBusinessServer
             acc.Funds.FreezeMargin -= order.FreezeMargin;
             order.FreezeMargin = 0;
             Recalc(acc);
+            StopPrices(acc, order.OrderId, 0, 0);
             List<KeyValuePair<HolderDetail, decimal>> closing;
             if (_closing.TryGetValue(order.OrderId, out closing))
             {
@@ -535,6 +557,17 @@ namespace MemberBusinessServer
             var notice = new OrderCanceledNotice { OrderId = order.OrderId, GoodsCode = order.GoodsCode, CancelQty = (double)order.CancelQuantity, OrderStatus = order.OrderStatus };
             Program.Notify(cb => cb.NotifyOrderCanceled(notice));
             return order;
+        }
+
+        /// <summary>The holdings of a stop-loss/profit order show its prices; without prices (cancelled) they leave it.</summary>
+        private static void StopPrices(Account acc, long orderId, decimal slPrice, decimal spPrice)
+        {
+            foreach (var hold in acc.Holdings.Where(z => z.RelationTicket == orderId))
+            {
+                hold.SlPrice = slPrice;
+                hold.SpPrice = spPrice;
+                hold.RelationTicket = slPrice != 0 || spPrice != 0 ? orderId : 0;
+            }
         }
 
         private static EntrustOrderResponse Answer(long orderId)
@@ -1078,6 +1111,7 @@ namespace MemberBusinessServer
                 bought = Copy(project, new FinancingContract());
                 bought.BUYPRICE = project.Price;
                 bought.SellerTAAccountCode = project.SellerLoginAccount;
+                bought.ContEndDate = project.InterestEndDate;
             }
             bought.FINANCINGFCONTRACTID = (int)id;
             bought.ORDERID = id;

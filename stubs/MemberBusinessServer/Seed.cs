@@ -72,19 +72,20 @@ namespace MemberBusinessServer
         public CityInfo[] Cities = { new CityInfo { Provinceid = "11", ProvinceName = "Capital Province", cityid = "1101", cityname = "Capital City", flag = 1 } };
 
         /// <summary>
-        /// Financing projects (market 3), GoodsStatus 3 while subscribing, 9 once the subscription has ended; the
-        /// contracts held of them; the financing module's rules per market: the order types allowed (OrderTypeRight:
+        /// Financing projects (market 3), GoodsStatus 3 while subscribing, 9 once the subscription has ended (FP101,
+        /// sold by demo2: its "my financing projects"); the contracts held of them, ending with the project's interest;
+        /// the financing module's rules per market: the order types allowed (OrderTypeRight:
         /// 124 transfer, 125 subscribe, 126 buy a transfer, 136 see all transfers, 137 buy right, 138 portfolio).
         /// </summary>
         public FinancingGoods[] FinancingGoods =
         {
             new FinancingGoods { GoodsID = 100, GoodsCode = "FP100", GoodsName = "Warehouse financing 90 days", MarketID = 3, Price = 100, TotalQTY = 1000, AvailableQTY = 1000, UnitTransferQTY = 1, AnnualRate = 0.06, DayRate = 0.06 / 365, Duration = 90, IsCanTransfer = 1, IsValid = 1, GoodsStatus = 3, SellerLoginAccount = "seller", SellerName = "Zalrilia Trading", SellStartDate = DateTime.Today.ToString("yyyy-MM-dd"), SellEndDate = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), InterestEndDate = DateTime.Today.AddDays(90).ToString("yyyy-MM-dd"), FinancingTotalPrice = 100000 },
-            new FinancingGoods { GoodsID = 101, GoodsCode = "FP101", GoodsName = "Warehouse financing 60 days", MarketID = 3, Price = 100, TotalQTY = 500, AvailableQTY = 0, BoughtQTY = 500, UnitTransferQTY = 1, AnnualRate = 0.05, DayRate = 0.05 / 365, Duration = 60, IsCanTransfer = 1, IsValid = 1, GoodsStatus = 9, TransferWaveSet = 0.1, SellerLoginAccount = "seller", SellerName = "Zalrilia Trading", SellStartDate = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"), SellEndDate = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), InterestEndDate = DateTime.Today.AddDays(60).ToString("yyyy-MM-dd"), FinancingTotalPrice = 50000 }
+            new FinancingGoods { GoodsID = 101, GoodsCode = "FP101", GoodsName = "Warehouse financing 60 days", MarketID = 3, Price = 100, TotalQTY = 500, AvailableQTY = 0, BoughtQTY = 500, UnitTransferQTY = 1, AnnualRate = 0.05, DayRate = 0.05 / 365, Duration = 60, IsCanTransfer = 1, IsValid = 1, GoodsStatus = 9, TransferWaveSet = 0.1, SellerLoginAccount = "demo2", SellerName = "Second Investor", SellStartDate = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"), SellEndDate = DateTime.Today.AddDays(-1).ToString("yyyy-MM-dd"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), InterestEndDate = DateTime.Today.AddDays(60).ToString("yyyy-MM-dd"), FinancingTotalPrice = 50000 }
         };
 
         public FinancingContract[] Contracts =
         {
-            new FinancingContract { FINANCINGFCONTRACTID = 900, ORDERID = 900, GOODSID = 101, GoodsName = "Warehouse financing 60 days", GoodsStatus = 9, IsCanTransfer = 1, BUYPRICE = 100, Price = 100, QTY = 100, TotalQty = 100, RemainHoldQty = 100, AbleTransferQty = 100, TotalPrice = 10000, AnnualRate = 0.05, DayRate = 0.05 / 365, Duration = 60, SellStartDate = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"), STARTDATE = DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd HH:mm:ss"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), SellerTAAccountCode = "seller", INVESTORACCOUNTCODE = "800001", InvestorLoginCode = "demo", InvestorName = "Demo Investor" }
+            new FinancingContract { FINANCINGFCONTRACTID = 900, ORDERID = 900, GOODSID = 101, GoodsName = "Warehouse financing 60 days", GoodsStatus = 9, IsCanTransfer = 1, BUYPRICE = 100, Price = 100, QTY = 100, TotalQty = 100, RemainHoldQty = 100, AbleTransferQty = 100, TotalPrice = 10000, AnnualRate = 0.05, DayRate = 0.05 / 365, Duration = 60, SellStartDate = DateTime.Today.AddDays(-30).ToString("yyyy-MM-dd"), STARTDATE = DateTime.Today.AddDays(-20).ToString("yyyy-MM-dd HH:mm:ss"), InterestStartDate = DateTime.Today.ToString("yyyy-MM-dd"), ContEndDate = DateTime.Today.AddDays(60).ToString("yyyy-MM-dd"), SellerTAAccountCode = "800002", INVESTORACCOUNTCODE = "800001", InvestorLoginCode = "demo", InvestorName = "Demo Investor" }
         };
 
         public ArrayFinancingParameterRule[] FinancingRules = { new ArrayFinancingParameterRule { MARKETID = 3, MarketName = "Financing", IsShow = 1, OrderTypeRight = "124,125,126,136,137,138" } };
@@ -140,7 +141,7 @@ namespace MemberBusinessServer
             new SaleGoodsArgues
             {
                 GoodsId = 200, GoodsCode = "SG01", GoodsName = "Silver coin issue", MarketID = 4, MarketName = "Sale", SalePrice = 10, Qty = 100000, AgreeName = "1", AgreeUnit = 1,
-                ApplyMinQty = 1, ApplyMinUnit = "1", MinSubQty = 1, SingerMaxQty = 10000, SingerMaxRatio = 0.1, MaxApplyMultiple = 1, ChargeType = 1, ChargeNum = 0.001, GoodsStatus = 12,
+                ApplyMinQty = 1, ApplyMinUnit = "1", MinSubQty = 1, SingerMaxQty = 10000, SingerMaxRatio = 1000, MaxApplyMultiple = 1, ChargeType = 1, ChargeNum = 0, GoodsStatus = 12,
                 ApplyStartTime = DateTime.Today.ToString("yyyy-MM-dd"), ApplyEndTime = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), SaleUnit = "piece"
             }
         };

@@ -10,7 +10,7 @@
 //   day quotes (9 bytes a goods, type 0x39 in the second byte), otherwise a 20-byte query (exchange, sort,
 //   type, goods code, 0, short count, int start, int end in seconds after 1970-01-01 08:00) for the trading
 //   calendar (type 0x63), ticks (0x30, or 0x73 as the terminal asks) or bars (0x31 1 minute, 0x32 5, 0x33 30, 0x35 240, 0x34 day).
-//   0x6c, which the terminal sends for its week chart, gets day bars that the chart rolls up into weeks.
+//   0x6c, which the terminal sends for its week chart, gets day bars; the ElroVan.Finance stand-in rolls such base bars up into the chart's cycle.
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;

@@ -50,12 +50,29 @@ namespace Zalrilia.Tests {
         static IOrderService Orders { get { return SimpleIoc.Default.GetInstance<IOrderService>(); } }
         static IDeliveryService Delivery { get { return SimpleIoc.Default.GetInstance<IDeliveryService>(); } }
 
-        /// <summary>OpenOrderViewModel.PostOrder (and CloseOrderViewModel.PostOrder, with a holding named or from the summary).</summary>
-        public int Open(string goods, Direction side, OrderType type, decimal price, long relation = 0, decimal lots = 1) {
+        /// <summary>
+        /// OpenOrderViewModel.PostOrder, HomeViewModel's quick order (and CloseOrderViewModel.PostOrder, with a holding named or
+        /// from the summary, and the stop-loss/profit prices of its stop order).
+        /// </summary>
+        public int Open(string goods, Direction side, OrderType type, decimal price, long relation = 0, decimal lots = 1, decimal stopLoss = 0, decimal stopProfit = 0) {
             return Orders.EntrustOrder(new EntrustOrder {
                 TradeCode = Account.TradeCode, GoodsCode = goods, AccountType = Account.AccountType, OrderType = type, BuyOrSell = side, EntrustQuantity = lots,
-                EntrustPrice = price, CurtQuotePrice = price, OrderMode = OrderMode.InValid, TradeCloseMode = TradeCloseMode.IsVailed, RelationTicket = relation
+                EntrustPrice = price, CurtQuotePrice = price, OrderMode = OrderMode.InValid, TradeCloseMode = TradeCloseMode.IsVailed, RelationTicket = relation,
+                SLPrice = stopLoss, SPPrice = stopProfit
             }, Account.LoginCode);
+        }
+
+        /// <summary>MessageRegister.IsMarketEnable, which every close entry passes before the close window opens.</summary>
+        public bool CloseOpens(string goods) {
+            return (bool)typeof(Zalrilia.ClientTerminal.UI2014.Utilities.MessageRegister).GetMethod("IsMarketEnable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)
+                .Invoke(null, new object[] { Zalrilia.ClientTerminal.Infrastructure.Cache.CacheManager.GetQuoteGoods(goods) });
+        }
+
+        /// <summary>The holding list's stop-loss and stop-profit columns of a holding, and its stop order.</summary>
+        public string Stops(long holding, out long stopOrder) {
+            var hold = Orders.GetHoldingDetialByTradeAccount(Account).Single(z => z.OrderNumber == holding);
+            stopOrder = hold.RelateOrderID;
+            return hold.DisplayStopLoss + ":" + hold.DisplayStopProfit;
         }
 
         public long[] Holdings(string goods, Direction side) {

@@ -106,8 +106,12 @@ namespace Zalrilia.Tests {
                 return Contracts().Single(z => z.FinancingContractId == contractId).QTY;
             }
 
-            /// <summary>The order TransferContractApplyViewModel sends; the transfer as QueryTransferOutContractViewModel queries it.</summary>
+            /// <summary>
+            /// TransferContractApplyViewModel: its end date (today, as the window opens) checked against the contract's end, the
+            /// order it sends; the transfer as QueryTransferOutContractViewModel queries it.
+            /// </summary>
             public long ApplyTransfer(int contractId, decimal quantity) {
+                if (DateTime.Today > Convert.ToDateTime(Contracts().Single(z => z.FinancingContractId == contractId).ContEndDate)) throw new InvalidOperationException("later than the contract's end");
                 Ok(Order(OrderType.FinancingTransfer, Contracts().Single(z => z.FinancingContractId == contractId).GoodId, contractId, quantity, 101));
                 return Service.QueryFinancingTransferShowingContracts(Account, Account.LoginCode, null, FinancingProjectStatus.Sell, 0, 0, 0, 0, "", "", "", "", -1,
                     UserManager.CurrentMarketId, TransferContractStatus.All, 0, true).Where(z => z.ContractID == contractId).Max(z => z.TransferContractID);

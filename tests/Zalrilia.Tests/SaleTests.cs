@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using GalaSoft.MvvmLight.Ioc;
 using Xunit;
 using Zalrilia.ClientTerminal.Data.Enums;
@@ -9,12 +10,13 @@ using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.Sale;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+using Zalrilia.ClientTerminal.Sale.ViewModels;
 using static Zalrilia.Tests.MemberSession;
 
 namespace Zalrilia.Tests {
-    // The orders ApplyBuyViewModel and PlacingApplyBuyViewModel send (their commands take the WPF window), and the
-    // queries QueryDealPurchaseViewModel, QueryPlacingViewModel and PlacingOrderViewModel run, through the business
-    // services against the stand-in's sale goods SG01.
+    // ApplyBuyViewModel's checks and the order it sends, the order PlacingApplyBuyViewModel sends (its command takes the
+    // WPF window), and the queries QueryDealPurchaseViewModel, QueryPlacingViewModel and PlacingOrderViewModel run,
+    // through the business services against the stand-in's sale goods SG01.
     public class SaleTests {
         [Fact]
         public void SaleMarketIsAQuoteMenuItem() {
@@ -22,10 +24,10 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
-        public void SubscriptionShowsInDealQuery() {
+        public void SubscriptionWindowBoundByFundsShowsInDealQuery() {
             var sale = Client<Sale>();
             int before = sale.Applied();
-            Assert.Equal(0, sale.Subscribe(5));
+            Assert.Equal("True:True", sale.ApplyInWindow(5));
             Assert.Equal(before + 5, sale.Applied());
         }
 
@@ -57,11 +59,16 @@ namespace Zalrilia.Tests {
                 }
             }
 
-            public int Subscribe(long quantity) {
-                return Orders.EntrustOrder(new EntrustOrder {
-                    TradeCode = Account.TradeCode, GoodsCode = "SG01", AccountType = Account.AccountType, OrderType = OrderType.OrderTypeSale,
-                    BuyOrSell = Direction.Buy, EntrustQuantity = quantity, EntrustPrice = 10
-                }, Account.LoginCode);
+            /// <summary>
+            /// ApplyBuyViewModel as the sale list opens it for an account without a placing: its maximum (what the funds
+            /// cover), the quantity entered, and the order its OK button sends (PostOrder).
+            /// </summary>
+            public string ApplyInWindow(long quantity) {
+                var goods = SimpleIoc.Default.GetInstance<ISaleService>().QueryAccountSaleGoodsRpt(Account, "", 4);
+                var window = new ApplyBuyViewModel(goods.Single(z => z.GoodsCode == "SG01"), goods, null);
+                window.PurchaseNumber = quantity;
+                Ok((int)typeof(ApplyBuyViewModel).GetMethod("PostOrder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[1]));
+                return (window.MaxPurchaseNumber == (long)Math.Floor(Account.FundsAccounts[0].AvailMargin / window.SalePrice)) + ":" + window.OKButtonEnabled;
             }
 
             public int Applied() {

@@ -135,7 +135,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         CreditAccount,
         Demo,
         FundAccount,
-        Funds,
         InvestmentAccount,
         MainAccount,
         Organization,
@@ -144,7 +143,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         PersonalAccount,
         PureTestTwoSideAccount,
         SimulateAccount,
-        TradeAccount,
         TradeCode,
         Trader
     }

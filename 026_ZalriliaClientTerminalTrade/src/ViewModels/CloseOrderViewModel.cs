@@ -484,7 +484,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 }
                 // MinLot only applies to trade accounts or bid markets. QueryRules refreshes it on
                 // every validation read.
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.TradeAccount || IsBidMarket)
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount || IsBidMarket)
                 {
                     QueryRules(CurrentGoods);
                     if (Lot < MinLot)
@@ -2206,7 +2206,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         {
             if (goods.GoodsParameters != null && CacheManager.CacheParameterRule.Any())
             {
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.TradeAccount || IsBidMarket)
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount || IsBidMarket)
                 {
                     var rule = CacheManager.CacheParameterRule.FirstOrDefault(k => k.GoodsCode == goods.GoodsCode);
                     if (rule != null && rule.MinLot > 0)

@@ -640,7 +640,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
             {
                 // The branch depends on the current account's type, not on the type of the account
                 // the notice names.
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.TradeAccount)
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount)
                 {
                     UserManager.UpdateOrdersFromNotice(completeArg);
                 }
@@ -1248,7 +1248,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
         /// <param name="goods"></param>
         private static bool IsMarketEnable(QuoteGoods goods)
         {
-            if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.TradeAccount)
+            if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount)
             {
                 ObservableCollection<HoldingSummary> holdingSummaries = UserManager.CacheHoldingSummaries(UserManager.CurrentTradeAccount);
                 if (holdingSummaries == null)

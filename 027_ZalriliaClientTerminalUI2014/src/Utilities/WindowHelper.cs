@@ -77,7 +77,9 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         arg.CreateNew);
                     break;
                 case MenuCommandType.QuoteFinacing:
-                    // A financing market (SystemServiceYGJ.getFinacingMarkets) opens as its transfer market.
+                    // A financing market (SystemServiceYGJ.getFinacingMarkets) opens as its transfer market,
+                    // and its screens read their rights from it.
+                    UserManager.CurrentMarketId = int.Parse(arg.AdditionalInfo);
                     OpenQuoteListWindow(
                         arg.Title,
                         MenuCommandType.TransferMarket,

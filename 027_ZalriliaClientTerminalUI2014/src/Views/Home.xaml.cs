@@ -209,6 +209,9 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
                     this.Hide();
                     Application.Current.MainWindow = loginView;
                     this.Close();
+                    // The notice windows it owned closed with it: the next login makes them anew.
+                    Application.Current.Properties.Remove("SystemAnnouncementView");
+                    Application.Current.Properties.Remove("RiskControlNoticeView");
                     // The next login shows a new Home: this closed one leaves the container and the messenger.
                     MessageRegister.Cleanup();
                     SimpleIoc.Default.Unregister(this);

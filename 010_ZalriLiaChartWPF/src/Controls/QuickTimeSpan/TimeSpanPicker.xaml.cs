@@ -5,6 +5,7 @@ using System.Windows.Controls;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using ZalriLia.Chart.Data.EnumTypes;
+using ZalriLia.Chart.WPF.Converter;
 
 namespace ZalriLia.Chart.WPF.Controls.QuickTimeSpan
 {
@@ -50,7 +51,7 @@ namespace ZalriLia.Chart.WPF.Controls.QuickTimeSpan
         /// The button whose period matches is shown at full opacity and every other one at half, so
         /// exactly the matching periods look selected.
         /// </summary>
-        private void UpdateButtonStatus(CycleType cycleType)
+        internal void UpdateButtonStatus(CycleType cycleType)
         {
             if (this.stackMain == null ||
                 this.stackMain.Children == null ||
@@ -78,6 +79,11 @@ namespace ZalriLia.Chart.WPF.Controls.QuickTimeSpan
             if (chart.CycleItems != null)
             {
                 var itemCount = chart.CycleItems.Count();
+                for (int i = 0; i < itemCount; i++)
+                {
+                    var text = (string)new QuikTimeSpanConverter().Convert(chart.CycleItems[i], typeof(string), null, null);
+                    this.InsertCycleTypeBtton(text, chart.CycleItems[i], i);
+                }
             }
 
             return;
@@ -90,6 +96,7 @@ namespace ZalriLia.Chart.WPF.Controls.QuickTimeSpan
         {
             stackMain.Children.Clear();
             InitializeButtons(chart);
+            UpdateButtonStatus(chart.CycleType);
         }
 
         private void Border_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
