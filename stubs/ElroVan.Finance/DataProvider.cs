@@ -87,14 +87,15 @@ namespace ElroVan.Finance.DataProvider
             var dates = _data["DATE"] as double[];
             if (dates == null || DataCycle.CycleBase == DataCycleBase.Tick)
                 return _data;
-            var starts = Enumerable.Range(0, dates.Length).Where(i => i == 0 || Period(dates[i]) != Period(dates[i - 1])).ToList();
+            var periods = dates.Select(Period).ToArray();
+            var starts = Enumerable.Range(0, dates.Length).Where(i => i == 0 || periods[i] != periods[i - 1]).ToList();
             _cycleData = new Hashtable();
             foreach (DictionaryEntry column in _data)
             {
                 var bars = (double[])column.Value;
                 _cycleData[column.Key] = starts.Select((from, g) =>
                 {
-                    var group = bars.Skip(from).Take((g + 1 < starts.Count ? starts[g + 1] : bars.Length) - from);
+                    var group = new ArraySegment<double>(bars, from, (g + 1 < starts.Count ? starts[g + 1] : bars.Length) - from);
                     switch ((string)column.Key)
                     {
                         case "HIGH": return group.Max();
