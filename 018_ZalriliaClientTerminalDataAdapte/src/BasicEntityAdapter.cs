@@ -275,11 +275,9 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitOpen;
                 case OrderType.MarketCloseOrder:
                 case OrderType.MakeMarket:
-                case OrderType.IndependentClosing:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketClose;
                 case OrderType.LimitCloseOrder:
                 case OrderType.StopLossProfitClose:
-                case OrderType.LimitPriceClosed:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitClose;
                 case OrderType.StopLossProfitModify:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.OrderUpdate;

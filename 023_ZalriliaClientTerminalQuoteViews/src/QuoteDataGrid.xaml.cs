@@ -279,10 +279,10 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                             {
 
                                 // && binds tighter than ||, so this reads (UpDown and Demo) or
-                                // (havePower and (UpDown or Contest)). A demo account gets the
-                                // item on UpDown goods without the GoTrade permission; a contest
+                                // (havePower and (UpDown or InvestorTradeAccount)). A demo account gets the
+                                // item on UpDown goods without the GoTrade permission; an investor
                                 // account with the permission gets it on any trade mode.
-                                item.IsEnable = goods.GoodsParameters.TradeMode == TradeModeType.UpDown && UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Demo || havePower && (goods.GoodsParameters != null && goods.GoodsParameters.TradeMode == TradeModeType.UpDown || UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Contest);
+                                item.IsEnable = goods.GoodsParameters.TradeMode == TradeModeType.UpDown && UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Demo || havePower && (goods.GoodsParameters != null && goods.GoodsParameters.TradeMode == TradeModeType.UpDown || UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount);
                             }
                             else
                             {
@@ -372,9 +372,9 @@ namespace Zalrilia.ClientTerminal.Quote.Views
         /// <retursrc></returns>
         private bool IsMarketEnable(QuoteGoods goods)
         {
-            // Contest accounts count only cached holding summaries with the same goods code; a
+            // Investor accounts count only cached holding summaries with the same goods code; a
             // null cache means disabled.
-            if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Contest) // 大赛账户
+            if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount) // 大赛账户
             {
                 var summaries = UserManager.CacheHoldingSummaries(UserManager.CurrentTradeAccount);//商品是否有持仓
                 if (summaries == null)

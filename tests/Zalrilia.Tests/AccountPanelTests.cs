@@ -28,7 +28,7 @@ namespace Zalrilia.Tests {
             Assert.Equal(before - 45360m, after); // margin 10% of 450000, charge 0.08%
             // An order costing more than is left, though less than was there before the deal, is refused (not enough money).
             Assert.Equal(11003, t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m, 0, Math.Floor((after + 22500m) / 453.6m)));
-            Ok(t.Open("AG0001", Direction.Sell, OrderType.IndependentClosing, 4500m, t.Holdings("AG0001", Direction.Buy).Except(held).Single(), 100));
+            Ok(t.Open("AG0001", Direction.Sell, OrderType.MakeMarket, 4500m, t.Holdings("AG0001", Direction.Buy).Except(held).Single(), 100));
         }
 
         [Fact]

@@ -1,14 +1,20 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using GalaSoft.MvvmLight.Ioc;
 using Xunit;
 using static Zalrilia.Tests.MemberSession;
+using Zalrilia.ClientTerminal.Account.ViewModels;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.Delivery;
 using Zalrilia.ClientTerminal.IBLL;
+using Zalrilia.ClientTerminal.Infrastructure.Cache;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+using Zalrilia.ClientTerminal.Trade.ViewModels;
+using Zalrilia.ClientTerminal.UI2014.ViewModels;
 
 namespace Zalrilia.Tests {
     // The account panel's jobs (012), each through the business call its screen ends in, logged in to the member
@@ -37,6 +43,11 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
+        public void DeliveryQueryIsAnsweredForEveryStatusOffered() {
+            Assert.Equal("All,Noaudit,Audit_ok,Deliver,Audit_refuse,Take,Cancle", Client<Screens>().QueryDeliveryByEveryStatus());
+        }
+
+        [Fact]
         public void DocumentFeeSettingIsSaved() {
             Assert.Equal("true", Client<Screens>().SaveDocumentFee());
         }
@@ -51,8 +62,8 @@ namespace Zalrilia.Tests {
         static IDeliveryService Delivery { get { return SimpleIoc.Default.GetInstance<IDeliveryService>(); } }
 
         /// <summary>
-        /// OpenOrderViewModel.PostOrder, HomeViewModel's quick order (and CloseOrderViewModel.PostOrder, with a holding named or
-        /// from the summary, and the stop-loss/profit prices of its stop order).
+        /// CloseOrderViewModel.PostOrder, with a holding named or from the summary, and the stop-loss/profit prices of its stop
+        /// order (and the order that opens a holding for it).
         /// </summary>
         public int Open(string goods, Direction side, OrderType type, decimal price, long relation = 0, decimal lots = 1, decimal stopLoss = 0, decimal stopProfit = 0) {
             return Orders.EntrustOrder(new EntrustOrder {
@@ -60,6 +71,59 @@ namespace Zalrilia.Tests {
                 EntrustPrice = price, CurtQuotePrice = price, OrderMode = OrderMode.InValid, TradeCloseMode = TradeCloseMode.IsVailed, RelationTicket = relation,
                 SLPrice = stopLoss, SPPrice = stopProfit
             }, Account.LoginCode);
+        }
+
+        /// <summary>
+        /// OpenOrderViewModel opened on the goods, its lot rules read (QueryRules, which its CurrentGoods runs on a worker whose
+        /// end needs WPF), then its PostOrder: whether it shows the book (bid goods), its order type, lot, minimum and maximum
+        /// lots, and the return code.
+        /// </summary>
+        public string OpenWindow(string goods) {
+            var window = new OpenOrderViewModel(CacheManager.GetQuoteGoods(goods));
+            Call(window, "QueryRules", window.CurrentGoods);
+            int code = (int)Call(window, "PostOrder", new object[1]);
+            return string.Join(":", window.IsBidMarket, window.CurrentOrderType, window.Lot, window.MinLot, window.MaxLot, code);
+        }
+
+        /// <summary>
+        /// HomeViewModel's quick buy of the goods chosen in the quote list: its lot rules (QueryRules, the lot set to their
+        /// minimum, as on QuoteSelectedChanged), then its PostOrder: the lot and order mode sent and the return code.
+        /// </summary>
+        public string QuickBuy(string goods) {
+            var home = (HomeViewModel)FormatterServices.GetUninitializedObject(typeof(HomeViewModel));
+            home.QuoteListCurrentGoods = CacheManager.GetQuoteGoods(goods);
+            Call(home, "QueryRules", home.QuoteListCurrentGoods);
+            home.Lot = home.MinLot;
+            var args = new object[] { null, Direction.Buy };
+            int code = (int)Call(home, "PostOrder", args);
+            return string.Join(":", ((EntrustOrder)args[0]).EntrustQuantity, ((EntrustOrder)args[0]).OrderMode, code);
+        }
+
+        /// <summary>
+        /// HoldingDetailListViewModel with the holding selected: 取消止盈止损 offered (CheckClose, IsCancelPL), then its cancel of
+        /// the holding's stop order (PostCancelOrder), then whether it is still offered.
+        /// </summary>
+        public bool[] CancelStops(long holding) {
+            var list = new HoldingDetailListViewModel(Orders);
+            Func<bool> offered = () => {
+                list.CurrentHoldingDetailItem = Orders.GetHoldingDetialByTradeAccount(Account).Single(z => z.OrderNumber == holding);
+                Call(list, "CheckClose");
+                return list.IsCancelPL;
+            };
+            bool before = offered();
+            var hold = list.CurrentHoldingDetailItem;
+            Ok((int)Call(list, "PostCancelOrder", hold.RelateOrderID, hold.RelateOrderID, hold.Lot, hold.GoodsCode));
+            return new[] { before, offered() };
+        }
+
+        /// <summary>DeliveryQuoteViewModel, today's query (DeliveryService.QueryDeliveryApply) with each status its box offers: those answered.</summary>
+        public string QueryDeliveryByEveryStatus() {
+            var view = new DeliveryQuoteViewModel();
+            return string.Join(",", view.ClientDeliverAudits.Keys.Where(z => Delivery.QueryDeliveryApply(true, (int)z, view.StartDateTime, view.EndDateTime, Account) != null));
+        }
+
+        private static object Call(object viewModel, string method, params object[] args) {
+            return viewModel.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewModel, args);
         }
 
         /// <summary>MessageRegister.IsMarketEnable, which every close entry passes before the close window opens.</summary>

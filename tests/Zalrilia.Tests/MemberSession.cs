@@ -84,10 +84,13 @@ namespace Zalrilia.Tests {
                     catch (Exception e) when (i < 20 && (e is ReflectionTypeLoadException || (e as ZalriliaException)?.ReturnCode == ExceptionManager.CanNotConnectServer)) { Thread.Sleep(500); }
                     catch (Exception e) { throw new InvalidOperationException(e.ToString()); }
                 }
-                // The order-type rights a market list leaves (none here), the goods and markets as after login.
+                // The order-type rights a market list leaves (none here), the goods and markets, the account's queries and the
+                // parameter rules as after login.
                 UserManager.CurrentTradeAccount.AccountMarketOrderTypes = new List<Dictionary<int, string>>();
                 CacheManager.LoadBaseInfo();
-                for (int i = 0; i < 300 && !(CacheManager.CacheGoodsBaseInfos.Any() && CacheManager.CacheMarketDetails.Any()); i++) Thread.Sleep(100);
+                new LoginService().Initialize();
+                CacheManager.GetParameterRuleListAndMerage();
+                for (int i = 0; i < 300 && !(CacheManager.CacheGoodsBaseInfos.Any() && CacheManager.CacheMarketDetails.Any() && UserManager.DicTradePips.ContainsKey(UserManager.CurrentTradeAccount.TradeCode)); i++) Thread.Sleep(100);
             }
         }
     }

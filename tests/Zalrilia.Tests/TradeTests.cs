@@ -4,29 +4,39 @@ using static Zalrilia.Tests.MemberSession;
 using Zalrilia.ClientTerminal.Data.Enums;
 
 namespace Zalrilia.Tests {
-    // The order windows' jobs (026, Home's quick order) through the order service call they end in (PostOrder), logged
-    // in to the member business stand-in.
+    // The order windows' jobs (026, Home's quick order) through their PostOrder, or the order service call it ends in where
+    // the window needs WPF, logged in to the member business stand-in.
     public class TradeTests {
         [Theory]
-        [InlineData(OrderType.Market)]
-        [InlineData(OrderType.AskQuoteMarket)] // Home's quick buy
-        public void OpenedOrderShowsInTheHoldings(OrderType type) {
+        [InlineData("AG0001", "False:Market:1:1:100:0")]         // market-making goods: a market order
+        [InlineData("PT0001", "True:MarketOpenOrder:1:1:100:0")] // bid goods: the book, a market open
+        public void OpenWindowStartsAtTheRulesMinimumLotAndItsOrderShowsInTheHoldings(string goods, string window) {
             var t = Client<Screens>();
-            int before = t.Holdings("AG0001", Direction.Buy).Length;
-            Ok(t.Open("AG0001", Direction.Buy, type, 4500m));
-            Assert.Equal(before + 1, t.Holdings("AG0001", Direction.Buy).Length);
-            Assert.True(t.Summarised("AG0001", Direction.Buy));
+            int before = t.Holdings(goods, Direction.Buy).Length;
+            Assert.Equal(window, t.OpenWindow(goods));
+            Assert.Equal(before + 1, t.Holdings(goods, Direction.Buy).Length);
+            Assert.True(t.Summarised(goods, Direction.Buy));
         }
 
         [Fact]
-        public void ClosedHoldingMovesToTheCloseOrders() {
+        public void HomeQuickBuyIsDealtAtTheRulesMinimumLot() {
             var t = Client<Screens>();
-            Ok(t.Open("CU0001", Direction.Sell, OrderType.Market, 52000m));
-            long holding = t.Holdings("CU0001", Direction.Sell)[0];
-            Assert.True(t.CloseOpens("CU0001"));
-            Ok(t.Open("CU0001", Direction.Buy, OrderType.MakeMarket, 52000m, holding));
-            Assert.DoesNotContain(holding, t.Holdings("CU0001", Direction.Sell));
-            Assert.True(t.Closed("CU0001"));
+            int before = t.Holdings("AG0001", Direction.Buy).Length;
+            Assert.Equal("1:InValid:0", t.QuickBuy("AG0001"));
+            Assert.Equal(before + 1, t.Holdings("AG0001", Direction.Buy).Length);
+        }
+
+        [Theory]
+        [InlineData("CU0001", OrderType.Market, 52000, OrderType.MakeMarket)]        // 平仓: a market close
+        [InlineData("PT0001", OrderType.MarketOpenOrder, 210, OrderType.ReverseClose)] // bid goods
+        public void ClosedHoldingMovesToTheCloseOrders(string goods, OrderType open, int price, OrderType close) {
+            var t = Client<Screens>();
+            Ok(t.Open(goods, Direction.Sell, open, price));
+            long holding = t.Holdings(goods, Direction.Sell)[0];
+            Assert.True(t.CloseOpens(goods));
+            Ok(t.Open(goods, Direction.Buy, close, price, holding));
+            Assert.DoesNotContain(holding, t.Holdings(goods, Direction.Sell));
+            Assert.True(t.Closed(goods));
         }
 
         [Fact]
@@ -39,6 +49,8 @@ namespace Zalrilia.Tests {
             Assert.Contains(stopOrder, t.LimitOrders("AU0001"));
             Ok(t.Open("AU0001", Direction.Sell, OrderType.StopLossProfitModify, 0m, stopOrder, 1, 360m, 0m));
             Assert.Equal("360.00:-", t.Stops(holding, out stopOrder));
+            Assert.Equal(new[] { true, false }, t.CancelStops(holding)); // 取消止盈止损 offered, then not
+            Assert.Equal("-:-", t.Stops(holding, out stopOrder));
         }
 
         [Fact]
@@ -46,7 +58,7 @@ namespace Zalrilia.Tests {
             var t = Client<Screens>();
             Ok(t.Open("AU0001", Direction.Sell, OrderType.Market, 380m));
             Ok(t.Open("AU0001", Direction.Sell, OrderType.Market, 380m, 0, 2));
-            Ok(t.Open("AU0001", Direction.Buy, OrderType.IndependentClosing, 380m, 0, Client<AccountPanel>().SummaryLot("AU0001", Direction.Sell)));
+            Ok(t.Open("AU0001", Direction.Buy, OrderType.MakeMarket, 380m, 0, Client<AccountPanel>().SummaryLot("AU0001", Direction.Sell)));
             Assert.Empty(t.Holdings("AU0001", Direction.Sell));
             Assert.True(t.Closed("AU0001"));
         }

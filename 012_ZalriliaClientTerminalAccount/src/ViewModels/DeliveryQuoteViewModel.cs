@@ -81,8 +81,8 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                         {
                             { DeliveryStatus.All, Zalrilia_Resource.Models_Unlimited },
                             { DeliveryStatus.Noaudit, Zalrilia_Resource.Models_NoAudit },
-                            { DeliveryStatus.WaitingDeliver, Zalrilia_Resource.Models_WaitingDeliver },
-                            { DeliveryStatus.WaitingReceive, Zalrilia_Resource.Models_WaitingReceive },
+                            { DeliveryStatus.Audit_ok, Zalrilia_Resource.Models_WaitingDeliver },
+                            { DeliveryStatus.Deliver, Zalrilia_Resource.Models_WaitingReceive },
                             { DeliveryStatus.Audit_refuse, Zalrilia_Resource.Models_RefuseAudit },
                             { DeliveryStatus.Take, Zalrilia_Resource.Models_AlreadyReceive },
                              { DeliveryStatus.Cancle, Zalrilia_Resource.Models_Cancel }

@@ -60,7 +60,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             set
             {
                 Set(() => IsLimitClose, ref _isLimitClose, value);
-                // On non-member accounts trading market-totals goods, limit close and stop
+                // On non-member accounts trading market-making goods, limit close and stop
                 // cancellation are kept mutually exclusive. Setting IsLimitClose to true forces
                 // IsCancelPL to false, and the reverse.
                 if (UserManager.CurrentTradeAccount.AccountType != ClientAccountType.MemberAccount)
@@ -68,7 +68,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                     if (CurrentHoldingDetailItem != null
                        && CurrentHoldingDetailItem.QuoteGoods != null
                        && CurrentHoldingDetailItem.QuoteGoods.GoodsParameters != null
-                       && CurrentHoldingDetailItem.QuoteGoods.GoodsParameters.TradeMode == TradeModeType.MarketTotals
+                       && CurrentHoldingDetailItem.QuoteGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods
                        )
                     {
                         IsCancelPL = !_isLimitClose;
@@ -207,14 +207,14 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             have = _iSystemService.CurrentAccountIsHavePower(TradeTreeMenu.Order, UserManager.CurrentTradeAccount);
             if (CurrentHoldingDetailItem != null)
             {
-                // A market-totals holding that already has a related stop order (RelateOrderID
-                // above zero), or any market-totals holding on a member account, cannot get
+                // A market-making holding that already has a related stop order (RelateOrderID
+                // above zero), or any market-making holding on a member account, cannot get
                 // another limit close. Because the branches are checked in order, this one wins
                 // over the contract-totals branches below.
                 if ((CurrentHoldingDetailItem.RelateOrderID > 0 || UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MemberAccount)
                    && CurrentHoldingDetailItem.QuoteGoods != null
                    && CurrentHoldingDetailItem.QuoteGoods.GoodsParameters != null
-                   && CurrentHoldingDetailItem.QuoteGoods.GoodsParameters.TradeMode == TradeModeType.MarketTotals
+                   && CurrentHoldingDetailItem.QuoteGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods
                    )
                 {
                     IsLimitClose = false;

@@ -539,10 +539,10 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                     - UserManager.CurrentTradeAccount.FundsAccounts[0].ExFreezeAmount
                     - UserManager.CurrentTradeAccount.FundsAccounts[0].SystemModuleFreezeMoney;
 
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MainAccount)
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount)
                 {
                     decimal floaPL = UserManager.CurrentTradeAccount.FundsAccounts[0].FloatPL;
-                    // On a main account a floating loss reduces what can be withdrawn, while a
+                    // On an investor account a floating loss reduces what can be withdrawn, while a
                     // floating profit is not counted.
                     if (floaPL < 0)
                     {
@@ -667,7 +667,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                     }
 
                     //如果是主帐户    
-                    if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.MainAccount)
+                    if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount)
                     {
                         decimal floaPL = UserManager.CurrentTradeAccount.FundsAccounts[0].FloatPL;
                         if (floaPL < 0 || exchange.IsAllowFloatPL)

@@ -41,8 +41,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// <summary>
         /// 提货已取消
         /// </summary>        
-        Cancle = 7, 
-        WaitingDeliver = 8,
-        WaitingReceive = 9
+        Cancle = 7 
     }
 }

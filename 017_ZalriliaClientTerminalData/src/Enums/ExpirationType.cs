@@ -35,8 +35,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 指定时间前有效
         /// </summary>
         [ItemDisc("Warning_FixTimeValid")]
-        SpecifyTimeValid = 4,
-        NOTKnow,
-        NotAttend
+        SpecifyTimeValid = 4
     }
 }

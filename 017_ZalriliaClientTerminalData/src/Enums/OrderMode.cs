@@ -25,9 +25,6 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         /// 最大类型
         /// </summary>
         MAX = 3,
-        AskEntrust,
-        NotAttend,
-        WaitExec
     }
 
     /// <summary>

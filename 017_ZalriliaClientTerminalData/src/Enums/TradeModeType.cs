@@ -12,13 +12,9 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         MarketGoods,
         AggregatorOrExchange,
         COLD,
-        Continue,
         ContractTotals,
         CounterOfferMarket,
-        MarketTotals,
         MatchingMode,
-        MemberPricing,
-        NoMemberPricing,
         Normal,
         OTC,
         UpDown

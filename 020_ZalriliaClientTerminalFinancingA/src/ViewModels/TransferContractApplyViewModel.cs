@@ -509,7 +509,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                             TradeCode = UserManager.CurrentTradeAccount.TradeCode,
                                             AccountType = UserManager.CurrentTradeAccount.AccountType,
                                             OrderType = OrderType.FinancingTransfer,//转让委托
-                                            ValidType = ExpirationType.NOTKnow,
+                                            ValidType = ExpirationType.Today,
                                             EntrustQuantity = Convert.ToDecimal(this.TransferQty),
                                             GoodId = this.CurrentMyInvestmentContract.GoodId,
                                             EntrustPrice =  Convert.ToDecimal(TransferPrice),

@@ -33,7 +33,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
         public bool IsHoldingSummary { get; set; }
         public HoldingSummary HoldingSummary { get; set; }
-        private OrderMode _orderMode = OrderMode.WaitExec;
+        private OrderMode _orderMode = OrderMode.InValid;
         private decimal _pips = 5;
         private Visibility _isTimeVisibility = Visibility.Collapsed;
         private decimal _incrementPips = 10;
@@ -137,7 +137,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 CloseGoodses.Add(goods);
                 CurrentGoods = goods;
             }
-            if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MemberPricing)
+            if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
             {
                 IsOrderTypeEnable = false;
             }
@@ -148,7 +148,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             OpenDirection = holdingSummary.OpenDirection;
             ExecutePrice = holdingSummary.ClosePrice;
             RegisterReceiveRealTimeQuote();
-            if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.NoMemberPricing)
+            if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods)
             {
                 GetGoodsPips(CurrentGoods);
             }
@@ -255,14 +255,14 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             {
                 CurrentGoods = CloseGoodses.FirstOrDefault();
             }
-            if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MemberPricing)
+            if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
             {
                 IsOrderTypeEnable = false;
             }
             RegisterReceiveRealTimeQuote();
             // Pips are loaded for selectQuoteGoods rather than CurrentGoods. This only matters
             // when the preselected goods were not found in the list.
-            if (selectQuoteGoods != null && selectQuoteGoods.GoodsParameters.TradeMode == TradeModeType.NoMemberPricing)
+            if (selectQuoteGoods != null && selectQuoteGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods)
             {
                 GetGoodsPips(selectQuoteGoods);
             }
@@ -323,7 +323,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     CloseGoodses.Add(goods);
                     CurrentGoods = goods;
                 }
-                if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MemberPricing)
+                if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
                 {
                     IsOrderTypeEnable = false;
                 }
@@ -332,10 +332,10 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     IsOrderTypeEnable = true;
                 }
 
-                if (CurrentGoods != null && CurrentGoods.GoodsParameters != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.NoMemberPricing)
+                if (CurrentGoods != null && CurrentGoods.GoodsParameters != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods)
                 {
                     // Fund accounts, and orders that already have a related stop order, cannot
-                    // switch the order type on non-member markets.
+                    // switch the order type on market-making goods.
                     if (UserManager.CurrentTradeAccount != null && UserManager.CurrentTradeAccount.AccountType == ClientAccountType.FundAccount)
                     {
                         IsOrderTypeEnable = false;
@@ -365,7 +365,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
                 RegisterReceiveRealTimeQuote();
                 QueryRules(CurrentGoods);
-                if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.NoMemberPricing)
+                if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods)
                 {
                     GetGoodsPips(CurrentGoods);
                 }
@@ -1295,9 +1295,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 try
                 {
                     ExpirationType expirationType;
-                    // Member-pricing goods get only the enum value parsed from "0". Other goods
+                    // Bid goods get only the enum value parsed from "0". Other goods
                     // use the comma-separated list in BillExpirationType.
-                    if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MemberPricing)//会员制只能当日有效
+                    if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidGoods)//会员制只能当日有效
                     {
                         expirationType = (ExpirationType)Enum.Parse(typeof(ExpirationType), "0", true);
                         expirationTypes.Add(expirationType, expirationType.Discription());
@@ -1729,7 +1729,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             {
                 return new Dictionary<OrderMode, string>
                 {
-                    {OrderMode.WaitExec, Zalrilia_Resource.Trade_No }
+                    {OrderMode.InValid, Zalrilia_Resource.Trade_No }
                 };
             }
         }
@@ -1811,7 +1811,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         /// <param name="quoteList"></param>
         void UpdateData(List<QuoteGoods> quoteList)
         {
-            // Only pushes for the current goods are handled. Non-member markets recompute the
+            // Only pushes for the current goods are handled. Market-making goods recompute the
             // quote from bid and ask.
             if (CurrentGoods == null) return;
             if (quoteList == null || !quoteList.Any()) return;
@@ -1819,7 +1819,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             {
                 if (quote != null && quote.GoodsCode == CurrentGoods.GoodsCode)
                 {
-                    if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.NoMemberPricing)
+                    if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MarketGoods)
                     {
                         UpdateQuotePrice();
                     }
@@ -1963,7 +1963,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             }
             switch (CurrentGoods.GoodsParameters.TradeMode)
             {
-                case TradeModeType.MemberPricing://竞价
+                case TradeModeType.BidGoods://竞价
                     BidVisibility = Visibility.Visible;
                     MarketVisibility = Visibility.Collapsed;
                     if (CurrentGoods.BidList != null) BidCommissions = SortCommissions(true, CurrentGoods.BidList);
@@ -1984,11 +1984,11 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     }
 
                     break;
-                case TradeModeType.NoMemberPricing://电子行市
+                case TradeModeType.MarketGoods://电子行市
                     BidVisibility = Visibility.Collapsed;
                     MarketVisibility = Visibility.Visible;
                     IsBidMarket = false;
-                    // On a non-member market the initial mode maps to a market close or a
+                    // On market-making goods the initial mode maps to a market close or a
                     // stop-loss/take-profit close. This assignment runs the CurrentOrderType
                     // setter, which resets Lot and the grid visibility.
                     CurrentOrderType = _isInitMarket ? OrderType.MakeMarket : OrderType.StopLossProfitClose;
@@ -2140,9 +2140,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                         MaxLot = openOrdersList.Sum(order => order.AvailQty);
                         break;
                 }
-                // Member-pricing goods replace the computed total with the holding's available
+                // Bid goods replace the computed total with the holding's available
                 // quantity.
-                if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.MemberPricing)
+                if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
                 {
                     if (CurrentGoods != null && IsHoldingSummary && HoldingSummary != null)
                     {
@@ -2177,7 +2177,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             if (IsGoodsEnable || (OpenOrder == null && IsBidMarket))
             {
                 RaisePropertyChanged(() => OrderTypes);
-                if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode != TradeModeType.MemberPricing)
+                if (CurrentGoods != null && CurrentGoods.GoodsParameters.TradeMode != TradeModeType.BidGoods)
                 {
                     CurrentOrderType = IsBidMarket ? OrderType.ReverseClose : OrderType.MakeMarket;
                 }
@@ -2275,7 +2275,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
             OpenDirection = holdingDetails[0].OpenDirection;
             //竞价下选择的持仓品种不支持市价，设置为不支持下单类型(市价)
-            IsOrderTypeEnable = (!IsBidMarket || CurrentGoods.GoodsParameters.TradeMode != TradeModeType.MemberPricing) && IsBidMarket;
+            IsOrderTypeEnable = (!IsBidMarket || CurrentGoods.GoodsParameters.TradeMode != TradeModeType.BidGoods) && IsBidMarket;
 
 
             // Direction is locked for a single holding and unlocked for two. Other counts leave it

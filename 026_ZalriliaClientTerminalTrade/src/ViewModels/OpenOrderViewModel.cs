@@ -47,7 +47,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         private ObservableCollection<QuoteGoods> _goodsList;
         private bool _isBusy;
         private static Dictionary<string, ParameterRule> dicIncreaseRule = new Dictionary<string, ParameterRule>();
-        private OrderMode _orderMode = OrderMode.NotAttend;
+        private OrderMode _orderMode = OrderMode.InValid;
         private List<Member> _member;
         private bool _isInitMarket = true;
         private bool _isBidMarket = false;
@@ -455,12 +455,12 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
         private void QueryRules(QuoteGoods goods)
         {
-            // Rules apply only when cached rules exist. Only personal accounts or the bid market
+            // Rules apply only when cached rules exist. Only investor accounts or the bid market
             // read limits, with a rule value above 0 taking priority over the goods' own open
             // limits.
             if (goods.GoodsParameters != null && CacheManager.CacheParameterRule.Any())
             {
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Personal || IsBidMarket)
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount || IsBidMarket)
                 {
                     ParameterRule rule =
                         CacheManager.CacheParameterRule.FirstOrDefault((ParameterRule k) =>
@@ -517,9 +517,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                         // configured charge from lowering the cost.
                         dcOpenMarginAccount = parameterRule.OpenChargeType == ChargeModeType.Scale ? execprice * goods.GoodsParameters.AgreeUnit * Math.Abs(parameterRule.OpenCharge) : Math.Abs(parameterRule.OpenCharge);
                     }
-                    // Personal accounts in the bid market pay the goods-level open charge on top
+                    // Investor accounts in the bid market pay the goods-level open charge on top
                     // of the rule-level charge.
-                    if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Personal && IsBidMarket)
+                    if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount && IsBidMarket)
                     {
                         dcOpenMarginAccount += goods.GoodsParameters.OpenChargeType == ChargeModeType.Scale ? execprice * goods.GoodsParameters.AgreeUnit * Math.Abs(goods.GoodsParameters.OpenCharge) : Math.Abs(goods.GoodsParameters.OpenCharge);
                     }
@@ -569,9 +569,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                     result = parameterRule.MarketMarginType == ChargeModeType.Scale ? execprice * parameterRule.MarketMargin * goods.GoodsParameters.AgreeUnit : parameterRule.MarketMargin;
                 }
 
-                // Personal accounts outside the bid market pay the goods-level margin on top of
+                // Investor accounts outside the bid market pay the goods-level margin on top of
                 // the rule-level margin.
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Personal && !IsBidMarket)
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount && !IsBidMarket)
                 {
 
                     result += goods.GoodsParameters.MarketMarginType == ChargeModeType.Scale ? execprice * goods.GoodsParameters.MarketMargin * goods.GoodsParameters.AgreeUnit : goods.GoodsParameters.MarketMargin;
@@ -681,7 +681,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         {
             get
             {
-                return UserManager.CurrentTradeAccount == null || UserManager.CurrentTradeAccount.AccountType == ClientAccountType.Personal;
+                return UserManager.CurrentTradeAccount == null || UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount;
             }
         }
 
@@ -1387,9 +1387,9 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 try
                 {
                     ExpirationType type;
-                    if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.Continue)
+                    if (CurrentGoods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
                     {
-                        // Continuous trading offers only the expiration type whose value is 0.
+                        // Bid goods offer only the expiration type whose value is 0.
                         // Other modes take the comma-separated list from configuration. A parse
                         // failure is logged and yields the entries parsed so far.
                         type = (ExpirationType)Enum.Parse(typeof(ExpirationType), "0", true);
@@ -1515,7 +1515,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             {
                 Dictionary<OrderMode, string> dic = new Dictionary<OrderMode, string>
                 {
-                    {OrderMode.NotAttend, Resource.Trade_No}
+                    {OrderMode.InValid, Resource.Trade_No}
                 };
                 return dic;
             }
@@ -1949,13 +1949,13 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
 
         internal void InitializeParameters()
         {
-            // Resets to one lot, no price, and no expiration. Setting ExecutePrice re-runs the
+            // Resets to one lot, no price, and today's validity. Setting ExecutePrice re-runs the
             // limit and margin checks.
             Lot = 1;
             IsBusy = false;
             ExecutePrice = 0;
             _executePriceUpdateFlag = false;
-            CurrentExpirationType = ExpirationType.NotAttend;
+            CurrentExpirationType = ExpirationType.Today;
         }
 
         #endregion
@@ -2264,12 +2264,12 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
             {
                 switch (CurrentGoods.GoodsParameters.TradeMode)
                 {
-                    case TradeModeType.Continue:
+                    case TradeModeType.BidGoods:
                         BidVisibility = Visibility.Visible;
                         MarketVisibility = Visibility.Collapsed;
                         IsBidMarket = true;
                         RaisePropertyChanged(() => OrderTypes);
-                        // Continuous trading uses the bid-market order types, MarketOpen and
+                        // Bid goods use the bid-market order types, MarketOpen and
                         // LimitOpen, and loads both sides of the book.
                         CurrentOrderType = _isInitMarket ? OrderType.MarketOpenOrder : OrderType.LimitOpenOrder;
                         if (CurrentGoods.BidList != null)

@@ -1142,13 +1142,13 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                 {
                     if (register.QuoteGoods == null)
                     { return; }
-                    closeOrderViewModel = new CloseOrderViewModel(register as HoldingSummary, OrderType.IndependentClosing);
+                    closeOrderViewModel = new CloseOrderViewModel(register as HoldingSummary, OrderType.MakeMarket);
                 }
                 //现货平仓，都是独立平仓，所以参数必须传单个持仓
                 else if (register is OpenOrder)
                 {
                     OpenOrder order = register as OpenOrder;
-                    closeOrderViewModel = new CloseOrderViewModel(order, OrderType.IndependentClosing);
+                    closeOrderViewModel = new CloseOrderViewModel(order, OrderType.MakeMarket);
                 }
                 else if (goods.GoodsParameters.TradeMode == Data.Enums.TradeModeType.MatchingMode && UserManager.CurrentTradeAccount.AccountType == ClientAccountType.CreditAccount)
                 {
@@ -1157,12 +1157,12 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                     ObservableCollection<OpenOrder> openOrders = UserManager.CacheOpenOrders(UserManager.CurrentTradeAccount);
                     OpenOrder openOrder = openOrders.FirstOrDefault(k => k.GoodsCode == goods.GoodsCode);
                     if (openOrder == null) { return; }
-                    closeOrderViewModel = new CloseOrderViewModel(openOrder, OrderType.IndependentClosing);
+                    closeOrderViewModel = new CloseOrderViewModel(openOrder, OrderType.MakeMarket);
 
                 }
                 else
                 {
-                    closeOrderViewModel = new CloseOrderViewModel(true, goods, OrderType.IndependentClosing);
+                    closeOrderViewModel = new CloseOrderViewModel(true, goods, OrderType.MakeMarket);
                 }
                 
 
@@ -1211,13 +1211,13 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                 CloseOrderViewModel closeOrderViewModel;
                 if (register is OpenOrder)
                 {
-                    closeOrderViewModel = new CloseOrderViewModel(register as OpenOrder, OrderType.LimitPriceClosed);
+                    closeOrderViewModel = new CloseOrderViewModel(register as OpenOrder, OrderType.StopLossProfitClose);
                 }
                 else if (register is HoldingSummary)
                 {
                     if (register.QuoteGoods == null)
                     { return; }
-                    closeOrderViewModel = new CloseOrderViewModel(register as HoldingSummary, OrderType.LimitPriceClosed);
+                    closeOrderViewModel = new CloseOrderViewModel(register as HoldingSummary, OrderType.StopLossProfitClose);
                 }
                 else if (goods.GoodsParameters.TradeMode == Data.Enums.TradeModeType.MatchingMode
                     && UserManager.CurrentTradeAccount.AccountType == ClientAccountType.CreditAccount)//撮合模式行情界面做限制
@@ -1225,14 +1225,14 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                     ObservableCollection<OpenOrder> openOrders = UserManager.CacheOpenOrders(UserManager.CurrentTradeAccount);
                     OpenOrder openOrder = openOrders.FirstOrDefault(k => k.GoodsCode == goods.GoodsCode);
                     if (openOrder == null) { return; }
-                    // Unlike the other branches here, this one passes IndependentClosing instead
-                    // of LimitPriceClosed, so in this mode a limit close request opens an
-                    // independent close.
-                    closeOrderViewModel = new CloseOrderViewModel(openOrder, OrderType.IndependentClosing);
+                    // Unlike the other branches here, this one passes MakeMarket instead
+                    // of StopLossProfitClose, so in this mode a limit close request opens a
+                    // market close.
+                    closeOrderViewModel = new CloseOrderViewModel(openOrder, OrderType.MakeMarket);
                 }
                 else
                 {
-                    closeOrderViewModel = new CloseOrderViewModel(true, goods, OrderType.LimitPriceClosed);
+                    closeOrderViewModel = new CloseOrderViewModel(true, goods, OrderType.StopLossProfitClose);
                 }
                 #endregion
 

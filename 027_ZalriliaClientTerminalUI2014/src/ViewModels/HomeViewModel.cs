@@ -920,7 +920,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             {
                 newEntrustOrder.EntrustPrice = direction == Direction.Buy ? QuoteListCurrentGoods.BidPrice : QuoteListCurrentGoods.AskPrice;
                 newEntrustOrder.OrderType = OrderType.AskQuoteMarket;
-                newEntrustOrder.OrderMode = OrderMode.AskEntrust;
+                newEntrustOrder.OrderMode = OrderMode.InValid;
                 newEntrustOrder.TradeCloseMode = TradeCloseMode.IsVailed;
             }
             newEntrustOrder.CurtQuotePrice = newEntrustOrder.EntrustPrice;
@@ -1411,7 +1411,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
         {
             if (goods != null && goods.GoodsParameters != null && CacheManager.CacheParameterRule.Any())
             {
-                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.PureTestTwoSideAccount
+                if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount
                     || goods.GoodsParameters.TradeMode == TradeModeType.BidGoods)
                 {
                     ParameterRule parameterRule = CacheManager.CacheParameterRule.FirstOrDefault(z => z.GoodsCode == goods.GoodsCode);

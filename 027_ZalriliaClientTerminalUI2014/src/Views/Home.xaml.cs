@@ -212,6 +212,9 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
                     // The notice windows it owned closed with it: the next login makes them anew.
                     Application.Current.Properties.Remove("SystemAnnouncementView");
                     Application.Current.Properties.Remove("RiskControlNoticeView");
+                    Application.Current.Properties.Remove("RiskControlView");
+                    Application.Current.Properties.Remove("NoticeView");
+                    Application.Current.Properties.Remove("RiskView");
                     // The next login shows a new Home: this closed one leaves the container and the messenger.
                     MessageRegister.Cleanup();
                     SimpleIoc.Default.Unregister(this);
