@@ -251,62 +251,24 @@ namespace ZalriLia.Chart.WPF
 
         public void SetComparisonGoodsList(List<ComparisonGoods> goodsList)
         {
-            Dispatcher.BeginInvoke(new Action(() =>
-            {
-                this._comparisonGoodsList = goodsList;
-                ClearComparison();
-            }), DispatcherPriority.Background);
+            Dispatcher.BeginInvoke(new Action(new a { eu = this, goodsList = goodsList }.ev), DispatcherPriority.Background);
         }
 
         public void UpdateDataPoints(IEnumerable<ILineDataPoint> points)
         {
-            // The points are copied to a list on a worker thread. AddIndicator is then sent back
-            // to the dispatcher because it creates panes and plots.
-            Task.Factory.StartNew(() =>
-            {
-                if (DataSet != null)
-                {
-                    DataSet.DataPoints = points.ToList();
-                    Dispatcher.BeginInvoke(new Action(() =>
-                    {
-                        AddIndicator();
-                    }), DispatcherPriority.Background);
-                }
-            });
+            // The points are merged on a worker thread; the redraw is then sent back to the
+            // dispatcher.
+            Task.Factory.StartNew(new b { ew = this, points = points }.ey);
         }
 
         public void UpdateTimeSharingDataPoints(IEnumerable<ILineDataPoint> points)
         {
-            Dispatcher.BeginInvoke(new Action(() =>
-            {
-                // Time-sharing points are ignored when there is no time-sharing formula.
-                if (timeSharingFormulaModel != null)
-                {
-                    timeSharingFormulaModel.LineSource.DataPoints = points.ToList();
-                    timeSharingFormulaModel.IsLoaded = false;
-                    Refresh();
-                }
-            }), DispatcherPriority.Background);
+            Dispatcher.BeginInvoke(new Action(new c { fb = this, points = points }.fd), DispatcherPriority.Background);
         }
 
         public void UpdateComparisonDataPoints(string comparisonSymbol, IEnumerable<ILineDataPoint> points)
         {
-            Dispatcher.BeginInvoke(new Action(() =>
-            {
-                var comparisonFormula = GetComparisonFormulaBySymbol(comparisonSymbol);
-                if (comparisonFormula != null)
-                {
-                    ((ChartDataSet)comparisonFormula.LineSource).DataPoints = points.ToList();
-                    // The formula is marked not loaded after its points are replaced.
-                    comparisonFormula.IsLoaded = false;
-                    // Refresh only queues DrawingChart at Background priority, so the last index
-                    // value below is set before that drawing runs.
-                    Refresh();
-
-                    // set last index value when comparison dataset updated.
-                    UpdateComparisonLastIndexValue(comparisonFormula);
-                }
-            }), DispatcherPriority.Background);
+            Dispatcher.BeginInvoke(new Action(new f { ff = this, comparisonSymbol = comparisonSymbol, points = points }.fh), DispatcherPriority.Background);
         }
 
         public void ExportToExcel()
@@ -488,6 +450,7 @@ namespace ZalriLia.Chart.WPF
             var cycleType = CycleType;
             var timeSpan = CurrentTimeFrame;
             var maxLoadRecordCount = MaxLoadRecordCount;
+            var goods = CurrentGoods;
 
             Task.Factory.StartNew(() =>
             {
@@ -496,15 +459,13 @@ namespace ZalriLia.Chart.WPF
                 if (cycleType == CycleType.TimeSharing)
                 {
                     // load history time sharing data
-                    var data = OnLoadHistoryTimeSpaningCycleData(CurrentGoods, _timeSharingMaxPointCount, dateTimeRange.StartTime, dateTimeRange.EndTime);
+                    var data = OnLoadHistoryTimeSpaningCycleData(goods, _timeSharingMaxPointCount, timeSharingFormulaModel.OpenTime, timeSharingFormulaModel.CloseTime);
                     UpdateTimeSharingDataPoints(data);
                 }
                 else
                 {
                     // load more history data
-                    var data = OnLoadHistoryDataPoints(exchangeCode,
-                        goodsCode, cycleType, timeSpan, maxLoadRecordCount, dateTimeRange);
-                    UpdateDataPoints(data);
+                    new g { fk = this, exchangeCode = exchangeCode, goodsCode = goodsCode, cycleType = cycleType, timeSpan = timeSpan, maxLoadRecordCount = maxLoadRecordCount }.fn();
                 }
             });
         }

@@ -327,6 +327,7 @@ namespace ZalriLia.Chart.WPF
                                       }
                                   }
                               };
+            timer.Tick += new j { fs = this, timer = timer }.ft;
             timer.IsEnabled = true;
 
             if (_crossHairGrid_ClickTik % 2 == 0)

@@ -217,9 +217,8 @@ namespace ZalriLia.Chart.WPF
                     if (goods != null)
                     {
                         IEnumerable<ILineDataPoint> transterPoints = (this.points == null) ? new List<ILineDataPoint>() : this.points;
-                        // The indexer throws if the symbol has no entry, so an update for a symbol
-                        // not yet in ComparisionDictionary fails here rather than being added.
-                        IEnumerable<ILineDataPoint> source = transterPoints.Union<ILineDataPoint>(this.ff.ComparisionDictionary[this.comparisonSymbol] ?? new List<ILineDataPoint>(), new DataPointComparer<ILineDataPoint>());
+                        // A symbol not yet in ComparisionDictionary starts from an empty series.
+                        IEnumerable<ILineDataPoint> source = transterPoints.Union<ILineDataPoint>((this.ff.ComparisionDictionary.ContainsKey(this.comparisonSymbol) ? this.ff.ComparisionDictionary[this.comparisonSymbol] : null) ?? new List<ILineDataPoint>(), new DataPointComparer<ILineDataPoint>());
                         if (dateSelector == null)
                         {
                             dateSelector = z => z.Date;
@@ -513,6 +512,15 @@ namespace ZalriLia.Chart.WPF
             public Chart gc;
             public IBarDataPoint barDataPoint;
             public string goodsCode;
+
+            // Methods
+            public void gd()
+            {
+                if (this.barDataPoint != null && this.goodsCode != null)
+                {
+                    this.gc.UpdateGoods(this.goodsCode, this.barDataPoint);
+                }
+            }
         }
     }
 }

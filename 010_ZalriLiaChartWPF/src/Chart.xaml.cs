@@ -330,22 +330,8 @@ namespace ZalriLia.Chart.WPF
 
             // The local copies above are taken before the deferred call, which runs at Background
             // priority after pending layout and input.
-            this.Dispatcher.BeginInvoke(
-                (Action)(() =>
-             {
-               #region 初始画面
-                 #region 清空上一个状态显示的东西
-                 {
-                     _chartPanesGrid.Children.Clear();
-
-                     LoadConfigsFromXml(_currentConfigFileName);                     
-                 }
-                 #endregion
-               #endregion
-             }),
-            DispatcherPriority.Background);
-     
-            
+            var x = new k { fu = this, cycleType = cycleType, timeSpan = timeSpan, goods = goods, maxLoadRecordCount = maxLoadRecordCount, refreshNow = refreshNow, isFromTimesharing = isFromTimesharing };
+            this.Dispatcher.BeginInvoke((Action)x.fw, DispatcherPriority.Background);
         }
 
         private void SetDatesAndRefresh(bool refreshNow, bool isupdateBar = true)
@@ -377,15 +363,8 @@ namespace ZalriLia.Chart.WPF
 
         private void CycleTypePropertyChanged(bool isFromTimesharing)
         {
-            // Both steps are queued again, so the pane rebuild is queued before the date reset and
-            // refresh. Timesharing changes skip updating bars.
-            this.Dispatcher.BeginInvoke(
-                (Action)(() =>
-                {
-                    OnCycleTypeChanged(false, isFromTimesharing);
-                    SetDatesAndRefresh(true, !isFromTimesharing);
-                }),
-                DispatcherPriority.Background);
+            var x = new m { ga = this, isFromTimesharing = isFromTimesharing };
+            this.Dispatcher.BeginInvoke((Action)x.gb, DispatcherPriority.Background);
         }
 
         private List<ILineDataPoint> OnLoadHistoryCycleData(GoodsInfo goods, CycleType cycleType, TimeSpan timeSpan, int totalCount, DateTime endTime)
@@ -628,23 +607,7 @@ namespace ZalriLia.Chart.WPF
             // Seconds are truncated to the whole minute, e.g. 09:31:47 becomes 09:31:00. This
             // changes the caller's object too, since _barPoint is the same reference.
             _barPoint.Date = barDataPoint.Date.Date.AddMinutes((int)barDataPoint.Date.TimeOfDay.TotalMinutes);
-            this.Dispatcher.BeginInvoke(new Action(() =>
-            {
-                if (barDataPoint != null && goodsCode !=null)
-                {
-
-                    #region 实时的显示
-                    {
-                        // The header method is found by reflection with every binding flag, so it
-                        // resolves whatever its access level. It is invoked on the first pane, and
-                        // the call fails if the method is renamed.
-                        var _setCurrentCodeForTimeSharingHeaderMethodInfo = typeof(ChartPane).GetMethod("SetCurrentCodeForTimeSharingHeader",
-                            (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public));
-                        _setCurrentCodeForTimeSharingHeaderMethodInfo.Invoke(this.AllPanes().FirstOrDefault(), new object[] { goodsCode });
-                    }
-                    #endregion
-                }
-            }));
+            this.Dispatcher.BeginInvoke(new Action(new n { gc = this, barDataPoint = barDataPoint, goodsCode = goodsCode }.gd));
         }
         #endregion
     }

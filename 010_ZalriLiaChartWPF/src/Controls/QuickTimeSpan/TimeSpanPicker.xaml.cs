@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
+using System.Windows.Media;
 using System.Windows.Media.Animation;
 using ZalriLia.Chart.Data.EnumTypes;
 using ZalriLia.Chart.WPF.Converter;
@@ -76,6 +77,7 @@ namespace ZalriLia.Chart.WPF.Controls.QuickTimeSpan
         private void InitializeButtons(Chart chart)
         {
             this.stackMain.Children.Clear();
+            this.Foreground = chart.IsDarkBackground ? new SolidColorBrush(Colors.White) : new SolidColorBrush(Colors.Black);
             if (chart.CycleItems != null)
             {
                 var itemCount = chart.CycleItems.Count();
