@@ -88,9 +88,9 @@ namespace Zalrilia.Tests {
                 // parameter rules as after login.
                 UserManager.CurrentTradeAccount.AccountMarketOrderTypes = new List<Dictionary<int, string>>();
                 CacheManager.LoadBaseInfo();
-                new LoginService().Initialize();
+                new AccountPanel().Initialize();
                 CacheManager.GetParameterRuleListAndMerage();
-                for (int i = 0; i < 300 && !(CacheManager.CacheGoodsBaseInfos.Any() && CacheManager.CacheMarketDetails.Any() && UserManager.DicTradePips.ContainsKey(UserManager.CurrentTradeAccount.TradeCode)); i++) Thread.Sleep(100);
+                for (int i = 0; i < 300 && !(CacheManager.CacheGoodsBaseInfos.Any() && CacheManager.CacheMarketDetails.Any()); i++) Thread.Sleep(100);
             }
         }
     }

@@ -27,6 +27,9 @@ namespace Zalrilia.Tests {
             File.WriteAllText(config, "<configuration><system.serviceModel><bindings><netTcpBinding><binding name='q'><security mode='None'/></binding></netTcpBinding></bindings>"
                 + "<client><endpoint name='nettcp' address='net.tcp://127.0.0.1/' binding='netTcpBinding' bindingConfiguration='q' contract='Zalrilia.Quote.IQuoteApplicationServiceDuplex'/></client></system.serviceModel></configuration>");
             var domain = AppDomain.CreateDomain("quote", null, new AppDomainSetup { ApplicationBase = dir, ConfigurationFile = config });
+            // Mono's WCF finds the contracts by scanning the domain's assemblies in load order, and stops at one whose types need
+            // WPF (which the terminal's domain may have loaded, and this domain then takes in too): the contracts' assembly first.
+            domain.Load(typeof(IQuoteApplicationServiceDuplex).Assembly.FullName);
             try {
                 var client = (Client)domain.CreateInstanceAndUnwrap(typeof(Client).Assembly.FullName, typeof(Client).FullName);
                 var result = client.Run(port, "  1AG0001");
