@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.Serialization;
 using GalaSoft.MvvmLight.Ioc;
 using Xunit;
@@ -120,10 +119,6 @@ namespace Zalrilia.Tests {
         public string QueryDeliveryByEveryStatus() {
             var view = new DeliveryQuoteViewModel();
             return string.Join(",", view.ClientDeliverAudits.Keys.Where(z => Delivery.QueryDeliveryApply(true, (int)z, view.StartDateTime, view.EndDateTime, Account) != null));
-        }
-
-        private static object Call(object viewModel, string method, params object[] args) {
-            return viewModel.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewModel, args);
         }
 
         /// <summary>MessageRegister.IsMarketEnable, which every close entry passes before the close window opens.</summary>

@@ -39,6 +39,11 @@ namespace Zalrilia.Tests {
             if (returnCode != 0) throw new InvalidOperationException("return code " + returnCode);
         }
 
+        /// <summary>A view model's private method (the one its command or handler runs), called as the program calls it.</summary>
+        public static object Call(object viewModel, string method, params object[] args) {
+            return viewModel.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(viewModel, args);
+        }
+
         private static AppDomain Start() {
             string dir = AppDomain.CurrentDomain.BaseDirectory, config = Path.Combine(dir, "member.config");
             File.WriteAllText(config, "<configuration><appSettings><add key='Port' value='" + Port + "'/><add key='BizConfigurationName' value='biz'/></appSettings>"

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using GalaSoft.MvvmLight.Ioc;
 using Xunit;
 using Zalrilia.ClientTerminal.Data.Enums;
@@ -67,7 +66,7 @@ namespace Zalrilia.Tests {
                 var goods = SimpleIoc.Default.GetInstance<ISaleService>().QueryAccountSaleGoodsRpt(Account, "", 4);
                 var window = new ApplyBuyViewModel(goods.Single(z => z.GoodsCode == "SG01"), goods, null);
                 window.PurchaseNumber = quantity;
-                Ok((int)typeof(ApplyBuyViewModel).GetMethod("PostOrder", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[1]));
+                Ok((int)Call(window, "PostOrder", new object[1]));
                 return (window.MaxPurchaseNumber == (long)Math.Floor(Account.FundsAccounts[0].AvailMargin / window.SalePrice)) + ":" + window.OKButtonEnabled;
             }
 
