@@ -563,7 +563,7 @@ namespace ZalriLia.Chart.WPF
             this.DateChartSlider = new DateChartSlider(this);
             this.TimeSpanPicker = new QuickTimeSpan(this);
             this._timeSpanPicker = new TimeSpanPicker(this);
-            this._timeSpanPicker.ChangeTimeSpan += cycleType => this.CycleType = cycleType;
+            this._timeSpanPicker.ChangeTimeSpan += this.OnTimeSpanChanged;
             // Sets a local value of 0, which overrides the registered default of 20 for every
             // chart built through this constructor.
             this.RightBuffer = 0;

@@ -1207,6 +1207,10 @@ namespace Zalrilia.ClientTerminal.BLL
             var request = new QueryDeliveryOrderRequest()
             {
                 AccountCode = userInfo.AccountCode,
+                DeliveryWay = int.MinValue,
+                Status = int.MinValue,
+                Result = int.MinValue,
+                MarketType = int.MinValue,
                 PageInfo = new RequestPageInfo
                 {
                     Number = 1,

@@ -266,11 +266,9 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             // The order types the trade windows send have service codes of their own.
             switch (orderType)
             {
-                case OrderType.MarketOpenOrder:
                 case OrderType.Market:
                 case OrderType.AskQuoteMarket:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketMarketOpen;
-                case OrderType.LimitOpenOrder:
                 case OrderType.CommonLimit:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitOpen;
                 case OrderType.MarketCloseOrder:
@@ -284,8 +282,10 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                 case OrderType.MarketLimitMixClose:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.MarketLimitMixClose;
                 case OrderType.BidMarketOpen:
+                case OrderType.MarketOpenOrder:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidMarketOpen;
                 case OrderType.BidLimitOpen:
+                case OrderType.LimitOpenOrder:
                     return Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum.BidOrderOpen;
                 case OrderType.BidMarketClose:
                 case OrderType.ReverseClose:

@@ -400,8 +400,11 @@ namespace MemberBusinessServer
             }
             else
             {
-                margin = Rate(goods.MarketMarginType, goods.MarketMargin, amount, r.EntrustQuantity);
-                charge = Rate(goods.OpenChargeType, goods.OpenCharge, amount, r.EntrustQuantity);
+                // As the open window works them out: the served rule's (QueryMarketParameterRule: the goods' own values), and for an
+                // investor also the goods' margin outside bid goods and the goods' open charge on bid goods.
+                bool investor = acc.Info.AccountType == AccountType.InvestorTradeAccount, bid = goods.TradeMode == TrademodeType.BidGoods;
+                margin = Rate(goods.MarketMarginType, goods.MarketMargin, amount, r.EntrustQuantity) * (investor && !bid ? 2 : 1);
+                charge = Rate(goods.OpenChargeType, goods.OpenCharge, amount, r.EntrustQuantity) * (investor && bid ? 2 : 1);
                 if (acc.Funds.AvailMargin < margin + charge)
                 {
                     throw new Refusal(MoneyError, "Not enough money");
@@ -587,6 +590,9 @@ namespace MemberBusinessServer
         // DeliveryOrder.Deliveryorderstatus: waiting for check, cancelled; MarketType: the two-line market.
         private const int WaitForCheck = 1, ApplyCancel = 3, TwoLine = 5;
 
+        // A delivery query's Status and Result that ask for any: int.MinValue, or the terminal's BusinessStep.Unknown and BusinessResult.Unknown (ConvertDelivery).
+        private const int AnyStep = 8, AnyResult = 4;
+
         /// <summary>
         /// A delivery order applies for delivery (DeliveryOrderEntrust: the new delivery, T1 is the
         /// intermediate bin declaration; DeliveryDetail: the older declaration of the lots of the held
@@ -640,12 +646,21 @@ namespace MemberBusinessServer
 
         public QueryDeliveryOrderResponse QueryDeliveryOrder(QueryDeliveryOrderRequest r)
         {
-            return new QueryDeliveryOrderResponse { Rsps = Acc(r.AccountCode).Deliveries.ToArray() };
+            return new QueryDeliveryOrderResponse
+            {
+                Rsps = Acc(r.AccountCode).Deliveries.Where(z => (r.DeliveryWay == int.MinValue || z.DeliveryWay == r.DeliveryWay) && (r.Status == int.MinValue || r.Status == AnyStep || z.Status == r.Status)
+                    && (r.Result == int.MinValue || r.Result == AnyResult || z.Result == r.Result) && (r.MarketType == int.MinValue || z.MarketType == r.MarketType) && Within(z.ApplyDate, r.StartDate, r.EndDate)).ToArray()
+            };
         }
 
         public QueryDeliveryApplyResponse QueryDeliveryApply(QueryDeliveryApplyRequest r)
         {
-            return new QueryDeliveryApplyResponse { DeliveryApplys = Acc(r.TradeCode).DeliveryApplys.ToArray() };
+            // Without a date range (the window's "all dates"): every apply.
+            return new QueryDeliveryApplyResponse
+            {
+                DeliveryApplys = Acc(r.TradeCode).DeliveryApplys.Where(z => (r.AuditStatus == DeliveryStatus.All || z.AuditStatus == r.AuditStatus)
+                    && (r.EndDate <= r.StartDate || (DateTime.Parse(z.ApplyTime) >= r.StartDate && DateTime.Parse(z.ApplyTime) <= r.EndDate))).ToArray()
+            };
         }
 
         public QueryDeliveryDetailResponse QueryDeliveryDetail(QueryDeliveryDetailRequest r)
@@ -798,7 +813,11 @@ namespace MemberBusinessServer
 
         public QueryDeclareStorageResponse QueryDeclareStorage(QueryDeclareStorageRequest r)
         {
-            return new QueryDeclareStorageResponse { Rsps = Acc(r.AccountCode).Declarations.ToArray() };
+            return new QueryDeclareStorageResponse
+            {
+                Rsps = Acc(r.AccountCode).Declarations.Where(z => (string.IsNullOrEmpty(r.WarehouseCode) || z.WarehouseCode == r.WarehouseCode) && (r.Status == int.MinValue || z.Status == r.Status)
+                    && (r.Result == int.MinValue || z.Result == r.Result) && Within(z.ApplyDate, r.StartDate, r.EndDate)).ToArray()
+            };
         }
 
         /// <summary>

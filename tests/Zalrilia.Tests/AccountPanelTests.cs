@@ -25,9 +25,9 @@ namespace Zalrilia.Tests {
             long[] held = t.Holdings("AG0001", Direction.Buy);
             Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m, 0, 100));
             decimal after = panel.Available();
-            Assert.Equal(before - 45360m, after); // margin 10% of 450000, charge 0.08%
+            Assert.Equal(before - 90360m, after); // margin 10% of 450000 by the rule and 10% by the goods (an investor's), charge 0.08%
             // An order costing more than is left, though less than was there before the deal, is refused (not enough money).
-            Assert.Equal(11003, t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m, 0, Math.Floor((after + 22500m) / 453.6m)));
+            Assert.Equal(11003, t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m, 0, Math.Floor((after + 45000m) / 903.6m)));
             Ok(t.Open("AG0001", Direction.Sell, OrderType.MakeMarket, 4500m, t.Holdings("AG0001", Direction.Buy).Except(held).Single(), 100));
         }
 
@@ -45,7 +45,7 @@ namespace Zalrilia.Tests {
             var panel = Client<AccountPanel>();
             decimal[] before = panel.ReportSummary();
             Ok(Client<Screens>().Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
-            Assert.Equal(new[] { before[0] + 3.6m, before[1] + 450m, before[2] - 3.6m }, panel.ReportSummary());
+            Assert.Equal(new[] { before[0] + 3.6m, before[1] + 900m, before[2] - 3.6m }, panel.ReportSummary());
         }
 
         [Fact]

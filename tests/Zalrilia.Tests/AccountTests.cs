@@ -42,8 +42,11 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
-        public void DeliveryQueryIsAnsweredForEveryStatusOffered() {
-            Assert.Equal("All,Noaudit,Audit_ok,Deliver,Audit_refuse,Take,Cancle", Client<Screens>().QueryDeliveryByEveryStatus());
+        public void DeliveryQueryListsADeclaredApplyUnderItsStatusOnly() {
+            var t = Client<Screens>();
+            Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
+            t.Declare("AG0001", t.Holdings("AG0001", Direction.Buy).Max());
+            Assert.Equal("All,Noaudit|All", t.QueryDeliveryByEveryStatus()); // today's statuses | the history's (last 7 days)
         }
 
         [Fact]
@@ -84,6 +87,33 @@ namespace Zalrilia.Tests {
             return string.Join(":", window.IsBidMarket, window.CurrentOrderType, window.Lot, window.MinLot, window.MaxLot, code);
         }
 
+        /// <summary>OpenOrderViewModel on the goods with the order type and price chosen, its PostOrder: the service order type
+        /// of the newest order, dealt (the deals) or waiting (the limit orders).</summary>
+        public string OpenWindowSends(string goods, OrderType type, decimal price) {
+            var window = new OpenOrderViewModel(CacheManager.GetQuoteGoods(goods));
+            Call(window, "QueryRules", window.CurrentGoods);
+            window.CurrentOrderType = type;
+            window.ExecutePrice = price;
+            Ok((int)Call(window, "PostOrder", new object[1]));
+            var sent = Orders.GetHolderLogsByTradeAccount(Account).Select(z => new { Id = z.RelateOrderID, Type = z.EntrustOrderType })
+                .Concat(Orders.GetLimitOrdersByTradeAccount(Account).Select(z => new { Id = z.OrderNumber, Type = z.EntrustOrderType })).OrderBy(z => z.Id).Last();
+            return ((Dranovan.BusinessManager.DataContract.Enum.OrderTypeEnum)(int)sent.Type).ToString();
+        }
+
+        /// <summary>OpenOrderViewModel on the goods, a live quote at the price (UpdateData): its margin per lot (CalculationMargin),
+        /// then its PostOrder: the new holding's margin per lot.</summary>
+        public decimal[] OpenWindowMargin(string goods, decimal price) {
+            var quote = CacheManager.GetQuoteGoods(goods);
+            var window = new OpenOrderViewModel(quote);
+            Call(window, "QueryRules", window.CurrentGoods);
+            quote.BidPrice = quote.AskPrice = price;
+            Call(window, "UpdateData", new System.Collections.Generic.List<QuoteGoods> { quote });
+            decimal shown = (decimal)Call(window, "CalculationMargin", window.CurrentGoods);
+            Ok((int)Call(window, "PostOrder", new object[1]));
+            var hold = Orders.GetHoldingDetialByTradeAccount(Account).Where(z => z.GoodsCode == goods).OrderBy(z => z.OrderNumber).Last();
+            return new[] { shown, Math.Round(hold.UsedMargin / hold.Lot, 2) };
+        }
+
         /// <summary>
         /// HomeViewModel's quick buy of the goods chosen in the quote list: its lot rules (QueryRules, the lot set to their
         /// minimum, as on QuoteSelectedChanged), then its PostOrder: the lot and order mode sent and the return code.
@@ -115,10 +145,14 @@ namespace Zalrilia.Tests {
             return new[] { before, offered() };
         }
 
-        /// <summary>DeliveryQuoteViewModel, today's query (DeliveryService.QueryDeliveryApply) with each status its box offers: those answered.</summary>
+        /// <summary>DeliveryQuoteViewModel's query (DeliveryService.QueryDeliveryApply) with each status its box offers, today's then
+        /// the history's (RadioNow off, its dates): those listing an apply.</summary>
         public string QueryDeliveryByEveryStatus() {
             var view = new DeliveryQuoteViewModel();
-            return string.Join(",", view.ClientDeliverAudits.Keys.Where(z => Delivery.QueryDeliveryApply(true, (int)z, view.StartDateTime, view.EndDateTime, Account) != null));
+            Func<string> listing = () => string.Join(",", view.ClientDeliverAudits.Keys.Where(z => Delivery.QueryDeliveryApply(view.RadioNow, (int)z, view.StartDateTime, view.EndDateTime, Account).Any()));
+            string today = listing();
+            view.RadioNow = false;
+            return today + "|" + listing();
         }
 
         /// <summary>MessageRegister.IsMarketEnable, which every close entry passes before the close window opens.</summary>

@@ -35,7 +35,7 @@ namespace Zalrilia.Tests {
 
         [Fact]
         public void DeliveryApplyIsShownCancellableAndCancelled() {
-            Assert.Equal(new[] { "True", "False:ApplyCancel:DeliveryCheckStatuCancel" }, Client<Delivery2>().ApplyDeliveryAndCancel("AG0001", "AG01", 4m));
+            Assert.Equal(new[] { "True", "False:ApplyCancel:DeliveryCheckStatuCancel", "False" }, Client<Delivery2>().ApplyDeliveryAndCancel("AG0001", "AG01", 4m));
         }
 
         public class Delivery2 : MarshalByRefObject {
@@ -65,7 +65,7 @@ namespace Zalrilia.Tests {
             }
 
             /// <summary>DeliveryApllyViewModels.CommitCommand; DeliveryQueryViewModels' query (kept to the two-line market, as DeliveryVersionClient 2
-            /// keeps it) and CancelCommand: whether it could be cancelled, then whether it can, its status and step.</summary>
+            /// keeps it) and CancelCommand: whether it could be cancelled, then whether it can, its status and step; whether the buy list holds it.</summary>
             public string[] ApplyDeliveryAndCancel(string goods, string goodsClass, decimal qty) {
                 Ok(_service.DeliveryApplyOrder(new EntrustDeliveryHold { GoodsCode = goods, GoodsClassCode = goodsClass, DeliveryQty = qty, TradeDirection = Direction.Ask, AccountCode = "800001" }));
                 Func<List<DeliveryApplyDetail>> query = () => _service.QueryDeliveryDetails(DateTime.Today, DateTime.Today.AddDays(1), Direction.All, DeliveryApplyStatus.All, false, int.MinValue)
@@ -73,7 +73,8 @@ namespace Zalrilia.Tests {
                 var applied = query().Last();
                 Ok(_service.CancelDeliveryApply(applied));
                 var cancelled = query().Single(z => z.DeliveryID == applied.DeliveryID);
-                return new[] { applied.CanCancel.ToString(), cancelled.CanCancel + ":" + cancelled.DeliveryStatus + ":" + cancelled.DeliveryStatus2 };
+                bool bought = _service.QueryDeliveryDetails(DateTime.Today, DateTime.Today.AddDays(1), Direction.Bid, DeliveryApplyStatus.All, false, int.MinValue).Any(z => z.DeliveryID == applied.DeliveryID);
+                return new[] { applied.CanCancel.ToString(), cancelled.CanCancel + ":" + cancelled.DeliveryStatus + ":" + cancelled.DeliveryStatus2, bought.ToString() };
             }
         }
     }

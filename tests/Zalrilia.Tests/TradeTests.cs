@@ -18,6 +18,19 @@ namespace Zalrilia.Tests {
             Assert.True(t.Summarised(goods, Direction.Buy));
         }
 
+        [Theory]
+        [InlineData(OrderType.MarketOpenOrder, 0, "BidMarketOpen")] // dealt at the quote
+        [InlineData(OrderType.LimitOpenOrder, 100, "BidOrderOpen")] // waits below the ask
+        public void BidGoodsOpensGoOutAsTheBidOpenCodes(OrderType type, int price, string sent) {
+            Assert.Equal(sent, Client<Screens>().OpenWindowSends("PT0001", type, price));
+        }
+
+        [Fact]
+        public void OpenFreezesTheMarginPerLotTheOpenWindowShows() {
+            var margins = Client<Screens>().OpenWindowMargin("AU0001", 380m);
+            Assert.Equal(margins[0], margins[1]);
+        }
+
         [Fact]
         public void HomeQuickBuyIsDealtAtTheRulesMinimumLot() {
             var t = Client<Screens>();
