@@ -81,17 +81,22 @@ namespace Zalrilia.Tests {
         /// lots, and the return code.
         /// </summary>
         public string OpenWindow(string goods) {
-            var window = new OpenOrderViewModel(CacheManager.GetQuoteGoods(goods));
-            Call(window, "QueryRules", window.CurrentGoods);
+            var window = OpenWindowWithRules(goods);
             int code = (int)Call(window, "PostOrder", new object[1]);
             return string.Join(":", window.IsBidMarket, window.CurrentOrderType, window.Lot, window.MinLot, window.MaxLot, code);
+        }
+
+        /// <summary>OpenOrderViewModel opened on the goods, its lot rules read (QueryRules, which its CurrentGoods runs on a worker whose end needs WPF).</summary>
+        static OpenOrderViewModel OpenWindowWithRules(string goods) {
+            var window = new OpenOrderViewModel(CacheManager.GetQuoteGoods(goods));
+            Call(window, "QueryRules", window.CurrentGoods);
+            return window;
         }
 
         /// <summary>OpenOrderViewModel on the goods with the order type and price chosen, its PostOrder: the service order type
         /// of the newest order, dealt (the deals) or waiting (the limit orders).</summary>
         public string OpenWindowSends(string goods, OrderType type, decimal price) {
-            var window = new OpenOrderViewModel(CacheManager.GetQuoteGoods(goods));
-            Call(window, "QueryRules", window.CurrentGoods);
+            var window = OpenWindowWithRules(goods);
             window.CurrentOrderType = type;
             window.ExecutePrice = price;
             Ok((int)Call(window, "PostOrder", new object[1]));
@@ -103,11 +108,9 @@ namespace Zalrilia.Tests {
         /// <summary>OpenOrderViewModel on the goods, a live quote at the price (UpdateData): its margin per lot (CalculationMargin),
         /// then its PostOrder: the new holding's margin per lot.</summary>
         public decimal[] OpenWindowMargin(string goods, decimal price) {
-            var quote = CacheManager.GetQuoteGoods(goods);
-            var window = new OpenOrderViewModel(quote);
-            Call(window, "QueryRules", window.CurrentGoods);
-            quote.BidPrice = quote.AskPrice = price;
-            Call(window, "UpdateData", new System.Collections.Generic.List<QuoteGoods> { quote });
+            var window = OpenWindowWithRules(goods);
+            window.CurrentGoods.BidPrice = window.CurrentGoods.AskPrice = price;
+            Call(window, "UpdateData", new System.Collections.Generic.List<QuoteGoods> { window.CurrentGoods });
             decimal shown = (decimal)Call(window, "CalculationMargin", window.CurrentGoods);
             Ok((int)Call(window, "PostOrder", new object[1]));
             var hold = Orders.GetHoldingDetialByTradeAccount(Account).Where(z => z.GoodsCode == goods).OrderBy(z => z.OrderNumber).Last();
