@@ -378,12 +378,21 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
         public void SetCurrentGoods(QuoteGoods currentGoods)
         {
             _currentGoods = currentGoods;
-            // Only the bars follow the new instrument. The trade times and price card set at
-            // construction are not queried again here.
             _dataMananer.ChangeGoods(_currentGoods);
 
-            // 此处发送切换报价卡的消息
+            // 此处发送切换报价卡的消息: the view puts the price card and the chart's price range on
+            // the new instrument (ResetPriceCard).
             Messenger.Default.Send<int>(0, MessengerTokens.ResetPriceCardPosition);
+        }
+
+        /// <summary>
+        /// 报价卡换到当前商品, and the trade times and the chart's price range with it, as at load
+        /// </summary>
+        public void ResetPriceCard()
+        {
+            this.PriceViewModel.Dispose();
+            this.PriceViewModel = new QuotePriceViewModel(this._currentGoods);
+            this.MarketOpenChangeSettle();
         }
 
         #endregion

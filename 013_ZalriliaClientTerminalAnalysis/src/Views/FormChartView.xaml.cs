@@ -1,4 +1,5 @@
 using System.Windows;
+using GalaSoft.MvvmLight.Messaging;
 using Zalrilia.ClientTerminal.Analysis.ViewModels;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Infrastructure.Interfaces;
@@ -19,6 +20,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
                 return;
             DataContext = new FormChartViewModel(ChartWin, item.Goods);
             Unloaded += FormChartView_Unloaded;
+            Messenger.Default.Register<int>(this, MessengerTokens.ResetPriceCardPosition, position => ResetPriceCard());
         }
 
         public override ToolbarButtonType ToolbarType
@@ -35,6 +37,19 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
             if (viewModel != null)
             {
                 viewModel.SetCurrentGoods(viewModel.CurrentQuoteGoods);
+            }
+        }
+
+        /// <summary>
+        /// 切换商品: the price card and the chart follow the new goods (the message reaches every form
+        /// chart; only the one whose card shows other goods than its chart is changed)
+        /// </summary>
+        private void ResetPriceCard()
+        {
+            var viewModel = DataContext as FormChartViewModel;
+            if (viewModel != null && viewModel.PriceViewModel.Goods != viewModel.CurrentQuoteGoods)
+            {
+                viewModel.ResetPriceCard();
             }
         }
 

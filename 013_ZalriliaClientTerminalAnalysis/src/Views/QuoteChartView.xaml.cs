@@ -87,6 +87,9 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
             }
             set
             {
+                // The replaced card (change goods, refresh) leaves the grid.
+                if (_priceCard != null)
+                    this.RootGrid.Children.Remove(_priceCard);
                 _priceCard = value;
                 if (PriceCardPosition >= 0 && PriceCardPosition <= 2)
                 {

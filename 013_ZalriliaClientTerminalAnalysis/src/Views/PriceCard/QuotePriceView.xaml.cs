@@ -15,6 +15,8 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
         public QuotePriceView()
         {
             InitializeComponent();
+            // A new card view model (the form chart's change goods) is set up as at load.
+            DataContextChanged += (s, e) => { if (IsLoaded) QuotePriceView_OnLoaded(s, null); };
         }
 
         private void QuotePriceView_OnLoaded(object sender, RoutedEventArgs e)
@@ -22,6 +24,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             if (this.DataContext is QuotePriceViewModel viewmodel)
             {
                 tabControl.SetResourceReference(Control.StyleProperty, "QuoteTabControlStyle");
+                tabControl.Items.Clear();
 
                 // Runs on Loaded because ActualHeight is only measured after layout; the tab
                 // control's height is passed before any tab is added.
