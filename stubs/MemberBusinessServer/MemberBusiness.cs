@@ -1292,11 +1292,18 @@ namespace MemberBusinessServer
             };
         }
 
+        /// <summary>
+        /// The projects by id, by seller, or by the projects window's search: status (below 0: any), a part of the name
+        /// (case aside), term and annual rate (a bound of 0: none), sale and interest start dates.
+        /// </summary>
         public QueryFinancingGoodsResponse QueryFinancingGoods(QueryFinancingGoodsRequest r)
         {
             return new QueryFinancingGoodsResponse
             {
-                Rsps = _data.FinancingGoods.Where(z => (r.GoodsID <= 0 || z.GoodsID == r.GoodsID) && (string.IsNullOrEmpty(r.SellerLoginAccount) || z.SellerLoginAccount == r.SellerLoginAccount)).ToArray()
+                Rsps = _data.FinancingGoods.Where(z => (r.GoodsID <= 0 || z.GoodsID == r.GoodsID) && (string.IsNullOrEmpty(r.SellerLoginAccount) || z.SellerLoginAccount == r.SellerLoginAccount)
+                    && (r.GoodsStatus <= 0 || z.GoodsStatus == r.GoodsStatus) && Named(z.GoodsName, r.GoodsName) && Between(z.Duration, r.Duration, r.DurationMax)
+                    && Between(z.AnnualRate, r.AnnualRateMin, r.AnnualRateMax) && Within(z.SellStartDate, r.SellStartDate, r.SellEndDate)
+                    && Within(z.InterestStartDate, r.InterestStartDate, r.InterestEndDate)).ToArray()
             };
         }
 
@@ -1317,15 +1324,34 @@ namespace MemberBusinessServer
         }
 
         /// <summary>
-        /// The transfers on offer: one by id, the investor's own (IsQueryTransferOut 1), or all of a status.
+        /// The transfers on offer: one by id, the investor's own (IsQueryTransferOut 1), or all of a status; kept to the
+        /// search fields as the projects are (project status, name, term, rate), the transfer and interest start dates.
         /// </summary>
         public QueryFinancingTransferShowingContractResponse QueryFinancingTransferShowingContract(QueryFinancingTransferShowingContractRequest r)
         {
             return new QueryFinancingTransferShowingContractResponse
             {
                 Rsps = _transfers.Where(z => (r.TransferContractID <= 0 || z.TransferContractID == r.TransferContractID) && (r.TransferStatus <= 0 || z.TransferStatus == r.TransferStatus)
-                    && (r.IsQueryTransferOut != 1 || z.InvestorLoginAccount == r.InvestorLoginAccount)).ToArray()
+                    && (r.IsQueryTransferOut != 1 || z.InvestorLoginAccount == r.InvestorLoginAccount) && (r.GoodsStatus <= 0 || z.GoodsStatus == r.GoodsStatus)
+                    && Named(z.GoodsName, r.GoodsName) && Between(z.Duration, r.DurationMin, r.DurationMax) && Between(z.AnnualRate, r.AnnualRateMin, r.AnnualRateMax)
+                    && Within(z.TransferStartDate, r.TransferStartDateMin, r.TransferStartDateMax) && Within(z.InterestStartDate, r.GoodsInterestStartDateMin, r.GoodsInterestStartDateMax)).ToArray()
             };
+        }
+
+        /// <summary>
+        /// Whether the name holds the part asked for, case aside (none asked: any).
+        /// </summary>
+        private static bool Named(string name, string part)
+        {
+            return string.IsNullOrEmpty(part) || name.IndexOf(part, StringComparison.OrdinalIgnoreCase) >= 0;
+        }
+
+        /// <summary>
+        /// Whether the value lies between the bounds asked for (a bound of 0: none).
+        /// </summary>
+        private static bool Between(double value, double min, double max)
+        {
+            return (min <= 0 || value >= min) && (max <= 0 || value <= max);
         }
 
         #endregion

@@ -140,7 +140,7 @@ namespace MemberBusinessServer
         {
             new SaleGoodsArgues
             {
-                GoodsId = 200, GoodsCode = "SG01", GoodsName = "Silver coin issue", MarketID = 4, MarketName = "Sale", SalePrice = 10, Qty = 100000, AgreeName = "1", AgreeUnit = 1,
+                GoodsId = 200, GoodsCode = "SG01", GoodsName = "Silver coin issue", MarketID = 4, MarketName = "Sale", SalePrice = 10, Qty = 100000, SubWorthPubQty = 100000, AgreeName = "1", AgreeUnit = 1,
                 ApplyMinQty = 1, ApplyMinUnit = "1", MinSubQty = 1, SingerMaxQty = 10000, SingerMaxRatio = 1000, MaxApplyMultiple = 1, ChargeType = 1, ChargeNum = 0, GoodsStatus = 12,
                 ApplyStartTime = DateTime.Today.ToString("yyyy-MM-dd"), ApplyEndTime = DateTime.Today.AddDays(30).ToString("yyyy-MM-dd"), SaleUnit = "piece"
             }

@@ -46,6 +46,13 @@ namespace Zalrilia.Tests {
             Assert.Equal(-1d, finance.Remaining(transfer));
         }
 
+        [Fact]
+        public void ProjectsSearchKeepsToStatusAndName() {
+            var finance = Client<Finance>();
+            Assert.Equal("FP100", finance.Search(null));
+            Assert.Equal("", finance.Search("nothing"));
+        }
+
         public class Finance : MarshalByRefObject {
             static IFinancingAndInvestmentService Service { get { return SimpleIoc.Default.GetInstance<IFinancingAndInvestmentService>(); } }
             static TradeAccount Account { get { return UserManager.CurrentTradeAccount; } }
@@ -79,6 +86,12 @@ namespace Zalrilia.Tests {
             public bool CanBuy(int goodsId) {
                 return Service.QueryFinancingGoods(Account, null, "", FinancingProjectStatus.All2, 0, 0, 0, 0, "", "", "", "", -1, UserManager.CurrentMarketId, true)
                     .Single(z => z.GoodsID == goodsId).BuyButtonIsEnable;
+            }
+
+            /// <summary>QueryInvestmentViewModel's search as the window opens (认购中, no other field), with a name as its getter reads it.</summary>
+            public string Search(string name) {
+                return string.Join(",", Service.QueryFinancingGoods(Account, null, name, FinancingProjectStatus.FinanceGoodsSellStatusSubscribing, 0, 0, 0, 0, "", "", "", "", -1,
+                    UserManager.CurrentMarketId, true).Select(z => z.GoodsCode));
             }
 
             public bool Transferable(int contractId) {

@@ -37,6 +37,11 @@ namespace Zalrilia.Tests {
             Assert.Contains("SG01:3:9.5", sale.Placings());
         }
 
+        [Fact]
+        public void SaleListShowsThePublishedQuantity() {
+            Assert.Equal(100000, Client<Sale>().Published());
+        }
+
         public class Sale : MarshalByRefObject {
             static TradeAccount Account { get { return UserManager.CurrentTradeAccount; } }
             static IOrderService Orders { get { return SimpleIoc.Default.GetInstance<IOrderService>(); } }
@@ -68,6 +73,11 @@ namespace Zalrilia.Tests {
                 window.PurchaseNumber = quantity;
                 Ok((int)Call(window, "PostOrder", new object[1]));
                 return (window.MaxPurchaseNumber == (long)Math.Floor(Account.FundsAccounts[0].AvailMargin / window.SalePrice)) + ":" + window.OKButtonEnabled;
+            }
+
+            /// <summary>SG01's 发售数量 as QuerySaleGoodsViewModel lists the sale market (its id, 4, set as the market opens).</summary>
+            public int Published() {
+                return SimpleIoc.Default.GetInstance<ISaleService>().QueryAccountSaleGoodsRpt(Account, "", 4).Single(z => z.GoodsCode == "SG01").Qty;
             }
 
             public int Applied() {

@@ -278,18 +278,22 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
                     case TradeTreeMenu.QueryInvestment:
+                        SetFinacingMarket();
                         frameworkElement = new QueryInvestmentView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
                     case TradeTreeMenu.MyFinancingProject:
+                        SetFinacingMarket();
                         frameworkElement = new MyFinancingProjectView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
                     case TradeTreeMenu.MyInvestmentContract:
+                        SetFinacingMarket();
                         frameworkElement = new MyInvestmentContractView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
                     case TradeTreeMenu.QueryTransferContract:
+                        SetFinacingMarket();
                         frameworkElement = new QueryTransferOutContractView();
                         Messenger.Default.Send(frameworkElement, MessengerTokens.ShowView);
                         break;
@@ -314,6 +318,19 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                         Messenger.Default.Send(UserManager.CurrentTradeAccount, MessengerTokens.ShowBankInfoChangeView);
                         break;
                 }
+        }
+
+        /// <summary>
+        /// The financing screens read their rights from the current market: it becomes the financing market, as the
+        /// financing market's own entry sets it (WindowHelper, MenuCommandType.QuoteFinacing). Without one it stays.
+        /// </summary>
+        private static void SetFinacingMarket()
+        {
+            var marketItem = UserManager.CurrentTradeAccount.FinacingMarkets?.FirstOrDefault();
+            if (marketItem != null)
+            {
+                UserManager.CurrentMarketId = int.Parse(marketItem.QuoteParameters);
+            }
         }
 
         /// <summary>

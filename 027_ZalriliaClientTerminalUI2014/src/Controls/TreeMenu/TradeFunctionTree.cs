@@ -6,7 +6,7 @@ using Zalrilia.ClientTerminal.Resources;
 namespace Zalrilia.ClientTerminal.UI2014.Controls.TreeMenu
 {
     /// <summary>
-    /// 交易树：交收、资金、融资、发售的功能；选中功能时发送 GetTradeFunction，由 MessageRegister.TradeFuncManage 打开
+    /// 交易树：交收、资金、融资、发售的功能；选中或再次点击功能时发送 GetTradeFunction，由 MessageRegister.TradeFuncManage 打开
     /// </summary>
     public class TradeFunctionTree : TreeView
     {
@@ -35,6 +35,8 @@ namespace Zalrilia.ClientTerminal.UI2014.Controls.TreeMenu
                 foreach (TradeTreeMenu menu in Groups[i])
                 {
                     var item = new TreeViewItem { Header = Zalrilia_Resource.ResourceManager.GetString("TradeTreeMenu_" + menu) ?? menu.ToString(), Tag = menu };
+                    // 再次点击已选中的功能不改变选中项，也照样发送
+                    item.PreviewMouseLeftButtonDown += (s, e) => { if (item.IsSelected) Messenger.Default.Send(menu, MessengerTokens.GetTradeFunction); };
                     group.Items.Add(item);
                 }
                 Items.Add(group);
