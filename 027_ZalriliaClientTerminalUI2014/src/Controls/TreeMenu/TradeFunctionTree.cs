@@ -35,8 +35,8 @@ namespace Zalrilia.ClientTerminal.UI2014.Controls.TreeMenu
                 foreach (TradeTreeMenu menu in Groups[i])
                 {
                     var item = new TreeViewItem { Header = Zalrilia_Resource.ResourceManager.GetString("TradeTreeMenu_" + menu) ?? menu.ToString(), Tag = menu };
-                    // 再次点击已选中的功能不改变选中项，也照样发送
-                    item.PreviewMouseLeftButtonDown += (s, e) => { if (item.IsSelected) Messenger.Default.Send(menu, MessengerTokens.GetTradeFunction); };
+                    // 再次点击已选中的功能不改变选中项，也照样发送（双击只算一次）
+                    item.PreviewMouseLeftButtonDown += (s, e) => { if (item.IsSelected && e.ClickCount == 1) Messenger.Default.Send(menu, MessengerTokens.GetTradeFunction); };
                     group.Items.Add(item);
                 }
                 Items.Add(group);
