@@ -41,6 +41,7 @@ namespace MemberBusinessServer
         public List<DeliveryAddr> Addresses = new List<DeliveryAddr>();
         public List<SaleApply> SaleApplys = new List<SaleApply>();
         public List<ServerManageLog> ManageLog = new List<ServerManageLog>();
+        public int RiskLevel;
     }
 
     public class Refusal : Exception
@@ -454,7 +455,8 @@ namespace MemberBusinessServer
 
         public OrderDetailLogResponse QueryOrderDetailLog(OrderDetailLogRequest r)
         {
-            return new OrderDetailLogResponse { OrderDetailLogs = Acc(r.AccountCode).Deals.ToArray() };
+            // Without a date range (today's deals): every deal; with one (the history): the deals made in it.
+            return new OrderDetailLogResponse { OrderDetailLogs = Acc(r.AccountCode).Deals.Where(z => r.EndDate <= r.StartDate || (z.TradeTime >= r.StartDate && z.TradeTime <= r.EndDate)).ToArray() };
         }
 
         public TradePositionResponse QueryTradePosition(TradePositionRequest r)
@@ -531,6 +533,18 @@ namespace MemberBusinessServer
             notice.UsedMargin = (double)margin;
             notice.TradeCharge = (double)charge;
             Program.Notify(cb => cb.NotifyOrderDealed(notice));
+            // A deal that carries the account's rate (used margin over net worth) across one of its risk levels (1 notice, 2 add
+            // margin, 3 cut; 0 below them) sends the risk-control notice, with the level's rate.
+            var risk = _data.RiskRates.First(z => z.RiskRateID == acc.Info.RiskRateId);
+            decimal[] levels = { risk.NoteRiskRate, risk.AddRiskRate, risk.CutMarginRate };
+            decimal rate = acc.Funds.UsedMargin / acc.Funds.NetWorth;
+            int level = levels.Count(z => rate >= z);
+            if (level != acc.RiskLevel)
+            {
+                acc.RiskLevel = level;
+                var riskNotice = Copy(acc.Info, new RiskControlNotice { Date = Now, MsgRate = levels[Math.Max(level, 1) - 1], RealRate = rate, RiskLevel = level });
+                Program.Notify(cb => cb.NotifyRiskControl(riskNotice));
+            }
         }
 
         private OrderDetail Cancel(Account acc, long orderId)
@@ -1521,7 +1535,11 @@ namespace MemberBusinessServer
 
         public ClientBMResponse QueryClientBM(ClientBMRequest r)
         {
-            return new ClientBMResponse { Rsps = _data.Announcements.Where(z => r.MsgType == MsgTypeEnum.None || r.MsgType == MsgTypeEnum.ALL || z.MsgType == r.MsgType).ToArray() };
+            return new ClientBMResponse
+            {
+                Rsps = _data.Announcements.Where(z => (r.MsgType == MsgTypeEnum.None || r.MsgType == MsgTypeEnum.ALL || z.MsgType == r.MsgType)
+                    && z.PublishDate >= r.StartDate && z.PublishDate <= r.EndDate && (string.IsNullOrEmpty(r.Title) || z.Title.Contains(r.Title))).ToArray()
+            };
         }
 
         public ModifyBulletinNotifyStatusResponse ModifyBulletinNotifyStatus(ModifyBulletinNotifyStatusRequest r)

@@ -12,6 +12,7 @@ using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+using Zalrilia.ClientTerminal.Report.ViewModels;
 
 namespace Zalrilia.Tests {
     // The account panel's funds (AccountInfoListViewModel), funds log and report summary, and the account queries the
@@ -38,6 +39,20 @@ namespace Zalrilia.Tests {
             Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
             Assert.Equal(t.FundsLog().Length, panel.FundsLog(DateTime.Today.AddDays(-7), DateTime.Today));
             Assert.Equal(0, panel.FundsLog(DateTime.Today.AddDays(-7), DateTime.Today.AddDays(-1)));
+        }
+
+        [Fact]
+        public void ReportFundsLogWithItsDefaultDatesListsToday() {
+            var t = Client<Screens>();
+            Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
+            Assert.Equal(t.FundsLog().Length, Client<AccountPanel>().ReportFundsLog());
+        }
+
+        [Fact]
+        public void DealPastTheNoticeRateBringsTheRiskControlNotice() {
+            string rate;
+            string[] notice = Client<AccountPanel>().RiskNotice(out rate);
+            Assert.Equal(new[] { "1", 80.0m.ToString(), rate, "demo" }, notice); // level 1 (notice) at 80%, the account's rate after the deal
         }
 
         [Fact]
@@ -83,6 +98,38 @@ namespace Zalrilia.Tests {
             var summary = new ReportService().QueryAccountInfo(DateTime.Today.AddDays(1 - DateTime.Today.Day), DateTime.Today, "1", Account, out returnCode).TaAccountSummaryList.Single();
             Ok(returnCode);
             return new[] { summary.TRADECHARGE, summary.USEDMARGIN, summary.CURRENTBALANCE };
+        }
+
+        /// <summary>AccountInfoReportViewModel's query on the funds-log tab (5) with its default dates: the entries listed.</summary>
+        public int ReportFundsLog() {
+            var report = new AccountInfoReportViewModel(new ReportService()) { ReportType = "5" };
+            int returnCode;
+            var log = new ReportService().QueryAccountInfo(report.StartDate, report.EndDate, report.ReportType, Account, out returnCode).TaAccountLogList;
+            Ok(returnCode);
+            return log.Count;
+        }
+
+        /// <summary>
+        /// MemberTradeServiceCallback.NotifyRiskControl as far as its message (MessengerTokens.RiskControl, which MessageRegister shows
+        /// in RiskControlView): CU0001 bought (CloseOrderViewModel.PostOrder) to about 85% of net worth, then sold back. The notice's
+        /// level, notice rate, rate and login code; the account's rate after the deal (used margin over net worth, in %).
+        /// </summary>
+        public string[] RiskNotice(out string rate) {
+            var notices = new List<RiskControl>();
+            Messenger.Default.Register<RiskControl>(this, MessengerTokens.RiskControl, z => { lock (notices) notices.Add(z); });
+            var t = new Screens();
+            long[] held = t.Holdings("CU0001", Direction.Buy);
+            Available();
+            decimal lots = Math.Ceiling((0.85m * Account.FundsAccounts[0].CurrentBalance - Account.FundsAccounts[0].UsedMargin) / 10400m); // margin 10400 a lot
+            Ok(t.Open("CU0001", Direction.Buy, OrderType.Market, 52000m, 0, lots));
+            Available();
+            rate = (Account.FundsAccounts[0].UsedMargin / Account.FundsAccounts[0].CurrentBalance * 100).ToString("F2");
+            for (int i = 0; i < 100 && notices.Count == 0; i++) Thread.Sleep(100);
+            Ok(t.Open("CU0001", Direction.Sell, OrderType.MakeMarket, 52000m, t.Holdings("CU0001", Direction.Buy).Except(held).Single(), lots));
+            Messenger.Default.Unregister(this);
+            RiskControl first;
+            lock (notices) first = notices.FirstOrDefault() ?? new RiskControl();
+            return new[] { first.RiskLevel.ToString(), first.MsgRate, first.RealRate, first.LoginCode };
         }
 
         /// <summary>

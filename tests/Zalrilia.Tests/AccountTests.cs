@@ -37,6 +37,19 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
+        public void DealHistoryUpToYesterdayLeavesOutToday() {
+            var t = Client<Screens>();
+            Ok(t.Open("AG0001", Direction.Buy, OrderType.Market, 4500m));
+            int[] deals = t.DealHistory();
+            Assert.Equal(new[] { 0, deals[2] }, new[] { deals[0], deals[1] });
+        }
+
+        [Fact]
+        public void AnnouncementQueryKeepsToItsDatesAndTitle() {
+            Assert.Equal(new[] { 1, 0, 0 }, Client<Screens>().QueryBulletins("Trading", "No such title"));
+        }
+
+        [Fact]
         public void ReadAnnouncementComesBackRead() {
             Assert.Equal((int)Announcement.AnnouncementState.Read, Client<Screens>().ReadFirstBulletin());
         }
@@ -196,6 +209,30 @@ namespace Zalrilia.Tests {
         /// <summary>OperateLogViewModel: the current funds log.</summary>
         public decimal[] FundsLog() {
             return Orders.QueryTaAmountLog(true, Account, DateTime.Today, DateTime.Today).Select(z => z.Amount).ToArray();
+        }
+
+        /// <summary>CompleteOrderViewModel, history: the deals of its default range (the 1st of the month to yesterday), of that range
+        /// up to today, and today's deals.</summary>
+        public int[] DealHistory() {
+            var view = new CompleteOrderViewModel();
+            int history = Orders.GetHistoryHolderLogs(Account, view.StartDateTime, view.EndDateTime).Count;
+            view.EndDateTime = DateTime.Today;
+            return new[] { history, Orders.GetHistoryHolderLogs(Account, view.StartDateTime, view.EndDateTime).Count, Orders.GetHolderLogsByTradeAccount(Account).Count };
+        }
+
+        /// <summary>MessageViewModel on bulletins, its query (QuetyCommand): the bulletins of its default range (the last 30 days) with
+        /// the title searched, with the other title, and with the title a month back.</summary>
+        public int[] QueryBulletins(string title, string otherTitle) {
+            var service = SimpleIoc.Default.GetInstance<IAnnouncementService>();
+            var view = new MessageViewModel(service) { MsgTypeEnum = MsgTypeEnum.Bulletin, SelectWhere = title };
+            Func<int> query = () => service.QueryClientBM(view.StartDateTime, view.EndDateTime, view.SelectWhere, view.MsgTypeEnum, Account).Count;
+            int found = query();
+            view.SelectWhere = otherTitle;
+            int other = query();
+            view.SelectWhere = title;
+            view.StartDateTime = DateTime.Today.AddMonths(-2);
+            view.EndDateTime = DateTime.Today.AddMonths(-1);
+            return new[] { found, other, query() };
         }
 
         /// <summary>SystemAnnouncementViewModel.CurrentAnnouncementMessage: marks the first bulletin read; its read status as queried again.</summary>

@@ -27,7 +27,7 @@ namespace Zalrilia.ClientTerminal.Report.ViewModels
         private DateTime _startDate = DateTime.Today.AddDays(1 - DateTime.Today.Day);
         public DateTime StartDate { get { return _startDate; } set { Set(() => StartDate, ref _startDate, value.Date); } }
 
-        private DateTime _endDate = DateTime.Today;
+        private DateTime _endDate = DateTime.Today.AddDays(1).AddSeconds(-1);
         public DateTime EndDate { get { return _endDate; } set { Set(() => EndDate, ref _endDate, value.Date.AddDays(1).AddSeconds(-1)); } }
 
         /// <summary>
