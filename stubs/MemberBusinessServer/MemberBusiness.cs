@@ -587,8 +587,8 @@ namespace MemberBusinessServer
 
         #region delivery and storage
 
-        // DeliveryOrder.Deliveryorderstatus: waiting for check, cancelled; MarketType: the two-line market.
-        private const int WaitForCheck = 1, ApplyCancel = 3, TwoLine = 5;
+        // DeliveryOrder.Deliveryorderstatus: waiting for check, cancelled; MarketType: the internal market (a match's), the two-line market.
+        private const int WaitForCheck = 1, ApplyCancel = 3, Internal = 3, TwoLine = 5;
 
         // A delivery query's Status and Result that ask for any: int.MinValue, or the terminal's BusinessStep.Unknown and BusinessResult.Unknown (ConvertDelivery).
         private const int AnyStep = 8, AnyResult = 4;
@@ -688,7 +688,7 @@ namespace MemberBusinessServer
             {
                 Rsps = acc.Deliveries.Where(z => z.Status != (int)Delivery2_BusinessStep.Delivery2Step_Cancel).Select(z => new DeliveryMatch
                 {
-                    GoodsCode = z.GoodsCode, GoodsName = z.GoodsClassName, GoodsClassCode = z.GoodsCode, GoodsClassName = z.GoodsClassName, MarketType = z.MarketType,
+                    GoodsCode = z.GoodsCode, GoodsName = z.GoodsClassName, GoodsClassCode = z.GoodsCode, GoodsClassName = z.GoodsClassName, MarketType = Internal,
                     MatchQty = (int)z.DeliveryWeight, WarehouseCode = z.WarehouseCode, WarehouseName = _data.Warehouses.Where(w => w.WarehouseCode == z.WarehouseCode).Select(w => w.WarehouseName).FirstOrDefault(),
                     BuyAccountCode = z.DeliveryWay == (int)BuyOrSellType.Buy ? acc.Info.TradeCode : acc.Info.MemberCode,
                     SellAccountCode = z.DeliveryWay == (int)BuyOrSellType.Buy ? acc.Info.MemberCode : acc.Info.TradeCode

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
+using GalaSoft.MvvmLight.Ioc;
 using Xunit;
 using static Zalrilia.Tests.MemberSession;
 using Zalrilia.ClientTerminal.BLL;
@@ -9,6 +10,8 @@ using Zalrilia.ClientTerminal.Common.Data;
 using Zalrilia.ClientTerminal.Common.Data.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
+using Zalrilia.ClientTerminal.IBLL;
+using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.NewDelivery.ViewModels;
 using Zalrilia.ClientTerminal.Resources;
 
@@ -36,6 +39,27 @@ namespace Zalrilia.Tests {
         [Fact]
         public void DeliveryApplyIsShownCancellableAndCancelled() {
             Assert.Equal(new[] { "True", "False:ApplyCancel:DeliveryCheckStatuCancel", "False" }, Client<Delivery2>().ApplyDeliveryAndCancel("AG0001", "AG01", 4m));
+        }
+
+        [Fact]
+        public void DeliveryQueryAndTransferDetailOpenWithTheMarketsAndDirectionTheyKeep() {
+            Assert.Equal("All,TwoLine:All|All", Client<Delivery2>().OpenQueryAndTransferDetail());
+        }
+
+        [Fact]
+        public void DeliveryApplyOfTheHoldingsGoodsClassShowsItInTheQuery() {
+            Assert.Equal("AG01:Silver bar", Client<Delivery2>().ApplyHoldingsGoodsClassAndQuery("AG0001"));
+        }
+
+        [Fact]
+        public void DeliveryMatchOfAnApplyIsInTheInternalMarket() {
+            Assert.Contains("AG01:Internal", Client<Delivery2>().ApplyAndMatch("AG0001", "AG01"));
+        }
+
+        [Fact]
+        public void ReceiptKindFilterKeepsTheSeededReceiptsKind() {
+            var counts = Client<Delivery2>().ReceiptsOfEachKind();
+            Assert.True(counts[0] > 0 && counts[1] == 0, string.Join(",", counts));
         }
 
         public class Delivery2 : MarshalByRefObject {
@@ -75,6 +99,42 @@ namespace Zalrilia.Tests {
                 var cancelled = query().Single(z => z.DeliveryID == applied.DeliveryID);
                 bool bought = _service.QueryDeliveryDetails(DateTime.Today, DateTime.Today.AddDays(1), Direction.Bid, DeliveryApplyStatus.All, false, int.MinValue).Any(z => z.DeliveryID == applied.DeliveryID);
                 return new[] { applied.CanCancel.ToString(), cancelled.CanCancel + ":" + cancelled.DeliveryStatus + ":" + cancelled.DeliveryStatus2, bought.ToString() };
+            }
+
+            /// <summary>The market box of DeliveryQueryViewModels (its constructor's InitQueryParamter: its QueryCommand needs WPF's
+            /// MessageBoxResult) and WarehouseReceiptTransferDetailViewModel as the trade tree builds it: the markets offered
+            /// (DeliveryVersionClient 2, which LoginViewModel.InitApplicationParameter takes) and the one chosen, the transfer direction chosen.</summary>
+            public string OpenQueryAndTransferDetail() {
+                UserManager.CurrentTradeAccount.DeliveryVersion = SimpleIoc.Default.GetInstance<ISystemService>().QueryClientParameterConfigs(UserManager.CurrentTradeAccount.LoginCode).Single(x => x.ParamId == 251);
+                var query = (DeliveryQueryViewModels)FormatterServices.GetUninitializedObject(typeof(DeliveryQueryViewModels));
+                query.InitQueryParamter();
+                var detail = new WarehouseReceiptTransferDetailViewModel();
+                return string.Join(",", query.MarketTypeList.Select(x => (DeliveryMarketType)x.Value)) + ":" + (DeliveryMarketType)query.CurrentMarketType.Value
+                    + "|" + (Delivery2_Remark_TD)detail.CurrentTransferDirection.Value;
+            }
+
+            /// <summary>The calls DeliveryApllyViewModels.CommitCommand makes (it needs WPF's MessageBoxResult, its worker WPF's Application):
+            /// the holding's delivery goods class (getDeliveryGoodsClass), the apply; the newest apply listed: goods class, its name.</summary>
+            public string ApplyHoldingsGoodsClassAndQuery(string goods) {
+                var goodsClass = _service.getDeliveryGoodsClass(goods, null, false).First();
+                Ok(_service.DeliveryApplyOrder(new EntrustDeliveryHold { GoodsCode = goods, GoodsClassCode = goodsClass.GoodsClassCode, GoodsClassName = goodsClass.GoodsClassName,
+                    DeliveryQty = 1m, TradeDirection = Direction.Bid, AccountCode = "800001" }));
+                var apply = _service.QueryDeliveryDetails(DateTime.Today, DateTime.Today.AddDays(1), Direction.All, DeliveryApplyStatus.All, false, int.MinValue).Last();
+                return apply.GoodsCode + ":" + apply.GoodsClassName;
+            }
+
+            /// <summary>An apply, then the query DeliveryRealQuoteViewModels runs on its worker (WPF's Application ends it): goods class:market.</summary>
+            public string[] ApplyAndMatch(string goods, string goodsClass) {
+                Ok(_service.DeliveryApplyOrder(new EntrustDeliveryHold { GoodsCode = goods, GoodsClassCode = goodsClass, DeliveryQty = 1m, TradeDirection = Direction.Bid, AccountCode = "800001" }));
+                return _service.QueryDeliveryMatch(null, null).Select(z => z.GoodsClassCode + ":" + z.MarketType).ToArray();
+            }
+
+            /// <summary>WarehouseReceiptManagementViewModel as the trade tree builds it, its box set to the seeded receipts' kind (Normal),
+            /// then to the other; the receipts its Query (on a worker that WPF's Application ends) lists for each.</summary>
+            public int[] ReceiptsOfEachKind() {
+                var window = new WarehouseReceiptManagementViewModel();
+                return new[] { GoodsBillType.Normal, GoodsBillType.ExchStand }
+                    .Select(kind => _service.getWarehouseReceiptManagement(string.Empty, window.WarehouseTypeList.Single(x => x.Value == (int)kind).Value).Count).ToArray();
             }
         }
     }

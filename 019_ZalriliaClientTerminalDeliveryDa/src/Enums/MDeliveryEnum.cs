@@ -404,9 +404,13 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         MarketMake = 0,
         [ItemDisc("Delivery_Bid", "0,1")]
         Biding = 1,
+        [ItemDisc("Delivery_External", "0,1")]
         External,
+        [ItemDisc("Delivery_Internal", "0,1")]
         Internal,
+        [ItemDisc("Delivery_Quotation", "0,1")]
         Quotation,
+        [ItemDisc("Delivery_TwoLine", "0,1")]
         TwoLine
     }
 
@@ -497,7 +501,9 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         /// </summary>
         [ItemDisc("Delivery_Ask", "1,2")]
         Delivery2_Delivery_Ask = -5,
+        [ItemDisc("Delivery_CentralInto", "1,2")]
         CentralInto = 6,
+        [ItemDisc("Delivery_CentralOut", "1,2")]
         CentralOut = 7
     }
 

@@ -1,8 +1,6 @@
 using GalaSoft.MvvmLight.CommandWpf;
-using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.DeliveryData.Enums;
 using Zalrilia.ClientTerminal.DeliveryData.Models;
-using Zalrilia.ClientTerminal.Infrastructure.Cache;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 using Zalrilia.ClientTerminal.NewDelivery.Views;
 using Zalrilia.ClientTerminal.Resources;
@@ -10,6 +8,7 @@ using Zalrilia.PC.Common.Extensions;
 using Zalrilia.WPF.Controls.Windows;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 
@@ -96,15 +95,15 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                         MessageBoxHelper.ShowInfo(Zalrilia_Resource.DeliveryApllyViewModels_Cs_DeliveryQuantityError, Zalrilia_Resource.Delivery_Tips);
                         return;
                     }
-                    QuoteGoods quoteGoods = CacheManager.CacheGoodsBaseInfos.Find(k => k.GoodsCode == CurrentHold.GoodsCode);
+                    DeliveryGoodsClass goodsClass = DeliveryManageService.getDeliveryGoodsClass(CurrentHold.GoodsCode, null, false).FirstOrDefault();
                     EntrustDeliveryHold deliveryOrder = new EntrustDeliveryHold
                     {
                         HolderID = CurrentHold.EntrustId,
                         DeliveryQty = DeliveryQty,
                         GoodsCode = CurrentHold.GoodsCode,
                         GoodsName = CurrentHold.DeliveryGoods.GoodsName,
-                        GoodsClassCode = quoteGoods == null ? null : quoteGoods.GoodsClassCode,
-                        GoodsClassName = quoteGoods == null ? null : quoteGoods.GoodsClassName,
+                        GoodsClassCode = goodsClass == null ? null : goodsClass.GoodsClassCode,
+                        GoodsClassName = goodsClass == null ? null : goodsClass.GoodsClassName,
                         DelveryTradeMode = CurrentHold.DeliveryGoods.DelveryTradeMode,
                         DeliveryPrice = CurrentHold.HoldingPrice,
                         TradeDirection = CurrentHold.Direction,

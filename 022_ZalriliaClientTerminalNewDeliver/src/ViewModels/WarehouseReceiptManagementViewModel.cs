@@ -27,7 +27,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
         /// <summary>
         /// 仓单种类
         /// </summary>
-        public List<DropDataTemplate> WarehouseTypeList { get { return EnumHelper.EnumToDictionary(typeof(WarehouseType), "1"); } }
+        public List<DropDataTemplate> WarehouseTypeList { get { return EnumHelper.EnumToDictionary(typeof(GoodsBillType), "1"); } }
         public DropDataTemplate CurrentWarehouseType { get { return _CurrentWarehouseType; } set { Set(() => CurrentWarehouseType, ref _CurrentWarehouseType, value); } }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
         #region 方法
         public override void InitQueryParamter()
         {
-            this.CurrentWarehouseType = this.WarehouseTypeList.FirstOrDefault(x => x.Value == (int)WarehouseType.All);
+            this.CurrentWarehouseType = this.WarehouseTypeList.FirstOrDefault(x => x.Value == (int)GoodsBillType.All);
             base.InitQueryParamter();
         }
 
@@ -48,7 +48,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             this.IsBusy = true;
             Task.Factory.TryStartNew(() =>
             {
-                this.WarehouseReceiptList = this.DeliveryManageService.getWarehouseReceiptManagement(string.Empty, this.CurrentWarehouseType == null ? (int)WarehouseType.All : this.CurrentWarehouseType.Value);
+                this.WarehouseReceiptList = this.DeliveryManageService.getWarehouseReceiptManagement(string.Empty, this.CurrentWarehouseType == null ? (int)GoodsBillType.All : this.CurrentWarehouseType.Value);
             }, () =>
             {
                 this.IsBusy = false;
