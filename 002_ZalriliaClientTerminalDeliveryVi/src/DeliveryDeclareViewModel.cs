@@ -194,8 +194,9 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
             set
             {
                 Set(() => SelectItem, ref _selectItem, value);
-                // DeliveryLots is derived from SelectItem, so the binding must be told it changed
-                // too.
+                // DeliveryLots defaults to the selected order's full lot count, so the binding must
+                // be told it changed too.
+                _deliveryLots = value != null ? value.Lot : 0;
                 RaisePropertyChanged(() => DeliveryLots);
             }
         }
@@ -244,11 +245,10 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
         /// </summary>
         public decimal DeliveryLots
         {
-            // The getter ignores the stored field and always reports the selected order's full lot
-            // count, or 0 when nothing is selected. A value written through the setter is never
-            // read back.
+            // The getter reports the entered quantity, which starts at the selected order's full
+            // lot count, or 0 when nothing is selected.
             get {
-                return SelectItem != null ? SelectItem.Lot : 0; 
+                return _deliveryLots; 
             }
             set
             {
@@ -735,8 +735,7 @@ namespace Zalrilia.ClientTerminal.Delivery.ViewModels
                     MessageBoxHelper.ShowInfo(Zalrilia_Resource.Delivery_InputGoodPhoneNumber,Zalrilia_Resource.Delivery_Tips);
                     return false;
                 }
-                // DeliveryLots always returns SelectItem.Lot, so this check cannot fail as
-                // written.
+                // The entered quantity may not exceed the held lot count.
                 if (SelectItem.Lot < DeliveryLots)
                 {
                     MessageBoxHelper.ShowInfo(Zalrilia_Resource.DeliveryDeclareViewModel_SettleQuantityShouldLessHoldQuantity,Zalrilia_Resource.Delivery_Tips);
