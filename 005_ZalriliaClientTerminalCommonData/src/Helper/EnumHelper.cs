@@ -77,9 +77,9 @@ namespace Zalrilia.ClientTerminal.Common.Data.Helper
         }
 
         /// <summary>
-        /// Keyed by enum full name only, so the plain and grouped builders share one slot:
-        /// whichever runs first for a type decides what every later call returns, whatever group is
-        /// asked for.
+        /// Keyed by enum full name, plus the group name for the grouped builder, so the plain and
+        /// resource builders share one slot: whichever runs first for a type decides what every later
+        /// call returns, whatever group is asked for.
         /// </summary>
         private static Dictionary<string, List<DropDataTemplate>> _EnumList = new Dictionary<string, List<DropDataTemplate>>();
         /// <summary>
@@ -161,7 +161,7 @@ namespace Zalrilia.ClientTerminal.Common.Data.Helper
         /// <returns></returns>
         public static List<DropDataTemplate> EnumToDictionary(Type enumType, string groupName)
         {
-            string typeFullName = enumType.FullName;
+            string typeFullName = enumType.FullName + "|" + groupName;
             if (!_EnumList.ContainsKey(typeFullName))
             {
                 List<DropDataTemplate> drops = new List<DropDataTemplate>();
@@ -176,10 +176,9 @@ namespace Zalrilia.ClientTerminal.Common.Data.Helper
                     // type.
                     if (!string.IsNullOrWhiteSpace(groupName))
                     {
-                        // Throws when a member has no ItemDisc attribute or no group text, since
-                        // attrs[0] and Group are used unchecked.
-                        groupNames = ((ItemDiscAttribute)attrs[0]).Group;
-                        if (groupNames.Where(x => x == groupName).Count() > 0)
+                        // Members with no ItemDisc attribute or no group text are skipped.
+                        groupNames = attrs.Length > 0 ? ((ItemDiscAttribute)attrs[0]).Group : null;
+                        if (groupNames != null && groupNames.Where(x => x == groupName).Count() > 0)
                         {
                             if (attrs.Length > 0)
                             {
