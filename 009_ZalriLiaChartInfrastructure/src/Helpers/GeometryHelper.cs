@@ -430,9 +430,8 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
         {
             double _out = 0;
 
-            // With K equal to 0 the intercept is not recomputed, so B keeps its value from an
-            // earlier line.
-            if ((PointA != new Point()) && (K != 0))
+            // The intercept is recomputed for every line, including horizontal ones where K is 0.
+            if (PointA != new Point())
             {
                 _out = PointA.Y - K * PointA.X;
                 B = _out;
