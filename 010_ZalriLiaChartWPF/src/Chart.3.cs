@@ -36,8 +36,9 @@ namespace ZalriLia.Chart.WPF
     {
         /// <summary>
         /// Removes a pane and its scale controls from the grid, then shifts the rows below it up
-        /// and drops the splitter row that sat above it. Rows alternate pane, splitter, pane, so
-        /// the removal takes away two row definitions when a splitter exists.
+        /// and drops the splitter row that sat above it (below it, for the top pane). Rows
+        /// alternate pane, splitter, pane, so the removal takes away two row definitions when a
+        /// splitter exists.
         /// </summary>
         internal void RemoveChartPane(ChartPane aPane)
         {
@@ -78,6 +79,11 @@ namespace ZalriLia.Chart.WPF
                 {
                     continue;
                 }
+                if (paneRow == 0 && row == 1 && element is GridSplitter)
+                {
+                    splitterAbove = element;
+                    continue;
+                }
                 if (row > paneRow)
                 {
                     // Example: with panes in rows 0, 2 and 4 and splitters in 1 and 3, removing
@@ -91,12 +97,12 @@ namespace ZalriLia.Chart.WPF
                 }
             }
 
-            // When the pane sat in row 0 there is no splitter above it, so only its own row
-            // definition goes.
+            // When the pane sat in row 0 there is no splitter above it, so the splitter below it
+            // goes instead, and its row definition now sits at index 0.
             if (splitterAbove != null)
             {
                 _chartPanesGrid.Children.Remove(splitterAbove);
-                _chartPanesGrid.RowDefinitions.RemoveAt(paneRow - 1);
+                _chartPanesGrid.RowDefinitions.RemoveAt(paneRow > 0 ? paneRow - 1 : 0);
             }
             aPane.RemoveAllScaleLayers();
             Refresh(true);
