@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq;
+using System.Reflection;
 using System.Windows;
 using System.Windows.Controls;
 using ZalriLia.Chart.Data;
@@ -64,17 +65,18 @@ namespace ZalriLia.Chart.WPF
                                     // appends the new bar, and larger gaps append it with no
                                     // filler.
                                     var lastDataPoint = this.DataSet.DataPoints[this.DataSet.DataPoints.Count - 1];
-                                    if (lastDataPoint is IBarDataPoint)
-                                    {
-                                        (lastDataPoint as IBarDataPoint).Volume = 0;
-                                    }
                                     // A gap of n minutes adds n - 1 copies, so in the 3-minute
                                     // example two copies come before the new bar.
                                     for (var i = 0; i < seconds - 1; i++)
                                     {
-                                        // The same object is added each time, so every filler
-                                        // entry shares its values with the last bar.
-                                        this.DataSet.DataPoints.Add(lastDataPoint);
+                                        // Each filler entry is a separate copy of the last bar
+                                        // with zero volume.
+                                        var fillerDataPoint = CopyFillerDataPoint(lastDataPoint);
+                                        if (fillerDataPoint is IBarDataPoint)
+                                        {
+                                            (fillerDataPoint as IBarDataPoint).Volume = 0;
+                                        }
+                                        this.DataSet.DataPoints.Add(fillerDataPoint);
                                     }
                                 }
                                 this.DataSet.DataPoints.Add(barDataPoint);
@@ -100,6 +102,13 @@ namespace ZalriLia.Chart.WPF
                 }
                 this.Refresh(true);
             }));
+        }
+
+        private static ILineDataPoint CopyFillerDataPoint(ILineDataPoint source)
+        {
+            return (ILineDataPoint)typeof(object)
+                .GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(source, null);
         }
     }
 }
