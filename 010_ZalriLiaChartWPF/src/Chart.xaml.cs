@@ -188,9 +188,10 @@ namespace ZalriLia.Chart.WPF
 
             foreach (ChartPane item in AllChartPanes)
             {
-                // Here the saved crosshair-grid Y is compared against each pane's own height, not
-                // a pane-relative position as in the mouse overload.
-                bool isCurrentY = (currentY >= 0) && (currentY <= item.ActualHeight);
+                // Here the saved crosshair-grid position is translated into each pane's own
+                // coordinates, as in the mouse overload.
+                Point panePosition = _crossHairGrid.TranslatePoint(new Point(currentX, currentY), item);
+                bool isCurrentY = (panePosition.Y >= 0) && (panePosition.Y <= item.ActualHeight);
 
                 List<ScaleLayer> allScaleLayer = item.AllScaleLayers;
 
@@ -206,11 +207,11 @@ namespace ZalriLia.Chart.WPF
                         {
                             if (leftValueScale != null)
                             {
-                                leftValueScale.BuildYList((float)currentY);
+                                leftValueScale.BuildYList((float)panePosition.Y);
                             }
                             if (rightValueScale != null)
                             {
-                                rightValueScale.BuildYList((float)currentY);
+                                rightValueScale.BuildYList((float)panePosition.Y);
                             }
                         }
                         else
