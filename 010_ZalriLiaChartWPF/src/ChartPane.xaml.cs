@@ -161,9 +161,8 @@ namespace ZalriLia.Chart.WPF
             {
                 _leftScaleControl.AddScale(vsd2);
             }
-            // This reads the right scale display again without a null check, although vsd was
-            // checked above.
-            ValueScaleBufferAdjuster tb2 = sl.GetRightValueScaleDisplay().GetTopAdjuster();
+            // The adjusters come from the right scale display only when that display exists.
+            ValueScaleBufferAdjuster tb2 = vsd != null ? vsd.GetTopAdjuster() : null;
             if (tb2 != null)
             {
                 tb2.SetValue(Canvas.LeftProperty, PaintArea.ActualWidth * 0.75);
