@@ -357,8 +357,8 @@ namespace ZalriLia.Chart.WPF.Controls.Editors
 
         private void txtDrawing_KeyDown(object sender, KeyEventArgs e)
         {
-            // Caps Lock closes the popup without confirming, so empty text is not deleted here.
-            if (e.Key == Key.Capital)
+            // Escape closes the popup without confirming, so empty text is not deleted here.
+            if (e.Key == Key.Escape)
             {
                 _popup.IsOpen = false;
                 e.Handled = true;
