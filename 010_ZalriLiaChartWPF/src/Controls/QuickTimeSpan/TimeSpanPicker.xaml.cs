@@ -77,8 +77,8 @@ namespace ZalriLia.Chart.WPF.Controls.QuickTimeSpan
         private void InitializeButtons(Chart chart)
         {
             this.stackMain.Children.Clear();
-            this.Foreground = chart.IsDarkBackground ? new SolidColorBrush(Colors.White) : new SolidColorBrush(Colors.Black);
-            if (chart.CycleItems != null)
+            this.Foreground = chart != null && chart.IsDarkBackground ? new SolidColorBrush(Colors.White) : new SolidColorBrush(Colors.Black);
+            if (chart != null && chart.CycleItems != null)
             {
                 var itemCount = chart.CycleItems.Count();
                 for (int i = 0; i < itemCount; i++)
