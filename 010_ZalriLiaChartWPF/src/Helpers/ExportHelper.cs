@@ -58,8 +58,8 @@ namespace ZalriLia.Chart.WPF.Helpers
 
             var dialog = new SaveFileDialog();
             dialog.FileName = _defaultName;
-            dialog.DefaultExt = ".xls";
-            dialog.Filter = "Excel WorkSheet(.xls)|*.xls";
+            dialog.DefaultExt = ".xlsx";
+            dialog.Filter = "Excel WorkSheet(.xlsx)|*.xlsx";
             _backgroundWorker = new BackgroundWorker { WorkerSupportsCancellation = true };
             _backgroundWorker.DoWork += BackgroundWorker_DoWork;
             _backgroundWorker.RunWorkerCompleted += BackgroundWorker_RunWorkerCompleted;
@@ -158,7 +158,7 @@ namespace ZalriLia.Chart.WPF.Helpers
         }
         private void NPOIExport(string fileName)
         {
-            var fs = File.OpenWrite(fileName);
+            var fs = File.Create(fileName);
             var xssf = new XSSFWorkbook();
             try
             {
