@@ -84,6 +84,10 @@ namespace ZalriLia.Chart.WPF.Helpers
         {
             foreach (var spaceModel_item in spaceModel.SpaceModels)
             {
+                if (spaceModel_item.ProgramModels == null)
+                {
+                    continue;
+                }
                 foreach (var programModel in spaceModel_item.ProgramModels)
                 {
                     if (programName.ToUpper().Equals(
