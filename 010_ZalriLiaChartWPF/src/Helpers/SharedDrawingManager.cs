@@ -307,8 +307,20 @@ namespace ZalriLia.Chart.WPF.Helpers
 
 		static private void _deleteFromSharedDrawingList(DrawingToolInfo Info)
 		{
-			// Removal uses only the GUID and the symbol currently held by Info, so a drawing that
-			// was stored under another symbol stays in that symbol's list.
+			// Removal matches by GUID in every symbol's list, so a drawing that was stored under
+			// another symbol is removed from that symbol's list too.
+			bool anEmptied = false;
+			foreach (var aPair in _drawingInfo)
+			{
+				if (aPair.Key != Info.Symbol && aPair.Value.RemoveAll(d => d.DrawingGUID == Info.DrawingGUID) > 0 && aPair.Value.Count == 0)
+				{
+					_symbolsWithDrawings.Remove(aPair.Key);
+					anEmptied = true;
+				}
+			}
+			if (anEmptied && SymbolsWithDrawingsChanged != null)
+				SymbolsWithDrawingsChanged();
+
 			if (_drawingGuids.ContainsKey(Info.DrawingGUID))
 			{
 				 try
