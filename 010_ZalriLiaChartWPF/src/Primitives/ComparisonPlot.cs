@@ -28,7 +28,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 			// Default time frame is one day; changing TimeFrame later reloads the data.
 			this._timeSpan = new TimeSpan(1, 0, 0, 0);
 			this._isActive = false;
-			this._data = new ChartDataSet();
+			this.Data = new ChartDataSet();
 		}
 		public ComparisonPlot(IndicatorModel indeicator, Chart chart, GoodsInfo goodsInfo) : base(indeicator, chart)
 		{
@@ -38,7 +38,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 			this.CurrentGoods = goodsInfo;
 			this._timeSpan = new TimeSpan(1, 0, 0, 0);
 			this._isActive = false;
-			this._data = new ChartDataSet();
+			this.Data = new ChartDataSet();
 			this.UpdateOutData();
 		}
 		public GoodsInfo CurrentGoods
