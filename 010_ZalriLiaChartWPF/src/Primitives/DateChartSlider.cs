@@ -197,7 +197,7 @@ namespace ZalriLia.Chart.WPF.Primitives
             // maximum at the top. When the two are equal, the line is drawn at mid-height so the
             // division by zero is avoided.
             float tPartSize = dataCopy.Max(z => z.Value);
-            float zeroX = dataCopy.Where(z => z.Value > 0).Min(z => z.Value);
+            float zeroX = dataCopy.Where(z => z.Value > 0).Select(z => z.Value).DefaultIfEmpty(tPartSize).Min();
 
             //get x axis
             int xCount = dateScaler.Count() - 1;
