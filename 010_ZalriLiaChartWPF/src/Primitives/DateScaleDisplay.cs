@@ -58,6 +58,7 @@ namespace ZalriLia.Chart.WPF.Primitives
             ValuePaintMode = DateScalePaintType.AutoScale;
             TextColor = Colors.White;
             LineColor = Colors.LightGray;
+            _isDark = true;
 
             _chart = chart;
 
