@@ -426,19 +426,19 @@ namespace ZalriLia.Chart.WPF.Primitives
                         // Filler volume bars carry the new tick's date and zero values.
                         avgPriceModel.CalculateDataPoints.Add(new ColoredDataPoint(ibarDataPoint.Date, 0, 0, 0, 0, Colors.Yellow, 0));
 
-                        var index = volModel.CalculateDataPoints.Count - 1;
-                        var avgPoint = index != 0 ? CaculationAvgPoint(volModel.CalculateDataPoints[index - 1], ibarDataPoint, index + 1) : ibarDataPoint;
-                        // Inside the gap loop the last average entry is overwritten rather than
-                        // appended, so the average list does not grow with the fillers.
-                        volModel.CalculateDataPoints[index] = avgPoint;
+                        var index = volModel.CalculateDataPoints.Count;
+                        var avgPoint = CaculationAvgPoint(volModel.CalculateDataPoints[index - 1], barDataPoint, index + 1);
+                        // Inside the gap loop an average entry is appended for each filler, so
+                        // the average list grows with the fillers.
+                        volModel.CalculateDataPoints.Add(avgPoint);
 
                     }
                 }
                 priceModel.CalculateDataPoints.Add(ibarDataPoint);
                 avgPriceModel.CalculateDataPoints.Add(new ColoredDataPoint(ibarDataPoint.Date, ibarDataPoint.Volume, ibarDataPoint.Volume, 0, ibarDataPoint.Volume, Colors.Yellow, 0));
-                var avgIndex = volModel.CalculateDataPoints.Count - 1;
-                // This reads avgIndex − 1, so the average line must already hold at least two
-                // points here.
+                var avgIndex = volModel.CalculateDataPoints.Count;
+                // This reads avgIndex − 1, so the average line must already hold at least one
+                // point here.
                 ILineDataPoint avgPoint1 = CaculationAvgPoint(volModel.CalculateDataPoints[avgIndex - 1], ibarDataPoint, avgIndex + 1);
                 volModel.CalculateDataPoints.Add(avgPoint1);
             }
