@@ -242,8 +242,8 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
             {
                 mLastX1 = scaler.XforDate(P1Date);
                 mLastY1 = aScale.GetRightValueScaler().ScaledY(P1Val, aRect);
-                P1XPercent = (mLastX1 - mLastRect.Top) / (mLastRect.Width);
-                P1YPercent = (mLastY1 - mLastRect.Left) / (mLastRect.Height);
+                P1XPercent = (mLastX1 - mLastRect.Left) / (mLastRect.Width);
+                P1YPercent = (mLastY1 - mLastRect.Top) / (mLastRect.Height);
             }
             else
             {
