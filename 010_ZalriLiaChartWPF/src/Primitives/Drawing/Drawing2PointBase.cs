@@ -881,7 +881,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
             {
                 if (Direction == 0)
                 {
-                    pointB.Y = aRect.Bottom + 1;
+                    pointB.Y = -1;
                 }
                 else if (Direction == 1)
                 {
