@@ -157,9 +157,8 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                 _doFill= bool.Parse(xml.Attribute("DF").Value);
             }
             if(xml.Attribute("FO")!=null){
-                // Opacity is read as an integer here, so a saved fractional opacity fails to load
-                // in this format.
-                _fillOpacity= int.Parse(xml.Attribute("FO").Value);
+                // Opacity is read as a double, matching the value written by AddToXml.
+                _fillOpacity= double.Parse(xml.Attribute("FO").Value);
             }
         }
 
