@@ -223,7 +223,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                 if(xml.Name=="Root"){
                     if(xml.Attribute("Value1")!=null){
                         // A parse failure leaves the current count, which defaults to 5.
-                        _numDeviations=float.Parse(xml.Attribute("Value1").Value);
+                        _numDeviations=(float)xml.Attribute("Value1");
                     }
                 }
             } catch (Exception ex) {
