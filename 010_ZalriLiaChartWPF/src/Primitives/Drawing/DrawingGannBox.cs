@@ -101,7 +101,11 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
             // A centre colour that would vanish against the chart background is replaced by its
             // inverse and kept, so the saved colour changes too.
             if (!Infrastructure.Helpers.ColorHelper.ColorIsContrasting(CurColor, owner.ChartBackgroundColor))
+            {
                 CurColor = Infrastructure.Helpers.ColorHelper.InverseColor(CurColor);
+                CurExtendableLine.Stroke = new SolidColorBrush(CurColor);
+                CurExtendableLine.ExtensionStroke = CurExtendableLine.Stroke;
+            }
 
             // The old lines are dropped before new ones are built, so the list never holds more
             // than 17.
