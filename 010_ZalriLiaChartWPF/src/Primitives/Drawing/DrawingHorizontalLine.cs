@@ -54,10 +54,12 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                 var rightScaler = mLastScale.GetRightValueScaler();
                 if (rightScaler is not null)
                 {
-                    // The scaler values are cast to int, so fractional price ranges are truncated
-                    // and a range under 1 can give min equal to max.
-                    ScaleMaxValue = (int)rightScaler.GetMaxValue();
-                    ScaleMinValue = (int)rightScaler.GetMinValue();
+                    // The scaler values are widened outward to whole numbers, so the editor range
+                    // always covers the fractional price range shown on the scale.
+                    ScaleMaxValue = (int)Math.Ceiling((double)rightScaler.GetMaxValue());
+                    ScaleMinValue = (int)Math.Floor((double)rightScaler.GetMinValue());
+                    if (ScaleMaxValue <= ScaleMinValue)
+                        ScaleMaxValue = ScaleMinValue + 1;
                 }
             }
             // One step is 1% of the range, for example (1000 - 1) / 100 = 9.99.
