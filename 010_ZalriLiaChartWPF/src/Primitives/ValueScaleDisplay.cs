@@ -351,6 +351,9 @@ namespace ZalriLia.Chart.WPF.Primitives
 
             case ValueScaleDisplay.ValueScaleMode.MaxLines:
               return ValueScaleDisplay.ValueScalePaintMode.AutoScale;
+
+            case ValueScaleDisplay.ValueScaleMode.AutoPercent:
+              return ValueScaleDisplay.ValueScalePaintMode.AutoPercentScale;
           }
         }
         return ValueScaleDisplay.ValueScalePaintMode.AutoScale;
