@@ -958,7 +958,7 @@ namespace ZalriLia.Chart.WPF.Primitives
             }
             // Non-finite bounds collapse to 0..0. The mappings then treat the scale as flat and
             // return 0.
-            if (float.IsNaN(_min) || (float.IsInfinity(_min) || (float.IsNaN(_min) || float.IsInfinity(_min))))
+            if (float.IsNaN(_min) || (float.IsInfinity(_min) || (float.IsNaN(_max) || float.IsInfinity(_max))))
             {
                 _min = 0f;
                 _max = 0f;
