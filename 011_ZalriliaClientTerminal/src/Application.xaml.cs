@@ -152,6 +152,14 @@ namespace Zalrilia.ClientTerminal {
                 createdNew = true;
             else
                 mutexApplication = new Mutex(true, Process.GetCurrentProcess().MainModule.FileName.Replace("\\", string.Empty), out createdNew);
+            if (!createdNew)
+            {
+                // Another instance already holds the mutex; this one does not own it.
+                mutexApplication.Close();
+                mutexApplication = null;
+                Shutdown();
+                return;
+            }
 
             var loginView = new LoginView();
             this.MainWindow = loginView;
@@ -402,8 +410,8 @@ namespace Zalrilia.ClientTerminal {
         private static void CopySqliteFile()
         {            
             // The folder is chosen by the bitness of the operating system. Only top-level DLLs are
-            // copied, and existing files in the base folder are overwritten. If the folder is
-            // missing or holds no DLLs, nothing is copied.
+            // copied, and existing files in the base folder are overwritten unless they are in
+            // use. If the folder is missing or holds no DLLs, nothing is copied.
             bool Is64Bit = Environment.Is64BitOperatingSystem;
             string binPath= AppDomain.CurrentDomain.BaseDirectory;
             binPath = Path.Combine(binPath, Is64Bit ? "x64" : "x86");
@@ -415,7 +423,14 @@ namespace Zalrilia.ClientTerminal {
                     return;
                 foreach (FileInfo f in filesList)
                 {
-                    f.CopyTo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f.Name),true);
+                    try
+                    {
+                        f.CopyTo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f.Name),true);
+                    }
+                    catch (IOException)
+                    {
+                        // The target is in use by another process; keep the existing copy.
+                    }
                 }
             }
         }
