@@ -685,6 +685,10 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 var orders = HoldingReports.Where(order => order.GoodsCode == quoteGoods.GoodsCode).ToList();
                 foreach (var model in orders)
                 {
+                    // A holding without goods parameters is skipped, as in OrderService, so the
+                    // remaining holdings are still updated.
+                    if (model.QuoteGoods == null || model.QuoteGoods.GoodsParameters == null)
+                        continue;
                     // A buy position closes by selling at the bid, and a sell position closes by
                     // buying at the ask. For example, with bid 100 and ask 101, a buy gets
                     // ClosePrice 100 and ContrayClosePrice 101, and a sell gets the reverse.
