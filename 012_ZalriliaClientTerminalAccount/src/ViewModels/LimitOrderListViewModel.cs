@@ -89,10 +89,9 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
 
         /// <summary>
         /// Static, so the chosen date range is shared by every instance and kept across view
-        /// reloads. Starts at yesterday's current time, not 23:59:59, until the setter is first
-        /// used.
+        /// reloads. Starts at 23:59:59 yesterday.
         /// </summary>
-        private static DateTime _endDateTime = DateTime.Now.AddDays(-1);
+        private static DateTime _endDateTime = DateTime.Today.AddSeconds(-1);
         /// <summary>
         /// 截止日期
         /// </summary>
@@ -107,7 +106,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
         /// Initialised from _endDateTime, so it must stay declared after it. Yields the first day
         /// of the end date's month, e.g. end on the 15th gives start on the 1st.
         /// </summary>
-        private static DateTime _startDateTime = _endDateTime.AddDays(1 - _endDateTime.Day);
+        private static DateTime _startDateTime = _endDateTime.Date.AddDays(1 - _endDateTime.Day);
         /// <summary>
         ///起始日期
         /// </summary>
@@ -233,8 +232,9 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
             if (errorCode == 0)                                          //撤单成功
             {
                 //删除挂单
-                if (CurrentLimitOrder != null)
-                    LimitOrders.Remove(CurrentLimitOrder);
+                LimitOrder cancelledOrder = LimitOrders.FirstOrDefault(z => z.OrderNumber == orderNumber);
+                if (cancelledOrder != null)
+                    LimitOrders.Remove(cancelledOrder);
                 // This blocks the UI thread for two seconds before the log write and the success
                 // message.
                 Thread.Sleep(2000);
