@@ -232,14 +232,13 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
                 {
                     RaisePropertyChanged(() => CurrentTradeAccount);
 
-                    // This reads UserManager's account, not value. The switch runs before
-                    // UserManager is updated below, so the visibilities follow the account
-                    // UserManager held when the lambda ran.
-                    if (UserManager.CurrentTradeAccount != null)
+                    // This reads value, not UserManager's account, so the visibilities follow the
+                    // newly selected account even though UserManager is updated below.
+                    if (value != null)
                     {
                         // Account types other than Investor and Member leave both visibilities as
                         // they were.
-                        switch (UserManager.CurrentTradeAccount.AccountType)
+                        switch (value.AccountType)
                         {
                             case ClientAccountType.InvestorTradeAccount:
                                 {
