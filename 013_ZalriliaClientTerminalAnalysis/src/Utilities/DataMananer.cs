@@ -408,7 +408,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                 return;
             }
 
-            var lastPoint = _iBarDataPoints.Last() as BarDataPoint;
+            var lastPoint = _iBarDataPoints.LastOrDefault() as BarDataPoint;
             if (lastPoint != null)
             {
                 double difMinute = (barDataPoint.Date - lastPoint.Date).TotalMinutes;
@@ -417,7 +417,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                 // minutes 1 and 2.
                 if (difMinute > 1)
                 {
-                    for (int i = 1; i < (int)difMinute + 1; i++)
+                    for (int i = 1; i < difMinute; i++)
                     {
                         if (IsOnSettlementPlan(lastPoint.Date.AddMinutes(i)))
                         {
@@ -517,10 +517,11 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                         break;
                     case CycleType.Week:
                         // Adds 7 - DayOfWeek days, which is the following Sunday at midnight. A
-                        // Sunday bar adds a full 7 days.
+                        // Sunday bar adds a full 7 days. The new bar takes the tick's own day, the
+                        // first trading day of the new week.
                         flag = tikTime >= new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(7 - (int)lastTime.DayOfWeek);
                         if (flag)
-                            CycleDate = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(Math.Floor(spanCount.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
+                            CycleDate = new DateTime(tikTime.Year, tikTime.Month, tikTime.Day);
                         break;
                     case CycleType.Month:
                         flag = tikTime >= new DateTime(lastTime.Year, lastTime.Month, 1).AddMonths(1);
