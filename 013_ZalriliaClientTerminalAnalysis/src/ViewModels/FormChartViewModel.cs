@@ -429,9 +429,9 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
                             {
                                 // Subtracting the seconds moves each quote to the start of its
                                 // minute, so every quote within one minute updates the same point.
-                                // For example, 10:15:42 becomes 10:15:00. Milliseconds are left as
-                                // they are.
-                                this._dataMananer.UpdatePoint(new BarDataPoint(quoteGoods.Date.AddSeconds(-quoteGoods.Date.Second),
+                                // For example, 10:15:42 becomes 10:15:00. Parts below a second are
+                                // removed as well.
+                                this._dataMananer.UpdatePoint(new BarDataPoint(quoteGoods.Date.AddTicks(-(quoteGoods.Date.Ticks % TimeSpan.TicksPerMinute)),
                                                                          (float)quoteGoods.CurrentPrice));
                             }
                         }
