@@ -532,8 +532,8 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
 
             // Index 0 of BidList drives the Bid1 properties, and so on up to index 4 for Bid5.
             // Both lists must hold at least five entries, and "changed" means whatever != reports
-            // for the entry type. Only the price and brush of a level are re-announced here, not
-            // its Qte or Order.
+            // for the entry type. The Qte and Order of every level are re-announced after these
+            // checks on each update.
             if (oldGoods.BidList[0] != Goods.BidList[0])
             {
                 RaisePropertyChanged(() => Bid1Price);
@@ -595,6 +595,27 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
                 RaisePropertyChanged(() => Ask5Price);
                 RaisePropertyChanged(() => Ask5Brush);
             }
+
+            RaisePropertyChanged(() => Bid1Qte);
+            RaisePropertyChanged(() => Bid2Qte);
+            RaisePropertyChanged(() => Bid3Qte);
+            RaisePropertyChanged(() => Bid4Qte);
+            RaisePropertyChanged(() => Bid5Qte);
+            RaisePropertyChanged(() => Ask1Qte);
+            RaisePropertyChanged(() => Ask2Qte);
+            RaisePropertyChanged(() => Ask3Qte);
+            RaisePropertyChanged(() => Ask4Qte);
+            RaisePropertyChanged(() => Ask5Qte);
+            RaisePropertyChanged(() => Bid1Order);
+            RaisePropertyChanged(() => Bid2Order);
+            RaisePropertyChanged(() => Bid3Order);
+            RaisePropertyChanged(() => Bid4Order);
+            RaisePropertyChanged(() => Bid5Order);
+            RaisePropertyChanged(() => Ask1Order);
+            RaisePropertyChanged(() => Ask2Order);
+            RaisePropertyChanged(() => Ask3Order);
+            RaisePropertyChanged(() => Ask4Order);
+            RaisePropertyChanged(() => Ask5Order);
         }
 
         /// <summary>
