@@ -301,9 +301,9 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
 
         public void Dispose()
         {
-            // Disposing a task that has not completed throws in .NET 4.0, so this runs only while
-            // the task is still running.
-            if (_tikTask != null && !_tikTask.IsCompleted)
+            // Disposing a task that has not completed throws in .NET 4.0, so this runs only once
+            // the task has completed.
+            if (_tikTask != null && _tikTask.IsCompleted)
                 _tikTask.Dispose();
             // Unregisters the live quote handler before the sub views are disposed.
             Cleanup();
