@@ -769,11 +769,13 @@ namespace Zalrilia.ClientTerminal.Analysis.Views
 
             Dispatcher.BeginInvoke(new Action(() =>
             {
-                // For the intraday chart the history is filtered to trading sessions and live
-                // quote handling is switched on afterwards, so live points are added after the
-                // history has been loaded.
+                // For the intraday chart a reply for another symbol is ignored; the history is
+                // filtered to trading sessions and live quote handling is switched on afterwards,
+                // so live points are added after the history has been loaded.
                 if (QuoteChart.CycleType == CycleType.TimeSharing)
                 {
+                    if (QuoteChart.CurrentGoods == null || !string.Equals(QuoteChart.CurrentGoods.Symbol, e.HisCycle.Symbol, StringComparison.OrdinalIgnoreCase))
+                        return;
                     //  历史周期中筛选分时图的数据
                     var timesharingData = SelectTimeSparingData(result);
                     QuoteChart.UpdateTimeSharingDataPoints(timesharingData);
