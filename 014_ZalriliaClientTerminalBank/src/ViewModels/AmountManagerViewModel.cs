@@ -1169,6 +1169,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                             // recognised value wins. Unparsable entries are skipped.
                             string[] fieldIndexArray = inOutFieldParameter.Split(',');
                             int fieldShowIndex;
+                            this.DrawIdentifyCodePassWordVisibility = Visibility.Collapsed;
+                            this.PhoneBankPassIsEnabled = Visibility.Collapsed;
 
                             foreach (string fieldIndex in fieldIndexArray)
 	                        {
