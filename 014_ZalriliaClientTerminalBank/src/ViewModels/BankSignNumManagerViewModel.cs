@@ -153,7 +153,13 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                       {
                           // Each bank's level is looked up in the account's level map by its
                           // CusBankID.
-                          item.BankSignNum = UserManager.CurrentTradeAccount.SignLevel[item.CusBankID];
+                          string signNum = null;
+                          var signLevelMap = UserManager.CurrentTradeAccount.SignLevel;
+                          if (signLevelMap != null)
+                          {
+                              signLevelMap.TryGetValue(item.CusBankID, out signNum);
+                          }
+                          item.BankSignNum = signNum;
                           this.SigningBankList.Add(item);
                       }
 
