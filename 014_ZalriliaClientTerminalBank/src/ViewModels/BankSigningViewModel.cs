@@ -207,7 +207,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
         private BankSigningView bankSigningView { get; set; }
         /// <summary>
         /// This is the can-execute result of OkCommand. It is set to false when the key query
-        /// returns a blank SecretKey, and back to true when a later query returns one.
+        /// returns a blank SecretKey, and back to true when a later query returns one or the bank changes.
         /// </summary>
         public bool canOkConmmad = true;//加密秘钥是否获取
         /// <summary>
@@ -473,7 +473,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                         // code. Whichever comes later in ShowField wins.
                                         CurrentSigningBank.BankPasswordVisibility = Visibility.Visible;
                                         CurrentSigningBank.DrawIdentifyCodeVisibility = Visibility.Collapsed;
-                                        // The key is fetched once per window, in the background.
+                                        // The key is fetched once per chosen bank, in the background.
                                         // The currency is that of the first funds account, or
                                         // "RMB" when there is none.
                                         if (_encryptKey == null)
@@ -723,13 +723,13 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
             {
                 return new RelayCommand<BankSigningView>((win_BankSigningView) =>
                 {
-                    // The branch window and its view model are built once and reused. The first
-                    // build needs both CurrentProvince and CurrentCity to be non-null.
+                    // The branch window and its view model are built once and reused. A missing
+                    // province or city is passed as an empty name.
                     if (_branchView == null && _branchViewModel == null)
                     {
                         _branchView = new BranchView();
                         _branchView.Owner = win_BankSigningView;
-                        _branchViewModel = new BranchViewModel(_branchView, CurrentSigningBank, CurrentProvince.ProvinceName, CurrentCity.CityName);
+                        _branchViewModel = new BranchViewModel(_branchView, CurrentSigningBank, CurrentProvince == null ? string.Empty : CurrentProvince.ProvinceName, CurrentCity == null ? string.Empty : CurrentCity.CityName);
                         _branchView.DataContext = _branchViewModel;
                     }
                     else
@@ -806,6 +806,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
             var codeTypePair = ClientCardTypes.FirstOrDefault();
             CurrentSigningBank.CredentialType = codeTypePair.Key;
             CurrentSigningBank.CredentialNumber = string.Empty;
+            _encryptKey = null;
+            canOkConmmad = true;
         }
 
         /// <summary>
