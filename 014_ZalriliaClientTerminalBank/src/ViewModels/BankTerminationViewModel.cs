@@ -411,11 +411,11 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
             Task.Factory.TryStartNew(() =>
             {
 
-                // The configuration query and every visibility change run inside this dispatcher
-                // callback, on the UI thread.
+                // The configuration query runs on the worker thread. Every visibility change runs
+                // inside this dispatcher callback, on the UI thread.
+                SigningBank signingbank = _bankService.EndQueryBankParamConfig(CurrentSigningBank.CusBankID, UserManager.CurrentTradeAccount);
                 Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                 {
-                    SigningBank signingbank = _bankService.EndQueryBankParamConfig(CurrentSigningBank.CusBankID, UserManager.CurrentTradeAccount);
                     // Only the field list is copied from the fetched configuration. The rest of
                     // the selected bank object is unchanged.
                     CurrentSigningBank.CancleSignShowField = signingbank.CancleSignShowField;
@@ -524,6 +524,11 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                     {
                         BranchMessage = Visibility.Visible;
                         _view.bnt_OK.IsEnabled = false;
+                    }
+                    else
+                    {
+                        BranchMessage = Visibility.Collapsed;
+                        _view.bnt_OK.IsEnabled = true;
                     }
                 }));
             }, () =>
