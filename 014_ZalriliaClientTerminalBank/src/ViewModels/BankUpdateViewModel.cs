@@ -456,6 +456,14 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
             Task.Factory.TryStartNew(
                 () =>
                 {
+                    // The bank parameter config for the signed bank's CusBankID holds
+                    // BankListId, the ids of the banks allowed for the change.
+                    SigningBank bankParameterModel = _bankService.EndQueryBankParamConfig(CurrentSigningBank.CusBankID, UserManager.CurrentTradeAccount);
+                    // The full bank list is queried only on the first selection and then
+                    // reused for every later one.
+                    if (bankParameterModel != null && !string.IsNullOrEmpty(bankParameterModel.BankListId) && BankListSource == null)
+                        BankListSource = _bankService.QueryBankInfo(UserManager.CurrentTradeAccount);
+
                     Application.Current.Dispatcher.BeginInvoke(new Action(() =>
                     {
                         
@@ -465,15 +473,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                         AccountName = CurrentSigningBank.AccountName;
                         BankAccount = CurrentSigningBank.BankAccount;
 
-                        // The bank parameter config for the signed bank's CusBankID holds
-                        // BankListId, the ids of the banks allowed for the change.
-                        SigningBank bankParameterModel = _bankService.EndQueryBankParamConfig(CurrentSigningBank.CusBankID, UserManager.CurrentTradeAccount);
                         if (bankParameterModel != null && !string.IsNullOrEmpty(bankParameterModel.BankListId))
                         {
-                            // The full bank list is queried only on the first selection and then
-                            // reused for every later one.
-                            if (BankListSource == null)
-                                BankListSource = _bankService.QueryBankInfo(UserManager.CurrentTradeAccount);
 
                             // BankListId is comma-separated. Each id has only CR and LF characters
                             // trimmed, and ids that are not in the full list are dropped. For
@@ -496,7 +497,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                             // reference and notifies the binding.
                             BankList = new List<Banks>(temlist);
                            
-                            view.bnt_OK.IsEnabled = true;
+                            view.bnt_OK.IsEnabled = SelectBankItem != null;
                         }
                         else
                         {
