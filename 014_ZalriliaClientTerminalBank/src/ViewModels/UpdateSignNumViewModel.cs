@@ -58,7 +58,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                         // The cusId is the part before '/' and the position the
                                         // part after it. The name comes from the sign list entry
                                         // with the same CusBankID.
-                                        Users users = new Users() { id = Convert.ToInt32(SignLevels1[1]), cusId = SignLevels1[0], Name = BankSigning.Find(k => k.CusBankID == SignLevels1[0]).CusBankName };
+                                        Users users = new Users() { id = Convert.ToInt32(SignLevels1[1]), cusId = SignLevels1[0], Name = BankSigning.Find(k => k.CusBankID == SignLevels1[0])?.CusBankName };
                                         if (users.id == 1)
                                         {
                                             users.Remark = "(主)";
@@ -143,9 +143,11 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                          }
                          // A new list instance is assigned, so Set sees a different reference and
                          // raises the change.
+                         string movedCusId = CurrentSignNum.cusId;
                          SignNumList.Clear();
                          newlist = newlist.OrderBy(k => k.id).ToList();
                          SignNumList = newlist;
+                         CurrentSignNum = newlist.Find(k => k.cusId == movedCusId);
                      }
                  });
             }
@@ -187,9 +189,11 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                             }
                             newlist.Add(users);
                         }
+                        string movedCusId = CurrentSignNum.cusId;
                         SignNumList.Clear();
                         newlist = newlist.OrderBy(k => k.id).ToList();
                         SignNumList = newlist;
+                        CurrentSignNum = newlist.Find(k => k.cusId == movedCusId);
                     }
                 });
             }
