@@ -711,8 +711,8 @@ namespace Zalrilia.ClientTerminal.BLL
                         dayQuote.Highest = goods.High;
                     }
                     // Likewise the cached low is kept when it is below the quote's low, so the day
-                    // range only ever widens.
-                    if (dayQuote.Lowest>goods.Low)
+                    // range only ever widens; a low of 0, as ClearQuote leaves it, is not kept.
+                    if (goods.Low != 0 && dayQuote.Lowest>goods.Low)
                     {
                         dayQuote.Lowest = goods.Low;
                     }
@@ -788,7 +788,7 @@ namespace Zalrilia.ClientTerminal.BLL
                                 {
                                     goods.High = quoteGoods.High;
                                 }
-                                if (goods.Low > quoteGoods.Low)
+                                if (quoteGoods.Low != 0 && goods.Low > quoteGoods.Low)
                                 {
                                     goods.Low = quoteGoods.Low;
                                 }
