@@ -73,8 +73,10 @@ namespace Zalrilia.ClientTerminal.BLL
             QuoteHistoryRequestType requestType = adater.ConvertRequestType(timeSpan, count, out c);
             Datagram query = adater.GetResQuoteHistory(goods.ExchangeCode, goods.GoodsCode, sort, requestType, c, startTime, endtime);
             var proxy = LinkerHelper.GetQuoteComponentProxy() as QuoteRealTimeProxy;
-            // If the proxy is not a QuoteRealTimeProxy, the cast yields null and this call throws
-            // NullReferenceException.
+            // If the proxy is not a QuoteRealTimeProxy, the cast yields null and the request is
+            // reported as failed.
+            if (proxy == null)
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
             proxy.AsyncSend(result, query);
             // WaitOne has no timeout, so a missing reply blocks forever; the timeout exception
             // below applies only when the handle is set without completion.
