@@ -48,15 +48,16 @@ namespace Zalrilia.ClientTerminal.Communication
         {
             get
             {
-                // Only a null client is rebuilt; a client in Faulted, Closed or any other
-                // non-Opened state is returned unchanged.
+                // A null client, or one in Faulted, Closed or any other non-Opened state, is
+                // aborted if present and rebuilt.
                 if (_authClient == null
                     || _authClient.State != CommunicationState.Opened )
                 {
-                    if (_authClient == null)
+                    if (_authClient != null)
                     {
-                        CreateClientInstance();
+                        _authClient.Abort();
                     }
+                    CreateClientInstance();
                 }
                 return _authClient;
             }
@@ -106,8 +107,8 @@ namespace Zalrilia.ClientTerminal.Communication
         }
 
         /// <summary>
-        /// Abort drops the channel at once without a graceful close. The field is not cleared, so
-        /// AuthClient will not rebuild a client afterwards.
+        /// Abort drops the channel at once without a graceful close. The field is not cleared;
+        /// AuthClient rebuilds a client on its next use.
         /// </summary>
         public void Dispose()
         {
