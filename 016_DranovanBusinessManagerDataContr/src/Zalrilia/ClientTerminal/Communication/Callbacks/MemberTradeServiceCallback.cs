@@ -21,8 +21,8 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
     public class MemberTradeServiceCallback : IMemberBusinessCallback
     {
         /// <summary>
-        /// Stays null when the parameterless constructor is used, so every message this instance
-        /// sends then carries a null login code.
+        /// Stays null when the parameterless constructor is used, so every refresh message this
+        /// instance sends then carries a null login code.
         /// </summary>
         private string _loginCode;
 
@@ -283,7 +283,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
             Dictionary<string, int> dicUserError = new Dictionary<string, int>();
             // A null notice is reported with the fixed code 12. Otherwise the server's ReturnCode
             // is passed through as it is.
-            dicUserError[_loginCode] = custOfflineNotice == null ? 12 : custOfflineNotice.ReturnCode;
+            dicUserError[_loginCode ?? string.Empty] = custOfflineNotice == null ? 12 : custOfflineNotice.ReturnCode;
             Task.Factory.StartNew(() =>
             {
                 Messenger.Default.Send(dicUserError, MessengerTokens.UserOfflineNoticeToken);
@@ -378,7 +378,7 @@ namespace Zalrilia.ClientTerminal.Communication.Callbacks
                 Dictionary<string, int> dicUserError = new Dictionary<string, int>();
                 // Settlement goes out on the same user-error token as a forced logout, using this
                 // fixed code.
-                dicUserError[_loginCode] = -994;
+                dicUserError[_loginCode ?? string.Empty] = -994;
                 Task.Factory.StartNew(() =>
                 {
                     Messenger.Default.Send(dicUserError, MessengerTokens.UserOfflineNoticeToken);
