@@ -46,9 +46,9 @@ namespace Zalrilia.ClientTerminal.Data.Enums
         SingaporeExchange = 99003,
 
         /// <summary>
-        /// Unlike its neighbors, 9904 has four digits, not five.
+        /// Like its neighbors, 99004 has five digits.
         /// </summary>
-        LongdonFutures = 9904,
+        LongdonFutures = 99004,
         ChicagoFutures = 99005,
         ChicagoBizExchange = 99006,
         TokyoBizExchange = 99007,
