@@ -33,9 +33,9 @@ namespace Zalrilia.ClientTerminal.Data.Extensions
             // of the size and the source is enumerated more than once.
             foreach (var item in source.Select(selector).Distinct())
             {
-                // The first item in source order wins for each key; a null key throws here on
-                // Equals.
-                yield return source.First(t => selector(t).Equals(item));
+                // The first item in source order wins for each key; a null key matches a null
+                // key.
+                yield return source.First(t => EqualityComparer<TProperty>.Default.Equals(selector(t), item));
             }
         }
     }
