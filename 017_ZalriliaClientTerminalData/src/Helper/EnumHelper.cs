@@ -143,9 +143,9 @@ namespace Zalrilia.ClientTerminal.Data.Helper
         {
             get
             {
-                // Throws when the single-argument constructor was used, because the group string
-                // is then null.
-                return _Group.Split(',');
+                // When the single-argument constructor was used the group string is null and
+                // a single empty group name is returned.
+                return (_Group ?? string.Empty).Split(',');
             }
         }
 
@@ -351,10 +351,8 @@ namespace Zalrilia.ClientTerminal.Data.Helper
         public static List<DropDataTemplate> EnumToDictionary(Type enumType, string groupName)
         {
             //大的枚举类型作为key
-            string key = enumType.FullName;
-            // Shares one cache key per type with the ungrouped overload and across all group
-            // names; whichever call builds the list first decides the content every later call
-            // returns, whatever group is asked for.
+            string key = enumType.FullName + "|" + groupName;
+            // Cached per type and group name, separately from the ungrouped overload.
             if (!_EnumList.ContainsKey(key))
             {
                 List<DropDataTemplate> enumData = new List<DropDataTemplate>();
@@ -369,8 +367,7 @@ namespace Zalrilia.ClientTerminal.Data.Helper
                     // can be empty.
                     if (!string.IsNullOrWhiteSpace(groupName) && objAtt.Length > 0)
                     {
-                        // Throws when the attribute was built without a group, because Group
-                        // splits a null string.
+                        // An attribute built without a group matches no group name.
                         var arry = ((ItemDiscAttribute)objAtt[0]).Group;
                         // Group names match exactly, case sensitive, with no trimming around
                         // commas, so "A, B" never matches "B".
@@ -442,8 +439,7 @@ namespace Zalrilia.ClientTerminal.Data.Helper
         public static string GetEnumShowName(Type enumType, int Index)
         {
             // Index is a list position, not the enum value; e.g. for values 1, 2, 5 the index of 5
-            // is 2. Out-of-range indexes throw, and a grouped list cached first changes which item
-            // an index points to.
+            // is 2. Out-of-range indexes throw.
             return EnumToDictionary(enumType)[Index].Description;
         }
     }
