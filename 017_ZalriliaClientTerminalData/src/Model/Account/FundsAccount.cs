@@ -569,7 +569,13 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
                 }
                 return _usedMargin;
             }
-            set { Set(() => UsedMargin, ref _usedMargin, value); }
+            set
+            {
+                Set(() => UsedMargin, ref _usedMargin, value);
+                RaisePropertyChanged(() => this.AvailMargin);
+                RaisePropertyChanged(() => this.RiskRatioDisplay);
+                RaisePropertyChanged(() => this.UsedMarginDisplay);
+            }
         }
 
         /// <summary>
