@@ -161,6 +161,7 @@ namespace Zalrilia.ClientTerminal.Data.Model.QuoteItem
             set
             {
                 Set(() => High, ref _high, value);
+                RaisePropertyChanged(() => HighColor);
                 RaisePropertyChanged(() => AmplitudeDisplay);
                 RaisePropertyChanged(() => AmplitudeColor);
             }
@@ -238,6 +239,7 @@ namespace Zalrilia.ClientTerminal.Data.Model.QuoteItem
             set
             {
                 Set(() => Low, ref _low, value);
+                RaisePropertyChanged(() => LowColor);
                 RaisePropertyChanged(() => AmplitudeDisplay);
                 RaisePropertyChanged(() => AmplitudeColor);
             }
