@@ -33,7 +33,7 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Models
         /// <summary>
         /// 名称
         /// </summary>
-        public string GoodsBillName;
+        public string GoodsBillName { get; set; }
         /// <summary>
         /// 单号
         /// </summary>
