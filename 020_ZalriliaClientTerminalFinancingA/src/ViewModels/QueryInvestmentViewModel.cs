@@ -517,8 +517,8 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             {
 
                 // Every range bound goes through the normalizing getters, so a blank field reaches
-                // Convert as null and becomes 0 (Int32) or 0m (Decimal). A non-numeric entry makes
-                // Convert throw a FormatException here and in Validate. Dates are sent as
+                // Convert as null and becomes 0 (Int32) or 0m (Decimal). A non-numeric entry is
+                // rejected in Validate before a search reaches here. Dates are sent as
                 // "yyyy-MM-dd HH:mm:ss", for example "2020-03-01 00:00:00" to "2020-03-05
                 // 23:59:59".
                 InvestmentProductList = investmentService.QueryFinancingGoods(UserManager.CurrentTradeAccount,
@@ -623,8 +623,17 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
             // Convert turns a null bound into 0, so the comparison below only counts when both
             // strings are present. Without that guard, an empty RateEnd (0) would reject every
             // nonzero RateStart.
-            var rateStartValue = Convert.ToDecimal(RateStart);
-            var rateEndValue = Convert.ToDecimal(RateEnd);
+            decimal rateStartValue, rateEndValue;
+            try
+            {
+                rateStartValue = Convert.ToDecimal(RateStart);
+                rateEndValue = Convert.ToDecimal(RateEnd);
+            }
+            catch (Exception)
+            {
+                MessageBoxHelper.ShowInfo(Zalrilia_Resource.FinacingRateError, Zalrilia_Resource.FinacingQueryPrompt);
+                return false;
+            }
 
             // Example: RateStart "5" with RateEnd "3" is rejected. RateStart "5" with RateEnd
             // empty passes, and the service receives 5 and 0.
@@ -642,8 +651,17 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 return false;
             }
 
-            int financingTimeLimitStartValue = Convert.ToInt32(FinancingTimeLimit);
-            int financingTimeLimitEndValue = Convert.ToInt32(FinancingTimeLimitMax);
+            int financingTimeLimitStartValue, financingTimeLimitEndValue;
+            try
+            {
+                financingTimeLimitStartValue = Convert.ToInt32(FinancingTimeLimit);
+                financingTimeLimitEndValue = Convert.ToInt32(FinancingTimeLimitMax);
+            }
+            catch (Exception)
+            {
+                MessageBoxHelper.ShowInfo(Zalrilia_Resource.FinacingLimitError, Zalrilia_Resource.FinacingQueryPrompt);
+                return false;
+            }
 
             // The same rule as for the rates: the order check only applies when both term bounds
             // were entered, because an empty bound converts to 0.
