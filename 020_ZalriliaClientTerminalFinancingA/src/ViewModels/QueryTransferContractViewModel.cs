@@ -523,8 +523,22 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 MessageBoxHelper.ShowInfo(Zalrilia_Resource.Finace_InterestStartTimeNotBigEndTime, Zalrilia_Resource.FinacingQueryPrompt, false);
                 return false;
             }
+            decimal parsedRate;
+            int parsedTerm;
+            if ((!string.IsNullOrEmpty(RateStart) && !decimal.TryParse(RateStart, out parsedRate)) ||
+                (!string.IsNullOrEmpty(RateEnd) && !decimal.TryParse(RateEnd, out parsedRate)))
+            {
+                MessageBoxHelper.ShowInfo(Zalrilia_Resource.FinacingRateError, Zalrilia_Resource.FinacingQueryPrompt, false);
+                return false;
+            }
+            if ((!string.IsNullOrEmpty(FinancingTimeLimit) && !int.TryParse(FinancingTimeLimit, out parsedTerm)) ||
+                (!string.IsNullOrEmpty(FinancingTimeLimitMax) && !int.TryParse(FinancingTimeLimitMax, out parsedTerm)))
+            {
+                MessageBoxHelper.ShowInfo(Zalrilia_Resource.Finace_FinaceingLimitInputError, Zalrilia_Resource.FinacingQueryPrompt, false);
+                return false;
+            }
             // Convert.ToDecimal and Convert.ToInt32 run before the empty checks. Blank fields
-            // therefore convert safely to 0, while non-numeric text throws a FormatException here.
+            // therefore convert safely to 0, while non-numeric text has already been refused above.
             if (Convert.ToDecimal(RateStart) > Convert.ToDecimal(RateEnd)&& !string.IsNullOrEmpty(RateStart)&& !string.IsNullOrEmpty(RateEnd))
             {
                 MessageBoxHelper.ShowInfo(Zalrilia_Resource.FinacingRateError, Zalrilia_Resource.FinacingQueryPrompt, false);
