@@ -272,7 +272,13 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
         private void TransferSelectMethod()
         {
             //转让中状态
-            TranferContractList = investmentService.QueryFinancingTransferShowingContracts(UserManager.CurrentTradeAccount, UserManager.CurrentTradeAccount.LoginCode, ProductName, FinancingProjectStatus.Sell, 0, 0, 0, 0, "", "", "", "", -1, UserManager.CurrentMarketId, TransferContractStatus.All,Convert.ToInt32(ContractNo),true);
+            int contractNo = 0;
+            if (!string.IsNullOrEmpty(ContractNo) && !int.TryParse(ContractNo, out contractNo))
+            {
+                TranferContractList = new ObservableCollection<TranferContract>();
+                return;
+            }
+            TranferContractList = investmentService.QueryFinancingTransferShowingContracts(UserManager.CurrentTradeAccount, UserManager.CurrentTradeAccount.LoginCode, ProductName, FinancingProjectStatus.Sell, 0, 0, 0, 0, "", "", "", "", -1, UserManager.CurrentMarketId, TransferContractStatus.All,contractNo,true);
             if (TranferContractList != null && TranferContractList.Count > 0)
             {
                 // The first row is selected so that the Cancel and BuyRecords commands have a
