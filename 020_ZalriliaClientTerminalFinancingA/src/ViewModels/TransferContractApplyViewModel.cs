@@ -102,10 +102,14 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 0,
                 0,
                 true).ToList();
-            // If the query returns nothing, CurrentMyInvestmentContract stays null.
+            // If the query returns nothing, the passed-in contract is used instead.
             if (this.MyInvestmentContractList != null && this.MyInvestmentContractList.Count > 0)
             {
                 this.CurrentMyInvestmentContract = this.MyInvestmentContractList[0];
+            }
+            else
+            {
+                this.CurrentMyInvestmentContract = contract;
             }
             // The buy-right permission for the current market is passed to the goods query as its
             // last argument.
@@ -271,6 +275,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     }
                 }
 
+                decimal enteredPrice;
                 // An empty price leaves the box editable and sets a "must input" error, which
                 // blocks Validate.
                 if (string.IsNullOrEmpty(this._transferPrice))
@@ -278,6 +283,17 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     this.TransferPriceBackground = new SolidColorBrush(Colors.White);
                     this.TransferPriceIsEnabled = true;
                     this.TransferPriceErrorText = Zalrilia_Resource.TransferPriceShouldInput;
+                    this.TransferPriceTipText = "";
+                    this.TransferPriceTextVisibility = Visibility.Collapsed;
+                }
+                else if (!decimal.TryParse(this._transferPrice, out enteredPrice))
+                {
+                    this.TransferPriceBackground = new SolidColorBrush(Colors.White);
+                    this.TransferPriceIsEnabled = true;
+                    this.TransferPriceErrorText = string.Format(
+                        Zalrilia_Resource.TransferPriceNotBeginSetRange,
+                        this.MinTransferPrice,
+                        this.MaxTransferPrice);
                     this.TransferPriceTipText = "";
                     this.TransferPriceTextVisibility = Visibility.Collapsed;
                 }
@@ -378,11 +394,17 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     this._transferQty = "";
                 }
 
+                decimal enteredQty;
                 // Quantity checks run only once a contract is loaded. The initial "1" is assigned
                 // to the field directly, so no quantity error exists until the user edits the box.
                 if (this.CurrentMyInvestmentContract != null)
                 {
                     if (string.IsNullOrEmpty(this._transferQty))
+                    {
+                        this.TransferQtyErrorText = Zalrilia_Resource.TransferNumShouldInput;
+                        this.AbleTransferQtyText = "";
+                    }
+                    else if (!decimal.TryParse(this._transferQty, out enteredQty))
                     {
                         this.TransferQtyErrorText = Zalrilia_Resource.TransferNumShouldInput;
                         this.AbleTransferQtyText = "";
