@@ -130,15 +130,16 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     _buyNum = "";
                 }
                 //公共验证
+                decimal parsedNum;
                 if (string.IsNullOrEmpty(_buyNum))
                 {
                     BuyNumErrorText = Zalrilia_Resource.BuyNumIsNotNull;
                 }
-                else if (Convert.ToDecimal(_buyNum) <= 0)
+                else if (!decimal.TryParse(_buyNum, out parsedNum) || parsedNum <= 0)
                 {
                     BuyNumErrorText = Zalrilia_Resource.Finace_ContractBuyCopiesSureBig0;
                 }
-                else if (TranferContractModel != null && Convert.ToDecimal(_buyNum) > Convert.ToDecimal(TranferContractModel.RemainQTY)) //剩余份数判断
+                else if (TranferContractModel != null && parsedNum > Convert.ToDecimal(TranferContractModel.RemainQTY)) //剩余份数判断
                 {
                     BuyNumErrorText = string.Format(Zalrilia_Resource.Finace_ContractBuyCopiesNotBigRemineCopies,
                         TranferContractModel.RemainQTY.ToString()
@@ -149,7 +150,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     BuyNumErrorText = "";
                 }
 
-                if (string.IsNullOrEmpty(_buyNum))
+                if (string.IsNullOrEmpty(_buyNum) || !decimal.TryParse(_buyNum, out parsedNum))
                 {
                     BuyTotalMoney = decimal.Parse("0.00");
                 }
@@ -158,7 +159,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                     // The product is rounded to two places through a string. For example, 3 shares
                     // at a price of 10.005 gives 30.015, which is stored as 30.02.
                     BuyTotalMoney = decimal.Parse(
-                      (Convert.ToDecimal(_buyNum) * TransferPrice).ToString("0.00"));
+                      (parsedNum * TransferPrice).ToString("0.00"));
                 }
             }
         }
@@ -174,16 +175,17 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
         {
             get 
             {
-                // The getter recomputes the total on every read and assigns it through the setter.
+                // The getter recomputes the total on every read and stores it in the backing field.
                 // The total therefore follows the current TransferPrice even if the price arrived
                 // after BuyNum was set.
-                if (string.IsNullOrEmpty(_buyNum))
+                decimal parsedNum;
+                if (string.IsNullOrEmpty(_buyNum) || !decimal.TryParse(_buyNum, out parsedNum))
                 {
-                    BuyTotalMoney = decimal.Parse("0.00");
+                    _buyTotalMoney = decimal.Parse("0.00");
                 }
                 else
                 {
-                    BuyTotalMoney = Convert.ToDecimal(_buyNum) * TransferPrice;
+                    _buyTotalMoney = parsedNum * TransferPrice;
                 }
                 // The stored value is rounded to two decimals on each read, so the bound value
                 // never shows more than two places.
@@ -299,8 +301,8 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                         Task.Factory.TryStartNew(() =>
                         {
                             IsBusy = true;
-                            // A null contract skips the order entirely. In that case IsBusy is
-                            // left true.
+                            // A null contract skips the order entirely. IsBusy is cleared on
+                            // the UI thread when the task ends on any path.
                             if (TranferContractModel != null)
                             {
                                 EntrustOrder entrustOrderModel = new EntrustOrder()
@@ -341,6 +343,9 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                     }
                                 }));
                             }
+                        }, () =>
+                        {
+                            IsBusy = false;
                         });
                        
                     }
