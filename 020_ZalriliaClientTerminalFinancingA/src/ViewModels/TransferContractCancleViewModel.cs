@@ -137,7 +137,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 {
                     // The withdrawal runs on a worker task without a confirmation prompt. If the
                     // contract query has not returned yet, nothing is sent.
-                    Task.Factory.StartNew(() =>
+                    Task.Factory.TryStartNew(() =>
                     {
                         IsBusy = true;
                         if (TranferContractModel != null)
@@ -152,8 +152,8 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                             };
 
                             int result = _orderService.EntrustOrder(entrustOrderModel, UserManager.CurrentTradeAccount.LoginCode);
-                            // IsBusy is reset only on this path. If the contract is null, the busy
-                            // state stays on.
+                            // IsBusy is reset here, and again on the UI thread when the task
+                            // ends on any path; an exception is raised there.
                             IsBusy = false;
 
                             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
@@ -171,6 +171,9 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                 }
                             }));
                         }
+                    }, () =>
+                    {
+                        IsBusy = false;
                     });
                 });
             }
