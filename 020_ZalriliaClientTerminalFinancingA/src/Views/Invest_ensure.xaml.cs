@@ -263,7 +263,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.Views
                     // pointIndex + 4 is the index of the fourth decimal, so the length exceeds it
                     // once four decimals exist. A caret before or right at the point still accepts
                     // digits for the whole part.
-                    if (selectionStart > pointIndex && text.Length > pointIndex + 4)
+                    if (e.Key.ToString() != "Tab" && selectionStart > pointIndex && text.Length > pointIndex + 4)
                     {
                         e.Handled = true;
                         return;
