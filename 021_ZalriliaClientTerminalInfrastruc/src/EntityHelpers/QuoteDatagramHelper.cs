@@ -202,7 +202,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.EntityHelpers
                                             // decimals: with 2 decimals and 3 pips, 10.00 becomes
                                             // 10.03.
                                             var askValue = (decimal)item.Value + pips.AskPips /
-                                                           (decimal)System.Math.Pow(10d, goods.GoodsParameters.HqExchFigures);
+                                                           (decimal)System.Math.Pow(10d, digits);
                                             // A zero ask price gets no spread, so an empty book
                                             // level stays at zero instead of showing just the
                                             // pips.
@@ -233,7 +233,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.EntityHelpers
                                             // Bid pips are added the same way; a negative pip
                                             // value lowers the bid.
                                             var bidValue = (decimal)item.Value + pips.BidPips /
-                                                           (decimal)System.Math.Pow(10d, goods.GoodsParameters.HqExchFigures);
+                                                           (decimal)System.Math.Pow(10d, digits);
                                             goods.BidPrice = (decimal)item.Value != 0
                                                                  ? System.Math.Round(bidValue, digits, System.MidpointRounding.AwayFromZero)
                                                                  : goods.BidList[0].Price;
