@@ -915,7 +915,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
                     context.CloseDate = datetime;
                 }
 
-                if (cacheData.OpenOrders == null || cacheData.OpenOrders.Any())
+                if (cacheData.OpenOrders == null || !cacheData.OpenOrders.Any())
                 {
                     cacheData.CloseOrderFlag = false;
                     return;
