@@ -814,9 +814,9 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                 return false;
             }
             // In AgreeUnit mode the quantity must be a whole multiple of the agreed unit. Example:
-            // a unit of 2.5 accepts 10 but rejects 11. An AgreeUnit of 0 would make the decimal
-            // remainder throw a divide-by-zero exception.
-            if (ReceiveType == ReceiveType.AgreeUnit && DeliveryLots % AgreeUnit != 0)
+            // a unit of 2.5 accepts 10 but rejects 11. An AgreeUnit of 0 is rejected with the same
+            // message.
+            if (ReceiveType == ReceiveType.AgreeUnit && (AgreeUnit == 0 || DeliveryLots % AgreeUnit != 0))
             {
                 MessageBoxHelper.ShowInfo(Zalrilia_Resource.NewDelivery_DeliveryGoodsBespeakViewModel_ReceiveType_OnlyInt, Zalrilia_Resource.Delivery_Tips);
                 return false;
@@ -939,7 +939,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
             // goods item, so the AgreeUnit list is a subset of the common list. A class shared by
             // several bid goods is added once for each of them.
             List<string> list = new List<string>();
-            List<string> codeList = (from detail in this._applyDetails
+            List<string> codeList = (from detail in this._applyDetails ?? new ObservableCollection<WarehouseReceiptManagementModel>()
                                      select detail.GoodsClassCode).Distinct().ToList<string>();
             List<string> goodscodes = (from x in CacheManager.CacheGoodsBaseInfos
                                        where x.BidPattern == 1
@@ -989,7 +989,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
         {
             // Every goods class in the receipts, without duplicates. Classes missing from the
             // catalogue are skipped silently.
-            List<string> list = (from detail in this._applyDetails
+            List<string> list = (from detail in this._applyDetails ?? new ObservableCollection<WarehouseReceiptManagementModel>()
                                  select detail.GoodsClassCode).Distinct().ToList<string>();
             List<DeliveryGoodsClass> goodses = new List<DeliveryGoodsClass>();
             ObservableCollection<DeliveryGoodsClass> deliveryGoodsClass = _deliveryManageService.getDeliveryGoodsClass("", "", false);
