@@ -349,9 +349,26 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                             List<DeliveryApplyDetail> listDeliveryApplyDetails;
 
                             // After a successful cancel the list is reloaded with the current
-                            // filters except market type, which is always All here, and without
-                            // the delivery-version filter the query command applies.
-                            listDeliveryApplyDetails = DeliveryManageService.QueryDeliveryDetails(StartTime, EndTime.Date.AddHours(24), Direction, DeliveryApplyStatus, QueryHistory, (int)DeliveryMarketType.All);
+                            // filters, including market type, and with the delivery-version
+                            // filter the query command applies.
+                            listDeliveryApplyDetails = DeliveryManageService.QueryDeliveryDetails(StartTime, EndTime.Date.AddHours(24), Direction, DeliveryApplyStatus, QueryHistory, CurrentMarketType == null ? (int)DeliveryMarketType.All : CurrentMarketType.Value);
+
+                            if (UserManager.CurrentTradeAccount.DeliveryVersion != null)
+                            {
+                                switch (UserManager.CurrentTradeAccount.DeliveryVersion.ParamValue)
+                                {
+                                    case "1":
+                                        listDeliveryApplyDetails = listDeliveryApplyDetails.Where(x => x.DeliveryMarketType == DeliveryMarketType.TwoLine || x.DeliveryMarketType == DeliveryMarketType.Quotation).ToList();
+                                        break;
+                                    case "2":
+                                        listDeliveryApplyDetails = listDeliveryApplyDetails.Where(x => x.DeliveryMarketType == DeliveryMarketType.TwoLine).ToList();
+                                        break;
+                                    case "3":
+                                        listDeliveryApplyDetails = listDeliveryApplyDetails.Where(x => x.DeliveryMarketType == DeliveryMarketType.Quotation).ToList();
+                                        break;
+
+                                }
+                            }
 
                             DeliveryApplyList = listDeliveryApplyDetails;
                         }
