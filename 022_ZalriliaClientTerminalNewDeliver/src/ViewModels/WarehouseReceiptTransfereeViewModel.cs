@@ -83,8 +83,8 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                         Task.Factory.TryStartNew(() =>
                         {
                             // Here the busy flag is set inside the background task and cleared
-                            // right after the call, so an exception from the service skips the
-                            // reset.
+                            // right after the call, and again in the completion callback should
+                            // the service throw.
                             this.IsBusy = true;
                             // Code 2 refuses the transfer and 1 confirms it; a result of 0 means
                             // success, anything else is an error code.
@@ -116,6 +116,9 @@ namespace Zalrilia.ClientTerminal.NewDelivery.ViewModels
                                     ErrorManager.ShowReturnError(result, MuchResource.Delivery_ErrorTips);
                                 }
                             }));
+                        }, () =>
+                        {
+                            this.IsBusy = false;
                         });
                     }
                 }, p =>
