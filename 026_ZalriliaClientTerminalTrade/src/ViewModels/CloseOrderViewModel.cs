@@ -2067,22 +2067,22 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
                 var openOrdersList = openOrders.Where(holding => holding.GoodsCode == CurrentGoods.GoodsCode && holding.OpenDirection == OpenDirection).ToList();
                 var exchage = CacheManager.CacheExchanges.FirstOrDefault(exchangeItem =>
                     exchangeItem.ExchangeId == UserManager.CurrentTradeAccount.ExchangeId);
-                // On bid goods, closing a short starts from the best bid and closing a long from
-                // the best ask.
+                // On bid goods, closing a short starts from the best ask and closing a long from
+                // the best bid.
                 if (_openDirection == Direction.Sell)
-                {
-                    if (_currentGoods.BidList != null && _currentGoods.BidList.Any())
-                    {
-                        ExecutePrice = _currentGoods.BidList[0].Price;
-                        QuotePrice = _currentGoods.BidList[0].Price;
-                    }
-                }
-                else
                 {
                     if (_currentGoods.AskList != null && _currentGoods.AskList.Any())
                     {
                         ExecutePrice = _currentGoods.AskList[0].Price;
                         QuotePrice = _currentGoods.AskList[0].Price;
+                    }
+                }
+                else
+                {
+                    if (_currentGoods.BidList != null && _currentGoods.BidList.Any())
+                    {
+                        ExecutePrice = _currentGoods.BidList[0].Price;
+                        QuotePrice = _currentGoods.BidList[0].Price;
                     }
                 }
                 if (openOrdersList.Any()
@@ -2204,7 +2204,7 @@ namespace Zalrilia.ClientTerminal.Trade.ViewModels
         /// </summary>
         void QueryRules(QuoteGoods goods)
         {
-            if (goods.GoodsParameters != null && CacheManager.CacheParameterRule.Any())
+            if (goods != null && goods.GoodsParameters != null && CacheManager.CacheParameterRule.Any())
             {
                 if (UserManager.CurrentTradeAccount.AccountType == ClientAccountType.InvestorTradeAccount || IsBidMarket)
                 {
