@@ -599,10 +599,9 @@ namespace Zalrilia.ClientTerminal.UI2014.Utilities
                        Amount = dealedNotice.Amount
                    }, MessengerTokens.OrderComplete);//订单完成消息发送
 
-                    // Looks up the current account by login code, not the account named in the
-                    // notice. If there is no current account this line throws.
+                    // Looks up the account named in the notice by its trade code.
                     TradeAccount tradeAccount =
-                 UserManager.TradeAccounts.FirstOrDefault(z => z.LoginCode == UserManager.CurrentTradeAccount.LoginCode);
+                 UserManager.TradeAccounts.FirstOrDefault(z => z.TradeCode == dealedNotice.AccountCode);
                     if (tradeAccount == null)
                     { return; }
                     Task.Factory.TryStartNew(() =>
