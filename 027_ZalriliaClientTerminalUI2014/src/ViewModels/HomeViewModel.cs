@@ -1369,7 +1369,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
             string uriStr = string.Format("/Zalrilia.ClientTerminal;component/Themes/{0}/Style.xaml", shortFileName);
             var skin = (ResourceDictionary)Application.LoadComponent(new Uri(uriStr, UriKind.Relative));
 
-            if (CurrentStyle != null && Application.Current.Resources.MergedDictionaries.Contains(CurrentStyle))
+            if (CurrentStyle != null && Application.Current.Resources.MergedDictionaries.Contains(CurrentStyle as ResourceDictionary))
             {
                 Application.Current.Resources.MergedDictionaries.Remove((CurrentStyle as ResourceDictionary));
             }
