@@ -98,9 +98,9 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                          model.FieldName = "客户协议书,入市交易协议书,风险揭示书";
                          model.OperationID = "06010027";
                          int errorCode = _ILoginService.AddServerManageLog(model, UserManager.CurrentTradeAccount);
-                         // Set regardless of errorCode, so once Agree is pressed, closing the
-                         // dialog after a failed call does not restart.
-                         isCheckAgreeMent = true;
+                         // Set only when errorCode is zero, so closing the dialog after a failed
+                         // call still restarts.
+                         isCheckAgreeMent = errorCode == 0;
                          // Window, message boxes and saved accounts are touched only on the UI
                          // thread.
                          System.Windows.Application.Current.Dispatcher.BeginInvoke((Action)(() =>
