@@ -94,6 +94,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
                 int i = 100;//秒            
                 dTimer.Interval = new TimeSpan(0, 0, i);
                 dTimer.Start();
+                Closed += (s, args) => dTimer.Stop();
             }
          
         }
