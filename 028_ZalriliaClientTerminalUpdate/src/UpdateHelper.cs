@@ -131,7 +131,7 @@ namespace Zalrilia.ClientTerminal.Update
         {
             try
             {
-                using (FileStream fs = new FileStream(fileInfo.FullName, FileMode.Open))
+                using (FileStream fs = new FileStream(fileInfo.FullName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                 {
                     MD5 random = new MD5CryptoServiceProvider();
                     byte[] dd = random.ComputeHash(fs);
