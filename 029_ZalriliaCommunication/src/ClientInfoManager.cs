@@ -95,13 +95,15 @@ namespace Zalrilia.Communication
         /// <returns></returns>
         public ClientInfo FindUserClientInfoByKey(String key)
         {
-            // Reads without the lock. If the lookup throws, it retries once, then returns null.
+            // Reads under the lock. If the lookup throws, it retries once, then returns null.
             if (string.IsNullOrEmpty(key))
             {
                 return null;
             }
             ClientInfo client = null;
 
+            lock (_clientLockObj)
+            {
             try
             {
                 if (this.userClientInfo.ContainsKey(key))
@@ -125,6 +127,7 @@ namespace Zalrilia.Communication
                 catch (Exception)
                 {
                 }
+            }
             }
 
             return null;
@@ -156,8 +159,8 @@ namespace Zalrilia.Communication
         public void OffOnlineAndExeption(String name, Socket socket)
         {
             // If the name is registered, the ClientInfo overload closes that client's socket and
-            // removes it by SessionId. Otherwise only the given socket is closed and nothing is
-            // removed.
+            // removes every key registered for it. Otherwise only the given socket is closed and
+            // nothing is removed.
             var user = this.FindUserClientInfoByKey(name);
             if (user != null)
             {
@@ -254,9 +257,15 @@ namespace Zalrilia.Communication
 
             try
             {
-                // Removes by SessionId, so the entry goes away only if it was added under its
-                // SessionId.
+                // Removes by SessionId and also every key registered for this client.
                 this.RemoveUserClient(info.SessionId);
+                lock (_clientLockObj)
+                {
+                    foreach (var k in this.userClientInfo.Where(p => p.Value == info).Select(p => p.Key).ToList())
+                    {
+                        this.userClientInfo.Remove(k);
+                    }
+                }
             }
             catch (Exception)
             {
