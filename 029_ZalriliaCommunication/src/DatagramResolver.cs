@@ -74,6 +74,12 @@ namespace Zalrilia.Communication
                     if (buffer[j].Equals(HeadTag) && buffer.Length > j + 6)
                     {
                         int len = BitConverter.ToInt32(buffer, j + 1);
+                        // A frame at the buffer start that is still incomplete ends the scan,
+                        // so bytes inside its body are not taken for a frame.
+                        if (j == 0 && len >= MiniDatagramLength && len > (buffer.Length - j))
+                        {
+                            return as1;
+                        }
                         // The length counts the whole frame including both tags, so the foot tag
                         // sits at j + len - 1; a length larger than what remains means the frame
                         // is still incomplete.
