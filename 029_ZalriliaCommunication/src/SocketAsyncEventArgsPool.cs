@@ -57,7 +57,7 @@ namespace Zalrilia.Communication
             }
             var result = default(SocketAsyncEventArgs);
             lock (this.pool)
-                result = this.pool.Pop();
+                result = this.pool.Count == 0 ? null : this.pool.Pop();
             return result;
         }
 
