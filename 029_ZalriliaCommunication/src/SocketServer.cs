@@ -273,8 +273,6 @@ namespace Zalrilia.Communication
             // MaxConnections.
             readEventArgs.AcceptSocket = acceptEventArgs.AcceptSocket;
 
-            //Accept the next connection request
-            this.StartAccept(acceptEventArgs);
             //Interlocked:加了线程锁，保证了其它线程不会修改被修改的变量
             Interlocked.Increment(ref this.numberOfAcceptedSockets);
 
@@ -305,6 +303,9 @@ namespace Zalrilia.Communication
 
             //投递接收请求
             this.StartReceive(readEventArgs);
+
+            //Accept the next connection request
+            this.StartAccept(acceptEventArgs);
         }
 
         #region 心跳检测
@@ -404,11 +405,12 @@ namespace Zalrilia.Communication
             this.theMaxConnectionsEnforcer.WaitOne();
 
             // The semaphore slot is taken just above, before AcceptAsync, so each outstanding
-            // accept holds one of the MaxConnections slots. ProcessAccept calls this before it
-            // registers the connection it has just accepted, so when no slot is free that
-            // registration also waits on the completion thread until some connection closes. With
-            // MaxConnections 2, the first accept takes one slot, the accept re-posted for client A
-            // takes the other, and client B's setup waits.
+            // accept holds one of the MaxConnections slots. ProcessAccept calls this after it
+            // registers the connection it has just accepted and posts its first receive, so when
+            // no slot is free only the next accept waits on the completion thread until some
+            // connection closes. With MaxConnections 2, the first accept takes one slot, the
+            // accept re-posted for client A takes the other, and after client B is set up the
+            // next accept waits.
             try
             {
                 //开启本地监听socket的异步请求，就就收新的连接
@@ -514,6 +516,7 @@ namespace Zalrilia.Communication
             if (client == null)
             {
                 FileLog.Default.Write(EntryType.Error, string.Format("无法获取用户,SessionId为：{0}", sessionId));
+                CloseReceiveSocketAsyncEventArgs(receiveEventArgs);
                 Interlocked.Decrement(ref this._concurrentCalls);
                 this.RefreshServiceState();
                 return;
@@ -631,6 +634,7 @@ namespace Zalrilia.Communication
             }
             catch (Exception)
             {
+                info.SendAsync = false;
                 CloseSendSocketAsyncEventArgs(info.SendEventArgs);
                 return false;
             }
@@ -678,6 +682,7 @@ namespace Zalrilia.Communication
             ClientInfo client = _socketClinetManager.FindUserClientInfoByKey(sessionId);
             if (client == null)
             {
+                this.poolOfSendEventArgs.Push(sendEventArgs);
                 return false;
             }
             if (sendEventArgs.SocketError == SocketError.Success)
@@ -686,6 +691,7 @@ namespace Zalrilia.Communication
             }
             else
             {
+                client.SendAsync = false;
                 CloseSendSocketAsyncEventArgs(sendEventArgs);
             }
             return false;
@@ -701,15 +707,18 @@ namespace Zalrilia.Communication
         {
             // This runs when the previous send completes. It either starts the next queued packet
             // or clears SendAsync, so the next AsyncSendMessage starts a fresh send.
-            byte[] sendBuffer = info.SendBufferQueue.Dequeue();
-            if (sendBuffer != null)
+            lock (info.SyncLockObj)
             {
-                return SendAsyncEvent(info, sendBuffer);
-            }
-            else
-            {
-                info.SendAsync = false;
-                return true;
+                byte[] sendBuffer = info.SendBufferQueue.Dequeue();
+                if (sendBuffer != null)
+                {
+                    return SendAsyncEvent(info, sendBuffer);
+                }
+                else
+                {
+                    info.SendAsync = false;
+                    return true;
+                }
             }
         }
 
@@ -829,14 +838,14 @@ namespace Zalrilia.Communication
                         // Closed is raised before the client is removed, so PointStateChanged
                         // handlers can still look it up through GetClientInfo. The client lock
                         // keeps AsyncSendMessage from enqueueing or sending while the send args go
-                        // back to the pool.
+                        // back to the pool; args with a send still pending go back when it completes.
                         ClientConnectStateChanged(client.SessionId, CommunicationState.Closed);
 
                         //从管理链表中删除超时的用户
                         //Shuts down the client connection
                         _socketClinetManager.OffOnlineAndExeption(client.SessionId);
                         //回收发送对象
-                        if (client.SendEventArgs != null)
+                        if (client.SendEventArgs != null && !client.SendAsync)
                             this.poolOfSendEventArgs.Push(client.SendEventArgs);
                     }
                 }
