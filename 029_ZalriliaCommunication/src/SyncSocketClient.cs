@@ -80,17 +80,29 @@ namespace Zalrilia.Communication
             }
             catch (Exception)
             {
-                // A receive timeout or socket error yields null, and the socket still goes back to
-                // the pool.
+                // A receive timeout or socket error yields null; the socket is closed and replaced
+                // by a new connection so a late reply cannot reach the next request.
+                try { ci.Sock.Close(); } catch { }
+                try
+                {
+                    Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+                    s.SendTimeout = 10000;
+                    s.Connect(_connIP);
+                    ci.Sock = s;
+                }
+                catch
+                {
+                    ci = null;
+                }
                 return null;
             }
             finally
             {
                 lock (_syncLock)
                 {
-                    // The socket is returned even after a failed receive, so a late reply can be
-                    // read by the next request.
-                    _stack.Push(ci);
+                    // The socket is returned to the pool unless it failed and could not be replaced.
+                    if (ci != null)
+                        _stack.Push(ci);
                 }
             }
         }
