@@ -568,7 +568,18 @@ namespace Zalrilia.Communication
             TcpClient tc = null;
             lock (syncRoot)
             {
-                tc = m_Listener.EndAcceptTcpClient(ar);
+                try
+                {
+                    tc = ((TcpListener)ar.AsyncState).EndAcceptTcpClient(ar);
+                }
+                catch (ObjectDisposedException)
+                {
+                    return;
+                }
+                catch (SocketException)
+                {
+                    return;
+                }
             }
             TcpPoint point = new TcpPoint(tc);
             point.Resolver = m_Resolver;
