@@ -421,6 +421,7 @@ namespace Zalrilia.Log {
             ThreadStart monitor = new ThreadStart(WriteLog);
             Thread thread = new Thread(monitor);
             thread.Priority = ThreadPriority.BelowNormal;
+            thread.IsBackground = true;
             thread.Name = "日志线程";
             _LogWriteEnabled = true;
             thread.Start();
