@@ -405,7 +405,7 @@ namespace Zalrilia.Messages
         {
             if (!this.m_Flushed)
             {
-                if (this.m_Mode == CryptoStreamMode.Write && (this.m_Output == null || this.m_Output.Length == 0))
+                if (this.m_Mode == CryptoStreamMode.Write)
                 {
                     this.Flush();
                 }
@@ -448,6 +448,7 @@ namespace Zalrilia.Messages
                 {
                     this.m_BaseStream.Write(this.m_Output, 0, (Int32)this.m_OutputPos);
                 }
+                this.m_Stream.SetLength(0);
             }
 
             this.m_Flushed = true;
@@ -613,7 +614,7 @@ namespace Zalrilia.Messages
                         dr = dt.NewRow();
                         foreach (XmlFieldValue fv in row)
                         {
-                            dr[fv.Key] = fv.Value;
+                            dr[fv.Key] = ToColumnValue(fv);
                         }
                         dt.Rows.Add(dr);
                     }
@@ -622,6 +623,24 @@ namespace Zalrilia.Messages
             }
             ds.AcceptChanges();
             return ds;
+        }
+
+        private static Object ToColumnValue(XmlFieldValue fv)
+        {
+            String text = fv.Value as String;
+            if (text == null)
+            {
+                return fv.Value;
+            }
+            if (fv.Tag == FieldValueType.Boolean && (text == "1" || text == "0"))
+            {
+                return text == "1";
+            }
+            if (fv.Tag == FieldValueType.DateTime && text.Length == 0)
+            {
+                return DBNull.Value;
+            }
+            return fv.Value;
         }
     }
 
