@@ -541,7 +541,9 @@ namespace Zalrilia.Messages
                     }
                     else
                     {
-                        line.InnerText = string.Empty + field.Value;
+                        // A byte in a Byte field is written as its character, as the main XmlFieldValue
+                        // constructor writes it, so ParseFieldValue reads the same byte back.
+                        line.InnerText = field.Tag == FieldValueType.Byte && field.Value is byte ? string.Empty + (char)(byte)field.Value : string.Empty + field.Value;
                     }
                     resNode.AppendChild(line);
                 }
@@ -589,7 +591,9 @@ namespace Zalrilia.Messages
                             }
                             else
                             {
-                                line.InnerText = string.Empty + field.Value;
+                                // A byte in a Byte field is written as its character, as the main XmlFieldValue
+                                // constructor writes it, so ParseFieldValue reads the same byte back.
+                                line.InnerText = field.Tag == FieldValueType.Byte && field.Value is byte ? string.Empty + (char)(byte)field.Value : string.Empty + field.Value;
                             }
                             rowNode.AppendChild(line);
                         }
