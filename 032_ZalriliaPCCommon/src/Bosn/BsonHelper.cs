@@ -66,7 +66,7 @@ namespace Zalrilia.PC.Common.Bosn
                 data = (data ?? new List<T>());
                 data = list.Union<T>(data, comparer).ToList();
             }
-            using (FileStream fs = new FileStream(filePath, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.Read))
+            using (FileStream fs = new FileStream(filePath, FileMode.Create, FileAccess.ReadWrite, FileShare.Read))
             using (MemoryStream ms = new MemoryStream())
             using (BsonWriter writer = new BsonWriter(ms))
             {
