@@ -99,7 +99,8 @@ namespace Zalrilia.PC.Common.Bosn
             MemoryStream zipedStream = new MemoryStream();
             Compress(rawStream, zipedStream);
             rawStream.Close();
-            zipedStream.Position = 0;
+            // Compress closed zipedStream along with its GZip stream; ToArray still reads a closed
+            // MemoryStream.
             byte[] result = zipedStream.ToArray();
             zipedStream.Close();
             return result;
