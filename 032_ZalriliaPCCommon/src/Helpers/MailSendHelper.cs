@@ -29,7 +29,8 @@ namespace Zalrilia.PC.Common.Helpers
             try
             {
                 //创建MailMessage
-                MailMessage mailmessage = new MailMessage();
+                using (MailMessage mailmessage = new MailMessage())
+                {
                 //收件人地址
                 foreach (string ito in ToAddress.Split(splitChar))
                 {
@@ -63,7 +64,8 @@ namespace Zalrilia.PC.Common.Helpers
                 mailmessage.IsBodyHtml = false;
 
                 //发送邮件(下面的设置固定写法)  
-                SmtpClient sc = new SmtpClient();
+                using (SmtpClient sc = new SmtpClient())
+                {
                 //服务器
                 sc.Credentials = new NetworkCredential(Address, Password);
                 // No SSL is enabled, so the server must accept credentials on this port without
@@ -72,9 +74,11 @@ namespace Zalrilia.PC.Common.Helpers
                 //端口
                 sc.Port = port;
                 // Failures from building or sending the message end up in Error with false
-                // returned; the message and attachments are not disposed here.
+                // returned; the message and attachments are disposed when the using blocks exit.
                 sc.Send(mailmessage);
                 return true;
+                }
+                }
             }
             catch (Exception ex)
             {
