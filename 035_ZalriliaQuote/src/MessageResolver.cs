@@ -33,9 +33,9 @@ namespace Zalrilia.Quote
                 && buffer[0].Equals(HeadTag) && buffer[buffer.Length - 1].Equals(FootTag))
             {
                 Datagram dg = CreateDatagram();
-                // An exception while reading the header is caught, and the partly filled datagram
-                // is still returned. For example, a Quote frame of 7 to 13 bytes runs out of bytes
-                // partway and comes back with Tag set but only some of the later fields.
+                // An exception while reading the header is caught, and null is returned instead of
+                // the partly filled datagram. For example, a Quote frame of 7 to 13 bytes runs out
+                // of bytes partway and is not returned with only some of its fields set.
                 try
                 {
                     // Skip the head tag and the 4-byte length field. Sizes below are taken from
@@ -83,6 +83,7 @@ namespace Zalrilia.Quote
                 }
                 catch
                 {
+                    return null;
                 }
                 return dg;
             }
