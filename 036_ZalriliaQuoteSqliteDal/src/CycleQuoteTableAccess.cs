@@ -1,5 +1,6 @@
 using System;
 using System.Data.SQLite;
+using System.Globalization;
 using System.Linq;
 
 namespace Zalrilia.Quote.SqliteDal
@@ -100,10 +101,10 @@ Replace INTO `Z{0}{1}`
            ,'{8}'
            ,'{9}'
            ) ;";
-            // Decimal and integer values are formatted with the current culture. StartTime uses a
+            // Decimal and integer values are formatted with the invariant culture. StartTime uses a
             // fixed pattern so that the string comparisons in the SELECT commands order times
             // correctly.
-            var commandText = string.Format(command
+            var commandText = string.Format(CultureInfo.InvariantCulture, command
                                                 , EscapeIdentifier(symbol)
                                                     ,EscapeIdentifier(suffix)
                                                 , waiting.StartTime.ToString("yyyy-MM-dd HH:mm:ss")
@@ -258,9 +259,6 @@ SELECT `Id`
             const string command = @"
        select count(*) as count,max(starttime) as maxtime,min(starttime) as mintime
         from `Z{0}{1}`";
-            // Throws FormatException unless the first three characters of the symbol parse as an
-            // integer. The value itself is discarded.
-            int.Parse(symbol.Substring(0,3));
 
             string commandText = string.Format(command, EscapeIdentifier(symbol), EscapeIdentifier(cycle));
             SaveGoodsCycleInfo saveGoodsQuoteInfo = new SaveGoodsCycleInfo();
