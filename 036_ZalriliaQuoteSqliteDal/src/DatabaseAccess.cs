@@ -193,7 +193,10 @@ namespace Zalrilia.Quote.SqliteDal
             catch (Exception ex)
             {
                 if (tran != null)
-                    tran.Rollback();
+                {
+                    // Closing the connection already rolls back a pending transaction.
+                    try { tran.Rollback(); } catch (Exception) { }
+                }
                 ret = RetMessageCode.ExecuteError;
             }
 
