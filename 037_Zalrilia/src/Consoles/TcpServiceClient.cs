@@ -330,14 +330,14 @@ namespace Zalrilia.Consoles
 
         #region 连接、断开、重连管理
         /// <summary>
-        /// Opened sets Enabled and Closed clears it; other states are passed on without changing
-        /// Enabled.
+        /// Opened sets Enabled and Closed or Faulted clears it; other states are passed on without
+        /// changing Enabled.
         /// </summary>
         private void _Client_StateChanged(object sender, CommunicationStateEventArgs e)
         {
             if (e.State == CommunicationState.Opened)
                 Enabled = true;
-            if (e.State == CommunicationState.Closed)
+            if (e.State == CommunicationState.Closed || e.State == CommunicationState.Faulted)
             {
                 Enabled = false;
                 this.clientConfigInUse = null;
@@ -422,6 +422,11 @@ namespace Zalrilia.Consoles
             if (disposing)
             {
                 if (components != null) components.Dispose();
+                if (_Timer != null)
+                {
+                    _Timer.Stop();
+                    _Timer.Dispose();
+                }
             }
             // Clearing these first stops the reconnect loop and marks the channel down before the
             // client goes.
