@@ -104,7 +104,7 @@ namespace ZalriLia.Chart.WPF
             }));
         }
 
-        private static ILineDataPoint CopyFillerDataPoint(ILineDataPoint source)
+        internal static ILineDataPoint CopyFillerDataPoint(ILineDataPoint source)
         {
             return (ILineDataPoint)typeof(object)
                 .GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic)

@@ -405,12 +405,11 @@ namespace ZalriLia.Chart.WPF.Primitives
                 }
                 else if (timDiff >= 2)
                 {
-                    // The last price point is reused as the filler for every missing minute. Its
-                    // Volume is set to 0 on that same object, so the stored last point changes
-                    // too.
+                    // A copy of the last price point is the filler for every missing minute. Its
+                    // Volume is set to 0 on the copy, so the stored last point keeps its own.
                     var nextIndex = priceModel.CalculateDataPoints[priceModel.CalculateDataPoints.Count - 1];
 
-                    var barDataPoint = nextIndex as IBarDataPoint;
+                    var barDataPoint = WPF.Chart.CopyFillerDataPoint(nextIndex) as IBarDataPoint;
 
                     if (barDataPoint != null)
                     {
@@ -419,7 +418,7 @@ namespace ZalriLia.Chart.WPF.Primitives
 
                     // A gap of N minutes inserts N − 1 fillers. For example, 10:03 after 10:00
                     // adds two entries for 10:01 and 10:02 before the tick itself. The same
-                    // instance is added each time.
+                    // copy is added each time.
                     for (int i = 0; i < timDiff - 1; i++)
                     {
                         priceModel.CalculateDataPoints.Add(barDataPoint);
