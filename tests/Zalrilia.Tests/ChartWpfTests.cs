@@ -25,6 +25,17 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
+        public void DrawingMovedToAnotherSymbolLeavesTheOldOne() {
+            string oldSymbol = Guid.NewGuid().ToString();
+            var info = new DrawingToolInfo { DrawingGUID = Guid.NewGuid(), Symbol = oldSymbol };
+            SharedDrawingManager.AddDrawing(info);
+            info.Symbol = Guid.NewGuid().ToString();
+            SharedDrawingManager.UpdateDrawing(info);
+            Assert.DoesNotContain(info, SharedDrawingManager.GetDrawingsForSymbol(oldSymbol));
+            Assert.Contains(info, SharedDrawingManager.GetDrawingsForSymbol(info.Symbol));
+        }
+
+        [Fact]
         public void AllSymbolsDrawingIsNotFiledUnderItsSymbol() {
             var info = new DrawingToolInfo { DrawingGUID = Guid.NewGuid(), Symbol = Guid.NewGuid().ToString(), DrawOnAllSymbols = true };
             SharedDrawingManager.AddDrawing(info);
