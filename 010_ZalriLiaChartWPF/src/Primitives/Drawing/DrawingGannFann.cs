@@ -92,7 +92,11 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
             // A centre colour too close to the background is inverted and kept, which also changes
             // what gets saved.
             if (!Infrastructure.Helpers.ColorHelper.ColorIsContrasting(CurColor, owner.ChartBackgroundColor))
+            {
                 CurColor = Infrastructure.Helpers.ColorHelper.InverseColor(CurColor);
+                CurExtendableLine.Stroke = new SolidColorBrush(CurColor);
+                CurExtendableLine.ExtensionStroke = CurExtendableLine.Stroke;
+            }
 
             var ret = new List<FrameworkElement>();
             CurLines.Clear();
