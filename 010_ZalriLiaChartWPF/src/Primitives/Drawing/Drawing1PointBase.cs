@@ -78,7 +78,7 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                     mLastX1 = scaler.XforDate(P1Date);
                     mLastY1 =
                         mLastScale.GetRightValueScaler().ScaledY(P1Val, mLastRect);
-                    P1YPercent = (mLastY1 - mLastRect.Left) / mLastRect.Height;
+                    P1YPercent = (mLastY1 - mLastRect.Top) / mLastRect.Height;
                     MoveDrawingToNewLocations(mLastRect);
                     PropertyChanged();
                 }
@@ -398,8 +398,8 @@ namespace ZalriLia.Chart.WPF.Primitives.Drawing
                     P1Val = newVal;
                     mLastX1 = value.X;
                     mLastY1 = value.Y;
-                    P1XPercent = (value.X + panelOffset - mLastRect.Top) / (mLastRect.Width);
-                    P1YPercent = (value.Y - mLastRect.Left) / (mLastRect.Height);
+                    P1XPercent = (value.X + panelOffset - mLastRect.Left) / (mLastRect.Width);
+                    P1YPercent = (value.Y - mLastRect.Top) / (mLastRect.Height);
 
                     MoveDrawingToNewLocations(mLastRect);
                 }
