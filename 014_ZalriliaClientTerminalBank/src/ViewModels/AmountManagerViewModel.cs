@@ -376,10 +376,11 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
             set
             {
                 Set(() => CurrentSigningBank, ref _currentSigningBank, value);
-                // Extra passwords belong to one bank, so they are cleared whenever the selection
-                // changes.
+                // Extra passwords and the encryption key belong to one bank, so they are cleared
+                // whenever the selection changes.
                 PhoneBankPassword = string.Empty;
                 DrawIdentifyCodePassWord = string.Empty;
+                _encryptKey = null;
                 if (value != null)
                 {
                     if (CurrentApplyType == FundsApplyType.Withdraw)
@@ -978,7 +979,7 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                             if (returnCode == 0)
                             {
                                 // When the bank needs an extra password, it is encrypted with a
-                                // key fetched once and cached in _encryptKey, and then sent
+                                // key fetched once per bank and cached in _encryptKey, and then sent
                                 // against the ticket returned by FundsApply.
                                 if (this.PhoneBankPassIsEnabled == Visibility.Visible || this.DrawIdentifyCodePassWordVisibility == Visibility.Visible)
                                 {
