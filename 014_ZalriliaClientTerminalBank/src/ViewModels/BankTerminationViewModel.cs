@@ -121,7 +121,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                 // reads CurrentSigningBank.
                 CredentialTypeName = ClientCardTypes[value.CredentialType];
                 // Every bank selection re-reads that bank's field list and resets the visible
-                // input fields.
+                // input fields, and drops the key fetched for the previous bank.
+                _encryptKey = null;
                 SetSignBankInfo();
             }
         }
@@ -457,8 +458,8 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                                     CurrentSigningBank.BankPasswordVisibility = Visibility.Visible;
                                     CurrentSigningBank.DrawIdentifyCodeVisibility = Visibility.Collapsed;
                                     // The key is requested in the background the first time a
-                                    // password or code field appears. OkCommand reuses the cached
-                                    // key.
+                                    // password or code field appears for the selected bank.
+                                    // OkCommand reuses the cached key.
                                     if (_encryptKey == null)
                                     {
                                         Task.Factory.TryStartNew(() =>
