@@ -518,6 +518,10 @@ namespace Zalrilia.ClientTerminal.Bank.ViewModels
                             BranchMessage = Visibility.Visible;
                             view.bnt_OK.IsEnabled = false;
                         }
+                        else
+                        {
+                            BranchMessage = Visibility.Collapsed;
+                        }
 
                     }));
                 },
