@@ -577,7 +577,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                                                     // paths.
                                                     this.IsBusy = false;
                                                 }));
-                                    });
+                                    }, () => this.IsBusy = false);
                             }
                         });
             }
