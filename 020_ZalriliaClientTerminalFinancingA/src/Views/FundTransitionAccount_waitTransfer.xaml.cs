@@ -241,7 +241,7 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.Views
                     int pointIndex = text.IndexOf(".", StringComparison.Ordinal);
                     // With the point at index 1, "1.234" has length 5, which is not above 5, so a
                     // fourth decimal is allowed. "1.2345" has length 6 and blocks a fifth.
-                    if (selectionStart > pointIndex && text.Length > pointIndex + 4)
+                    if (e.Key.ToString() != "Tab" && selectionStart > pointIndex && text.Length > pointIndex + 4)
                     {
                         e.Handled = true;
                         return;
