@@ -3,6 +3,7 @@ using System.Linq;
 using GalaSoft.MvvmLight.Ioc;
 using Xunit;
 using static Zalrilia.Tests.MemberSession;
+using Zalrilia.ClientTerminal.Bank.ViewModels;
 using Zalrilia.ClientTerminal.BLL;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
@@ -13,7 +14,8 @@ using Zalrilia.ClientTerminal.Infrastructure.Utilities;
 
 namespace Zalrilia.Tests {
     // The bank's screens (their commands take the WPF window) end in these BankService calls, made here as the
-    // signing, deposit/withdraw and termination view models make them, against the stand-in's bank 01.
+    // signing, deposit/withdraw and termination view models make them, against the stand-in's bank 01; the sign-level
+    // view model's Up/Down buttons need no window and run as they are.
     public class BankTests {
         [Fact]
         public void SignDepositWithdrawTerminate() {
@@ -26,6 +28,11 @@ namespace Zalrilia.Tests {
             Assert.Equal(before + 300, bank.Balance());
             Assert.Equal(0, bank.Terminate());
             Assert.Equal(0, bank.Signed());
+        }
+
+        [Fact]
+        public void SignLevelsOpenWithABankNoLongerSignedAndMoveTheChosenBank() {
+            Assert.Equal("02,03,01", Client<Bank>().MoveFirstLevelDownTwice());
         }
 
         public class Bank : MarshalByRefObject {
@@ -66,6 +73,23 @@ namespace Zalrilia.Tests {
                 BankSignResult result;
                 // The signs BankTerminationViewModel offers: those with ShowCancelSign 0.
                 return Service.BankCaneclSignApply(Service.QueryBankCustomerSign(Account).Single(z => z.ShowCancelSign == 0), Account, out result);
+            }
+
+            /// <summary>
+            /// UpdateSignNumViewModel over saved levels that also name banks 02 and 03, which are not signed: the first bank
+            /// moved down twice with its Down button.
+            /// </summary>
+            public string MoveFirstLevelDownTwice() {
+                Ok(Sign());
+                try {
+                    Ok(Service.ModifiyBankSignLevel(Account, "RMB", "01/1;02/2;03/3;"));
+                    var levels = new UpdateSignNumViewModel();
+                    levels.DownCommand.Execute(null);
+                    levels.DownCommand.Execute(null);
+                    return string.Join(",", levels.SignNumList.Select(z => z.cusId));
+                } finally {
+                    Ok(Terminate());
+                }
             }
 
             public int Signed() {

@@ -7,8 +7,10 @@ using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.FinancingAndInvestment;
+using Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels;
 using Zalrilia.ClientTerminal.IBLL;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+using Zalrilia.ClientTerminal.Resources;
 
 namespace Zalrilia.Tests {
     // The financing screens' queries and the orders their commands send, through the business services as the
@@ -44,6 +46,11 @@ namespace Zalrilia.Tests {
             long transfer = finance.ApplyTransfer(finance.TransferableContract(), 4);
             Assert.Equal(0, finance.CancelTransfer(transfer));
             Assert.Equal(-1d, finance.Remaining(transfer));
+        }
+
+        [Fact]
+        public void TransferBuyRefusesAShareCountThatIsNoNumber() {
+            Assert.Equal("True:0.00", Client<Finance>().BuyInWindow("1a"));
         }
 
         [Fact]
@@ -128,6 +135,13 @@ namespace Zalrilia.Tests {
                 Ok(Order(OrderType.FinancingTransfer, Contracts().Single(z => z.FinancingContractId == contractId).GoodId, contractId, quantity, 101));
                 return Service.QueryFinancingTransferShowingContracts(Account, Account.LoginCode, null, FinancingProjectStatus.Sell, 0, 0, 0, 0, "", "", "", "", -1,
                     UserManager.CurrentMarketId, TransferContractStatus.All, 0, true).Where(z => z.ContractID == contractId).Max(z => z.TransferContractID);
+            }
+
+            /// <summary>TransferContractBuyViewModel for a transfer at 101: the share count typed, its error and the total shown.</summary>
+            public string BuyInWindow(string count) {
+                var window = new TransferContractBuyViewModel(new TranferContract { TransferPrice = 101 });
+                window.BuyNum = count;
+                return (window.BuyNumErrorText == Zalrilia_Resource.Finace_ContractBuyCopiesSureBig0) + ":" + window.BuyTotalMoney;
             }
 
             /// <summary>The order TransferContractBuyViewModel sends.</summary>
