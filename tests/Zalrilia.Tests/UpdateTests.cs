@@ -85,6 +85,10 @@ namespace Zalrilia.Tests {
             var server = helper.LoadUpdateConfig(srv.Url + "/UpdateInfo.xml");
             var files = UpdateManage.CompareUpdateFile(server, helper.CreateUpdateInfoFile(local));
             Assert.Equal(new[] { "b.txt", "c.txt" }, files.Select(f => f.FilePath).OrderBy(p => p));
+            // a file that another program holds open for writing is still read
+            using (File.Open(Path.Combine(local, "a.txt"), FileMode.Open, FileAccess.Write, FileShare.Read))
+                files = UpdateManage.CompareUpdateFile(server, helper.CreateUpdateInfoFile(local));
+            Assert.Equal(new[] { "b.txt", "c.txt" }, files.Select(f => f.FilePath).OrderBy(p => p));
         }
     }
 }
