@@ -73,8 +73,11 @@ namespace Zalrilia.Communication
         /// <returns></returns>
         public bool UserClientContainsKey(String key)
         {
-            // Reads without the lock. A null key throws ArgumentNullException.
-            return this.userClientInfo.ContainsKey(key);
+            // Reads under the lock. A null key throws ArgumentNullException.
+            lock (_clientLockObj)
+            {
+                return this.userClientInfo.ContainsKey(key);
+            }
         }
 
         /// <summary>
