@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
@@ -69,6 +70,37 @@ namespace Zalrilia.Tests {
             server.DatagramReceived += (s, e) => server.AsyncSendMessage(e.SessionId, Answer(e.Datagram));
             server.Open();
             AssertAnswered(AskWithTcpPoint(port, server.Close));
+        }
+
+        /// <summary>The client that takes the last of the server's 11 connection slots is served too.</summary>
+        [Fact]
+        public void SocketServerAnswersTheClientInItsLastFreeSlot() {
+            int port = FreePort();
+            var server = new SocketServer(new SocketServerConfig(11, 10, 20, 4096, new IPEndPoint(IPAddress.Loopback, port)));
+            server.DatagramReceived += (s, e) => server.AsyncSendMessage(e.SessionId, Answer(e.Datagram));
+            server.Open();
+            var others = Enumerable.Range(0, 10).Select(i => new TcpClient("127.0.0.1", port)).ToList();
+            try {
+                for (int i = 0; i < 100 && server.CurrentConnections < 10; i++) Thread.Sleep(20);
+                AssertAnswered(AskWithTcpPoint(port, server.Close));
+            }
+            finally {
+                others.ForEach(c => c.Close());
+            }
+        }
+
+        /// <summary>A frame that comes in two reads is taken whole, though its body holds bytes that read like a short frame.</summary>
+        [Fact]
+        public void AFrameSplitOverTwoReadsIsTakenWhole() {
+            var resolver = new DatagramResolver();
+            var datagram = new Datagram { Tag = 0x22 };
+            datagram.SetData(new byte[] { 0xff, 8, 0, 0, 0, 1, 2, 0 });
+            byte[] frame = resolver.ToByteArray(datagram);
+            var client = new ClientInfo { MaxPacketLength = 4096 };
+            var frames = new List<byte[]>();
+            client.CheckDoneFrame(frame.Take(frame.Length - 1).ToArray(), resolver, frames);
+            client.CheckDoneFrame(frame.Skip(frame.Length - 1).ToArray(), resolver, frames);
+            Assert.Equal(new[] { frame }, frames);
         }
     }
 }
