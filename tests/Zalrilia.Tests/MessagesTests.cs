@@ -31,6 +31,24 @@ namespace Zalrilia.Tests {
         }
 
         [Fact]
+        public void ByteFieldsReadBackTheSameAfterTheSetIsWrittenAgain() {
+            var row = new XmlDataRow();
+            row.Add(new XmlFieldValue("Flag", FieldValueType.Byte, (byte)'1'));
+            row.Add(new XmlFieldValue("Side", FieldValueType.Byte, (byte)'B'));
+            var orders = new XmlDataTable("Orders");
+            orders.Add(row);
+            var set = new XmlDataSet();
+            set.Add(orders);
+
+            XmlDataSet once = MessageDataResolver.ToXmlDataSet(MessageDataResolver.FromXmlDataSet(set));
+            XmlDataSet twice = MessageDataResolver.ToXmlDataSet(MessageDataResolver.FromXmlDataSet(once));
+            foreach (XmlDataSet back in new[] { once, twice }) {
+                Assert.Equal((byte)'1', back["Orders"][0]["Flag"].Value);
+                Assert.Equal((byte)'B', back["Orders"][0]["Side"].Value);
+            }
+        }
+
+        [Fact]
         public void TripleDesStreamEncryptsAsStandardTripleDesCbc() {
             byte[] key = Enumerable.Range(1, 24).Select(i => (byte)(i * 37)).ToArray();
             byte[] plain = Encoding.ASCII.GetBytes("a quote message body, 3 blocks");

@@ -1,6 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using Xunit;
 using Zalrilia.Quote;
 using Zalrilia.Quote.SqliteDal;
@@ -31,6 +33,28 @@ namespace Zalrilia.Tests {
             var info = db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret);
             Assert.Equal(5, info.RecordCount);
             Assert.Equal(new[] { day, day.AddDays(4) }, new[] { info.StartTime, info.EndTime });
+        }
+
+        [Fact]
+        public void BarsOfALetterSymbolKeepTheirPricesUnderACommaCulture() {
+            const string symbol = "ABCDALT02";
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB");
+            var db = new DatabaseAccess();
+            RetMessageCode ret;
+            db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret); // creates the bar table when it is missing
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try {
+                var bar = new HistoryCycle { StartTime = new DateTime(2024, 3, 1), Opened = 10.5m, Highest = 12.25m, Lowest = 9.75m,
+                    Closed = 11.5m, TotalVolume = 3, TotalTurnover = 1000.5m, HoldVolume = 7 };
+                Assert.Equal(RetMessageCode.Success, db.InsertOrUpdateCycle(symbol, Cycle.Day, new[] { bar }));
+
+                var read = Assert.Single(db.GetHistoryCycle(symbol, Cycle.Day, DateTime.MinValue, DateTime.MinValue, out ret));
+                Assert.Equal(new[] { 10.5m, 12.25m, 9.75m, 11.5m, 1000.5m }, new[] { read.Opened, read.Highest, read.Lowest, read.Closed, read.TotalTurnover });
+                Assert.Equal(1, db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret).RecordCount);
+            } finally {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }
