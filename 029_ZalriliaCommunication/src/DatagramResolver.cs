@@ -176,7 +176,8 @@ namespace Zalrilia.Communication
         /// <returns>解析结果数据包</returns>
         public virtual Datagram FromByteArray(byte[] buffer)
         {
-            // Returns null when the buffer is too short or lacks the head or foot tag.
+            // Returns null when the buffer is too short, lacks the head or foot tag, or ends inside
+            // the header.
             if (null == buffer)
                 throw new ArgumentNullException("buffer");
 
@@ -219,10 +220,13 @@ namespace Zalrilia.Communication
                         datagram.SetData(data);
                     }
                 }
-                catch { }
+                catch
+                {
+                    return null;
+                }
 
-                // Any parse failure is swallowed, so the returned datagram may have only some
-                // fields filled.
+                // A parse failure returns null rather than a datagram with only some fields
+                // filled.
                 return datagram;
             }
 
