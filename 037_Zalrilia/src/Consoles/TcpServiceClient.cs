@@ -166,7 +166,7 @@ namespace Zalrilia.Consoles
                     try
                     {
                         // A connection is rebuilt only when there is none or it is Closed or
-                        // Abort; any other state is returned as is.
+                        // Faulted; any other state is returned as is.
                         if (this._Client == null || this._Client.State == CommunicationState.Closed ||
                             this._Client.State == CommunicationState.Faulted)
                         {
