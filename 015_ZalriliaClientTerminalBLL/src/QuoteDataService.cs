@@ -107,6 +107,8 @@ namespace Zalrilia.ClientTerminal.BLL
             QuoteHistoryRequestType requestType = adater.ConvertRequestType(cycle, count, out c);
             Datagram query = adater.GetResQuoteHistory(goods.ExchangeCode, goods.GoodsCode, sort, requestType, c, startTime, endtime);
             var proxy = LinkerHelper.GetQuoteComponentProxy() as QuoteRealTimeProxy;
+            if (proxy == null)
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
             proxy.AsyncSend(result, query);
             result.AsyncWaitHandle.WaitOne();
             if (result.IsCompleted)
@@ -138,6 +140,8 @@ namespace Zalrilia.ClientTerminal.BLL
             // The count argument is ignored; 30 is always sent.
             Datagram query = adater.GetQuoteTick(goods.ExchangeCode, goods.GoodsCode, sort, 30, openTime, closeTime);
             var proxy = LinkerHelper.GetQuoteComponentProxy() as QuoteRealTimeProxy;
+            if (proxy == null)
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
             proxy.AsyncSend(result, query);
             result.AsyncWaitHandle.WaitOne();
             if (result.IsCompleted)
@@ -168,6 +172,8 @@ namespace Zalrilia.ClientTerminal.BLL
             QuoteDatagramAdater adater = new QuoteDatagramAdater();
             Datagram query = adater.QuoteTradeTime(quoteGoodses);
             var proxy = LinkerHelper.GetQuoteComponentProxy() as QuoteRealTimeProxy;
+            if (proxy == null)
+                throw new ZalriliaException(ExceptionManager.ReqeustTimeOutError);
             proxy.AsyncSend(result, query);
             result.AsyncWaitHandle.WaitOne();
             if (result.IsCompleted)
