@@ -77,9 +77,8 @@ namespace Zalrilia.ClientTerminal.Common.Data.Helper
         }
 
         /// <summary>
-        /// Keyed by enum full name, plus the group name for the grouped builder, so the plain and
-        /// resource builders share one slot: whichever runs first for a type decides what every later
-        /// call returns, whatever group is asked for.
+        /// Keyed by enum full name, plus the group name for the grouped builders, so each builder
+        /// and group keeps its own list.
         /// </summary>
         private static Dictionary<string, List<DropDataTemplate>> _EnumList = new Dictionary<string, List<DropDataTemplate>>();
         /// <summary>
@@ -220,7 +219,7 @@ namespace Zalrilia.ClientTerminal.Common.Data.Helper
         /// <returns></returns>
         public static List<DropDataTemplate> EnumToDictionary_Resource(Type enumType, string groupName)
         {
-            string typeFullName = enumType.FullName;
+            string typeFullName = enumType.FullName + "|Resource|" + groupName;
             if (!_EnumList.ContainsKey(typeFullName))
             {
                 List<DropDataTemplate> drops = new List<DropDataTemplate>();
@@ -233,8 +232,8 @@ namespace Zalrilia.ClientTerminal.Common.Data.Helper
                     object[] attrs = enumType.GetField(strName).GetCustomAttributes(typeof(ItemDiscAttribute), false);
                     if (!string.IsNullOrWhiteSpace(groupName))
                     {
-                        groupNames = ((ItemDiscAttribute)attrs[0]).Group;
-                        if (groupNames.Where(x => x == groupName).Count() > 0)
+                        groupNames = attrs.Length > 0 ? ((ItemDiscAttribute)attrs[0]).Group : null;
+                        if (groupNames != null && groupNames.Where(x => x == groupName).Count() > 0)
                         {
                             if (attrs.Length > 0)
                             {
@@ -302,8 +301,7 @@ namespace Zalrilia.ClientTerminal.Common.Data.Helper
         public static string GetEnumShowName(Type enumType, int Index)
         {
             var items = EnumToDictionary(enumType);
-            // Index here is the list position; for a grouped list cached first for the type, it is
-            // not the enum value.
+            // Index here is the list position, not the enum value.
             return items[Index].Description;
         }
 
