@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -7,8 +8,10 @@ using System.Security.Cryptography;
 using System.Text;
 using Xunit;
 using Zalrilia.ClientTerminal.Data.Enums;
+using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Infrastructure.Helpers;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
+using static Zalrilia.Tests.MemberSession;
 
 namespace Zalrilia.Tests {
     public class InfrastructureTests {
@@ -96,6 +99,30 @@ namespace Zalrilia.Tests {
             LastLoginUser.SaveLastLoginUser(new LastLoginUser { MemberCode = "M002", MemberPath = "Config/M002" });
             Assert.Equal("M002", LastLoginUser.GetLastLoginUser().MemberCode);
             File.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Users", "LastLoginUser.data"));
+        }
+
+        [Fact]
+        public void CloseDealNoticeTakesTheHoldingOutOfTheLoadedHoldings() {
+            Assert.Equal("True False", Client<CloseNotice>().Run());
+        }
+
+        public class CloseNotice : MarshalByRefObject {
+            // A holding listed (UserManager.GetOpenOrders), closed at the stand-in, and the close deal's notice as
+            // MessageRegister.OrderNotice hands it on: whether the loaded holdings list it before and after.
+            public string Run() {
+                var t = new Screens();
+                var account = UserManager.CurrentTradeAccount;
+                Ok(t.Open("CU0001", Direction.Buy, OrderType.Market, 52000m));
+                long holding = t.Holdings("CU0001", Direction.Buy).Max();
+                bool before = UserManager.GetOpenOrders(account, true).Any(z => z.OrderNumber == holding);
+                Ok(t.Open("CU0001", Direction.Sell, OrderType.MakeMarket, 52000m, holding));
+                UserManager.UpdateOrdersFromNotice(new OrderCompleteArg {
+                    AccountCode = account.TradeCode, OperatorCode = account.TradeCode, GoodsCode = "CU0001", Direction = Direction.Sell,
+                    OrderType = EntrustOrderType.MarketMarketClose, TradeQuantity = 1, TradePrice = 52000m,
+                    CloseInfos = new List<TradeCloseInfos> { new TradeCloseInfos { ClosedOrderID = holding, ClosedQty = 1 } }
+                });
+                return before + " " + UserManager.GetOpenOrders(account).Any(z => z.OrderNumber == holding);
+            }
         }
     }
 }
