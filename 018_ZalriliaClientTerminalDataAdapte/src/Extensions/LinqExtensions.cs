@@ -27,11 +27,11 @@ namespace Zalrilia.ClientTerminal.DataAdapter.Extensions
                         .Distinct();//通过Distinct方法去重(仅针对刚选出的属性)
 
             // The source is enumerated again for each distinct value, so it must yield the same
-            // items each time; a null key from the selector throws here.
+            // items each time; a null key matches a null key.
             foreach (var item in items)
             {
                 //First运算:返回序列中满足指定条件的第一个元素
-                yield return source.First(t => selector(t).Equals(item));
+                yield return source.First(t => EqualityComparer<TProperty>.Default.Equals(selector(t), item));
             }
         }
     }
