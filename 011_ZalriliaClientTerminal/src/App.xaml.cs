@@ -414,8 +414,8 @@ namespace Zalrilia.ClientTerminal
 
         /// <summary>
         /// Picks the x64 or x86 folder by operating-system bitness. Existing files in the base
-        /// folder are overwritten on every start. A missing folder, or one without DLLs, copies
-        /// nothing.
+        /// folder are overwritten on every start, except one in use by another process, which is
+        /// kept. A missing folder, or one without DLLs, copies nothing.
         /// </summary>
         private static void CopySqliteFile()
         {
@@ -432,7 +432,13 @@ namespace Zalrilia.ClientTerminal
                 }
                 foreach (FileInfo f in fis)
                 {
-                    f.CopyTo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f.Name), true);
+                    try
+                    {
+                        f.CopyTo(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, f.Name), true);
+                    }
+                    catch (IOException)
+                    {
+                    }
                 }
             }
         }
