@@ -67,7 +67,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
         /// <summary>
         /// 结束时间
         /// </summary>
-        private static DateTime _endDateTime = DateTime.Now.AddDays(-1);
+        private static DateTime _endDateTime = DateTime.Today.AddSeconds(-1);
 
         /// <summary>
         /// The setter pins the time to 23:59:59 so that the end day is included in the history
@@ -82,7 +82,7 @@ namespace Zalrilia.ClientTerminal.Account.ViewModels
         /// <summary>
         /// 开始时间
         /// </summary>
-        private static DateTime _startDateTime = _endDateTime.AddDays(1 - _endDateTime.Day);
+        private static DateTime _startDateTime = _endDateTime.Date.AddDays(1 - _endDateTime.Day);
 
         /// <summary>
         /// The setter pins the time to midnight; StartDateTime and EndDateTime are static, so the
