@@ -976,10 +976,9 @@ namespace ZalriLia.Chart.WPF
                         result = tikTime >= new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(7 - (int)_lastTikTime.DayOfWeek);
                         if (result)
                         {
-                            // Steps in whole 7-day blocks from the last point's date rather than
-                            // from the Sunday boundary above, so CycleDate keeps the weekday of
-                            // the last point.
-                            CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(Math.Floor(_diffTik.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
+                            // The new bar takes the tick's own day, which lies in the new week
+                            // even when the tick comes less than 7 days after the last point.
+                            CycleDate = new DateTime(tikTime.Year, tikTime.Month, tikTime.Day);
                         }
                         break;
                     case CycleType.Month:
