@@ -251,24 +251,24 @@ namespace ZalriLia.Chart.WPF
 
         public void SetComparisonGoodsList(List<ComparisonGoods> goodsList)
         {
-            Dispatcher.BeginInvoke(new Action(new a { eu = this, goodsList = goodsList }.ev), DispatcherPriority.Background);
+            Dispatcher.BeginInvoke(new Action(new ComparisonGoodsListSetter { chart = this, goodsList = goodsList }.Apply), DispatcherPriority.Background);
         }
 
         public void UpdateDataPoints(IEnumerable<ILineDataPoint> points)
         {
             // The points are merged on a worker thread; the redraw is then sent back to the
             // dispatcher.
-            Task.Factory.StartNew(new b { ew = this, points = points }.ey);
+            Task.Factory.StartNew(new DataPointsMerger { chart = this, points = points }.Merge);
         }
 
         public void UpdateTimeSharingDataPoints(IEnumerable<ILineDataPoint> points)
         {
-            Dispatcher.BeginInvoke(new Action(new c { fb = this, points = points }.fd), DispatcherPriority.Background);
+            Dispatcher.BeginInvoke(new Action(new TimeSharingDataPointsSetter { chart = this, points = points }.Apply), DispatcherPriority.Background);
         }
 
         public void UpdateComparisonDataPoints(string comparisonSymbol, IEnumerable<ILineDataPoint> points)
         {
-            Dispatcher.BeginInvoke(new Action(new f { ff = this, comparisonSymbol = comparisonSymbol, points = points }.fh), DispatcherPriority.Background);
+            Dispatcher.BeginInvoke(new Action(new ComparisonDataPointsMerger { chart = this, comparisonSymbol = comparisonSymbol, points = points }.Merge), DispatcherPriority.Background);
         }
 
         public void ExportToExcel()
@@ -465,7 +465,7 @@ namespace ZalriLia.Chart.WPF
                 else
                 {
                     // load more history data
-                    new g { fk = this, exchangeCode = exchangeCode, goodsCode = goodsCode, cycleType = cycleType, timeSpan = timeSpan, maxLoadRecordCount = maxLoadRecordCount }.fn();
+                    new MoreHistoryLoader { chart = this, exchangeCode = exchangeCode, goodsCode = goodsCode, cycleType = cycleType, timeSpan = timeSpan, maxLoadRecordCount = maxLoadRecordCount }.Load();
                 }
             });
         }

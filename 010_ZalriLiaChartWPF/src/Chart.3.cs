@@ -570,7 +570,7 @@ namespace ZalriLia.Chart.WPF
 
             var formulaManageItem = new MenuItem { Header = "公式管理" };
             ContextMenu.Items.Add(formulaManageItem);
-            formulaManageItem.Click += bd;
+            formulaManageItem.Click += FormulaManageItem_Click;
         }
 
         private void MainItem_Click(object sender, RoutedEventArgs e)
@@ -615,11 +615,11 @@ namespace ZalriLia.Chart.WPF
                 }
                 else
                 {
-                    if (aj == null)
+                    if (rowHeightSelector == null)
                     {
-                        aj = new Func<RowDefinition, double>(be);
+                        rowHeightSelector = new Func<RowDefinition, double>(GetRowHeight);
                     }
-                    stars = _chartPanesGrid.RowDefinitions.Max(aj);
+                    stars = _chartPanesGrid.RowDefinitions.Max(rowHeightSelector);
                 }
                 AddChartPane(pane, stars, isMain);
             }
@@ -673,11 +673,11 @@ namespace ZalriLia.Chart.WPF
                     }
                     else
                     {
-                        if (ak == null)
+                        if (newPaneRowHeightSelector == null)
                         {
-                            ak = new Func<RowDefinition, double>(bf);
+                            newPaneRowHeightSelector = new Func<RowDefinition, double>(GetNewPaneRowHeight);
                         }
-                        stars = _chartPanesGrid.RowDefinitions.Max(ak);
+                        stars = _chartPanesGrid.RowDefinitions.Max(newPaneRowHeightSelector);
                     }
                     AddChartPane(pane, stars, false);
                 }

@@ -327,7 +327,7 @@ namespace ZalriLia.Chart.WPF
                                       }
                                   }
                               };
-            timer.Tick += new j { fs = this, timer = timer }.ft;
+            timer.Tick += new CrossHairClickTimer { chart = this, timer = timer }.OnTick;
             timer.IsEnabled = true;
 
             if (_crossHairGrid_ClickTik % 2 == 0)

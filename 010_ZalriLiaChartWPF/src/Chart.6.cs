@@ -20,127 +20,126 @@ namespace ZalriLia.Chart.WPF
 {
     public partial class Chart : Control
     {
-        private static ProgramModel bp(FormulaModel formulaModel)
+        private static ProgramModel GetEditProgram(FormulaModel formulaModel)
         {
              return formulaModel.EditProgram; 
         }
 
-        private static bool bq(ProgramModel model)
+        private static bool IsProgram(ProgramModel model)
         {
-             return (model != (ProgramModel) null); 
+             return (model != null); 
         }
 
-        private static FormulaModel br(DisplayFormula displayFormula)
+        private static FormulaModel GetFormulaModel(DisplayFormula displayFormula)
         {
              return displayFormula.FormulaModel; 
         }
 
-        private static ProgramModel bs(FormulaModel formulaModel)
+        private static ProgramModel GetFormulaEditProgram(FormulaModel formulaModel)
         {
              return formulaModel.EditProgram; 
         }
 
-        private static bool bt(ProgramModel model)
+        private static bool IsEditProgram(ProgramModel model)
         {
-             return (model != (ProgramModel) null); 
+             return (model != null); 
         }
 
-        private static Func<RowDefinition, double> aj;
-        private static Func<RowDefinition, double> ak;
+        private static Func<RowDefinition, double> rowHeightSelector;
+        private static Func<RowDefinition, double> newPaneRowHeightSelector;
 
-        private static double be(RowDefinition row)
-        {
-             return row.Height.Value;
-        }
-
-        private static double bf(RowDefinition row)
+        private static double GetRowHeight(RowDefinition row)
         {
              return row.Height.Value;
         }
 
-        private void bd(object sender, RoutedEventArgs e)
+        private static double GetNewPaneRowHeight(RowDefinition row)
+        {
+             return row.Height.Value;
+        }
+
+        private void FormulaManageItem_Click(object sender, RoutedEventArgs e)
         {
              OpenFormulEditer();
         }
 
-        private sealed class a
+        private sealed class ComparisonGoodsListSetter
         {
             // Fields
-            public Chart eu;
+            public Chart chart;
             public System.Collections.Generic.List<ComparisonGoods> goodsList;
 
             // Methods
-            public void ev()
+            public void Apply()
             {
                 
                 // Null or empty lists are ignored and leave the current comparison as it is;
                 // otherwise all existing comparison series are cleared before the list is rebuilt.
                 if ((this.goodsList != null) && System.Linq.Enumerable.Any<ComparisonGoods>(this.goodsList))
                 {
-                    this.eu.ClearComparison();
+                    this.chart.ClearComparison();
                     // In the intraday view comparison formulas are added without a data set or
                     // pane; in other periods each symbol's history is loaded and drawn on the main
                     // pane.
-                    if (this.eu.CycleType == CycleType.TimeSharing)
+                    if (this.chart.CycleType == CycleType.TimeSharing)
                     {
                         foreach (ComparisonGoods goods in this.goodsList)
                         {
-                            this.eu.AddComparisonFormula(null, null, goods);
+                            this.chart.AddComparisonFormula(null, null, goods);
                         }
-                        this.eu._comparisonGoodsList = this.goodsList;
-                        this.eu.Refresh(true);
+                        this.chart._comparisonGoodsList = this.goodsList;
+                        this.chart.Refresh(true);
                     }
                     else
                     {
-                        this.eu._comparisonGoodsList = this.goodsList;
-                        ChartPane mainChartPane = this.eu.GetMainChartPane();
+                        this.chart._comparisonGoodsList = this.goodsList;
+                        ChartPane mainChartPane = this.chart.GetMainChartPane();
                         foreach (ComparisonGoods goods in this.goodsList)
                         {
                             // Null goods, blank symbols and the chart's own symbol are skipped, so
                             // the instrument is never compared with itself.
-                            if (((goods != null) && !string.IsNullOrWhiteSpace(goods.Symbol)) && (string.CompareOrdinal(goods.Symbol, this.eu.CurrentSymbol) != 0))
+                            if (((goods != null) && !string.IsNullOrWhiteSpace(goods.Symbol)) && (string.CompareOrdinal(goods.Symbol, this.chart.CurrentSymbol) != 0))
                             {
-                                System.Collections.Generic.List<ILineDataPoint> comparisonDataSet = this.eu.LoadComparisonDataSet(goods);
+                                System.Collections.Generic.List<ILineDataPoint> comparisonDataSet = this.chart.LoadComparisonDataSet(goods);
                                 if (comparisonDataSet != null)
                                 {
                                     // Dictionary.Add throws on a duplicate key, so a symbol listed
                                     // twice in goodsList would throw here; ClearComparison above
                                     // is relied on to empty the dictionary first.
-                                    this.eu.ComparisionDictionary.Add(goods.Symbol, comparisonDataSet);
+                                    this.chart.ComparisionDictionary.Add(goods.Symbol, comparisonDataSet);
                                     if (mainChartPane != null)
                                     {
-                                        this.eu.AddComparisonFormula(new ChartDataSet(comparisonDataSet), mainChartPane, goods);
+                                        this.chart.AddComparisonFormula(new ChartDataSet(comparisonDataSet), mainChartPane, goods);
                                     }
                                 }
                             }
                         }
-                        this.eu.Refresh(true);
+                        this.chart.Refresh(true);
                     }
                 }
             }
         }
 
-        private sealed class b
+        private sealed class DataPointsMerger
         {
             // Fields
             private static Func<ILineDataPoint, DateTime> dateSelector;
-            public Chart ew;
+            public Chart chart;
             public System.Collections.Generic.IEnumerable<ILineDataPoint> points;
 
             // Methods
-            public void ey()
+            public void Merge()
             {
                 List<ILineDataPoint> tmpPoints = (points != null) ? points.ToList<ILineDataPoint>() : null;
                 if ((tmpPoints != null) && tmpPoints.Any<ILineDataPoint>())
                 {
-                    this.ew.DataSet = this.ew.DataSet ?? new ChartDataSet();
-                    List<ILineDataPoint> maxPoints = (this.ew.DataSet.DataPoints == null) ? new List<ILineDataPoint>() : this.ew.DataSet.DataPoints;
+                    this.chart.DataSet = this.chart.DataSet ?? new ChartDataSet();
+                    List<ILineDataPoint> maxPoints = (this.chart.DataSet.DataPoints == null) ? new List<ILineDataPoint>() : this.chart.DataSet.DataPoints;
                     // Union with DataPointComparer drops incoming points that match ones already
                     // held, so repeated pushes of the same bars do not duplicate them; the result
                     // is then re-sorted by date because Union keeps input order, not date order.
                     IEnumerable<ILineDataPoint> allPoints = tmpPoints.Union<ILineDataPoint>(maxPoints, new DataPointComparer<ILineDataPoint>());
-                    ChartDataSet dataSet = this.ew.DataSet;
-                    Chart eW=this.ew;
+                    ChartDataSet dataSet = this.chart.DataSet;
                     IEnumerable<ILineDataPoint> source = allPoints;
                     if (dateSelector == null)
                     {
@@ -150,37 +149,37 @@ namespace ZalriLia.Chart.WPF
                     // The increase values are recomputed over the whole merged, date-ordered list,
                     // since each bar's change depends on the bar before it and new points may land
                     // anywhere in the sequence.
-                    dataSet.DataPoints = eW.CaclulateCycleDataIncrease(source.OrderBy<ILineDataPoint, DateTime>(dateSelector).ToList<ILineDataPoint>());
+                    dataSet.DataPoints = this.chart.CaclulateCycleDataIncrease(source.OrderBy<ILineDataPoint, DateTime>(dateSelector).ToList<ILineDataPoint>());
                     // Scaler and redraw run later at Background priority so they read the merged
                     // DataPoints after this assignment has finished.
-                    this.ew.Dispatcher.BeginInvoke(new Action(this.UpdateDates), DispatcherPriority.Background, new object[0]);
+                    this.chart.Dispatcher.BeginInvoke(new Action(this.UpdateDates), DispatcherPriority.Background, new object[0]);
                 }
             }
 
             private void UpdateDates()
             {
-                AllDateScaler scaler = (AllDateScaler)this.ew.DateScaler; 
-                scaler.SetDates(this.ew.DataSet.DataPoints, this.ew.CurrentTimeFrame, false);
-                this.ew.Refresh(true);
-                this.ew.RefreshComparsionGoods();
+                AllDateScaler scaler = (AllDateScaler)this.chart.DateScaler; 
+                scaler.SetDates(this.chart.DataSet.DataPoints, this.chart.CurrentTimeFrame, false);
+                this.chart.Refresh(true);
+                this.chart.RefreshComparsionGoods();
             }
         }
 
-        private sealed class c
+        private sealed class TimeSharingDataPointsSetter
         {
             // Fields
             private static Func<ILineDataPoint, DateTime> dateSelector;
-            public Chart fb;
+            public Chart chart;
             public System.Collections.Generic.IEnumerable<ILineDataPoint> points;
 
             // Methods
-            public void fd()
+            public void Apply()
             {
                 List<ILineDataPoint> tmpPoints = (points != null) ? points.ToList<ILineDataPoint>() : null;
                 if ((tmpPoints != null) && tmpPoints.Any<ILineDataPoint>())
                 {
-                    this.fb.DataSet = this.fb.DataSet ?? new ChartDataSet();
-                    ChartDataSet dataSet = this.fb.DataSet;
+                    this.chart.DataSet = this.chart.DataSet ?? new ChartDataSet();
+                    ChartDataSet dataSet = this.chart.DataSet;
                     // Unlike the append path this replaces the data with the incoming points only,
                     // sorted by date, with no merge and no increase calculation.
                     var source = points;
@@ -191,34 +190,34 @@ namespace ZalriLia.Chart.WPF
                     dataSet.DataPoints = source.OrderBy<ILineDataPoint, DateTime>(dateSelector).ToList<ILineDataPoint>();
                     // Intraday data is pushed into the time-sharing formula only once that formula
                     // exists; otherwise the points are just stored.
-                    if (this.fb.timeSharingFormulaModel != null)
+                    if (this.chart.timeSharingFormulaModel != null)
                     {
-                        this.fb.timeSharingFormulaModel.UpdateTimeSharingData(this.fb.DataSet);
-                        this.fb.Refresh(true);
+                        this.chart.timeSharingFormulaModel.UpdateTimeSharingData(this.chart.DataSet);
+                        this.chart.Refresh(true);
                     }
                 }
             }
         }
 
-        private sealed class f
+        private sealed class ComparisonDataPointsMerger
         {
             // Fields
             private static Func<ILineDataPoint, DateTime> dateSelector;
             public string comparisonSymbol;
-            public Chart ff;
+            public Chart chart;
             public System.Collections.Generic.IEnumerable<ILineDataPoint> points;
 
             // Methods
-            public void fh()
+            public void Merge()
             {
-                if ((this.ff._comparisonGoodsList != null) && System.Linq.Enumerable.Any<ComparisonGoods>(this.ff._comparisonGoodsList))
+                if ((this.chart._comparisonGoodsList != null) && System.Linq.Enumerable.Any<ComparisonGoods>(this.chart._comparisonGoodsList))
                 {
-                    ComparisonGoods goods = System.Linq.Enumerable.FirstOrDefault<ComparisonGoods>(this.ff._comparisonGoodsList, new Func<ComparisonGoods, bool>(this.fi));
+                    ComparisonGoods goods = System.Linq.Enumerable.FirstOrDefault<ComparisonGoods>(this.chart._comparisonGoodsList, new Func<ComparisonGoods, bool>(this.IsComparisonSymbol));
                     if (goods != null)
                     {
                         IEnumerable<ILineDataPoint> transterPoints = (this.points == null) ? new List<ILineDataPoint>() : this.points;
                         // A symbol not yet in ComparisionDictionary starts from an empty series.
-                        IEnumerable<ILineDataPoint> source = transterPoints.Union<ILineDataPoint>((this.ff.ComparisionDictionary.ContainsKey(this.comparisonSymbol) ? this.ff.ComparisionDictionary[this.comparisonSymbol] : null) ?? new List<ILineDataPoint>(), new DataPointComparer<ILineDataPoint>());
+                        IEnumerable<ILineDataPoint> source = transterPoints.Union<ILineDataPoint>((this.chart.ComparisionDictionary.ContainsKey(this.comparisonSymbol) ? this.chart.ComparisionDictionary[this.comparisonSymbol] : null) ?? new List<ILineDataPoint>(), new DataPointComparer<ILineDataPoint>());
                         if (dateSelector == null)
                         {
                             dateSelector = z => z.Date;
@@ -228,14 +227,14 @@ namespace ZalriLia.Chart.WPF
                         // The list is copied before ClearComparison, which may reset
                         // _comparisonGoodsList, and then put back so the comparison set survives
                         // the rebuild.
-                        goodsList.AddRange(this.ff._comparisonGoodsList);
-                        this.ff.ClearComparison();
-                        this.ff._comparisonGoodsList = goodsList;
+                        goodsList.AddRange(this.chart._comparisonGoodsList);
+                        this.chart.ClearComparison();
+                        this.chart._comparisonGoodsList = goodsList;
                         // Only this one symbol is re-added after the clear; the merged,
                         // date-sorted points become its stored series.
-                        this.ff.ComparisionDictionary.Add(this.comparisonSymbol, allPoints);
-                        DisplayFormula formula = new DisplayFormula(new FormulaModel("main"), new ChartDataSet(allPoints), this.ff, goods);
-                        ScaleLayer mainScaleLayer = this.ff.GetMainScaleLayer();
+                        this.chart.ComparisionDictionary.Add(this.comparisonSymbol, allPoints);
+                        DisplayFormula formula = new DisplayFormula(new FormulaModel("main"), new ChartDataSet(allPoints), this.chart, goods);
+                        ScaleLayer mainScaleLayer = this.chart.GetMainScaleLayer();
                         if (mainScaleLayer != null)
                         {
                             formula.PlotBases.Clear();
@@ -244,7 +243,7 @@ namespace ZalriLia.Chart.WPF
                             mainScaleLayer.ComparisonFormulas.Clear();
                             foreach (IndicatorModel model in formula.FormulaModel.IndicatorList)
                             {
-                                ComparisonPlot item = new ComparisonPlot(model, this.ff, goods) {
+                                ComparisonPlot item = new ComparisonPlot(model, this.chart, goods) {
                                     IsActive = true,
                                     ScaleLayer = mainScaleLayer
                                 };
@@ -253,32 +252,32 @@ namespace ZalriLia.Chart.WPF
                             }
                             mainScaleLayer.ComparisonFormulas.Add(formula);
                             formula.ScaleLayer = mainScaleLayer;
-                            this.ff.Refresh(true);
+                            this.chart.Refresh(true);
                         }
                     }
                 }
             }
 
-            public bool fi(ComparisonGoods z)
+            public bool IsComparisonSymbol(ComparisonGoods z)
             {
                 return (z.Symbol == this.comparisonSymbol);
             }
         }
 
-        private sealed class g
+        private sealed class MoreHistoryLoader
         {
             // Fields
             private static Func<ILineDataPoint, DateTime> minDateSelector;
             private static Func<ILineDataPoint, DateTime> dateSelector;
             public int exchangeCode;
             public string goodsCode;
-            public ZalriLia.Chart.WPF.Chart fk;
+            public ZalriLia.Chart.WPF.Chart chart;
             public ZalriLia.Chart.Data.EnumTypes.CycleType cycleType;
             public TimeSpan timeSpan;
             public int maxLoadRecordCount;
 
             // Methods
-            public void fn()
+            public void Load()
             {
                 List<ILineDataPoint> tmpPoints;
                 LoadHistoryCycleDataByCycleTypeEventHandler handle;
@@ -289,100 +288,98 @@ namespace ZalriLia.Chart.WPF
                 {
                     minDateSelector = z => z.Date;
                 }
-                h h = new h {
+                LoadedHistoryView view = new LoadedHistoryView {
                     owner = this,
-                    maxTime = ((this.fk.DataSet == null) || ((this.fk.DataSet.DataPoints == null) || !System.Linq.Enumerable.Any<ILineDataPoint>(this.fk.DataSet.DataPoints))) ? System.DateTime.Now : System.Linq.Enumerable.Min<ILineDataPoint, DateTime>(this.fk.DataSet.DataPoints, minDateSelector)
+                    maxTime = ((this.chart.DataSet == null) || ((this.chart.DataSet.DataPoints == null) || !System.Linq.Enumerable.Any<ILineDataPoint>(this.chart.DataSet.DataPoints))) ? System.DateTime.Now : System.Linq.Enumerable.Min<ILineDataPoint, DateTime>(this.chart.DataSet.DataPoints, minDateSelector)
                 };
                 // The request upper bound is one period before the oldest loaded bar, so the bar
                 // already on screen is not requested again; with no data the bound is one period
                 // before now.
-                h.maxTime = h.maxTime.AddTicks(-this.timeSpan.Ticks);
-                this.fk.DataSet = this.fk.DataSet ?? new ChartDataSet();
+                view.maxTime = view.maxTime.AddTicks(-this.timeSpan.Ticks);
+                this.chart.DataSet = this.chart.DataSet ?? new ChartDataSet();
                 tmpPoints = null;
-                handle = this.fk.LoadHistoryCycleDataByCycleType;
+                handle = this.chart.LoadHistoryCycleDataByCycleType;
                 if (handle != null)
                 {
                     // The handler is optional; with none attached nothing is loaded and the
                     // existing data set is left untouched.
-                    tmpPoints = handle(this.exchangeCode, this.goodsCode, this.cycleType, this.timeSpan, DateTime.MinValue, h.maxTime, this.maxLoadRecordCount);
+                    tmpPoints = handle(this.exchangeCode, this.goodsCode, this.cycleType, this.timeSpan, DateTime.MinValue, view.maxTime, this.maxLoadRecordCount);
                 }
                 dataport = new List<ILineDataPoint>();
                 if ((tmpPoints != null) && tmpPoints.Any<ILineDataPoint>())
                 {
-                    dataport.AddRange(this.fk.CaclulateCycleDataIncrease(tmpPoints));
-                    if ((this.fk.DataSet.DataPoints != null) && dataport.Any<ILineDataPoint>())
+                    dataport.AddRange(this.chart.CaclulateCycleDataIncrease(tmpPoints));
+                    if ((this.chart.DataSet.DataPoints != null) && dataport.Any<ILineDataPoint>())
                     {
                         
                          // DataPoints[0] is the oldest existing bar and tmpPoints' last item the
                          // newest loaded one, so this joins the two series: the old first bar gets
                          // its change against the bar just before it. Example: closes 10 then 11
                          // give Increase 0.1 and IncreaseValue 1.
-                         point = this.fk.DataSet.DataPoints[0] as IOHLCDataPoint;
+                         point = this.chart.DataSet.DataPoints[0] as IOHLCDataPoint;
                          point2 = tmpPoints[tmpPoints.Count - 1] as IOHLCDataPoint;
                         if ((point != null) && (point2 != null))
                         {
-                            IOHLCDataPoint local3 = point;
                             // A zero previous close would divide by zero, so both change values
                             // fall back to 0.
-                            local3.Increase = !point2.Close.Equals(0f) ? ((point.Close - point2.Close) / point2.Close) : 0f;
-                            IOHLCDataPoint local4 = point;
-                            local4.IncreaseValue = !point2.Close.Equals(0f) ? (point.Close - point2.Close) : 0f;
+                            point.Increase = !point2.Close.Equals(0f) ? ((point.Close - point2.Close) / point2.Close) : 0f;
+                            point.IncreaseValue = !point2.Close.Equals(0f) ? (point.Close - point2.Close) : 0f;
                         }
                         // Existing bars are appended only when the loaded set produced points; the
                         // final date sort fixes their order either way.
-                        dataport.AddRange(this.fk.DataSet.DataPoints);
+                        dataport.AddRange(this.chart.DataSet.DataPoints);
                     }
-                    ChartDataSet dataSet = this.fk.DataSet;
+                    ChartDataSet dataSet = this.chart.DataSet;
                     List<ILineDataPoint> source = dataport;
                     if (dateSelector == null)
                     {
                         dateSelector = z => z.Date;
                     }
                     dataSet.DataPoints = source.OrderBy<ILineDataPoint, DateTime>(dateSelector).ToList<ILineDataPoint>();
-                    this.fk.Dispatcher.BeginInvoke(new Action(h.fr), DispatcherPriority.Background, new object[0]);
+                    this.chart.Dispatcher.BeginInvoke(new Action(view.Show), DispatcherPriority.Background, new object[0]);
                 }
             }
-            internal sealed class h
+            internal sealed class LoadedHistoryView
             {
                
-                public g owner;
+                public MoreHistoryLoader owner;
                 public DateTime maxTime;
 
-                public void fr()
+                public void Show()
                 {
-                    AllDateScaler scaler = (AllDateScaler)this.owner.fk.DateScaler;
-                    scaler.SetDates(this.owner.fk.DataSet.DataPoints, this.owner.timeSpan, false);
+                    AllDateScaler scaler = (AllDateScaler)this.owner.chart.DateScaler;
+                    scaler.SetDates(this.owner.chart.DataSet.DataPoints, this.owner.timeSpan, false);
                     // DesiredEndDate adds the period back to the request bound, giving the old
                     // oldest bar's date, so the view stays where it was instead of jumping to the
                     // newly loaded history.
                     scaler.DesiredEndDate = this.maxTime.AddTicks(this.owner.timeSpan.Ticks);
-                    this.owner.fk.Refresh(true);
-                    this.owner.fk.RefreshComparsionGoods();
+                    this.owner.chart.Refresh(true);
+                    this.owner.chart.RefreshComparsionGoods();
                 }
             }
         }
 
-        private sealed class j
+        private sealed class CrossHairClickTimer
         {
             // Fields
-            public ZalriLia.Chart.WPF.Chart fs;
+            public ZalriLia.Chart.WPF.Chart chart;
             public DispatcherTimer timer;
 
             // Methods
-            public void ft(object cs, EventArgs ce)
+            public void OnTick(object cs, EventArgs ce)
             {
                 this.timer.IsEnabled = false;
                 // Resetting the click tick when the timer fires ends the crosshair double-click
                 // window; the timer is switched off so it fires only once per start.
-                this.fs._crossHairGrid_ClickTik = 0;
+                this.chart._crossHairGrid_ClickTik = 0;
             }
         }
 
-        private sealed class k
+        private sealed class CycleTypeChange
         {
             // Fields
             private static Func<RowDefinition, double> heightSelector;
-            public ZalriLia.Chart.WPF.Chart fu;
+            public ZalriLia.Chart.WPF.Chart chart;
             public ZalriLia.Chart.Data.EnumTypes.CycleType cycleType;
             public TimeSpan timeSpan;
             public ZalriLia.Chart.Data.Models.GoodsInfo goods;
@@ -391,32 +388,32 @@ namespace ZalriLia.Chart.WPF
             public bool isFromTimesharing;
 
             // Methods
-            public void fw()
+            public void Apply()
             {
                 // Every period change starts with an empty data set, so nothing from the previous
                 // period is carried over.
-                this.fu.DataSet = new ChartDataSet();
+                this.chart.DataSet = new ChartDataSet();
                 switch (cycleType)
                 {
                     case CycleType.TimeSharing:
                         // Intraday and one-minute views rebuild their panes from scratch and hide
                         // the download-more button, since older history is not appended in those
                         // modes.
-                        this.fu.ChangePanesClear();
-                        this.fu.DateChartSlider.Visibility = System.Windows.Visibility.Collapsed;
-                        this.fu._downloadMoreButton.Visibility = System.Windows.Visibility.Collapsed;
-                        this.fu.OpenTimeSharePlot(this.fu.CurrentGoods);
-                        this.fu._timeSharingTimer.Start();
-                        this.fu.SetDatesAndRefresh(this.refreshNow, true);
+                        this.chart.ChangePanesClear();
+                        this.chart.DateChartSlider.Visibility = System.Windows.Visibility.Collapsed;
+                        this.chart._downloadMoreButton.Visibility = System.Windows.Visibility.Collapsed;
+                        this.chart.OpenTimeSharePlot(this.chart.CurrentGoods);
+                        this.chart._timeSharingTimer.Start();
+                        this.chart.SetDatesAndRefresh(this.refreshNow, true);
                         break;
 
                     case CycleType.Tik:
-                        this.fu.ChangePanesClear();
-                        this.fu.DateChartSlider.Visibility = System.Windows.Visibility.Visible;
-                        this.fu._downloadMoreButton.Visibility = System.Windows.Visibility.Collapsed;
-                        this.fu._timeSharingTimer.Stop();
-                        this.fu.CreateTikChart(this.fu.CurrentGoods);
-                        this.fu.SetDatesAndRefresh(this.refreshNow, true);
+                        this.chart.ChangePanesClear();
+                        this.chart.DateChartSlider.Visibility = System.Windows.Visibility.Visible;
+                        this.chart._downloadMoreButton.Visibility = System.Windows.Visibility.Collapsed;
+                        this.chart._timeSharingTimer.Stop();
+                        this.chart.CreateTikChart(this.chart.CurrentGoods);
+                        this.chart.SetDatesAndRefresh(this.refreshNow, true);
                         break;
 
                     default:
@@ -425,100 +422,100 @@ namespace ZalriLia.Chart.WPF
                         // grid has no rows.
                         if (this.isFromTimesharing)
                         {
-                            this.fu.ChangePanesClear();
-                            foreach (ChartPane pane in this.fu._chartCachePanes)
+                            this.chart.ChangePanesClear();
+                            foreach (ChartPane pane in this.chart._chartCachePanes)
                             {
                                 if (heightSelector == null)
                                 {
                                     heightSelector = z => z.Height.Value;
                                 }
-                                double num = (this.fu._chartPanesGrid.RowDefinitions.Count <= 0) ? 1.0 : this.fu._chartPanesGrid.RowDefinitions.Max<RowDefinition>(heightSelector);
-                                this.fu.AddChartPane(pane, num, this.fu.IsMainChartPane(pane));
+                                double num = (this.chart._chartPanesGrid.RowDefinitions.Count <= 0) ? 1.0 : this.chart._chartPanesGrid.RowDefinitions.Max<RowDefinition>(heightSelector);
+                                this.chart.AddChartPane(pane, num, this.chart.IsMainChartPane(pane));
                             }
                         }
-                        this.fu._timeSharingTimer.Stop();
-                        this.fu.DateChartSlider.Visibility = System.Windows.Visibility.Visible;
-                        this.fu.DataSet.DataPoints = this.fu.CaclulateCycleDataIncrease(this.fu.OnLoadHistoryCycleData(this.goods, this.cycleType, this.timeSpan, this.maxLoadRecordCount, DateTime.Now));
-                        this.fu.SetDatesAndRefresh(this.refreshNow, true);
+                        this.chart._timeSharingTimer.Stop();
+                        this.chart.DateChartSlider.Visibility = System.Windows.Visibility.Visible;
+                        this.chart.DataSet.DataPoints = this.chart.CaclulateCycleDataIncrease(this.chart.OnLoadHistoryCycleData(this.goods, this.cycleType, this.timeSpan, this.maxLoadRecordCount, DateTime.Now));
+                        this.chart.SetDatesAndRefresh(this.refreshNow, true);
                         break;
                 }
             }
         }
 
-        private sealed class l
+        private sealed class DatesSetter
         {
             // Fields
-            public ZalriLia.Chart.WPF.Chart fy;
+            public ZalriLia.Chart.WPF.Chart chart;
             public bool isupdateBar;
             public bool refreshNow;
 
             // Methods
-            public void fz()
+            public void Apply()
             {
-                AllDateScaler scaler = (AllDateScaler)this.fy.DateScaler;
-                scaler.SetDates(this.fy.DataSet.DataPoints, this.fy.CurrentTimeFrame, false);
+                AllDateScaler scaler = (AllDateScaler)this.chart.DateScaler;
+                scaler.SetDates(this.chart.DataSet.DataPoints, this.chart.CurrentTimeFrame, false);
                 if (this.isupdateBar)
                 {
                     // NumBars is one less than the record count, as the scaler counts from zero.
-                    scaler.NumBars = this.fy.RecordCountInternal - 1;
+                    scaler.NumBars = this.chart.RecordCountInternal - 1;
                 }
                 // Nothing is redrawn while the data set is empty.
-                if ((this.fy.DataSet.DataPoints != null) && this.fy.DataSet.DataPoints.Any<ILineDataPoint>())
+                if ((this.chart.DataSet.DataPoints != null) && this.chart.DataSet.DataPoints.Any<ILineDataPoint>())
                 {
-                    this.fy.Refresh(this.refreshNow);
+                    this.chart.Refresh(this.refreshNow);
                 }
             }
         }
 
-        private sealed class m
+        private sealed class CycleTypePropertyChange
         {
             // Fields
-            public ZalriLia.Chart.WPF.Chart ga;
+            public ZalriLia.Chart.WPF.Chart chart;
             public bool isFromTimesharing;
 
             // Methods
-            public void gb()
+            public void Apply()
             {
-                if (CycleType.TimeSharing == this.ga.CycleType)
+                if (CycleType.TimeSharing == this.chart.CycleType)
                 {
                     // Before leaving the intraday view the non-time-sharing panes are cached so
                     // the next period change can restore them.
-                    this.ga._chartCachePanes.Clear();
-                    foreach (ChartPane pane in this.ga._chartPanes)
+                    this.chart._chartCachePanes.Clear();
+                    foreach (ChartPane pane in this.chart._chartPanes)
                     {
                         if (!pane.IsTimeSpaning)
                         {
-                            this.ga._chartCachePanes.Add(pane);
+                            this.chart._chartCachePanes.Add(pane);
                         }
                     }
                 }
                 // With comparisons active the change is run without an immediate refresh, because
                 // RefreshComparsionGoods reloads the overlays and redraws afterwards.
-                if ((this.ga._comparisonGoodsList != null) && this.ga._comparisonGoodsList.Any<ComparisonGoods>())
+                if ((this.chart._comparisonGoodsList != null) && this.chart._comparisonGoodsList.Any<ComparisonGoods>())
                 {
-                    this.ga.OnCycleTypeChanged(false, this.isFromTimesharing);
-                    this.ga.RefreshComparsionGoods();
+                    this.chart.OnCycleTypeChanged(false, this.isFromTimesharing);
+                    this.chart.RefreshComparsionGoods();
                 }
                 else
                 {
-                    this.ga.OnCycleTypeChanged(true, this.isFromTimesharing);
+                    this.chart.OnCycleTypeChanged(true, this.isFromTimesharing);
                 }
             }
         }
 
-        private sealed partial class n
+        private sealed class GoodsUpdate
         {
             // Fields
-            public Chart gc;
+            public Chart chart;
             public IBarDataPoint barDataPoint;
             public string goodsCode;
 
             // Methods
-            public void gd()
+            public void Apply()
             {
                 if (this.barDataPoint != null && this.goodsCode != null)
                 {
-                    this.gc.UpdateGoods(this.goodsCode, this.barDataPoint);
+                    this.chart.UpdateGoods(this.goodsCode, this.barDataPoint);
                 }
             }
         }

@@ -331,8 +331,8 @@ namespace ZalriLia.Chart.WPF
 
             // The local copies above are taken before the deferred call, which runs at Background
             // priority after pending layout and input.
-            var x = new k { fu = this, cycleType = cycleType, timeSpan = timeSpan, goods = goods, maxLoadRecordCount = maxLoadRecordCount, refreshNow = refreshNow, isFromTimesharing = isFromTimesharing };
-            this.Dispatcher.BeginInvoke((Action)x.fw, DispatcherPriority.Background);
+            var x = new CycleTypeChange { chart = this, cycleType = cycleType, timeSpan = timeSpan, goods = goods, maxLoadRecordCount = maxLoadRecordCount, refreshNow = refreshNow, isFromTimesharing = isFromTimesharing };
+            this.Dispatcher.BeginInvoke((Action)x.Apply, DispatcherPriority.Background);
         }
 
         private void SetDatesAndRefresh(bool refreshNow, bool isupdateBar = true)
@@ -364,8 +364,8 @@ namespace ZalriLia.Chart.WPF
 
         private void CycleTypePropertyChanged(bool isFromTimesharing)
         {
-            var x = new m { ga = this, isFromTimesharing = isFromTimesharing };
-            this.Dispatcher.BeginInvoke((Action)x.gb, DispatcherPriority.Background);
+            var x = new CycleTypePropertyChange { chart = this, isFromTimesharing = isFromTimesharing };
+            this.Dispatcher.BeginInvoke((Action)x.Apply, DispatcherPriority.Background);
         }
 
         private List<ILineDataPoint> OnLoadHistoryCycleData(GoodsInfo goods, CycleType cycleType, TimeSpan timeSpan, int totalCount, DateTime endTime)
@@ -608,7 +608,7 @@ namespace ZalriLia.Chart.WPF
             // Seconds are truncated to the whole minute, e.g. 09:31:47 becomes 09:31:00. This
             // changes the caller's object too, since _barPoint is the same reference.
             _barPoint.Date = barDataPoint.Date.Date.AddMinutes((int)barDataPoint.Date.TimeOfDay.TotalMinutes);
-            this.Dispatcher.BeginInvoke(new Action(new n { gc = this, barDataPoint = barDataPoint, goodsCode = goodsCode }.gd));
+            this.Dispatcher.BeginInvoke(new Action(new GoodsUpdate { chart = this, barDataPoint = barDataPoint, goodsCode = goodsCode }.Apply));
         }
         #endregion
     }
