@@ -489,7 +489,7 @@ namespace ZalriLia.Chart.WPF.Primitives
         /// Replacing the highlight list triggers a redraw only once the layer has been built into a
         /// chart. Before that, _chart is null.
         /// </summary>
-        internal void ScaleLayer_5514(List<IChartHighlight> items)
+        internal void SetChartHighlights(List<IChartHighlight> items)
         {
             _chartHighlights = items;
             if (_chart != null)
@@ -510,7 +510,7 @@ namespace ZalriLia.Chart.WPF.Primitives
         /// The cached list is returned, or a new empty list when nothing has been built yet. The
         /// result is never null.
         /// </summary>
-        internal List<IDrawingTool> GetScaleLayer()
+        internal List<IDrawingTool> GetDrawingTools()
         {
             var results = _drawingTools;
             if (results == null)
@@ -518,7 +518,7 @@ namespace ZalriLia.Chart.WPF.Primitives
             return results;
         }
 
-        internal void ScaleLayer_5516(string symbol, IDrawingTool aDrawing)
+        internal void AddLayerDrawing(string symbol, IDrawingTool aDrawing)
         {
             _drawingToolContainer.AddDrawing(symbol, aDrawing);
         }
