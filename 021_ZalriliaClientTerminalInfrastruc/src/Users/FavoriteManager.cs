@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Infrastructure.Utilities;
-using Zalrilia.PC.Common.Bosn;
+using Zalrilia.PC.Common.Bson;
 using System.IO;
 
 namespace Zalrilia.ClientTerminal.Infrastructure.Users

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
-using Zalrilia.PC.Common.Bosn;
+using Zalrilia.PC.Common.Bson;
 
 namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
 {

@@ -7,7 +7,7 @@ using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Model.Delivery;
 using Zalrilia.ClientTerminal.Resources;
-using Zalrilia.PC.Common.Bosn;
+using Zalrilia.PC.Common.Bson;
 
 namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
 {

@@ -8,7 +8,7 @@ namespace Zalrilia.ClientTerminal.Infrastructure.Utilities
     using Zalrilia.ClientTerminal.Data.Model.Account;
     using Zalrilia.ClientTerminal.Data.Enums;
     using Zalrilia.ClientTerminal.IBLL;
-    using Zalrilia.PC.Common.Bosn;
+    using Zalrilia.PC.Common.Bson;
     using Zalrilia.PC.Common.Extensions;
 
     using GalaSoft.MvvmLight.Ioc;

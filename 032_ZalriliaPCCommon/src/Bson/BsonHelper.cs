@@ -5,7 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 
-namespace Zalrilia.PC.Common.Bosn
+namespace Zalrilia.PC.Common.Bson
 {
     public class BsonHelper
     {

@@ -3,7 +3,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 
-namespace Zalrilia.PC.Common.Bosn
+namespace Zalrilia.PC.Common.Bson
 {
     /// <summary>
     /// 提供压缩解压缩服务的辅助类型。
