@@ -107,18 +107,6 @@ namespace Zalrilia.Communication
 
             lock (_clientLockObj)
             {
-            try
-            {
-                if (this.userClientInfo.ContainsKey(key))
-                {
-                    client = this.userClientInfo[key];
-                    return client;
-                }
-
-            }
-            catch (Exception)
-            {
-
                 try
                 {
                     if (this.userClientInfo.ContainsKey(key))
@@ -126,11 +114,23 @@ namespace Zalrilia.Communication
                         client = this.userClientInfo[key];
                         return client;
                     }
+
                 }
                 catch (Exception)
                 {
+
+                    try
+                    {
+                        if (this.userClientInfo.ContainsKey(key))
+                        {
+                            client = this.userClientInfo[key];
+                            return client;
+                        }
+                    }
+                    catch (Exception)
+                    {
+                    }
                 }
-            }
             }
 
             return null;

@@ -31,53 +31,53 @@ namespace Zalrilia.PC.Common.Helpers
                 //创建MailMessage
                 using (MailMessage mailmessage = new MailMessage())
                 {
-                //收件人地址
-                foreach (string ito in ToAddress.Split(splitChar))
-                {
-                    // A trailing ';' produces an empty entry, which makes Add throw, so the send
-                    // is reported as failed.
-                    mailmessage.To.Add(ito);
-                }
-                //发件人地址
-                mailmessage.From = new MailAddress(Address, DisplayName, Encoding.UTF8);
-                //邮件的优先级
-                mailmessage.Priority = MailPriority.High;
-                //邮件的标题
-                mailmessage.Subject = Title;
-                mailmessage.SubjectEncoding = Encoding.UTF8;
-                //邮件的正文
-                mailmessage.Body = Content;
-
-                // A blank attachment list means no attachments; a missing file makes the
-                // Attachment constructor throw.
-                if (!string.IsNullOrWhiteSpace(Attachments))
-                {
-                    foreach (string i_path in Attachments.Split(splitChar))
+                    //收件人地址
+                    foreach (string ito in ToAddress.Split(splitChar))
                     {
-                        Attachment attach = new Attachment(i_path);
-                        mailmessage.Attachments.Add(attach);
+                        // A trailing ';' produces an empty entry, which makes Add throw, so the send
+                        // is reported as failed.
+                        mailmessage.To.Add(ito);
                     }
-                }
-                //编码
-                mailmessage.BodyEncoding = Encoding.UTF8;
-                //表示是否为HTML邮件
-                mailmessage.IsBodyHtml = false;
+                    //发件人地址
+                    mailmessage.From = new MailAddress(Address, DisplayName, Encoding.UTF8);
+                    //邮件的优先级
+                    mailmessage.Priority = MailPriority.High;
+                    //邮件的标题
+                    mailmessage.Subject = Title;
+                    mailmessage.SubjectEncoding = Encoding.UTF8;
+                    //邮件的正文
+                    mailmessage.Body = Content;
 
-                //发送邮件(下面的设置固定写法)  
-                using (SmtpClient sc = new SmtpClient())
-                {
-                //服务器
-                sc.Credentials = new NetworkCredential(Address, Password);
-                // No SSL is enabled, so the server must accept credentials on this port without
-                // it.
-                sc.Host = Host;
-                //端口
-                sc.Port = port;
-                // Failures from building or sending the message end up in Error with false
-                // returned; the message and attachments are disposed when the using blocks exit.
-                sc.Send(mailmessage);
-                return true;
-                }
+                    // A blank attachment list means no attachments; a missing file makes the
+                    // Attachment constructor throw.
+                    if (!string.IsNullOrWhiteSpace(Attachments))
+                    {
+                        foreach (string i_path in Attachments.Split(splitChar))
+                        {
+                            Attachment attach = new Attachment(i_path);
+                            mailmessage.Attachments.Add(attach);
+                        }
+                    }
+                    //编码
+                    mailmessage.BodyEncoding = Encoding.UTF8;
+                    //表示是否为HTML邮件
+                    mailmessage.IsBodyHtml = false;
+
+                    //发送邮件(下面的设置固定写法)  
+                    using (SmtpClient sc = new SmtpClient())
+                    {
+                        //服务器
+                        sc.Credentials = new NetworkCredential(Address, Password);
+                        // No SSL is enabled, so the server must accept credentials on this port without
+                        // it.
+                        sc.Host = Host;
+                        //端口
+                        sc.Port = port;
+                        // Failures from building or sending the message end up in Error with false
+                        // returned; the message and attachments are disposed when the using blocks exit.
+                        sc.Send(mailmessage);
+                        return true;
+                    }
                 }
             }
             catch (Exception ex)
