@@ -1192,8 +1192,7 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
         /// </summary>
         public static bool IsEmptyColor(Color color)
         {
-            bool flag1 = (int)color.A == 0 && (int)color.R == 0 && (int)color.G == 0 && (int)color.B == 0;
-            return flag1;
+            return color.A == 0 && color.R == 0 && color.G == 0 && color.B == 0;
         }
         /// <summary>
         /// A null brush gives Black instead of throwing.
@@ -1470,8 +1469,7 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
             // checked adds an overflow check, but three differences of at most 255 each cannot
             // overflow an int.
             int num = checked(Math.Abs((int) aColor.R - (int) BackColor.R) + Math.Abs((int) aColor.G - (int) BackColor.G) + Math.Abs((int) aColor.B - (int) BackColor.B));
-            bool flag2 = num > 40;
-            return flag2;
+            return num > 40;
         }
         
         /// <summary>
@@ -1483,9 +1481,7 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
         public static bool ColorIsDark(Color aColor)
         {
             double num = 0.3 * (double) aColor.R + 0.59 * (double) aColor.G + 0.11 * (double) aColor.B;
-            bool flag1 = num > 127.5;
-            bool flag2 = !flag1;
-            return flag2;
+            return !(num > 127.5);
         }
         /// <summary>
         /// Packs the colour into an int with B in the lowest byte and A in the highest, the same
@@ -1537,8 +1533,7 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
         public static string ShortHexString(Color aColor)
         {
             var str1 = aColor.ToString();
-            var str2 = str1.Substring(0, 1) + str1.Substring(3);
-            return str2;
+            return str1.Substring(0, 1) + str1.Substring(3);
         }
 
         /// <summary>

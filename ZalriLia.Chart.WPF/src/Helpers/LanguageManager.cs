@@ -61,8 +61,7 @@ namespace ZalriLia.Chart.WPF.Helpers
                     predicate = (_languageDictionaryFilter = IsLanguageDictionary);
                 }
                 List<ResourceDictionary> list2 = source.Where(predicate).ToList<ResourceDictionary>();
-                bool flag = list2.Any<ResourceDictionary>();
-                if (flag)
+                if (list2.Any<ResourceDictionary>())
                 {
                     List<ResourceDictionary>.Enumerator enumerator = list2.GetEnumerator();
                     try

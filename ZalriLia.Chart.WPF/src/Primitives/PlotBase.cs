@@ -57,12 +57,10 @@ namespace ZalriLia.Chart.WPF.Primitives
             {
                 // Setting the same opacity again does nothing, which avoids an unnecessary chart
                 // redraw.
-                bool flag = value == this._plotOpacity;
-                if (!flag)
+                if (value != this._plotOpacity)
                 {
                     this._plotOpacity = value;
-                    bool flag2 = this.mChart != null;
-                    if (flag2)
+                    if (this.mChart != null)
                     {
                         // A redraw is needed because opacity is only applied to the elements in
                         // GetElements.
@@ -148,8 +146,7 @@ namespace ZalriLia.Chart.WPF.Primitives
         {
             // BuildPlot may return null; the null is passed on to the caller unchanged.
             List<FrameworkElement> list = this.BuildPlot(owner, aScale, dateScale, valScale, aRect);
-            bool flag = list != null;
-            if (flag)
+            if (list != null)
             {
                 foreach (FrameworkElement frameworkElement in list)
                 {
@@ -204,13 +201,11 @@ namespace ZalriLia.Chart.WPF.Primitives
             // The chart is captured before the scale removal so the refresh still has a target to
             // redraw.
             Chart chart = this.mChart;
-            bool flag = this.mScale != null;
-            if (flag)
+            if (this.mScale != null)
             {
                 this.mScale.RemoveFromChartPane(this);
             }
-            bool flag2 = chart != null;
-            if (flag2)
+            if (chart != null)
             {
                 chart.Refresh(false);
             }
@@ -224,14 +219,12 @@ namespace ZalriLia.Chart.WPF.Primitives
 
         internal void SetDataSource(List<ILineDataSet> sources)
         {
-            bool flag = Operators.CompareString(this.mPendingSourceUID, "", false) != 0;
-            if (flag)
+            if (Operators.CompareString(this.mPendingSourceUID, "", false) != 0)
             {
                 foreach (ILineDataSet current in sources)
                 {
                     bool flag2 = true;
-                    bool flag3 = flag2;
-                    if (flag3)
+                    if (flag2)
                     {
                         break;
                     }
@@ -243,8 +236,7 @@ namespace ZalriLia.Chart.WPF.Primitives
         {
             // SavedName is written only when it is non-empty, so unnamed plots leave out the
             // attribute.
-            bool flag = Operators.CompareString(this._savedAsName, "", false) != 0;
-            if (flag)
+            if (Operators.CompareString(this._savedAsName, "", false) != 0)
             {
                 xml.Add(new XAttribute("SavedName", this._savedAsName));
             }
@@ -263,8 +255,7 @@ namespace ZalriLia.Chart.WPF.Primitives
         {
             // A deletion notice removes the plot itself, while any other change is passed on to
             // the subclass.
-            bool flag = change is PlotDeletingDataChange;
-            if (flag)
+            if (change is PlotDeletingDataChange)
             {
                 this.Delete();
             }
@@ -283,8 +274,7 @@ namespace ZalriLia.Chart.WPF.Primitives
         {
             // Values are recalculated before the refresh so the redraw uses fresh data.
             this.Calculate();
-            bool flag = this.mChart != null;
-            if (flag)
+            if (this.mChart != null)
             {
                 this.mChart.Refresh(false);
             }

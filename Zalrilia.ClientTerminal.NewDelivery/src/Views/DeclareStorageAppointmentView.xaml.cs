@@ -32,8 +32,7 @@ namespace Zalrilia.ClientTerminal.NewDelivery.Views
             else
             {
                 decimal quantity = 0;
-                bool flag = decimal.TryParse(dropdown.Text, out quantity);
-                if (flag)
+                if (decimal.TryParse(dropdown.Text, out quantity))
                 {
                     if (CheckDecimalLenth(quantity, maxDecimal))
                     {
