@@ -850,7 +850,7 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                         {
                             if (ApplicationParameter.ShowMall == 1 && !string.IsNullOrEmpty(ApplicationParameter.MallUrl))
                             {
-                                IPHelper.OpenWebAddress(ApplicationParameter.MallUrl + "/?UserName=" + UserManager.CurrentTradeAccount.LoginCode + "&Password=" + UserManager.CurrentTradeAccount.Md5Password);
+                                IPHelper.OpenWebAddress(ApplicationParameter.MallUrl + "/?UserName=" + Uri.EscapeDataString(UserManager.CurrentTradeAccount.LoginCode) + "&Password=" + Uri.EscapeDataString(UserManager.CurrentTradeAccount.Md5Password));
                             }
                         }
                     },

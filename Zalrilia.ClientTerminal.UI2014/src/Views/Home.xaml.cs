@@ -333,7 +333,7 @@ namespace Zalrilia.ClientTerminal.UI2014.Views
                 if (loginIndex == 1&&ApplicationParameter.ShowListing==1&&!string.IsNullOrEmpty(ApplicationParameter.ListingUrl))
                 {
                     WebKit.WebKitBrowser web3 = new WebKit.WebKitBrowser();
-                    web3.Navigate(ApplicationParameter.ListingUrl + "/?UserName="+UserManager.CurrentTradeAccount.LoginCode+"&Password="+UserManager.CurrentTradeAccount.Md5Password);
+                    web3.Navigate(ApplicationParameter.ListingUrl + "/?UserName="+Uri.EscapeDataString(UserManager.CurrentTradeAccount.LoginCode)+"&Password="+Uri.EscapeDataString(UserManager.CurrentTradeAccount.Md5Password));
                     web3.IsWebBrowserContextMenuEnabled = false;
                     this.ListingContentControl.Child = web3;
                 }
