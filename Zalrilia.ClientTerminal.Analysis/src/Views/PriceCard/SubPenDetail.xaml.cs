@@ -40,6 +40,11 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
 
         QuoteGoods _quoteGoods = null;
 
+        /// <summary>
+        /// The live quote handler the loading task registers. Showing the window registers it again.
+        /// </summary>
+        Action<List<QuoteGoods>> _receiveRealTimeQuote;
+
         public SubPenDetail(WindowItem item, QuoteGoods goods)
             : base(item)
         {
@@ -115,7 +120,8 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
 
         void SubPenDetail_IsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
-            // Hiding the window stops live quotes. Showing it again does not register again.
+            // Hiding the window stops live quotes. Showing it again registers them again, once the
+            // loading task has registered them the first time.
             if ((bool)e.NewValue.Equals(false))
             {
                 //关闭订阅
@@ -125,6 +131,13 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             {
                 List<QuoteGoods> quoteList = new List<QuoteGoods>();
                 quoteList.Add(_quoteGoods);
+                if (_receiveRealTimeQuote != null)
+                {
+                    // Unregistered first, so a handler the loading task registered while the window
+                    // was shown is not added twice.
+                    Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote);
+                    Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, _receiveRealTimeQuote);
+                }
             }
         }
 
@@ -380,7 +393,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
 
                 this.DataSourse = penList;
                 // Only the first entry in each message whose GoodsCode matches is appended.
-                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
+                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, _receiveRealTimeQuote = (quoteList) =>
                 {
                     if (quoteList != null && quoteList.Any())
                     {
@@ -443,7 +456,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             // Copies the result into a new list so later trimming and appends change only this
             // window's list.
             this.DataSourse = new List<SubPenData>(penList);
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, _receiveRealTimeQuote = (quoteList) =>
             {
                 if (quoteList != null && quoteList.Any())
                 {
