@@ -39,6 +39,12 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
         Dictionary<decimal, SubPriceData> _dictionarySource = new Dictionary<decimal, SubPriceData>();
 
         QuoteGoods _quoteGoods;
+
+        /// <summary>
+        /// The live quote handler the loading task registers. Showing the window registers it again.
+        /// </summary>
+        Action<List<QuoteGoods>> _receiveRealTimeQuote;
+
         public SubPriceDetail(WindowItem item, QuoteGoods goods)
             : base(item)
         {
@@ -93,14 +99,21 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
         {
             if (Convert.ToBoolean(e.NewValue) == false)
             {
-                // Stops live updates while hidden. Nothing re-registers here when the window
-                // becomes visible again, since the list built in the other branch is never used.
+                // Stops live updates while hidden. The other branch registers them again when the
+                // window becomes visible, once the loading task has registered them the first time.
                 GalaSoft.MvvmLight.Messaging.Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote);
             }
             else
             {
                 List<QuoteGoods> goods = new List<QuoteGoods>();
                 goods.Add(_quoteGoods);
+                if (_receiveRealTimeQuote != null)
+                {
+                    // Unregistered first, so a handler the loading task registered while the window
+                    // was shown is not added twice.
+                    Messenger.Default.Unregister<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote);
+                    Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, _receiveRealTimeQuote);
+                }
             }
         }
 
@@ -376,7 +389,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
                 DataSourse = InitData(list);
                 // Registration happens only after the history is loaded, so live ticks are added
                 // on top of the history totals. Nothing here guards against registering twice.
-                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
+                Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, _receiveRealTimeQuote = (quoteList) =>
                 {
                     if (quoteList == null || !quoteList.Any())
                         return;
@@ -425,7 +438,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Views.PriceCard
             var pendData = rules.GetHistoryTikFromServer(_quoteGoods, startTime, endTime, c_TikCount);
             var allSourse = new List<SubPenData>(pendData);
             DataSourse = InitData(allSourse);
-            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, (quoteList) =>
+            Messenger.Default.Register<List<QuoteGoods>>(this, MessengerTokens.ReceiveRealTimeQuote, _receiveRealTimeQuote = (quoteList) =>
             {
                 if (quoteList == null || !quoteList.Any())
                     return;
