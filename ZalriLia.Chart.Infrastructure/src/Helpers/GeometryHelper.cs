@@ -360,8 +360,6 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
             PointA = a;
             PointB = b;
             getLinePointXFromY(y);
-            // When getLinePointXFromY skips its calculation PointC keeps the value of an earlier
-            // call.
             return PointC;
         }
 
@@ -380,15 +378,9 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
             getK();
             getB();
 
-            // A y of 0, or either point at the origin, skips the calculation and returns 0 without
-            // updating PointC.
-            if ((y != 0) && (PointA != new Point()) && (PointB != new Point()))
-            {
-                // Example: A (0,0) is rejected, but A (1,2), B (3,6) give K 2, B 0, so y 8 yields
-                // x 4.
-                _x = (y - B) / K;
-                PointC = new System.Windows.Point(_x, y);
-            }
+            // Example: A (1,2), B (3,6) give K 2, B 0, so y 8 yields x 4 and y 0 yields x 0.
+            _x = (y - B) / K;
+            PointC = new System.Windows.Point(_x, y);
 
             return _x;
         }
@@ -401,12 +393,8 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
             getB();
 
 
-            // A x of 0 or an endpoint at the origin returns 0 and leaves PointC unchanged.
-            if ((x != 0) && (PointA != new Point()) && (PointB != new Point()))
-            {
-                _y = K * x + B;
-                PointC = new System.Windows.Point(x, _y);
-            }
+            _y = K * x + B;
+            PointC = new System.Windows.Point(x, _y);
 
 
 
@@ -417,12 +405,9 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
         {
             double _out = 0;
 
-            if ((PointA != new Point()) && (PointB != new Point()))
-            {
-                // Equal X values give an infinite or NaN K, since double division does not throw.
-                _out = (PointA.Y - PointB.Y) / (PointA.X - PointB.X);
-                K = _out;
-            }
+            // Equal X values give an infinite or NaN K, since double division does not throw.
+            _out = (PointA.Y - PointB.Y) / (PointA.X - PointB.X);
+            K = _out;
             return _out;
         }
 
@@ -431,11 +416,8 @@ namespace ZalriLia.Chart.Infrastructure.Helpers
             double _out = 0;
 
             // The intercept is recomputed for every line, including horizontal ones where K is 0.
-            if (PointA != new Point())
-            {
-                _out = PointA.Y - K * PointA.X;
-                B = _out;
-            }
+            _out = PointA.Y - K * PointA.X;
+            B = _out;
             return _out;
         }
        
