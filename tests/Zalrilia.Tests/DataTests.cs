@@ -1,8 +1,11 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 using Xunit;
 using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.Data.Helper;
 using Zalrilia.ClientTerminal.Data.Model;
+using Zalrilia.ClientTerminal.Data.Model.Account;
 using Zalrilia.ClientTerminal.Data.Quote;
 
 namespace Zalrilia.Tests
@@ -35,6 +38,18 @@ namespace Zalrilia.Tests
             var rep = (HistoryDataStruct.HisQuoteRep)HistoryDataStruct.BytesToStruct(stream.ToArray(), typeof(HistoryDataStruct.HisQuoteRep));
             Assert.Equal(45230, rep.lClose);
             Assert.Equal(5427.6, rep.dCash);
+        }
+
+        [Fact]
+        public void FloatPLOfAFundsAccountRefreshesItsTradeAccountsUsageRate()
+        {
+            var trade = new TradeAccount();
+            var funds = new FundsAccount(false) { TradeAccount = trade };
+            trade.FundsAccounts = new ObservableCollection<FundsAccount> { new FundsAccount(false) { TradeAccount = trade }, funds };
+            var raised = new List<string>();
+            trade.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
+            funds.FloatPL = 50m;
+            Assert.Contains("FundsUsageRate", raised);
         }
     }
 }

@@ -467,7 +467,7 @@ namespace Zalrilia.ClientTerminal.Data.Model.Account
                 // account.
                 if (this.TradeAccount != null)
                 {
-                    RaisePropertyChanged(() => this.TradeAccount.FundsUsageRate);
+                    this.TradeAccount.UpdataFundsUsageRate();
                 }
             }
         }
