@@ -51,5 +51,16 @@ namespace Zalrilia.Tests
             funds.FloatPL = 50m;
             Assert.Contains("FundsUsageRate", raised);
         }
+
+        [Fact]
+        public void ClonedQuoteKeepsItsOwnBookWhenTheOriginalIsCleared()
+        {
+            var goods = new QuoteGoods("1", "AG0001", QuoteCategoryType.PreciousMetal);
+            goods.BidList[0].Price = 4499m;
+            goods.AskList[0].Price = 4501m;
+            var copy = (QuoteGoods)goods.Clone();
+            goods.ClearQuote();
+            Assert.Equal("4499 4501", copy.BidList[0].Price + " " + copy.AskList[0].Price);
+        }
     }
 }

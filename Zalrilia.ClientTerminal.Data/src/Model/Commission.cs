@@ -91,6 +91,11 @@ namespace Zalrilia.ClientTerminal.Data.Model
             return true;
         }
 
+        public Commission Clone()
+        {
+            return (Commission)this.MemberwiseClone();
+        }
+
         public string IndexChinese
         {
             get

@@ -1254,9 +1254,8 @@ namespace Zalrilia.ClientTerminal.Data.Model
         }
 
         /// <summary>
-        /// MemberwiseClone leaves the clone sharing BidList and its Commission objects with the
-        /// original. AskList is copied element by element into the clone's array, which
-        /// MemberwiseClone already points at the same array as the original.
+        /// The clone gets its own BidList and AskList arrays holding copies of the Commission
+        /// objects, so updating or clearing either quote leaves the other's book as it was.
         /// </summary>
         public object Clone()
         {
@@ -1265,7 +1264,8 @@ namespace Zalrilia.ClientTerminal.Data.Model
             {
                 return null;
             }
-            this.AskList.CopyTo(goods.AskList, 0);
+            goods.BidList = Array.ConvertAll(this.BidList, c => c.Clone());
+            goods.AskList = Array.ConvertAll(this.AskList, c => c.Clone());
 
             return goods;
         }
