@@ -586,7 +586,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                     switch (order.Strategy.StrategyID)
                     {
                         case (int)Data.Enums.StrategyType.MovingStopLoss:
-                            if (t.Strategy.Mso != null)
+                            if (order.Strategy.Mso != null)
                             {
                                 t.Strategy.Mso = new Data.Model.Account.MovingStopLoss
                                 {
@@ -597,7 +597,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                             }
                             break;
                         case (int)Data.Enums.StrategyType.ReverseOpen:
-                            if (t.Strategy.Ro != null)
+                            if (order.Strategy.Ro != null)
                             {
                                 t.Strategy.Ro = new Data.Model.Account.ReverseOpen
                                 {
@@ -607,7 +607,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                             }
                             break;
                         case (int)Data.Enums.StrategyType.EntrustStopPL:
-                            if (t.Strategy.So != null)
+                            if (order.Strategy.So != null)
                             {
                                 t.Strategy.So = new Data.Model.Account.StopLossProfit
                                 {

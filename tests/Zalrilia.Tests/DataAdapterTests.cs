@@ -1,7 +1,10 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
 using Xunit;
+using Dranovan.BusinessManager.DataContract.Entity;
+using Zalrilia.ClientTerminal.Data.Enums;
 using Zalrilia.ClientTerminal.DataAdapter;
 using Zalrilia.Communication;
 using Zalrilia.Messages;
@@ -26,6 +29,15 @@ namespace Zalrilia.Tests {
             var tik = new QuoteDatagramAdater().ConvertToQuoteTik(MessageDataResolver.ToDatagram(stream.ToArray(), new Datagram())).Single();
             var parts = new[] { QuoteTikPart.Last, QuoteTikPart.PreSettle, QuoteTikPart.HoldVolume, QuoteTikPart.BidVolume, QuoteTikPart.AskVolume5 };
             Assert.Equal("1 AG0001 4500 4380 77 10 24", tik.ExchangeCode + " " + tik.GoodsCode + " " + string.Join(" ", parts.Select(p => tik.Fields[p])));
+        }
+
+        /// <summary>An order with a stop-loss/profit strategy, as the order query answers it, keeps the strategy's prices.</summary>
+        [Fact]
+        public void OrderKeepsItsStopLossProfitStrategy() {
+            var order = new OrderDetail { EntrustQuantity = 2, Strategy = new Strategy { StrategyID = (int)StrategyType.EntrustStopPL,
+                So = new StopOrder { SlTriggerPrice = 4400m, SpTriggerPrice = 4600m } } };
+            var so = new OrderResponseAdapter().ToLocalObservableCollection(new List<OrderDetail> { order }).Single().Strategy.So;
+            Assert.Equal("4400 4600", so.SlTriggerPrice + " " + so.SpTriggerPrice);
         }
     }
 }
