@@ -387,7 +387,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                                 {
                                                     goods.AskList[0].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                     decimal d = (decimal)pair.Value;
-                                                    goods.AskPrice += Math.Round(d, num, MidpointRounding.AwayFromZero);
+                                                    goods.AskPrice = Math.Round(d, num, MidpointRounding.AwayFromZero);
                                                     break;
                                                 }
                                             case QuoteTikPart.Ask2:
@@ -410,7 +410,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                                 {
                                                     goods.BidList[0].Price = Math.Round((decimal)pair.Value, num, MidpointRounding.AwayFromZero);
                                                     decimal num11 = (decimal)pair.Value;
-                                                    goods.BidPrice += Math.Round(num11, num, MidpointRounding.AwayFromZero);
+                                                    goods.BidPrice = Math.Round(num11, num, MidpointRounding.AwayFromZero);
                                                     break;
                                                 }
                                             case QuoteTikPart.Bid2:

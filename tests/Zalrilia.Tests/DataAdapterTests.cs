@@ -1,10 +1,13 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
 using Xunit;
 using Dranovan.BusinessManager.DataContract.Entity;
 using Zalrilia.ClientTerminal.Data.Enums;
+using Zalrilia.ClientTerminal.Data.Model;
 using Zalrilia.ClientTerminal.DataAdapter;
 using Zalrilia.Communication;
 using Zalrilia.Messages;
@@ -29,6 +32,22 @@ namespace Zalrilia.Tests {
             var tik = new QuoteDatagramAdater().ConvertToQuoteTik(MessageDataResolver.ToDatagram(stream.ToArray(), new Datagram())).Single();
             var parts = new[] { QuoteTikPart.Last, QuoteTikPart.PreSettle, QuoteTikPart.HoldVolume, QuoteTikPart.BidVolume, QuoteTikPart.AskVolume5 };
             Assert.Equal("1 AG0001 4500 4380 77 10 24", tik.ExchangeCode + " " + tik.GoodsCode + " " + string.Join(" ", parts.Select(p => tik.Fields[p])));
+        }
+
+        /// <summary>Ticks read into the goods of the quote list (ConvertLocalGoods): each first bid and ask price is the price itself.</summary>
+        [Fact]
+        public void EachTickSetsTheFirstBidAndAskPrice() {
+            var goods = new QuoteGoods("1", "AG0001", QuoteCategoryType.PreciousMetal) { GoodsParameters = new GoodsParameters() };
+            var convert = typeof(QuoteDatagramAdater).GetMethod("ConvertLocalGoods", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (decimal ask in new[] { 4501m, 4502m }) {
+                var tik = new QuoteTik { ExchangeCode = "1", GoodsCode = "AG0001", AtTime = DateTime.Today };
+                tik.Fields[QuoteTikPart.Ask] = ask;
+                tik.Fields[QuoteTikPart.Bid] = ask - 2;
+                var datagram = new Datagram();
+                datagram.SetData(QuoteConverter.ToBuffer(tik));
+                convert.Invoke(new QuoteDatagramAdater(), new object[] { datagram, new List<QuoteGoods> { goods } });
+            }
+            Assert.Equal("4500 4502", goods.BidPrice + " " + goods.AskPrice);
         }
 
         /// <summary>An order with a stop-loss/profit strategy, as the order query answers it, keeps the strategy's prices.</summary>
