@@ -87,8 +87,8 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 }
             }, () => { IsBusy = false; });
 
-            // The buy button is hidden for accounts whose role is FinancingBuyAccount and shown
-            // for every other role.
+            // The buy button is hidden for the seller role and shown for every other role, the
+            // subscriber (buyer) among them.
             if (UserManager.CurrentTradeAccount.FinancingRoleValue == FinancingRole.SystemRoleFinanceSeller)
             {
                 FinacingBuyVisibility = Visibility.Collapsed;
