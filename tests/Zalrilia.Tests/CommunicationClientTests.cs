@@ -4,6 +4,7 @@ using Dranovan.BusinessManager.DataContract.Enum;
 using Dranovan.BusinessManager.DataContract.Request;
 using Xunit;
 using Zalrilia.ClientTerminal.Communication;
+using Zalrilia.Communication;
 using Zalrilia.ClientTerminal.Data.Enums;
 using static Zalrilia.Tests.MemberSession;
 
@@ -14,6 +15,24 @@ namespace Zalrilia.Tests {
         [Fact]
         public void AnswersReachTheCallerThroughTheCallback() {
             Assert.Equal("800001 0 True 0", Client<Proxy>().Trade("127.0.0.1:" + Port));
+        }
+
+        /// <summary>The quote push proxy, connected to a datagram server, opens again (which closes it first) and closes.</summary>
+        [Fact]
+        public void TheQuotePushProxyReopensAndClosesWhileConnected() {
+            int port = CommunicationTests.FreePort();
+            var server = new TcpServer("127.0.0.1", port);
+            server.Open();
+            try {
+                var proxy = new QuoteRealTimeProxy("127.0.0.1:" + port, 6);
+                proxy.Open();
+                Assert.True(proxy.IsOnline());
+                proxy.Close();
+                Assert.False(proxy.IsOnline());
+            }
+            finally {
+                server.Close();
+            }
         }
 
         public class Proxy : MarshalByRefObject {

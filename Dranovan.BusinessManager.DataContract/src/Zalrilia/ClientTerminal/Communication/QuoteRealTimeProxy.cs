@@ -25,6 +25,7 @@ namespace Zalrilia.ClientTerminal.Communication
         private int _port;
         private bool _isOnLine;
         private Task timeOutTask;
+        private CancellationTokenSource timeOutCancel;
         private uint _sessionid;
         /// <summary>
         /// Static, so all instances serialise on one lock even though each keeps its own counter.
@@ -105,6 +106,10 @@ namespace Zalrilia.ClientTerminal.Communication
 
                 if (timeOutTask != null)
                 {
+                    // A task still running cannot be disposed, so the check loop is stopped and
+                    // waited for first; WaitAny, unlike Wait, does not rethrow a fault of the loop.
+                    timeOutCancel.Cancel();
+                    Task.WaitAny(timeOutTask);
                     timeOutTask.Dispose();
                 }
             }
@@ -148,14 +153,13 @@ namespace Zalrilia.ClientTerminal.Communication
         /// <summary>
         /// 检测超时的方法，每秒检测一次。
         /// </summary>
-        private void CheckTimeOutService()
+        private void CheckTimeOutService(CancellationToken token)
         {
             // IsInit turns true only once this loop runs; AsyncResult sends made before that time
             // out at once.
             _isInit = true;
-            while (true)
+            while (!token.WaitHandle.WaitOne(1000))
             {
-                Thread.Sleep(1000);
                 // Keys are copied first so entries can be removed while iterating.
                 var surplusTime = new List<uint>(timeOutSencondDic.Keys);
                 foreach (var key in surplusTime)
@@ -276,7 +280,9 @@ namespace Zalrilia.ClientTerminal.Communication
                         _client.Open();
                         Enabled = true;
                         //起一个线程来检测超时
-                        timeOutTask = Task.Factory.StartNew(() => CheckTimeOutService());
+                        timeOutCancel = new CancellationTokenSource();
+                        var token = timeOutCancel.Token;
+                        timeOutTask = Task.Factory.StartNew(() => CheckTimeOutService(token));
                     }
                 }
                 catch (Exception)
