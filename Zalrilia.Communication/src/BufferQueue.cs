@@ -30,9 +30,9 @@ namespace Zalrilia.Communication
         {
             // Contains compares references, so the same array instance is never queued twice,
             // while a separate array with equal bytes is still queued.
-            if (!_bufferQueue.Contains(data))
+            lock (_asyncObj)
             {
-                lock (_asyncObj)
+                if (!_bufferQueue.Contains(data))
                 {
                     _bufferQueue.Enqueue(data);
                 }
