@@ -23,6 +23,7 @@ namespace Zalrilia.Quote.HistoryClient
         public HistoryClient(string endpointConfigurationName, bool quoteCycleBySettlementPlan=false)
         {
             process = new QuoteRequestProcess(endpointConfigurationName);
+            process.SetQuoteCycleBySettlementPlan(quoteCycleBySettlementPlan);
             process.CreateHistoryCycle += _Response_CreateHistoryCycle;
             process.GetQuoteTiks += _Response_GetQuoteTiks;
         }

@@ -38,7 +38,7 @@ namespace Zalrilia.ClientTerminal.Communication
             {
                 _uri = address.StartsWith("net.tcp://") ? address : ("net.tcp://" + address);
                 // The configuration name comes from the appSettings key QuoteConfigurationName.
-                _historyClient = new HistoryClient(ConfigurationManager.AppSettings["QuoteConfigurationName"], false);
+                _historyClient = new HistoryClient(ConfigurationManager.AppSettings["QuoteConfigurationName"], quoteCycleBySettlementPlan);
                 var addResult = _historyClient.AddServerAddr(new[] {_uri});
                 if (addResult != RetMessageCode.Success)
                 {
