@@ -949,7 +949,8 @@ namespace Zalrilia.Quote.HistoryClient
         /// Rebuilds candles of an arbitrary span from finer stored or fetched candles. Input is
         /// sorted ascending first so UpdateCycle sees candles in time order; the result comes out
         /// newest first. Returns null on empty input, a span under one minute, a blank symbol, or a
-        /// symbol not found even after refreshing the goods list.
+        /// symbol not found even after refreshing the goods list; with bucketing by plan on, also
+        /// when the goods or a candle's plan is not found and its refresh returned nothing.
         /// </summary>
         private HistoryCycle[] GetCustomMinuteFromExsitCycle(TimeSpan span, string symbol, List<HistoryCycle> hisList)
         {
@@ -977,6 +978,8 @@ namespace Zalrilia.Quote.HistoryClient
                         return null;
                 }
             }
+            if (QuoteCycleBySettlementPlan && goods == null)
+                return null;
             // get start time by minutes
             if (span.TotalMinutes > 0)
             {
@@ -1014,8 +1017,10 @@ namespace Zalrilia.Quote.HistoryClient
                             }
                         }
                     }
-                    // Plan can be null here when bucketing by plan is on but the refresh fetch
-                    // returned nothing; the plan-based bucketing reads plan fields directly.
+                    // The plan-based bucketing reads plan fields directly, so no plan after a refresh
+                    // that returned nothing gives no result.
+                    if (QuoteCycleBySettlementPlan && plan == null)
+                        return null;
                     UpdateCycleListFromMinute(scycle, needList, plan, (int)span.TotalMinutes);
                 }
                 if (needList != null && needList.Any())

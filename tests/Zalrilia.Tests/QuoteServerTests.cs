@@ -19,6 +19,22 @@ namespace Zalrilia.Tests {
     public class QuoteServerTests {
         [Fact]
         public void HistoryClientGetsDayBarsAPushedTickAndBarsOfEveryChartCycle() {
+            var result = InQuoteDomain((client, port) => client.Run(port, "  1AG0001"));
+            Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-2) }, result.Item1);
+            Assert.Equal("  1AG0001", result.Item2);
+            Assert.Empty(result.Item3);
+        }
+
+        /// <summary>
+        /// Bucketing by settlement plan on, cached 5-minute bars older than every plan the client holds, and the service gone,
+        /// so the plans cannot be fetched again: a 15-minute span over those bars comes back empty.
+        /// </summary>
+        [Fact]
+        public void ACustomSpanByPlanOfBarsNoPlanCoversIsEmptyWhenThePlansCannotBeFetched() {
+            Assert.Equal(0, InQuoteDomain((client, port) => client.AskPastThePlans(port)));
+        }
+
+        static T InQuoteDomain<T>(Func<Client, int, T> run) {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
             int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -31,11 +47,7 @@ namespace Zalrilia.Tests {
             // WPF (which the terminal's domain may have loaded, and this domain then takes in too): the contracts' assembly first.
             domain.Load(typeof(IQuoteApplicationServiceDuplex).Assembly.FullName);
             try {
-                var client = (Client)domain.CreateInstanceAndUnwrap(typeof(Client).Assembly.FullName, typeof(Client).FullName);
-                var result = client.Run(port, "  1AG0001");
-                Assert.Equal(new[] { DateTime.Today, DateTime.Today.AddDays(-1), DateTime.Today.AddDays(-2) }, result.Item1);
-                Assert.Equal("  1AG0001", result.Item2);
-                Assert.Empty(result.Item3);
+                return run((Client)domain.CreateInstanceAndUnwrap(typeof(Client).Assembly.FullName, typeof(Client).FullName), port);
             } finally {
                 AppDomain.Unload(domain);
                 File.Delete(config);
@@ -65,6 +77,22 @@ namespace Zalrilia.Tests {
                 var missing = CyclesWithoutBars(client);
                 host.Abort();
                 return Tuple.Create(bars, tik, missing);
+            }
+
+            public int AskPastThePlans(int port) {
+                var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB");
+                var client = new HistoryClient("nettcp", true);
+                client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
+                host.Abort();
+                System.Transactions.Transaction.Current = null;
+                RetMessageCode ret;
+                var db = new DatabaseAccess();
+                db.GetSaveGoodsQuoteInfo("  1AU0001", Cycle.Minute5, out ret); // creates the bar table when it is missing
+                var start = new DateTime(2024, 3, 1, 9, 0, 0);
+                db.InsertOrUpdateCycle("  1AU0001", Cycle.Minute5, Enumerable.Range(0, 6).Select(i => new HistoryCycle {
+                    StartTime = start.AddMinutes(5 * i), Opened = 10, Highest = 12, Lowest = 9, Closed = 11 }).ToArray());
+                return client.GetHistoryCycle(1, "AU0001", TimeSpan.FromMinutes(15), start, start.AddMinutes(30), 0, out ret).Length;
             }
 
             // The chart's cycle list (QuoteChartViewModel) and time sharing, each with its time frame (Chart.CurrentTimeFrame),
