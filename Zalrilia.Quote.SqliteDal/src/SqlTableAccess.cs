@@ -78,8 +78,8 @@ namespace Zalrilia.Quote.SqliteDal
         }
 
         /// <summary>
-        /// Rows that fail to parse are skipped. ret is reset to Success after the loop, so a
-        /// partial result is still reported as Success. A null reader gives ExecuteError and null.
+        /// Rows that fail to parse are skipped, and ret then reports DataParseError with the rows
+        /// that did parse. A null reader gives ExecuteError and null.
         /// </summary>
         public T[] Select(string commandText, out RetMessageCode ret, params SQLiteParameter[] parameters)
         {
@@ -93,6 +93,7 @@ namespace Zalrilia.Quote.SqliteDal
                     return null;
                 }
 
+                ret = RetMessageCode.Success;
                 while (reader.HasRows && reader.Read())
                 {
                     // 定义一个数据对象，来接收T
@@ -116,8 +117,6 @@ namespace Zalrilia.Quote.SqliteDal
                         ret = RetMessageCode.DataParseError;
                     }
                 }
-
-                ret = RetMessageCode.Success;
             }
 
             if (resultList == null)

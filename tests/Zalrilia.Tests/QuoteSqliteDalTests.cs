@@ -1,4 +1,5 @@
 using System;
+using System.Data.SQLite;
 using System.Globalization;
 using System.IO;
 using System.Linq;
@@ -12,10 +13,8 @@ namespace Zalrilia.Tests {
         [Fact]
         public void StoresDayBarsAndReadsADateRangeBack() {
             const string symbol = "001DALT01";
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB"); // the program ships this folder
-            var db = new DatabaseAccess();
             RetMessageCode ret;
-            db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret); // creates the bar table when it is missing
+            var db = CacheWithBarTable(symbol);
             var day = new DateTime(2024, 3, 1);
             var bars = Enumerable.Range(0, 5).Select(i => new HistoryCycle {
                 StartTime = day.AddDays(i), Opened = 10 + i, Highest = 12.5m + i, Lowest = 9.25m, Closed = 11 + i,
@@ -35,13 +34,27 @@ namespace Zalrilia.Tests {
             Assert.Equal(new[] { day, day.AddDays(4) }, new[] { info.StartTime, info.EndTime });
         }
 
+        /// <summary>A bar row that does not read (its price is not a number) is left out, and the read says so.</summary>
+        [Fact]
+        public void ABarRowThatDoesNotReadIsReportedAsAParseError() {
+            const string symbol = "001DALT03";
+            RetMessageCode ret;
+            var db = CacheWithBarTable(symbol);
+            db.InsertOrUpdateCycle(symbol, Cycle.Day, new[] { new HistoryCycle { StartTime = new DateTime(2024, 3, 1), Opened = 10, Highest = 12, Lowest = 9, Closed = 11 } });
+            using (var connection = new SQLiteConnection(db.GetConnectSqliteString("001"))) {
+                connection.Open();
+                new SQLiteCommand("REPLACE INTO `Z001DALT03D` (`StartTime`,`Opened`,`Highest`,`Lowest`,`Closed`) VALUES ('2024-03-02 00:00:00','n/a',12,9,11)", connection).ExecuteNonQuery();
+            }
+
+            Assert.Single(db.GetHistoryCycle(symbol, Cycle.Day, DateTime.MinValue, DateTime.MinValue, out ret));
+            Assert.Equal(RetMessageCode.DataParseError, ret);
+        }
+
         [Fact]
         public void BarsOfALetterSymbolKeepTheirPricesUnderACommaCulture() {
             const string symbol = "ABCDALT02";
-            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB");
-            var db = new DatabaseAccess();
             RetMessageCode ret;
-            db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret); // creates the bar table when it is missing
+            var db = CacheWithBarTable(symbol);
             var culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             try {
@@ -55,6 +68,14 @@ namespace Zalrilia.Tests {
             } finally {
                 Thread.CurrentThread.CurrentCulture = culture;
             }
+        }
+
+        static DatabaseAccess CacheWithBarTable(string symbol) {
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB"); // the program ships this folder
+            var db = new DatabaseAccess();
+            RetMessageCode ret;
+            db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret); // creates the bar table when it is missing
+            return db;
         }
     }
 }
