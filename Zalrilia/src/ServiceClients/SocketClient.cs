@@ -556,6 +556,8 @@ namespace Zalrilia.ServiceClients
             }
             catch
             {
+                // The send did not start, so no completion will clear the flag.
+                _info.SendAsync = false;
                 return false;
             }
             return true;
@@ -616,11 +618,11 @@ namespace Zalrilia.ServiceClients
                     {
                         _info.SendEventArgs.UserToken = _info.SessionId;
                         _info.SendEventArgs.AcceptSocket = _info.Sock;
-                        SendAsyncEvent(_info.Sock, _info.SendEventArgs, sendBuffer);
-                        // The flag is set after the send starts but still inside the lock. A
-                        // completion that runs inline re-enters the same lock on this thread,
-                        // which Monitor allows.
+                        // The flag is set before the send starts, inside the lock. A completion
+                        // that runs inline re-enters the same lock on this thread, which Monitor
+                        // allows, and clears it again when the queue is empty.
                         _info.SendAsync = true;
+                        SendAsyncEvent(_info.Sock, _info.SendEventArgs, sendBuffer);
                     }
                 }
             }
