@@ -365,7 +365,9 @@ namespace Zalrilia.ClientTerminal.DeliveryData.Enums
         [ItemDisc("发售提货")]
         SaleReceive = 1,
         AgreeUnit,
+        [ItemDisc("已收货")]
         HaveBeenReceived,
+        [ItemDisc("未收货")]
         NotReceived
     }
 
