@@ -1016,11 +1016,11 @@ namespace Zalrilia.Quote.HistoryClient
                                 }
                             }
                         }
+                        // The plan-based bucketing reads plan fields directly, so no plan after a
+                        // refresh that returned nothing gives no result.
+                        if (plan == null)
+                            return null;
                     }
-                    // The plan-based bucketing reads plan fields directly, so no plan after a refresh
-                    // that returned nothing gives no result.
-                    if (QuoteCycleBySettlementPlan && plan == null)
-                        return null;
                     UpdateCycleListFromMinute(scycle, needList, plan, (int)span.TotalMinutes);
                 }
                 if (needList != null && needList.Any())
