@@ -70,8 +70,10 @@ namespace ZalriLia.Chart.WPF
                                     for (var i = 0; i < seconds - 1; i++)
                                     {
                                         // Each filler entry is a separate copy of the last bar
-                                        // with zero volume.
+                                        // with zero volume, dated one minute after the entry
+                                        // before it.
                                         var fillerDataPoint = CopyFillerDataPoint(lastDataPoint);
+                                        fillerDataPoint.Date = lastDataPoint.Date.AddMinutes(i + 1);
                                         if (fillerDataPoint is IBarDataPoint)
                                         {
                                             (fillerDataPoint as IBarDataPoint).Volume = 0;
