@@ -924,10 +924,9 @@ namespace ZalriLia.Chart.WPF
                 // The last data point must implement IDateDataPoint; any other point type makes
                 // this cast throw. All comparisons below are measured from this point's date.
                 var _lastTikTime = ((IDateDataPoint)DataSet.DataPoints.Last()).Date;
-                // Measured from the untruncated last date, while the cycle boundaries below start
-                // from the truncated one, so the floor in each branch can land one cycle lower
-                // than a count from the truncated start would give.
-                TimeSpan _diffTik = tikTime - _lastTikTime;
+                // Measured from the last date with its seconds dropped, the start the minute
+                // cycle boundaries below count from.
+                TimeSpan _diffTik = tikTime - new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day, _lastTikTime.Hour, _lastTikTime.Minute, 0);
                 DateTime plusTradeDate;
                 switch (this.CycleType)
                 {
@@ -952,8 +951,9 @@ namespace ZalriLia.Chart.WPF
                         if (result)
                         {
                             // Jumps forward by whole frames so that gaps of several cycles land on
-                            // a cycle boundary. Example: last point 10:07:30, tick 10:13:00, diff
-                            // 5.5 min, floor(5.5 / 5) = 1, so CycleDate is 10:07 + 5 min = 10:12.
+                            // a cycle boundary. Example: last point 10:07:30, tick 10:17:10, diff
+                            // from 10:07 is 10.17 min, floor(10.17 / 5) = 2, so CycleDate is
+                            // 10:07 + 10 min = 10:17.
                             CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day, _lastTikTime.Hour, _lastTikTime.Minute, 0).AddMinutes(Math.Floor(_diffTik.TotalMinutes / CurrentTimeFrame.TotalMinutes) * CurrentTimeFrame.TotalMinutes);
                         }
                         break;
@@ -963,10 +963,10 @@ namespace ZalriLia.Chart.WPF
                         result = tikTime >= new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(1);
                         if (result)
                         {
-                            // Whole days elapsed from the untruncated last date. Example: last
-                            // point at 15:00 on day D, tick at 09:00 on day D+2, diff 1.75 days,
-                            // floor gives 1, so CycleDate is midnight of D+1.
-                            CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(Math.Floor(_diffTik.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
+                            // Whole days elapsed from midnight of the last date. Example: last
+                            // point at 15:00 on day D, tick at 09:00 on day D+2, diff 2.375 days,
+                            // floor gives 2, so CycleDate is midnight of D+2.
+                            CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, _lastTikTime.Day).AddDays(Math.Floor((tikTime - _lastTikTime.Date).TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
                         }
                         break;
                     case CycleType.Week:
@@ -997,9 +997,9 @@ namespace ZalriLia.Chart.WPF
                         result = tikTime >= new DateTime(_lastTikTime.Year, _lastTikTime.Month, 1).AddMonths(3);
                         if (result)
                         {
-                            // Counts whole frames of CurrentTimeFrame days from the last point's
-                            // date, then adds them to the first of its month.
-                            double _addDays = Math.Floor(_diffTik.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays;
+                            // Counts whole frames of CurrentTimeFrame days from the first of the
+                            // last point's month, then adds them to that first.
+                            double _addDays = Math.Floor((tikTime - new DateTime(_lastTikTime.Year, _lastTikTime.Month, 1)).TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays;
                             CycleDate = new DateTime(_lastTikTime.Year, _lastTikTime.Month, 1).AddDays(_addDays);
                         }
                         break;
