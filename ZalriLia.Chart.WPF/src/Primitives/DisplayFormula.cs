@@ -417,11 +417,13 @@ namespace ZalriLia.Chart.WPF.Primitives
                     }
 
                     // A gap of N minutes inserts N − 1 fillers. For example, 10:03 after 10:00
-                    // adds two entries for 10:01 and 10:02 before the tick itself. The same
-                    // copy is added each time.
+                    // adds two entries for 10:01 and 10:02 before the tick itself. Each is its
+                    // own copy, dated one minute after the entry before it.
                     for (int i = 0; i < timDiff - 1; i++)
                     {
-                        priceModel.CalculateDataPoints.Add(barDataPoint);
+                        var fillerDataPoint = WPF.Chart.CopyFillerDataPoint(barDataPoint);
+                        fillerDataPoint.Date = nextIndex.Date.AddMinutes(i + 1);
+                        priceModel.CalculateDataPoints.Add(fillerDataPoint);
                         // Filler volume bars carry the new tick's date and zero values.
                         avgPriceModel.CalculateDataPoints.Add(new ColoredDataPoint(ibarDataPoint.Date, 0, 0, 0, 0, Colors.Yellow, 0));
 
@@ -492,11 +494,11 @@ namespace ZalriLia.Chart.WPF.Primitives
                 }
                 else if (timDiff >= 2)
                 {
-                    // As in UpdatePointSharing, one shared instance with Volume set to 0 fills
-                    // each missing minute.
+                    // As in UpdatePointSharing, a copy of the last point with Volume set to 0
+                    // fills each missing minute, dated one minute after the entry before it.
                     var nextIndex = priceModel.CalculateDataPoints[priceModel.CalculateDataPoints.Count - 1];
 
-                    var barDataPoint = nextIndex as IBarDataPoint;
+                    var barDataPoint = WPF.Chart.CopyFillerDataPoint(nextIndex) as IBarDataPoint;
 
                     if (barDataPoint != null)
                     {
@@ -505,7 +507,9 @@ namespace ZalriLia.Chart.WPF.Primitives
 
                     for (int i = 0; i < timDiff - 1; i++)
                     {
-                        priceModel.CalculateDataPoints.Add(barDataPoint);
+                        var fillerDataPoint = WPF.Chart.CopyFillerDataPoint(barDataPoint);
+                        fillerDataPoint.Date = nextIndex.Date.AddMinutes(i + 1);
+                        priceModel.CalculateDataPoints.Add(fillerDataPoint);
                     }
                 }
 
