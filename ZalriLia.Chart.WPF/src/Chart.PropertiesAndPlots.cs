@@ -352,7 +352,7 @@ namespace ZalriLia.Chart.WPF
                 // so each comparison code is added at most once. Entries are keyed by GoodsCode.
                 if (goodsInfo != null && (goodsInfo.GoodsCode != CurrentGoods.GoodsCode && !ComparisionTimeShareDic.ContainsKey(goodsInfo.GoodsCode)))
                 {
-                    var lineDataPoints = OnLoadHistoryTimeSpaningCycleData(CurrentGoods, this._timeSharingMaxPointCount,
+                    var lineDataPoints = OnLoadHistoryTimeSpaningCycleData(goodsInfo, this._timeSharingMaxPointCount,
                         this.timeSharingFormulaModel.OpenTime, this.timeSharingFormulaModel.CloseTime);
                     var formula = DisplayFormula.TimeSharingLineFormula(this, goodsInfo, lineDataPoints);
                     this.ComparisionTimeShareDic[goodsInfo.GoodsCode] = lineDataPoints;
