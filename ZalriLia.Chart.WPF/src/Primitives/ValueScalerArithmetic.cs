@@ -1278,9 +1278,9 @@ namespace ZalriLia.Chart.WPF.Primitives
                 {
                     return;
                 }
-                // The baseline is the last visible point, using its Close when the point is OHLC
-                // and its Value otherwise.
-                int num = scaler.LastVisibleIndexFromData(datSet.CalculateDataPoints);
+                // The baseline is the first visible point, as comparison plots measure from theirs,
+                // using its Close when the point is OHLC and its Value otherwise.
+                int num = scaler.FirstVisibleIndexFromData(datSet.CalculateDataPoints);
                 ILineDataPoint point = datSet.CalculateDataPoints[num];
                 if (point != null)
                 {
