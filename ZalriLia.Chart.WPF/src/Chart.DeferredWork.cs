@@ -224,13 +224,13 @@ namespace ZalriLia.Chart.WPF
                         }
                         List<ILineDataPoint> allPoints = source.OrderBy<ILineDataPoint, DateTime>(dateSelector).ToList<ILineDataPoint>();
                         List<ComparisonGoods> goodsList = new List<ComparisonGoods>();
-                        // The list is copied before ClearComparison, which may reset
-                        // _comparisonGoodsList, and then put back so the comparison set survives
-                        // the rebuild.
+                        // The list is copied and put back as the comparison set. Only this
+                        // symbol's stored series, formula and plots are replaced, so the other
+                        // comparisons keep theirs.
                         goodsList.AddRange(this.chart._comparisonGoodsList);
-                        this.chart.ClearComparison();
+                        this.chart.ComparisionDictionary.Remove(this.comparisonSymbol);
                         this.chart._comparisonGoodsList = goodsList;
-                        // Only this one symbol is re-added after the clear; the merged,
+                        // Only this one symbol is re-added after the removal; the merged,
                         // date-sorted points become its stored series.
                         this.chart.ComparisionDictionary.Add(this.comparisonSymbol, allPoints);
                         DisplayFormula formula = new DisplayFormula(new FormulaModel("main"), new ChartDataSet(allPoints), this.chart, goods);
@@ -238,9 +238,10 @@ namespace ZalriLia.Chart.WPF
                         if (mainScaleLayer != null)
                         {
                             formula.PlotBases.Clear();
-                            // Plots are rebuilt from the formula's indicator list so the main
-                            // scale layer holds exactly one comparison formula for this update.
-                            mainScaleLayer.ComparisonFormulas.Clear();
+                            // Plots are rebuilt from the formula's indicator list once this
+                            // symbol's old formula and plots have left the main scale layer.
+                            mainScaleLayer.ComparisonFormulas.RemoveAll(f => f.ComparionGoodsInfo.Symbol == this.comparisonSymbol);
+                            mainScaleLayer.AllPlots.OfType<ComparisonPlot>().Where(p => p.CurrentGoods.Symbol == this.comparisonSymbol).ToList().ForEach(p => p.Delete());
                             foreach (IndicatorModel model in formula.FormulaModel.IndicatorList)
                             {
                                 ComparisonPlot item = new ComparisonPlot(model, this.chart, goods) {

@@ -386,9 +386,9 @@ namespace ZalriLia.Chart.WPF
                 }
 
                 formula.PlotBases.Clear();
-                // The main layer keeps only the comparison formula added last, because the list is
-                // emptied before each add.
-                scalaLayer.ComparisonFormulas.Clear();
+                // The main layer keeps one comparison formula per symbol; an earlier one for the
+                // same symbol is removed before the add.
+                scalaLayer.ComparisonFormulas.RemoveAll(f => f.ComparionGoodsInfo.Symbol == goodsInfo.Symbol);
                 foreach (var indicator in formula.FormulaModel.IndicatorList)
                 {
                     var lPlot = new ComparisonPlot(indicator, this, goodsInfo) { IsActive = true, ScaleLayer = scalaLayer };
