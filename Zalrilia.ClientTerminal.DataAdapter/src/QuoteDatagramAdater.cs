@@ -121,7 +121,7 @@ namespace Zalrilia.ClientTerminal.DataAdapter
             else
             {
                 type = QuoteHistoryRequestType.Minute;
-                num = timeSpan.TotalMinutes / 5.0;
+                num = timeSpan.TotalMinutes;
                 num = ((num % ((int)num)) == 0.0) ? num : (num + 1.0);
             }
             try {

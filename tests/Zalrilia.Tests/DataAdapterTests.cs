@@ -50,6 +50,14 @@ namespace Zalrilia.Tests {
             Assert.Equal("4500 4502", goods.BidPrice + " " + goods.AskPrice);
         }
 
+        /// <summary>A span of three minutes is asked for in one-minute bars, three for each bar wanted.</summary>
+        [Fact]
+        public void ShortSpanAsksForOneMinuteBarsForEachMinute() {
+            short count;
+            Assert.Equal(QuoteHistoryRequestType.Minute, new QuoteDatagramAdater().ConvertRequestType(TimeSpan.FromMinutes(3), 100, out count));
+            Assert.Equal(300, count);
+        }
+
         /// <summary>An order with a stop-loss/profit strategy, as the order query answers it, keeps the strategy's prices.</summary>
         [Fact]
         public void OrderKeepsItsStopLossProfitStrategy() {
