@@ -786,13 +786,14 @@ namespace Zalrilia.ClientTerminal.DataAdapter
         {
             byte[] src = MessageDataResolver.ByteArrayFromDatagram(datagram);
             List<TradeDateRules> list = new List<TradeDateRules>();
-            for (int i = 1; (i < src.Length) && ((src.Length - i) >= 0x19); i++)
+            for (int i = 1; (i < src.Length) && ((src.Length - i) >= 0x1a); i++)
             {
                 TradeDateRules item = new TradeDateRules {
                     ExchangeCode = src[i]
                 };
                 i++;
                 item.Sort = src[i];
+                i++;
                 List<OpenCloseDate> list2 = new List<OpenCloseDate>();
                 OpenCloseDate date = new OpenCloseDate();
                 int num2 = BitConverter.ToInt32(src, i);

@@ -58,6 +58,17 @@ namespace Zalrilia.Tests {
             Assert.Equal(300, count);
         }
 
+        /// <summary>An open/close-times record (exchange, sort, then three sessions' open and close seconds) read into its rule.</summary>
+        [Fact]
+        public void OpenCloseTimesAreReadAfterTheSortByte() {
+            var stream = new MemoryStream();
+            var w = new BinaryWriter(stream);
+            w.Write((byte)0x63); w.Write((byte)1); w.Write((byte)2); w.Write(3600); w.Write(7200); w.Write(0L); w.Write(0L);
+            var rule = new QuoteDatagramAdater().CovertOpenCloseTimes(MessageDataResolver.ToDatagram(stream.ToArray(), new Datagram())).Single();
+            var session = rule.OpenCloseTimes.Single();
+            Assert.Equal("1 2 09:00 10:00", rule.ExchangeCode + " " + rule.Sort + " " + session.OpenDate.ToString("HH:mm") + " " + session.CloseDate.ToString("HH:mm"));
+        }
+
         /// <summary>An order with a stop-loss/profit strategy, as the order query answers it, keeps the strategy's prices.</summary>
         [Fact]
         public void OrderKeepsItsStopLossProfitStrategy() {
