@@ -534,9 +534,9 @@ namespace Zalrilia.ClientTerminal.Analysis.ViewModels
             {
                 // 叠加指标
                 case MenuCommandType.MA:
-                    // The flag passed with each indicator name differs by item. MA4 and BB pass
-                    // true, and all others pass false.
-                    _dataMananer.AddIndicator("MA", false);
+                    // The flag passed with each indicator name differs by item. MA, MA4 and BB
+                    // pass true, and all others pass false.
+                    _dataMananer.AddIndicator("MA", true);
                     break;
                 case MenuCommandType.MA4:
                     _dataMananer.AddIndicator("MA4", true);
