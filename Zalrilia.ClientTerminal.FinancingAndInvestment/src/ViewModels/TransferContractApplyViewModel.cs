@@ -134,8 +134,10 @@ namespace Zalrilia.ClientTerminal.FinancingAndInvestment.ViewModels
                 partchargeAuth);
             FinancingSellGoods sellGood =
                 goodList.Where(k => k.GoodsID == CurrentMyInvestmentContract.GoodId).FirstOrDefault();
-            this.TransferWaveType = sellGood.TransferWaveType;
-            this.TransferWaveSet = sellGood.TransferWaveSet;
+            // A contract whose goods the query does not list keeps type 0 and setting 0, so its
+            // band is the buy price alone.
+            this.TransferWaveType = sellGood == null ? 0 : sellGood.TransferWaveType;
+            this.TransferWaveSet = sellGood == null ? 0 : sellGood.TransferWaveSet;
             // Wave type 0 treats TransferWaveSet as a fraction of the buy price. Any other type
             // treats it as an absolute amount. For example, with a buy price of 100 and a setting
             // of 0.05, the band is 95.00 to 105.00. With type 1 and a setting of 2, the band is
