@@ -1113,10 +1113,9 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     // The login type is taken from the first stored account, whether or not that
                     // account is remembered.
                     loginType = (LoginType)lstUserInfo[0].LoginType;
-                    // This changes Value on the current item directly, without going through the
-                    // setter, so the visibilities are not updated until CurrentLoginType is
-                    // reassigned below.
-                    CurrentLoginType.Value = (int)loginType;
+                    // The list item of that type becomes current, through the setter;
+                    // CurrentLoginType is reassigned below from the first remembered account.
+                    CurrentLoginType = LoginTypeList.FirstOrDefault(k => k.Value == (int)loginType);
                     // Only remembered accounts with a name appear in the drop-downs. Type 0
                     // entries go to the account list and type 1 entries to the phone list.
                     var lastLoginTradAccounts = UserManager.GetTradeAccounts().FindAll(k => k.LoginType == 0 && k.UserName != "" && k.RememberAccount);
