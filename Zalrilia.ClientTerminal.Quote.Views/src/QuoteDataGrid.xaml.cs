@@ -260,9 +260,9 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                 {
                     case ContextMenuCommandType.MarketOpen:
                         {
-                            // Goods whose BidPattern is 1 get no market order item. Otherwise the
-                            // item is shown and enabled only with GoTrade permission.
-                            if (goods.GoodsParameters.BidPattern == 1)
+                            // Goods without parameters, or whose BidPattern is 1, get no market order
+                            // item. Otherwise the item is shown and enabled only with GoTrade permission.
+                            if (goods.GoodsParameters == null || goods.GoodsParameters.BidPattern == 1)
                             {
                                 item.IsVisiable = Visibility.Collapsed;
                             }
@@ -293,7 +293,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
 
                     case ContextMenuCommandType.MarketClose:
                         {
-                            if (goods.GoodsParameters.BidPattern == 1)
+                            if (goods.GoodsParameters == null || goods.GoodsParameters.BidPattern == 1)
                             {
                                 item.IsVisiable = Visibility.Collapsed;
                             }
@@ -312,7 +312,7 @@ namespace Zalrilia.ClientTerminal.Quote.Views
                         {
 
                             // Limit close is shown only for UpDown goods.
-                            if (goods.GoodsParameters.TradeMode != TradeModeType.UpDown)
+                            if (goods.GoodsParameters == null || goods.GoodsParameters.TradeMode != TradeModeType.UpDown)
                             {
                                 item.IsVisiable = Visibility.Collapsed;
                             }
