@@ -486,7 +486,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             if (_iBarDataPoints != null && _iBarDataPoints.Any() && tikTime != DateTime.MinValue)
             {
                 var lastTime = _iBarDataPoints.Last().Date;
-                var spanCount = tikTime - lastTime;
+                var spanCount = tikTime - new DateTime(lastTime.Year, lastTime.Month, lastTime.Day, lastTime.Hour, lastTime.Minute, 0);
                 var curTime = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day, lastTime.Hour, lastTime.Minute, 0);
                 // jd is the end of the last bar's cycle, based on its minute-truncated time plus
                 // _timeSpan.
@@ -513,7 +513,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                     case CycleType.Day:
                         flag = tikTime >= new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(1);
                         if (flag)
-                            CycleDate = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(Math.Floor(spanCount.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
+                            CycleDate = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day).AddDays(Math.Floor((tikTime - lastTime.Date).TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays);
                         break;
                     case CycleType.Week:
                         // Adds 7 - DayOfWeek days, which is the following Sunday at midnight. A
@@ -534,7 +534,7 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
                         {
                             // The quarter start is estimated with the 90-day frame from
                             // CurrentTimeFrame, counted from the first of the last bar's month.
-                            var ts = Math.Floor(spanCount.TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays;
+                            var ts = Math.Floor((tikTime - new DateTime(lastTime.Year, lastTime.Month, 1)).TotalDays / CurrentTimeFrame.TotalDays) * CurrentTimeFrame.TotalDays;
                             CycleDate = new DateTime(lastTime.Year, lastTime.Month, 1).AddDays(ts);
                         }
                         break;
