@@ -329,9 +329,12 @@ namespace Zalrilia.ServiceClients
                     eArgs.AcceptSocket = _clientSocket;
                     eArgs.RemoteEndPoint = _hostEndPoint;
                     eArgs.Completed += OnConnect;
-                    // This ignores ConnectAsync's return value. If ConnectAsync finished
-                    // synchronously, Completed would not fire and WaitOne would never return.
-                    _clientSocket.ConnectAsync(eArgs);
+                    // When ConnectAsync finishes synchronously, Completed does not fire, so the
+                    // result is handled inline; OnConnect then signals the event WaitOne waits on.
+                    if (!_clientSocket.ConnectAsync(eArgs))
+                    {
+                        OnConnect(_clientSocket, eArgs);
+                    }
                     // Waiting here while holding _connectLockObj means only one connect attempt
                     // can be in flight. A second caller blocks until the first has finished.
                     _autoConnectEvent.WaitOne();
