@@ -258,29 +258,41 @@ namespace Zalrilia.ServiceClients
         /// <param name="e"></param>
         private void Reconnect_Elapsed(object sender, ElapsedEventArgs e)
         {
-            // This runs on a timer thread with no lock held, so it can race with Connect,
-            // UseNextConfig and Close over _clientSocket and _hostEndPoint.
-            if (!_isConnected || !_clientSocket.Connected)
+            // This runs on a timer thread. It only tries Connect's lock, so a tick that comes
+            // while a connect is in flight leaves that attempt's socket and address alone;
+            // UseNextConfig and Close still change them outside that lock.
+            if (!Monitor.TryEnter(_connectLockObj))
             {
-                #region 重置连接用的SOCKET
-
-                if (_clientSocket != null)
+                return;
+            }
+            try
+            {
+                if (!_isConnected || !_clientSocket.Connected)
                 {
-                    try
+                    #region 重置连接用的SOCKET
+
+                    if (_clientSocket != null)
                     {
-                        _clientSocket.Close();
-                        _clientSocket.Dispose();
-                        _clientSocket = null;
+                        try
+                        {
+                            _clientSocket.Close();
+                            _clientSocket.Dispose();
+                            _clientSocket = null;
+                        }
+                        catch { }
                     }
-                    catch { }
+                    #endregion
+                    // Each timer tick that finds the link down moves on to the next configured address
+                    // for this contract. After the last address it wraps to the first, so a failing
+                    // server is left after one attempt.
+                    _clientConfigInUse = ServiceModelConfigSection.Default.GetNextClientAddress(Contract, _clientConfigInUse == null ? null : _clientConfigInUse.Name);
+                    _hostEndPoint = new IPEndPoint(IPAddress.Parse(_clientConfigInUse.Address), _clientConfigInUse.Port);
+                    Connect();
                 }
-                #endregion
-                // Each timer tick that finds the link down moves on to the next configured address
-                // for this contract. After the last address it wraps to the first, so a failing
-                // server is left after one attempt.
-                _clientConfigInUse = ServiceModelConfigSection.Default.GetNextClientAddress(Contract, _clientConfigInUse == null ? null : _clientConfigInUse.Name);
-                _hostEndPoint = new IPEndPoint(IPAddress.Parse(_clientConfigInUse.Address), _clientConfigInUse.Port);
-                Connect();
+            }
+            finally
+            {
+                Monitor.Exit(_connectLockObj);
             }
 
         }
