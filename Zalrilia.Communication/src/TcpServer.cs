@@ -592,6 +592,8 @@ namespace Zalrilia.Communication
             lock (syncRoot)
             {
                 m_Clients.Add(point.SessionId, point);
+                // The list is static and shared by every server, so it takes its own lock.
+                lock (_ClientList) _ClientList.Add(point);
             }
             // Subscribers are told about the new client before it starts receiving, so its state
             // event comes before any datagram from it.
@@ -621,6 +623,7 @@ namespace Zalrilia.Communication
                 lock (syncRoot)
                 {
                     m_Clients.Remove(e.SessionId);
+                    lock (_ClientList) _ClientList.Remove((TcpPoint)sender);
                 }
                 // Expected is only restored while some clients remain, the count is below the
                 // limit, and the service is not Busy.

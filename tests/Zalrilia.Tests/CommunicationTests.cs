@@ -63,6 +63,26 @@ namespace Zalrilia.Tests {
             AssertAnswered(AskWithTcpPoint(port, server.Close));
         }
 
+        /// <summary>A client the server accepts shows in its client list.</summary>
+        [Fact]
+        public void TcpServerListsTheClientItAccepts() {
+            int port = FreePort();
+            var server = new TcpServer("127.0.0.1", port);
+            var accepted = new ManualResetEvent(false);
+            string sessionId = null;
+            server.PointStateChanged += (s, e) => { sessionId = e.SessionId; accepted.Set(); };
+            server.Open();
+            var client = new TcpClient("127.0.0.1", port);
+            try {
+                Assert.True(accepted.WaitOne(5000), "not accepted within 5 s");
+                Assert.Contains(TcpServer.ClientList, p => p.SessionId == sessionId);
+            }
+            finally {
+                server.Close();
+                client.Close();
+            }
+        }
+
         [Fact]
         public void SocketServerAnswersADatagramFromTcpPoint() {
             int port = FreePort();
