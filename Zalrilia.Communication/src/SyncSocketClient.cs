@@ -71,9 +71,17 @@ namespace Zalrilia.Communication
             try
             {
                 byte[] receiveData = new byte[5120];
-                // A single Receive call; a reply larger than 5120 bytes or split across reads
-                // comes back truncated.
-                int receiveLenth = ci.Sock.Receive(receiveData);
+                // The reply is one datagram whose length field, after the head tag, counts the
+                // whole frame, so reads go on, growing the buffer for a larger reply, until that
+                // many bytes have come or the peer closes.
+                int receiveLenth = 0, read;
+                do
+                {
+                    if (receiveLenth >= 5 && BitConverter.ToInt32(receiveData, 1) > receiveData.Length)
+                        Array.Resize(ref receiveData, BitConverter.ToInt32(receiveData, 1));
+                    read = ci.Sock.Receive(receiveData, receiveLenth, receiveData.Length - receiveLenth, SocketFlags.None);
+                    receiveLenth += read;
+                } while (read > 0 && (receiveLenth < 5 || receiveLenth < BitConverter.ToInt32(receiveData, 1)));
                 byte[] returnData = new byte[receiveLenth];
                 Array.Copy(receiveData, 0, returnData, 0, receiveLenth);
                 return returnData;

@@ -83,6 +83,26 @@ namespace Zalrilia.Tests {
             }
         }
 
+        /// <summary>SyncSocketClient returns a 6015-byte reply whole, though one read takes at most 5120 bytes.</summary>
+        [Fact]
+        public void SyncSocketClientReturnsAReplyLargerThanOneRead() {
+            int port = FreePort();
+            var server = new TcpServer("127.0.0.1", port);
+            server.DatagramReceived += (s, e) => { Datagram reply = e.Datagram.Clone(); reply.SetData(new byte[6000]); server.GetClient(e.SessionId).Send(reply); };
+            server.Open();
+            var client = new SyncSocketClient();
+            try {
+                client.Init("127.0.0.1", port, 1);
+                var request = new Datagram { Tag = 0x22 };
+                request.SetData(new byte[] { 1 });
+                Assert.Equal(6015, client.SyncSend(new DatagramResolver().ToByteArray(request), 5000).Length);
+            }
+            finally {
+                server.Close();
+                client.Close();
+            }
+        }
+
         [Fact]
         public void SocketServerAnswersADatagramFromTcpPoint() {
             int port = FreePort();
