@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Reflection;
+using System.Threading.Tasks;
 using Dranovan.BusinessManager.DataContract.Enum;
 using Dranovan.BusinessManager.DataContract.Request;
 using Xunit;
@@ -29,6 +31,23 @@ namespace Zalrilia.Tests {
                 Assert.True(proxy.IsOnline());
                 proxy.Close();
                 Assert.False(proxy.IsOnline());
+            }
+            finally {
+                server.Close();
+            }
+        }
+
+        /// <summary>Disposing the quote push proxy, as LinkerManager does before it makes a new link, ends its timeout loop.</summary>
+        [Fact]
+        public void DisposingTheQuotePushProxyEndsItsTimeoutLoop() {
+            int port = CommunicationTests.FreePort();
+            var server = new TcpServer("127.0.0.1", port);
+            server.Open();
+            try {
+                var proxy = new QuoteRealTimeProxy("127.0.0.1:" + port, 6);
+                var loop = (Task)typeof(QuoteRealTimeProxy).GetField("timeOutTask", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(proxy);
+                proxy.Dispose();
+                Assert.True(loop.Wait(3000), "the timeout loop still runs");
             }
             finally {
                 server.Close();

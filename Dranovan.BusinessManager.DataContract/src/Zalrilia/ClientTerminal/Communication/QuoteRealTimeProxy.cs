@@ -446,6 +446,9 @@ namespace Zalrilia.ClientTerminal.Communication
                         _client.Close();
                     }
                     _client = null;
+                    // The timeout loop ends with the client; the next Open starts a new one.
+                    if (timeOutCancel != null)
+                        timeOutCancel.Cancel();
                 }
             }
         }
