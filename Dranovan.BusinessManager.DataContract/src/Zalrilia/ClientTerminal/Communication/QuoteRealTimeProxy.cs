@@ -29,6 +29,8 @@ namespace Zalrilia.ClientTerminal.Communication
         private uint _sessionid;
         /// <summary>
         /// Static, so all instances serialise on one lock even though each keeps its own counter.
+        /// It also guards the dictionaries, which the receive thread, senders, callbacks and the
+        /// timeout loop share.
         /// </summary>
         private static object _lockSessionid = new object();
 
@@ -102,7 +104,10 @@ namespace Zalrilia.ClientTerminal.Communication
                 Enabled = false;
                 // Only callback entries are cleared here; pending AsyncResult entries are left for
                 // the timeout loop.
-                requestDictionary.Clear();
+                lock (_lockSessionid)
+                {
+                    requestDictionary.Clear();
+                }
 
                 if (timeOutTask != null)
                 {
@@ -160,28 +165,31 @@ namespace Zalrilia.ClientTerminal.Communication
             _isInit = true;
             while (!token.WaitHandle.WaitOne(1000))
             {
-                // Keys are copied first so entries can be removed while iterating.
-                var surplusTime = new List<uint>(timeOutSencondDic.Keys);
-                foreach (var key in surplusTime)
+                lock (_lockSessionid)
                 {
-                    // Expired callbacks are discarded silently. AsyncResult waiters are woken
-                    // through SetTimeOut.
-                    if (timeOutSencondDic[key] <= 0)
+                    // Keys are copied first so entries can be removed while iterating.
+                    var surplusTime = new List<uint>(timeOutSencondDic.Keys);
+                    foreach (var key in surplusTime)
                     {
-                        timeOutSencondDic.Remove(key);
-                        if (requestDictionary.ContainsKey(key))
+                        // Expired callbacks are discarded silently. AsyncResult waiters are woken
+                        // through SetTimeOut.
+                        if (timeOutSencondDic[key] <= 0)
                         {
-                            requestDictionary.Remove(key);
+                            timeOutSencondDic.Remove(key);
+                            if (requestDictionary.ContainsKey(key))
+                            {
+                                requestDictionary.Remove(key);
+                            }
+                            else if (asyncDictionary.ContainsKey(key))
+                            {
+                                asyncDictionary[key].SetTimeOut();
+                                asyncDictionary.Remove(key);
+                            }
                         }
-                        else if (asyncDictionary.ContainsKey(key))
+                        else
                         {
-                            asyncDictionary[key].SetTimeOut();
-                            asyncDictionary.Remove(key);
+                            timeOutSencondDic[key]--;
                         }
-                    }
-                    else
-                    {
-                        timeOutSencondDic[key]--;
                     }
                 }
             }
@@ -199,8 +207,11 @@ namespace Zalrilia.ClientTerminal.Communication
             // Registered before sending so a fast reply finds its entry. Returns 0 when there is
             // no client or the send throws.
             var sessionId = SessionId;
-            requestDictionary[sessionId] = asyncCallAction;
-            timeOutSencondDic[sessionId] = c_timeOutSencond;
+            lock (_lockSessionid)
+            {
+                requestDictionary[sessionId] = asyncCallAction;
+                timeOutSencondDic[sessionId] = c_timeOutSencond;
+            }
 
             param.SessionId = sessionId;
             try
@@ -214,8 +225,11 @@ namespace Zalrilia.ClientTerminal.Communication
             }
             catch
             {
-                requestDictionary.Remove(sessionId);
-                timeOutSencondDic.Remove(sessionId);
+                lock (_lockSessionid)
+                {
+                    requestDictionary.Remove(sessionId);
+                    timeOutSencondDic.Remove(sessionId);
+                }
             }
 
             return 0;
@@ -234,8 +248,11 @@ namespace Zalrilia.ClientTerminal.Communication
                 asyncResult.SetTimeOut();
                 return sessionId;
             }
-            asyncDictionary[sessionId] = asyncResult;
-            timeOutSencondDic[sessionId] = c_timeOutSencond;
+            lock (_lockSessionid)
+            {
+                asyncDictionary[sessionId] = asyncResult;
+                timeOutSencondDic[sessionId] = c_timeOutSencond;
+            }
 
             param.SessionId = sessionId;
             try
@@ -249,8 +266,11 @@ namespace Zalrilia.ClientTerminal.Communication
             }
             catch
             {
-                asyncDictionary.Remove(sessionId);
-                timeOutSencondDic.Remove(sessionId);
+                lock (_lockSessionid)
+                {
+                    asyncDictionary.Remove(sessionId);
+                    timeOutSencondDic.Remove(sessionId);
+                }
             }
 
             return 0;
@@ -366,29 +386,38 @@ namespace Zalrilia.ClientTerminal.Communication
         {
             // Replies are matched by the session id the server echoes back.
             var sessionId = e.Datagram.SessionId;//通过回传的datagram获取Sessionid
-            if (requestDictionary.ContainsKey(sessionId))
+            lock (_lockSessionid)
             {
-                //异步回调并移除
-                Task.Factory.StartNew(() =>
+                if (requestDictionary.ContainsKey(sessionId))
                 {
-                    try
+                    // The callback is taken here, so an entry that the timeout loop or Close
+                    // removes before the task runs does not fail the call.
+                    var callBack = requestDictionary[sessionId];
+                    //异步回调并移除
+                    Task.Factory.StartNew(() =>
                     {
-                        requestDictionary[sessionId](e.Datagram, Resolver);
-                    }
-                    finally
-                    {
-                        requestDictionary.Remove(sessionId);
-                        if (timeOutSencondDic.ContainsKey(sessionId))
+                        try
                         {
-                            timeOutSencondDic.Remove(sessionId);
+                            callBack(e.Datagram, Resolver);
                         }
-                    }
-                });
-            }
-            else if (asyncDictionary.ContainsKey(sessionId))
-            {
-                // The response time is the local receive time.
-                asyncDictionary[sessionId].Complete(e.Datagram, DateTime.Now);
+                        finally
+                        {
+                            lock (_lockSessionid)
+                            {
+                                requestDictionary.Remove(sessionId);
+                                if (timeOutSencondDic.ContainsKey(sessionId))
+                                {
+                                    timeOutSencondDic.Remove(sessionId);
+                                }
+                            }
+                        }
+                    });
+                }
+                else if (asyncDictionary.ContainsKey(sessionId))
+                {
+                    // The response time is the local receive time.
+                    asyncDictionary[sessionId].Complete(e.Datagram, DateTime.Now);
+                }
             }
 
             //触发事件
