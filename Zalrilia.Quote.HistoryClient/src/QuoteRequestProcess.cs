@@ -718,29 +718,29 @@ namespace Zalrilia.Quote.HistoryClient
                             foreach (EventHandler<HistoryCycleResponseEventArgs> d in Events[subHisCycle].GetInvocationList())
                                 d.BeginInvoke(this, ee, null, null);
                         }
-                        dbAccess.InsertOrUpdateCycle(param.Symbol, param.cycle, scycles);
+                        dbAccess.InsertOrUpdateCycle(param.Symbol, cycle, scycles);
                         // The table entry exists only if the range info was found earlier;
                         // otherwise info is null and the exception ends in the catch below.
                         SaveGoodsCycleInfo info = (SaveGoodsCycleInfo)CycleInfoTable[param.Symbol];
                         //待require的数据 时间比received数据小
                         if (DateTime.Compare(info.StartTime, scycles[scycles.Count() - 1].StartTime) < 0 && DateTime.Compare(info.EndTime, scycles[scycles.Count() - 1].StartTime) < 0)
                         {
-                            var histCycle = client.GetHistoryCycle(param.Symbol, param.cycle,
+                            var histCycle = client.GetHistoryCycle(param.Symbol, cycle,
                                  info.EndTime, scycles[scycles.Count() - 1].StartTime, 0);
                             if (histCycle != null && histCycle.Any())
                             {
-                                dbAccess.InsertOrUpdateCycle(param.Symbol, param.cycle, histCycle);
+                                dbAccess.InsertOrUpdateCycle(param.Symbol, cycle, histCycle);
                                 info.EndTime = scycles[0].StartTime;
                                 CycleInfoTable[param.Symbol] = info;
                             }
                         }
                         else if (DateTime.Compare(info.StartTime, scycles[0].StartTime) > 0 && DateTime.Compare(info.StartTime, scycles[scycles.Count() - 1].StartTime) > 0)
                         {
-                            var histCycle = client.GetHistoryCycle(param.Symbol, param.cycle,
+                            var histCycle = client.GetHistoryCycle(param.Symbol, cycle,
                              scycles[0].StartTime, param.startTime, 0);
                             if (histCycle != null && histCycle.Any())
                             {
-                                dbAccess.InsertOrUpdateCycle(param.Symbol, param.cycle, histCycle);
+                                dbAccess.InsertOrUpdateCycle(param.Symbol, cycle, histCycle);
                                 info.StartTime = scycles[scycles.Count() - 1].StartTime;
                                 CycleInfoTable[param.Symbol] = info;
                             }

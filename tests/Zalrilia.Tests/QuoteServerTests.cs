@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
+using System.Data.SQLite;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -32,6 +33,14 @@ namespace Zalrilia.Tests {
         [Fact]
         public void ACustomSpanByPlanOfBarsNoPlanCoversIsEmptyWhenThePlansCannotBeFetched() {
             Assert.Equal(0, InQuoteDomain((client, port) => client.AskPastThePlans(port)));
+        }
+
+        /// <summary>
+        /// A week chart's background fetch asks for day bars; they are stored as day bars, where the week reads look for them.
+        /// </summary>
+        [Fact]
+        public void AWeekFetchStoresItsDayBarsWhereTheWeekReadsLook() {
+            Assert.Equal(3, InQuoteDomain((client, port) => client.AskWeeks(port)));
         }
 
         static T InQuoteDomain<T>(Func<Client, int, T> run) {
@@ -93,6 +102,28 @@ namespace Zalrilia.Tests {
                 db.InsertOrUpdateCycle("  1AU0001", Cycle.Minute5, Enumerable.Range(0, 6).Select(i => new HistoryCycle {
                     StartTime = start.AddMinutes(5 * i), Opened = 10, Highest = 12, Lowest = 9, Closed = 11 }).ToArray());
                 return client.GetHistoryCycle(1, "AU0001", TimeSpan.FromMinutes(15), start, start.AddMinutes(30), 0, out ret).Length;
+            }
+
+            public long AskWeeks(int port) {
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB");
+                var db = new DatabaseAccess();
+                using (var connection = new SQLiteConnection(db.GetConnectSqliteString("1"))) {
+                    connection.Open();
+                    using (var command = new SQLiteCommand("DROP TABLE IF EXISTS `Z  1CU0001D`", connection)) command.ExecuteNonQuery(); // an earlier run's bars
+                }
+                var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
+                var client = new HistoryClient("nettcp");
+                client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
+                System.Transactions.Transaction.Current = null;
+                RetMessageCode ret;
+                client.GetHistoryCycle("  1CU0001", Cycle.Week, DateTime.MinValue, DateTime.Now, 3, out ret);
+                SaveGoodsCycleInfo stored = null;
+                for (int i = 0; i < 50 && stored == null; i++) {
+                    Thread.Sleep(100);
+                    stored = db.GetSaveGoodsQuoteInfo("  1CU0001", Cycle.Day, out ret);
+                }
+                host.Abort();
+                return stored == null ? 0 : stored.RecordCount;
             }
 
             // The chart's cycle list (QuoteChartViewModel) and time sharing, each with its time frame (Chart.CurrentTimeFrame),
