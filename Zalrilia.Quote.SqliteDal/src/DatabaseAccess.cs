@@ -220,8 +220,8 @@ namespace Zalrilia.Quote.SqliteDal
         /// <summary>
         /// These texts are handed to the generic Select as SQL.
         /// </summary>
-        static readonly string SettlementPlanLastCommand = "call GetSettlementPlanLast";
-        static readonly string GoodsPropertyCommand = "call GetGoodsProperty";
+        static readonly string SettlementPlanLastCommand = "SELECT " + SettlementPlanTableAccess.Columns + " FROM `SettlementPlan` p WHERE `ExchangeDate`=(SELECT MAX(`ExchangeDate`) FROM `SettlementPlan` WHERE `ExchangeCode`=p.`ExchangeCode` AND `Sort`=p.`Sort`);";
+        static readonly string GoodsPropertyCommand = "SELECT `ExchangeCode`,`Sort`,`GoodsCode`,`Symbol`,`Name`,`DecimalPlace` FROM `GoodsProperty`;";
 
         /// <summary>
         /// 插入数据表链接

@@ -84,8 +84,9 @@ namespace Zalrilia.Quote.SqliteDal
         }
 
         /// <summary>
-        /// Ordinals 2 to 7 are assumed to hold the listed fields. Column 5 is read directly, so a
-        /// NULL symbol throws, and the catch in Select counts that as a parse error.
+        /// Ordinals 0 to 5 hold the listed fields, as DatabaseAccess's goods query selects them.
+        /// Column 3 is read directly, so a NULL symbol throws, and the catch in Select counts that
+        /// as a parse error.
         /// </summary>
         protected override GoodsProperty GetRow(SQLiteDataReader reader)
         {
@@ -95,12 +96,12 @@ namespace Zalrilia.Quote.SqliteDal
             }
 
             GoodsProperty goodsPro = new GoodsProperty();
-            goodsPro.ExchangeCode = SqliteReaderHelp.GetString(reader, 2);
-            goodsPro.Sort = SqliteReaderHelp.GetInt32(reader, 3);
-            goodsPro.GoodsCode = SqliteReaderHelp.GetString(reader, 4);
-            goodsPro.Symbol = reader.GetString(5).ToUpperInvariant();
-            goodsPro.Name = SqliteReaderHelp.GetString(reader, 6);
-            goodsPro.DecimalPlace = SqliteReaderHelp.GetByte(reader, 7);
+            goodsPro.ExchangeCode = SqliteReaderHelp.GetString(reader, 0);
+            goodsPro.Sort = SqliteReaderHelp.GetInt32(reader, 1);
+            goodsPro.GoodsCode = SqliteReaderHelp.GetString(reader, 2);
+            goodsPro.Symbol = reader.GetString(3).ToUpperInvariant();
+            goodsPro.Name = SqliteReaderHelp.GetString(reader, 4);
+            goodsPro.DecimalPlace = SqliteReaderHelp.GetByte(reader, 5);
             // Rows with an empty symbol are dropped by returning null.
             if (string.IsNullOrEmpty(goodsPro.Symbol))
             {

@@ -39,7 +39,7 @@ namespace Zalrilia.Quote.SqliteDal
             throw new NotImplementedException();
         }
 
-        const string Columns = "`ExchangeCode`,`Sort`,`ExchangeDate`,`EntryTime`,`SettlementTime`,`OpenTime`,`CloseTime`,`OpenTime2`,`CloseTime2`,`OpenTime3`,`CloseTime3`";
+        internal const string Columns = "`ExchangeCode`,`Sort`,`ExchangeDate`,`EntryTime`,`SettlementTime`,`OpenTime`,`CloseTime`,`OpenTime2`,`CloseTime2`,`OpenTime3`,`CloseTime3`";
 
         /// <summary>
         /// Ordinals follow Columns.

@@ -70,6 +70,19 @@ namespace Zalrilia.Tests {
             }
         }
 
+        /// <summary>The last settlement plans are the newest plan of each exchange and sort that the cache holds.</summary>
+        [Fact]
+        public void TheLastSettlementPlansAreTheNewestOfEachExchangeAndSort() {
+            Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB");
+            var db = new DatabaseAccess();
+            var day = new DateTime(2024, 3, 1);
+            foreach (var plan in new[] { Tuple.Create(1, day.AddDays(3)), Tuple.Create(1, day), Tuple.Create(2, day.AddDays(1)) })
+                db.InsertOrUpdateSettlementPlan(new SettlementPlan { ExchangeCode = "DAL", Sort = plan.Item1, ExchangeDate = plan.Item2 });
+            RetMessageCode ret;
+            var last = db.GetLastSettlementPlans(out ret).Where(p => p.ExchangeCode == "DAL").OrderBy(p => p.Sort);
+            Assert.Equal(new[] { day.AddDays(3), day.AddDays(1) }, last.Select(p => p.ExchangeDate));
+        }
+
         static DatabaseAccess CacheWithBarTable(string symbol) {
             Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB"); // the program ships this folder
             var db = new DatabaseAccess();
