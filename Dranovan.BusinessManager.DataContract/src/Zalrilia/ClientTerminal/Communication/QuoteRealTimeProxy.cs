@@ -111,9 +111,9 @@ namespace Zalrilia.ClientTerminal.Communication
 
                 if (timeOutTask != null)
                 {
-                    // A task still running cannot be disposed, so the check loop is stopped and
-                    // waited for first; WaitAny, unlike Wait, does not rethrow a fault of the loop.
-                    timeOutCancel.Cancel();
+                    // A task still running cannot be disposed, so the check loop, which Dispose
+                    // has stopped, is waited for first; WaitAny, unlike Wait, does not rethrow a
+                    // fault of the loop.
                     Task.WaitAny(timeOutTask);
                     timeOutTask.Dispose();
                 }
