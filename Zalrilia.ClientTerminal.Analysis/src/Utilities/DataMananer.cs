@@ -486,8 +486,8 @@ namespace Zalrilia.ClientTerminal.Analysis.Utilities
             if (_iBarDataPoints != null && _iBarDataPoints.Any() && tikTime != DateTime.MinValue)
             {
                 var lastTime = _iBarDataPoints.Last().Date;
-                var spanCount = tikTime - new DateTime(lastTime.Year, lastTime.Month, lastTime.Day, lastTime.Hour, lastTime.Minute, 0);
                 var curTime = new DateTime(lastTime.Year, lastTime.Month, lastTime.Day, lastTime.Hour, lastTime.Minute, 0);
+                var spanCount = tikTime - curTime;
                 // jd is the end of the last bar's cycle, based on its minute-truncated time plus
                 // _timeSpan.
                 var jd = curTime.AddMinutes(_timeSpan.TotalMinutes);
