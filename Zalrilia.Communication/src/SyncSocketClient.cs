@@ -74,14 +74,18 @@ namespace Zalrilia.Communication
                 // The reply is one datagram whose length field, after the head tag, counts the
                 // whole frame, so reads go on, growing the buffer for a larger reply, until that
                 // many bytes have come or the peer closes.
-                int receiveLenth = 0, read;
+                int receiveLenth = 0, read, frameLength = 5;
                 do
                 {
-                    if (receiveLenth >= 5 && BitConverter.ToInt32(receiveData, 1) > receiveData.Length)
-                        Array.Resize(ref receiveData, BitConverter.ToInt32(receiveData, 1));
                     read = ci.Sock.Receive(receiveData, receiveLenth, receiveData.Length - receiveLenth, SocketFlags.None);
                     receiveLenth += read;
-                } while (read > 0 && (receiveLenth < 5 || receiveLenth < BitConverter.ToInt32(receiveData, 1)));
+                    if (receiveLenth >= 5)
+                    {
+                        frameLength = BitConverter.ToInt32(receiveData, 1);
+                        if (frameLength > receiveData.Length)
+                            Array.Resize(ref receiveData, frameLength);
+                    }
+                } while (read > 0 && receiveLenth < frameLength);
                 byte[] returnData = new byte[receiveLenth];
                 Array.Copy(receiveData, 0, returnData, 0, receiveLenth);
                 return returnData;
