@@ -511,13 +511,13 @@ namespace Zalrilia.ClientTerminal.DataAdapter
                                                 goods.BidList[4].Order = (int)pair.Value;
                                                 break;
                                         }
-                                        localList.Add(goods);
                                     }
                                     catch (Exception)
                                     {
                                     }
                                 }
                             }
+                            localList.Add(goods);
                         }
                     }
                 }

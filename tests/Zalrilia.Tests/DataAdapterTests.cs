@@ -34,20 +34,23 @@ namespace Zalrilia.Tests {
             Assert.Equal("1 AG0001 4500 4380 77 10 24", tik.ExchangeCode + " " + tik.GoodsCode + " " + string.Join(" ", parts.Select(p => tik.Fields[p])));
         }
 
-        /// <summary>Ticks read into the goods of the quote list (ConvertLocalGoods): each first bid and ask price is the price itself.</summary>
+        /// <summary>Ticks read into the goods of the quote list (ConvertLocalGoods): each first bid and ask price is the price itself,
+        /// and a tick's goods is listed once, however many fields it carries.</summary>
         [Fact]
         public void EachTickSetsTheFirstBidAndAskPrice() {
             var goods = new QuoteGoods("1", "AG0001", QuoteCategoryType.PreciousMetal) { GoodsParameters = new GoodsParameters() };
             var convert = typeof(QuoteDatagramAdater).GetMethod("ConvertLocalGoods", BindingFlags.NonPublic | BindingFlags.Instance);
+            object changed = null;
             foreach (decimal ask in new[] { 4501m, 4502m }) {
                 var tik = new QuoteTik { ExchangeCode = "1", GoodsCode = "AG0001", AtTime = DateTime.Today };
                 tik.Fields[QuoteTikPart.Ask] = ask;
                 tik.Fields[QuoteTikPart.Bid] = ask - 2;
                 var datagram = new Datagram();
                 datagram.SetData(QuoteConverter.ToBuffer(tik));
-                convert.Invoke(new QuoteDatagramAdater(), new object[] { datagram, new List<QuoteGoods> { goods } });
+                changed = convert.Invoke(new QuoteDatagramAdater(), new object[] { datagram, new List<QuoteGoods> { goods } });
             }
             Assert.Equal("4500 4502", goods.BidPrice + " " + goods.AskPrice);
+            Assert.Single((List<QuoteGoods>)changed);
         }
 
         /// <summary>A span of three minutes is asked for in one-minute bars, three for each bar wanted.</summary>
