@@ -900,6 +900,15 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                     // trade account once sign-in succeeds.
                                     ListingInit(TradePassword);
                                 }
+                                else
+                                {
+                                    // A false result unlocks the form and is reported like a
+                                    // thrown failure, without counting toward the limit.
+                                    IsEnabled = true;
+                                    IsReadOnly = false;
+                                    ErrorManager.ShowReturnError(ExceptionManager.UnLoginError,
+                                                                 Zalrilia_Resource.UI2014_LoginTips, true);
+                                }
                             }));
                         }
                         catch(Exception ex) {
