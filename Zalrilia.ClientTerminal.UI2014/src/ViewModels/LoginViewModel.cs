@@ -1375,9 +1375,10 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                                                            }
                                                        }
                                                    }));
-                // Handlers are registered before modules start, because Financing and Sale report
-                // back from worker threads.
-                OptionModuleInit(_optionModules);
+                // Handlers are registered before modules start, because the goods load, Bond,
+                // Financing and Sale report back from worker threads. The modules loop over a copy,
+                // since those reports remove entries from _optionModules while it runs.
+                OptionModuleInit(_optionModules.ToList());
             }
             else
             {
@@ -1592,13 +1593,18 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
                     value = (OptionsInitMoudle)modulesValue;
                     switch (value)
                     {
-                        // MakeMarket and Bond only set flags. Only Financing and Sale send a
+                        // MakeMarket only sets its flag; its completion comes from
+                        // InitGoodsInfoList above. Bond, Financing and Sale send their own
                         // completion on OptionModuleInit.
                         case OptionsInitMoudle.MarketGoods:
                             UserManager.CurrentTradeAccount.IsMakeMarket = true;
                             break;
                         case OptionsInitMoudle.Bond:
                             UserManager.CurrentTradeAccount.IsBid = true;
+                            Task.Factory.TryStartNew(() =>
+                                                         {
+                                                             Messenger.Default.Send(new DisplayMessage() { ErrorCode = 0, Result = true, OptionsInitMoudle = OptionsInitMoudle.Bond }, MessengerTokens.OptionModuleInit);
+                                                         });
                             break;
                         case OptionsInitMoudle.Financing:
                             Task.Factory.TryStartNew(() =>
