@@ -1411,8 +1411,10 @@ namespace Zalrilia.ClientTerminal.UI2014.ViewModels
         private bool ValidData()
         {
             // Account names must have at least 3 non-blank characters, and passwords at least 6.
-            // Both checks use TradeAccount whatever the selected login type.
-            if (string.IsNullOrWhiteSpace(TradeAccount) || TradeAccount.Length < 3)
+            // The name checked is the one sign-in uses: the phone number for phone login, else
+            // TradeAccount.
+            var account = CurrentLoginType.Value == (int)LoginType.PhoneNumber ? PhoneAccount : TradeAccount;
+            if (string.IsNullOrWhiteSpace(account) || account.Length < 3)
             {
                 MessageBoxHelper.ShowInfo(Zalrilia_Resource.UI2014_AccountNotLessThan3Characters, Zalrilia_Resource.UI2014_Tips, true);
                 return false;
