@@ -231,10 +231,11 @@ namespace Zalrilia.Communication
                 this._receiveHistoryBuffer.AddRange(receiveBuffer);
 
                 // MaxPacketLength is 0 on a new instance, so it must be set before the first call.
-                // Otherwise any non-empty input returns here. Bytes stay in the history when this
-                // returns.
+                // Otherwise any non-empty input returns here. The history is dropped when this
+                // returns, as TcpPoint does, so the next frame starts from an empty history.
                 if (this._receiveHistoryBuffer.Count > this.MaxPacketLength)
                 {
+                    this._receiveHistoryBuffer.Clear();
                     return false;
                 }
 

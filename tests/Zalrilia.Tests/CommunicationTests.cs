@@ -142,5 +142,17 @@ namespace Zalrilia.Tests {
             client.CheckDoneFrame(frame.Skip(frame.Length - 1).ToArray(), resolver, frames);
             Assert.Equal(new[] { frame }, frames);
         }
+
+        /// <summary>After more bytes than the longest packet come in, the next whole frame is still taken.</summary>
+        [Fact]
+        public void AFrameAfterAnOverlongReadIsTaken() {
+            var resolver = new DatagramResolver();
+            byte[] frame = resolver.ToByteArray(new Datagram { Tag = 0x22 });
+            var client = new ClientInfo { MaxPacketLength = 20 };
+            var frames = new List<byte[]>();
+            Assert.False(client.CheckDoneFrame(new byte[30], resolver, frames));
+            Assert.True(client.CheckDoneFrame(frame, resolver, frames));
+            Assert.Equal(new[] { frame }, frames);
+        }
     }
 }
