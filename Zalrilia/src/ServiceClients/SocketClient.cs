@@ -361,7 +361,7 @@ namespace Zalrilia.ServiceClients
                     // 从连接池中取出空闲的主线程赋给现在的操作连接
                     var recEventArgs = _poolOfReceiveEventArgs.Pop();
                     recEventArgs.AcceptSocket = _clientSocket;
-                    recEventArgs.UserToken = _info.SessionId;
+                    recEventArgs.UserToken = _info;
                     StartReceive(recEventArgs);
 
                 }
@@ -631,7 +631,7 @@ namespace Zalrilia.ServiceClients
                     }
                     else
                     {
-                        _info.SendEventArgs.UserToken = _info.SessionId;
+                        _info.SendEventArgs.UserToken = _info;
                         _info.SendEventArgs.AcceptSocket = _info.Sock;
                         // The flag is set before the send starts, inside the lock. A completion
                         // that runs inline re-enters the same lock on this thread, which Monitor
@@ -655,9 +655,11 @@ namespace Zalrilia.ServiceClients
         /// <param name="e"></param>
         private void CloseClientSocket(SocketAsyncEventArgs e)
         {
-            // This can run from both the receive path and the send path for one broken link. The
-            // Closed event may fire twice in that case.
-            if (e.AcceptSocket.Connected || _isConnected)
+            // This can run from both the receive path and the send path for one broken link, and
+            // for an old link after a new one is up. UserToken holds the ClientInfo of e's link, so
+            // only a close of the current link closes it and changes the state.
+            var info = (ClientInfo)e.UserToken;
+            if (info == _info && (e.AcceptSocket.Connected || _isConnected))
             {
                 lock (_info.SyncLockObj)
                 {
@@ -677,11 +679,15 @@ namespace Zalrilia.ServiceClients
                     #endregion
                 }
             }
-            if(_info.SendEventArgs != null)
+            // The link's send args goes back once, and not while a send other than e is in flight
+            // on it; that send's own failed completion returns it.
+            lock (info.SendBufferQueue.SyncRoot)
             {
-                // The send args goes back to the pool on every call, even when another close
-                // already returned it.
-                this._poolOfSendEventArgs.Push(_info.SendEventArgs);
+                if (info.SendEventArgs != null && (!info.SendAsync || e == info.SendEventArgs))
+                {
+                    this._poolOfSendEventArgs.Push(info.SendEventArgs);
+                    info.SendEventArgs = null;
+                }
             }
         }
 
