@@ -939,8 +939,11 @@ namespace Zalrilia.ServiceClients
                 {
                     Disconnect(true);
                     // The short pause gives the shutdown a moment to reach the receive callback
-                    // before the socket field is replaced by the new connect.
+                    // before the socket field is replaced by the new connect. The link is marked
+                    // down here as well, so Connect switches even when that callback comes later;
+                    // its late close then leaves the new link alone.
                     Thread.Sleep(10);
+                    _isConnected = false;
                 }
 
                 try
