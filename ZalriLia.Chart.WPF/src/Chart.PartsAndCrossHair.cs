@@ -562,7 +562,7 @@ namespace ZalriLia.Chart.WPF
             // Time-share charts build a new scaler on every draw and replace DateScaler with it.
             DateScaler = dateScaler;
 
-            _dateScaleDisplay.BuildTimeShareCanvas(dateScaler, left, width, false, CurrentGoods.OpenCloseTimes, this);
+            _dateScaleDisplay.BuildTimeShareCanvas(dateScaler, left, width, false, CurrentGoods == null ? null : CurrentGoods.OpenCloseTimes, this);
 
             var i = 0;
             foreach (var chartPaneObj in _chartPanesGrid.Children)
