@@ -564,6 +564,9 @@ namespace ZalriLia.Chart.WPF
             this.TimeSpanPicker = new QuickTimeSpan(this);
             this._timeSpanPicker = new TimeSpanPicker(this);
             this._timeSpanPicker.ChangeTimeSpan += this.OnTimeSpanChanged;
+            // Each chart gets its own list, so adding items never changes the registered default
+            // that other charts would share.
+            this.SetCurrentValue(CycleItemsProperty, new List<CycleType>());
             // Sets a local value of 0, which overrides the registered default of 20 for every
             // chart built through this constructor.
             this.RightBuffer = 0;
