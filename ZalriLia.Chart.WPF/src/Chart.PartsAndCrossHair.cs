@@ -138,7 +138,7 @@ namespace ZalriLia.Chart.WPF
             else if (Keyboard.IsKeyDown(Key.Left))
             {
                 // The pointer is hidden while the keyboard moves the crosshair. The next mouse
-                // move over the crosshair grid or Escape puts the arrow back.
+                // move over the crosshair grid or Escape clears the override again.
                 Mouse.OverrideCursor = Cursors.None;
                 DrawingCross(false);
             }
@@ -151,7 +151,7 @@ namespace ZalriLia.Chart.WPF
             {
                 _crossHairGrid_IsDoubleClick = false;
                 HiddenCrossHairGrid();
-                Mouse.OverrideCursor = Cursors.Arrow;
+                Mouse.OverrideCursor = null;
             }
             // Every key is marked handled, including ones not listed above, so no key press
             // reaches elements inside the main grid.
@@ -435,8 +435,8 @@ namespace ZalriLia.Chart.WPF
         private void CrossHairGrid_MouseMove(object sender, MouseEventArgs e)
         {
             // Any mouse move over the crosshair grid clears the hidden cursor set by the arrow
-            // keys.
-            Mouse.OverrideCursor = Cursors.Arrow;
+            // keys, so each element's own cursor applies again.
+            Mouse.OverrideCursor = null;
 
             if ((CurrentGoods == null) || string.IsNullOrWhiteSpace(CurrentGoods.Symbol))
             {
