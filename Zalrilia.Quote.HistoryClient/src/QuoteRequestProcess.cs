@@ -416,8 +416,10 @@ namespace Zalrilia.Quote.HistoryClient
             SaveGoodsCycleInfo sinfo = new SaveGoodsCycleInfo();
 
             // Cycles above a day are stored and read as day candles and rolled up on return, so
-            // their stored range is looked up under DayCycle.
-            if (!CycleInfoTable.ContainsKey(symbol))
+            // their stored range is looked up under DayCycle. Ranges are kept per symbol and
+            // stored cycle.
+            var infoKey = symbol + (cycle > Cycle.Day ? Cycle.Day : cycle);
+            if (!CycleInfoTable.ContainsKey(infoKey))
             {
                 if (cycle > Cycle.Day)
                 {
@@ -428,10 +430,10 @@ namespace Zalrilia.Quote.HistoryClient
                     sinfo = dbAccess.GetSaveGoodsQuoteInfo(symbol, cycle, out ret);
                 }
                 if (sinfo != null)
-                    CycleInfoTable.Add(symbol, sinfo);
+                    CycleInfoTable.Add(infoKey, sinfo);
             }
             else
-                sinfo = (SaveGoodsCycleInfo)CycleInfoTable[symbol];
+                sinfo = (SaveGoodsCycleInfo)CycleInfoTable[infoKey];
             // Nothing is stored for this symbol yet, so only the background fetch can answer; the
             // caller gets RetMetadataFileInvalid.
             if (sinfo == null)
@@ -589,15 +591,15 @@ namespace Zalrilia.Quote.HistoryClient
 
             SaveGoodsCycleInfo sinfo = new SaveGoodsCycleInfo();
 
-            if (!CycleInfoTable.ContainsKey(symbol))
+            if (!CycleInfoTable.ContainsKey(symbol + ccycle))
             {
                 sinfo = dbAccess.GetSaveGoodsQuoteInfo(symbol, ccycle, out ret);
                 if (sinfo != null)
-                    CycleInfoTable.Add(symbol, sinfo);
+                    CycleInfoTable.Add(symbol + ccycle, sinfo);
             }
             else
             {
-                sinfo = (SaveGoodsCycleInfo)CycleInfoTable[symbol];
+                sinfo = (SaveGoodsCycleInfo)CycleInfoTable[symbol + ccycle];
             }
             if (sinfo == null)
             {
@@ -721,7 +723,7 @@ namespace Zalrilia.Quote.HistoryClient
                         dbAccess.InsertOrUpdateCycle(param.Symbol, cycle, scycles);
                         // The table entry exists only if the range info was found earlier;
                         // otherwise info is null and the exception ends in the catch below.
-                        SaveGoodsCycleInfo info = (SaveGoodsCycleInfo)CycleInfoTable[param.Symbol];
+                        SaveGoodsCycleInfo info = (SaveGoodsCycleInfo)CycleInfoTable[param.Symbol + cycle];
                         //待require的数据 时间比received数据小
                         if (DateTime.Compare(info.StartTime, scycles[scycles.Count() - 1].StartTime) < 0 && DateTime.Compare(info.EndTime, scycles[scycles.Count() - 1].StartTime) < 0)
                         {
@@ -731,7 +733,7 @@ namespace Zalrilia.Quote.HistoryClient
                             {
                                 dbAccess.InsertOrUpdateCycle(param.Symbol, cycle, histCycle);
                                 info.EndTime = scycles[0].StartTime;
-                                CycleInfoTable[param.Symbol] = info;
+                                CycleInfoTable[param.Symbol + cycle] = info;
                             }
                         }
                         else if (DateTime.Compare(info.StartTime, scycles[0].StartTime) > 0 && DateTime.Compare(info.StartTime, scycles[scycles.Count() - 1].StartTime) > 0)
@@ -742,7 +744,7 @@ namespace Zalrilia.Quote.HistoryClient
                             {
                                 dbAccess.InsertOrUpdateCycle(param.Symbol, cycle, histCycle);
                                 info.StartTime = scycles[scycles.Count() - 1].StartTime;
-                                CycleInfoTable[param.Symbol] = info;
+                                CycleInfoTable[param.Symbol + cycle] = info;
                             }
                         }
                         else
@@ -753,7 +755,7 @@ namespace Zalrilia.Quote.HistoryClient
                                 info.StartTime = scycles[scycles.Count() - 1].StartTime;
                             if (DateTime.Compare(info.EndTime, scycles[0].StartTime) < 0)
                                 info.EndTime = scycles[0].StartTime;
-                            CycleInfoTable[param.Symbol] = info;
+                            CycleInfoTable[param.Symbol + cycle] = info;
                         }
                     }
                 }

@@ -43,6 +43,15 @@ namespace Zalrilia.Tests {
             Assert.Equal(3, InQuoteDomain((client, port) => client.AskWeeks(port)));
         }
 
+        /// <summary>
+        /// One-minute bars stored over ten days, day bars over three: a day query after a minute query of the same symbol
+        /// takes the day bars' own range, so the days it lacks are fetched and stored.
+        /// </summary>
+        [Fact]
+        public void ADayQueryAfterAMinuteQueryFetchesTheDaysNotStored() {
+            Assert.Equal(6, InQuoteDomain((client, port) => client.AskDaysAfterMinutes(port)));
+        }
+
         static T InQuoteDomain<T>(Func<Client, int, T> run) {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -124,6 +133,39 @@ namespace Zalrilia.Tests {
                 }
                 host.Abort();
                 return stored == null ? 0 : stored.RecordCount;
+            }
+
+            public long AskDaysAfterMinutes(int port) {
+                var db = Stored("  1PT0001", Cycle.Minute1, DateTime.Today.AddDays(-9), DateTime.Today);
+                Stored("  1PT0001", Cycle.Day, DateTime.Today.AddDays(-5), DateTime.Today.AddDays(-4), DateTime.Today.AddDays(-3));
+                var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
+                var client = new HistoryClient("nettcp");
+                client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
+                System.Transactions.Transaction.Current = null;
+                RetMessageCode ret;
+                client.GetHistoryCycle("  1PT0001", Cycle.Minute1, DateTime.Today.AddDays(-9), DateTime.Today, 0, out ret);
+                client.GetHistoryCycle("  1PT0001", Cycle.Day, DateTime.Today.AddDays(-8), DateTime.Today.AddDays(-4), 0, out ret);
+                long days = 0;
+                for (int i = 0; i < 50 && days != 6; i++) {
+                    Thread.Sleep(100);
+                    days = db.GetSaveGoodsQuoteInfo("  1PT0001", Cycle.Day, out ret).RecordCount;
+                }
+                host.Abort();
+                return days;
+            }
+
+            // Replaces the symbol's stored bars of the cycle with one bar at each of the given times.
+            static DatabaseAccess Stored(string symbol, Cycle cycle, params DateTime[] times) {
+                Directory.CreateDirectory(AppDomain.CurrentDomain.BaseDirectory + "DB");
+                var db = new DatabaseAccess();
+                RetMessageCode ret;
+                db.GetSaveGoodsQuoteInfo(symbol, cycle, out ret); // creates the bar table when it is missing
+                using (var connection = new SQLiteConnection(db.GetConnectSqliteString(symbol.Substring(0, 3)))) {
+                    connection.Open();
+                    using (var command = new SQLiteCommand("DELETE FROM `Z" + symbol + (cycle == Cycle.Minute1 ? "M" : cycle == Cycle.Minute5 ? "M5" : "D") + "`", connection)) command.ExecuteNonQuery();
+                }
+                db.InsertOrUpdateCycle(symbol, cycle, times.Select(t => new HistoryCycle { StartTime = t, Opened = 10, Highest = 12, Lowest = 9, Closed = 11 }).ToArray());
+                return db;
             }
 
             // The chart's cycle list (QuoteChartViewModel) and time sharing, each with its time frame (Chart.CurrentTimeFrame),
