@@ -739,7 +739,7 @@ namespace Zalrilia.Quote.HistoryClient
                         else if (DateTime.Compare(info.StartTime, scycles[0].StartTime) > 0 && DateTime.Compare(info.StartTime, scycles[scycles.Count() - 1].StartTime) > 0)
                         {
                             var histCycle = client.GetHistoryCycle(param.Symbol, cycle,
-                             scycles[0].StartTime, param.startTime, 0);
+                             scycles[0].StartTime, info.StartTime, 0);
                             if (histCycle != null && histCycle.Any())
                             {
                                 dbAccess.InsertOrUpdateCycle(param.Symbol, cycle, histCycle);

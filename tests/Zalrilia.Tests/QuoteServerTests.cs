@@ -52,6 +52,15 @@ namespace Zalrilia.Tests {
             Assert.Equal(6, InQuoteDomain((client, port) => client.AskDaysAfterMinutes(port)));
         }
 
+        /// <summary>
+        /// Day bars stored for the last days only, and older days asked: the days between those received and those
+        /// stored are fetched too.
+        /// </summary>
+        [Fact]
+        public void AnOlderDayQueryFetchesTheDaysUpToTheStoredOnes() {
+            Assert.Equal(8, InQuoteDomain((client, port) => client.AskOlderDays(port)));
+        }
+
         static T InQuoteDomain<T>(Func<Client, int, T> run) {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -149,6 +158,23 @@ namespace Zalrilia.Tests {
                 for (int i = 0; i < 50 && days != 6; i++) {
                     Thread.Sleep(100);
                     days = db.GetSaveGoodsQuoteInfo("  1PT0001", Cycle.Day, out ret).RecordCount;
+                }
+                host.Abort();
+                return days;
+            }
+
+            public long AskOlderDays(int port) {
+                var db = Stored("  1AU0001", Cycle.Day, DateTime.Today.AddDays(-3), DateTime.Today.AddDays(-2));
+                var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
+                var client = new HistoryClient("nettcp");
+                client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
+                System.Transactions.Transaction.Current = null;
+                RetMessageCode ret;
+                client.GetHistoryCycle("  1AU0001", Cycle.Day, DateTime.Today.AddDays(-9), DateTime.Today.AddDays(-6), 0, out ret);
+                long days = 0;
+                for (int i = 0; i < 50 && days != 8; i++) {
+                    Thread.Sleep(100);
+                    days = db.GetSaveGoodsQuoteInfo("  1AU0001", Cycle.Day, out ret).RecordCount;
                 }
                 host.Abort();
                 return days;
