@@ -617,8 +617,8 @@ namespace Zalrilia.Quote.HistoryClient
             int totalMinutes = (int)tspan.TotalMinutes;
             // Without a start time, the start is topN spans back from the end, and topN is scaled
             // to the number of base candles needed. Example: span 15 minutes, topN 100 gives 1500.
-            // The short cast wraps for large products, such as the default short.MaxValue when
-            // topN was 0.
+            // Products past short.MaxValue, such as the default short.MaxValue when topN was 0,
+            // are held at short.MaxValue.
             if (startTime == DateTime.MinValue)
             {
                 switch (ccycle)
@@ -628,14 +628,14 @@ namespace Zalrilia.Quote.HistoryClient
                     case Cycle.Minute30:
                     case Cycle.Minute240:
                         startTime = endTime.AddMinutes(-topN * totalMinutes);
-                        topN = (short)(topN * totalMinutes);
+                        topN = (short)Math.Min(topN * totalMinutes, short.MaxValue);
                         break;
                     case Cycle.Day:
                         // For day-based spans only whole days count; hours and minutes in the span
                         // are dropped here.
                         totalMinutes = tspan.Days;
                         startTime = endTime.AddDays(-topN * totalMinutes);
-                        topN = (short)(topN * totalMinutes);
+                        topN = (short)Math.Min(topN * totalMinutes, short.MaxValue);
                         break;
                     default:
                         break;

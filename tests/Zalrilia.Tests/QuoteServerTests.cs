@@ -61,6 +61,15 @@ namespace Zalrilia.Tests {
             Assert.Equal(8, InQuoteDomain((client, port) => client.AskOlderDays(port)));
         }
 
+        /// <summary>
+        /// A 15-minute span asked 4370 spans back from now needs 65550 five-minute bars, past a short: the fetch asks
+        /// for as many as a short holds, and the reply reaches back to the stand-in's first day.
+        /// </summary>
+        [Fact]
+        public void ACustomSpanAskedForMoreBarsThanAShortHoldsGetsAllTheServiceHas() {
+            Assert.Equal(DateTime.Today.AddDays(-10), InQuoteDomain((client, port) => client.AskManySpans(port)));
+        }
+
         static T InQuoteDomain<T>(Func<Client, int, T> run) {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -178,6 +187,22 @@ namespace Zalrilia.Tests {
                 }
                 host.Abort();
                 return days;
+            }
+
+            public DateTime AskManySpans(int port) {
+                Stored("  1PT0001", Cycle.Minute5, new DateTime(2024, 3, 1, 9, 0, 0));
+                var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
+                var client = new HistoryClient("nettcp");
+                DateTime oldest = DateTime.MinValue;
+                var replied = new ManualResetEventSlim();
+                client.ResponseHistoryCycle += (s, e) => { oldest = e.HisCycle.hisList.Last().StartTime; replied.Set(); };
+                client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
+                System.Transactions.Transaction.Current = null;
+                RetMessageCode ret;
+                client.GetHistoryCycle(1, "PT0001", TimeSpan.FromMinutes(15), DateTime.MinValue, DateTime.Now, 4370, out ret);
+                replied.Wait(10000);
+                host.Abort();
+                return oldest;
             }
 
             // Replaces the symbol's stored bars of the cycle with one bar at each of the given times.
