@@ -1134,7 +1134,7 @@ namespace Zalrilia.Quote.HistoryClient
                 dataTime = atTime;
                 scope = plan.OpenTime;
             }
-            else if (dataTime > plan.CloseTime && plan.OpenTime2 == DateTime.MinValue)
+            else if (dataTime >= plan.CloseTime && plan.OpenTime2 == DateTime.MinValue)
             {
                 dataTime = plan.CloseTime;
                 scope = plan.OpenTime;
@@ -1149,7 +1149,7 @@ namespace Zalrilia.Quote.HistoryClient
                 dataTime = atTime;
                 scope = plan.OpenTime2;
             }
-            else if (dataTime > plan.CloseTime2 && plan.OpenTime3 == DateTime.MinValue)
+            else if (dataTime >= plan.CloseTime2 && plan.OpenTime3 == DateTime.MinValue)
             {
                 dataTime = plan.CloseTime2;
                 scope = plan.OpenTime2;
@@ -1164,7 +1164,7 @@ namespace Zalrilia.Quote.HistoryClient
                 dataTime = atTime;
                 scope = plan.OpenTime3;
             }
-            else if (dataTime > plan.CloseTime3)
+            else if (dataTime >= plan.CloseTime3)
             {
                 dataTime = plan.CloseTime3;
                 scope = plan.OpenTime3;

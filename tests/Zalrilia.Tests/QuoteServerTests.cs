@@ -70,6 +70,17 @@ namespace Zalrilia.Tests {
             Assert.Equal(DateTime.Today.AddDays(-10), InQuoteDomain((client, port) => client.AskManySpans(port)));
         }
 
+        /// <summary>
+        /// Bucketing by settlement plan on, and 5-minute bars up to one that starts at the close of today's plan:
+        /// that bar is clamped to the close as later ones are, and gives no bucket at DateTime.MinValue.
+        /// </summary>
+        [Fact]
+        public void ACustomSpanByPlanBucketsABarAtThePlansCloseAtTheClose() {
+            var close = DateTime.Today.AddDays(1);
+            Assert.Equal(new[] { close, close.AddMinutes(-15), close.AddMinutes(-30), close.AddMinutes(-45), close.AddMinutes(-60) },
+                InQuoteDomain((client, port) => client.AskUpToTheClose(port)));
+        }
+
         static T InQuoteDomain<T>(Func<Client, int, T> run) {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -187,6 +198,19 @@ namespace Zalrilia.Tests {
                 }
                 host.Abort();
                 return days;
+            }
+
+            public DateTime[] AskUpToTheClose(int port) {
+                var close = DateTime.Today.AddDays(1);
+                Stored("  1PT0001", Cycle.Minute5, Enumerable.Range(0, 13).Select(i => close.AddMinutes(5 * i - 60)).ToArray());
+                var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
+                var client = new HistoryClient("nettcp", true);
+                client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
+                System.Transactions.Transaction.Current = null;
+                RetMessageCode ret;
+                var bars = client.GetHistoryCycle(1, "PT0001", TimeSpan.FromMinutes(15), close.AddMinutes(-60), close, 0, out ret);
+                host.Abort();
+                return bars.Select(b => b.StartTime).ToArray();
             }
 
             public DateTime AskManySpans(int port) {
