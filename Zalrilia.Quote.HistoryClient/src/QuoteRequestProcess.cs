@@ -1081,7 +1081,7 @@ namespace Zalrilia.Quote.HistoryClient
         }
 
         /// <summary>
-        /// Same folding as the minute version, but always buckets from midnight and ignores the
+        /// Same folding as the minute version, but always buckets by span alone and ignores the
         /// settlement plan.
         /// </summary>
         private bool UpdateCycleListFromDay(HistoryCycle scycle, SortedList<DateTime, HistoryCycle> list, SettlementPlan plan, int minute)
@@ -1184,7 +1184,8 @@ namespace Zalrilia.Quote.HistoryClient
         }
 
         /// <summary>
-        /// Buckets a timestamp into spans counted from local midnight of the same day. Example:
+        /// Buckets a timestamp into spans counted from local midnight of the same day, or, for spans
+        /// longer than a day, from DateTime.MinValue (a Monday), so that days merge. Example:
         /// span 15 at 10:07 gives (600+7)/15 = 40, so the bucket starts at 10:00.
         /// </summary>
         private DateTime GetStartTimeFromMinute(DateTime atTime, int cycle)
@@ -1196,7 +1197,7 @@ namespace Zalrilia.Quote.HistoryClient
             int day = atTime.Day;
             int hour = atTime.Hour;
             int minute = atTime.Minute;
-            DateTime originDateTime = new DateTime(year, month, day);
+            DateTime originDateTime = cycle > 1440 ? DateTime.MinValue : new DateTime(year, month, day);
             if (cycle == 1)
             {
                 originDateTime = new DateTime(year, month, day, hour, minute, 0);
@@ -1205,12 +1206,12 @@ namespace Zalrilia.Quote.HistoryClient
             {
                 // Integer division drops the partial span, which is what floors the time onto a
                 // bucket boundary.
-                int group = (atTime.Hour * 60 + atTime.Minute) / cycle;
+                int group = (int)(atTime - originDateTime).TotalMinutes / cycle;
                 originDateTime = originDateTime.AddMinutes(group * cycle);
             }
             // The loop only steps forward at most 24 spans looking for the bucket that holds
             // atTime. The arithmetic above already lands on that bucket for spans that divide a
-            // day, so normally the first pass breaks.
+            // day and for spans longer than a day, so normally the first pass breaks.
             int toll = 24;
             do
             {

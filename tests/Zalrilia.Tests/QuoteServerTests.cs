@@ -81,6 +81,14 @@ namespace Zalrilia.Tests {
                 InQuoteDomain((client, port) => client.AskUpToTheClose(port)));
         }
 
+        /// <summary>
+        /// A two-day span over four stored day bars gives two bars, each of two days.
+        /// </summary>
+        [Fact]
+        public void ATwoDaySpanMergesDayBarsInPairs() {
+            Assert.Equal(new[] { new DateTime(2024, 3, 6), new DateTime(2024, 3, 4) }, InQuoteDomain((client, port) => client.AskTwoDaySpans(port)));
+        }
+
         static T InQuoteDomain<T>(Func<Client, int, T> run) {
             var probe = new TcpListener(IPAddress.Loopback, 0);
             probe.Start();
@@ -209,6 +217,19 @@ namespace Zalrilia.Tests {
                 System.Transactions.Transaction.Current = null;
                 RetMessageCode ret;
                 var bars = client.GetHistoryCycle(1, "PT0001", TimeSpan.FromMinutes(15), close.AddMinutes(-60), close, 0, out ret);
+                host.Abort();
+                return bars.Select(b => b.StartTime).ToArray();
+            }
+
+            public DateTime[] AskTwoDaySpans(int port) {
+                var monday = new DateTime(2024, 3, 4);
+                Stored("  1PT0001", Cycle.Day, monday, monday.AddDays(1), monday.AddDays(2), monday.AddDays(3));
+                var host = QuoteServer.QuoteApplicationService.Open(new QuoteServer.QuoteData(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Goods.csv"), 1, 10), port);
+                var client = new HistoryClient("nettcp");
+                client.AddServerAddr(new[] { "net.tcp://127.0.0.1:" + port });
+                System.Transactions.Transaction.Current = null;
+                RetMessageCode ret;
+                var bars = client.GetHistoryCycle(1, "PT0001", TimeSpan.FromDays(2), monday, monday.AddDays(3), 0, out ret);
                 host.Abort();
                 return bars.Select(b => b.StartTime).ToArray();
             }
