@@ -182,11 +182,7 @@ namespace Zalrilia.Tests {
                 RetMessageCode ret;
                 client.GetHistoryCycle("  1PT0001", Cycle.Minute1, DateTime.Today.AddDays(-9), DateTime.Today, 0, out ret);
                 client.GetHistoryCycle("  1PT0001", Cycle.Day, DateTime.Today.AddDays(-8), DateTime.Today.AddDays(-4), 0, out ret);
-                long days = 0;
-                for (int i = 0; i < 50 && days != 6; i++) {
-                    Thread.Sleep(100);
-                    days = db.GetSaveGoodsQuoteInfo("  1PT0001", Cycle.Day, out ret).RecordCount;
-                }
+                long days = StoredDays(db, "  1PT0001", 6);
                 host.Abort();
                 return days;
             }
@@ -199,11 +195,7 @@ namespace Zalrilia.Tests {
                 System.Transactions.Transaction.Current = null;
                 RetMessageCode ret;
                 client.GetHistoryCycle("  1AU0001", Cycle.Day, DateTime.Today.AddDays(-9), DateTime.Today.AddDays(-6), 0, out ret);
-                long days = 0;
-                for (int i = 0; i < 50 && days != 8; i++) {
-                    Thread.Sleep(100);
-                    days = db.GetSaveGoodsQuoteInfo("  1AU0001", Cycle.Day, out ret).RecordCount;
-                }
+                long days = StoredDays(db, "  1AU0001", 8);
                 host.Abort();
                 return days;
             }
@@ -248,6 +240,17 @@ namespace Zalrilia.Tests {
                 replied.Wait(10000);
                 host.Abort();
                 return oldest;
+            }
+
+            // The symbol's stored day bars once they reach the count, or after five seconds.
+            static long StoredDays(DatabaseAccess db, string symbol, long count) {
+                RetMessageCode ret;
+                long days = 0;
+                for (int i = 0; i < 50 && days != count; i++) {
+                    Thread.Sleep(100);
+                    days = db.GetSaveGoodsQuoteInfo(symbol, Cycle.Day, out ret).RecordCount;
+                }
+                return days;
             }
 
             // Replaces the symbol's stored bars of the cycle with one bar at each of the given times.
